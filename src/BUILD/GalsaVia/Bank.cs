@@ -1,0 +1,388 @@
+namespace GalsaVia {
+    using System;
+    using System.Collections.Generic;
+    using System.Data.OleDb;
+    using ValdaLor.Classes;
+    using ValdaLor.Code;
+
+    public class Bank : IEntity {
+
+        public static SortItem[] SortItems = new SortItem[]{
+            new SortItem("شماره حساب", "b.No", false),
+            new SortItem("نام بانک", "Name", true),
+            new SortItem("زمان ثبت", "b.RegTime DESC", true),
+            new SortItem("ثبت کننده", "b.note DESC", true),
+            new SortItem("تاریخ آخرین ویرایش", "b.EditTime DESC", true),
+            new SortItem("ویرایشگر", "b.editor DESC", true),
+            new SortItem("شماره کارت", "b.cart DESC", true),
+            new SortItem("وضعیت", "b.status DESC", true)};
+
+        public int ID { get; set; }
+        public string Name { get; set; }
+        public double FirstAmount { get; set; }
+        public double Amount { get; set; }
+        public string No { get; set; }
+        public string Cart { get; set; }
+        public string Shaba { get; set; }
+        public string Desc { get; set; }
+        public int Default { get; set; }
+        public bool Status { get; set; }
+        public DateTime RegTime { get; set; }
+        public DateTime EditTime { get; set; }
+        public User UserInfo { get; set; }
+        public bool Deleted { get; set; }
+        public double SumPrice { get; set; }
+
+        public Bank() { }
+
+        public Bank(int id, string name) {
+            this.ID = id;
+            this.Name = name;
+            if (this.ID == 0) {
+                this.Name = name + " پیش فرض";
+            }
+        }
+        private static string GetFieldsString() {
+            var s = "SELECT  {0}";
+            var fields = new string[]{
+                "b.id",
+                "b.[Name]",
+                "b.FirstAmount",
+                "b.No",
+                "b.Cart",
+                "b.Shaba",
+                "b.[Desc]",
+                "b.[Default]",
+                "b.Status"};
+            var step = new int[]{0, 1, 2, 3, 4, 5, 6};
+            if (Spec.SoftwareGroup == Constants.SoftwareGroups.Charge) {
+                step = new int[]{0, 1, 2, 3, 4, 7, 8};
+            } else if (Spec.SoftwareGroup == Constants.SoftwareGroups.Club) {
+                step = new int[]{0, 1, 2, 3, 4, 5};
+            }
+            var fs = fields[0];
+            for (var i = 1; i < step.Length; i++)
+                fs += ", " + fields[step[i]];
+            s = string.Format(s, fs);
+            return s;
+        }
+
+        public override string ToString() {
+            return this.Name;
+        }
+
+        public static List<Bank> GetList() {
+            return GetList("b.RegTime DESC", true);
+        }
+
+        public static List<Bank> GetList(string sort, bool asc) {
+            return GetList(new SearchFilter() { Sort1 = sort, SortAsc1 = asc, Status = true });
+        }
+
+        public static List<Bank> GetList(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var dr = new OleDbCommand(
+                "SELECT b.*" +
+                (!sf.Status.HasValue ? "" :
+                string.Format(" WHERE {0}status={1}", "b.", sf.Status)) +
+                QueryHelper.GetSqlPart("b", true, sf), Utils.conn).ExecuteReader();
+            while (dr.Read())
+                l.Add(LoadItem(dr));
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static void SetDefault(int id) {
+            Utils.OpenConnection();
+            Utils.ExecuteQuery("UPDATE Bank SET [Default]=0");
+            Utils.ExecuteQuery("UPDATE Bank SET [Default]=1 WHERE id=" + id.ToString());
+            Utils.conn.Close();
+        }
+
+        public static List<Bank> GetPaySumList(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var dr = Utils.GetDateCmd(
+                "SELECT b.id, b.[Name], SUM(p.price) as SumPrice" +
+                (!sf.BankID.HasValue ? "" :
+                string.Format(" WHERE b.id={0}", sf.BankID)) +
+                " GROUP BY b.id, b.[Name]" +
+                QueryHelper.GetSqlPart("p", true, sf), "p.RegTime", sf.DateFrom, sf.DateTo).ExecuteReader();
+            while (dr.Read())
+                l.Add(new Bank((int)dr["id"], dr["Name"].ToString()) {
+                    SumPrice = (double)dr["SumPrice"]
+                });
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static List<Bank> GetReceiveSumList(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var dr = Utils.GetDateCmd(
+                "SELECT b.id, b.[Name], SUM(p.price) as SumPrice" +
+                (!sf.BankID.HasValue ? "" :
+                string.Format(" WHERE b.id={0}", sf.BankID)) +
+                " GROUP BY b.id, b.[Name]" +
+                QueryHelper.GetSqlPart("r", true, sf), "r.RegTime", sf.DateFrom, sf.DateTo).ExecuteReader();
+            while (dr.Read())
+                l.Add(new Bank((int)dr["id"], dr["Name"].ToString()) {
+                    SumPrice = (double)dr["SumPrice"]
+                });
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static List<Bank> GetCostSumList(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var s = "SELECT b.id, b.[Name], SUM(p.price) as SumPrice";
+            if (Spec.SoftwareGroup == Constants.SoftwareGroups.Charge)
+                s += ", CaseTypeID=";
+            s += !sf.BankID.HasValue ? "" :
+                string.Format(" WHERE b.id={0}", sf.BankID);
+            s += " GROUP BY b.id, b.[Name]";
+            s += QueryHelper.GetSqlPart("p", true, sf);
+            var dr = Utils.GetDateCmd(s, "p.RegTime", sf.DateFrom, sf.DateTo)
+                .ExecuteReader();
+            while (dr.Read())
+                l.Add(new Bank((int)dr["id"], dr["Name"].ToString()) {
+                    SumPrice = (double)dr["SumPrice"]
+                });
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static List<Bank> GetIncomeSumList(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var dr = Utils.GetDateCmd(
+                "SELECT b.id, b.[Name], SUM(i.price) as SumPrice" +
+                (!sf.BankID.HasValue ? "" :
+                string.Format(" WHERE b.id={0}", sf.BankID)) +
+                " GROUP BY b.id, b.[Name]" +
+                QueryHelper.GetSqlPart("i", true, sf), "i.RegTime", sf.DateFrom, sf.DateTo).ExecuteReader();
+            while (dr.Read())
+                l.Add(new Bank((int)dr["id"], dr["Name"].ToString()) {
+                    SumPrice = (double)dr["SumPrice"]
+                });
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static List<Bank> GetServiceSumList(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var dr = Utils.GetDateCmd(
+                "SELECT b.id, b.[Name], SUM(so.price) as SumPrice" +
+                (!sf.BankID.HasValue ? "" :
+                string.Format(" WHERE b.id={0}", sf.BankID)) +
+                " GROUP BY b.id, b.[Name]" +
+                QueryHelper.GetSqlPart("so", true, sf), "so.RegTime", sf.DateFrom, sf.DateTo).ExecuteReader();
+            while (dr.Read())
+                l.Add(new Bank((int)dr["id"], dr["Name"].ToString()) {
+                    SumPrice = (double)dr["SumPrice"]
+                });
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static Bank Get(int id) {
+            Bank bank = null;
+            Utils.OpenConnection();
+            var dr = new OleDbCommand(string.Format("SELECT {0} FROM {1} WHERE id={2}", "*", "Bank", id), Utils.conn).ExecuteReader();
+            if (dr.Read()) {
+                bank = LoadItem(dr);
+            }
+            dr.Close();
+            Utils.conn.Close();
+            return bank;
+        }
+
+        public static Bank GetDefault() {
+            Bank bank = null;
+            Utils.OpenConnection();
+            var dr = new OleDbCommand("SELECT TOP 1 * FROM Bank WHERE [Default]=1", Utils.conn).ExecuteReader();
+            if (dr.Read()) {
+                bank = LoadItem(dr);
+            }
+            dr.Close();
+            Utils.conn.Close();
+            return bank;
+        }
+
+        public static double GetAmount(int id) {
+            Utils.OpenConnection();
+            var cmd = new OleDbCommand("SELECT (saldo+FirstAmount) as Amount FROM v_BankLog WHERE id=@id", Utils.conn);
+            cmd.Parameters.AddWithValue("@id", id);
+            var amount = (double)cmd.ExecuteScalar();
+            Utils.conn.Close();
+            return amount;
+        }
+
+        public static int Insert(Bank item) {
+            return Utils.ExecuteInsertQuery(GetDbList(item, false), "Bank");
+        }
+
+        public static void InsertPartial(Bank item) {
+            Utils.ExecutePartialUpdateQuery(GetDbList(item, false), "Bank");
+        }
+
+        public static int Update(Bank item) {
+            return Utils.ExecuteUpateQuery(GetDbList(item, true), "Bank");
+        }
+
+        public static void UpdatePartial(Bank item) {
+            Utils.PartialUpdate(GetDbList(item, true), "Bank");
+        }
+
+        public static void Delete(int id) {
+            Delete(id, false);
+        }
+
+        public static BankDeleteState Delete(int id, bool check) {
+            Utils.OpenConnection();
+            BankDeleteState state = BankDeleteState.OK;
+            if (check)
+                state = CanDelete(id);
+            if (state == BankDeleteState.OK)
+                Utils.ExecuteQuery("DELETE FROM Bank WHERE id=" + id.ToString());
+            Utils.conn.Close();
+            return state;
+        }
+
+        public static bool CheckDuplicate(int id, string name) {
+            return Utils.HasRows("SELECT id FROM Bank WHERE LOWER(name)=@name AND id<>@id",
+                "@name", name.Trim(), "@id", id);
+
+        }
+
+        public static List<Bank> GetListWithAmount() {
+            return GetListWithAmount(new SearchFilter{ Sort1="name", SortAsc1 =true });
+        }
+
+        public static List<Bank> GetListWithAmount(SearchFilter sf) {
+            var l = new List<Bank>();
+            Utils.OpenConnection();
+            var dr = new OleDbCommand(
+                GetFieldsString()
+                + QueryHelper.GetSqlPart(", v.saldo+b.FirstAmount as Amount", true, sf), Utils.conn).ExecuteReader();
+            while (dr.Read())
+                l.Add(LoadItem(dr));
+            dr.Close();
+            Utils.conn.Close();
+            return l;
+        }
+
+        public static Bank GetWithAmount(int id) {
+            Bank r = null;
+            Utils.OpenConnection();
+            var dr = new OleDbCommand(
+                GetFieldsString() + ", v.saldo+b.FirstAmount as Amount WHERE b.id=" + id.ToString(), Utils.conn).ExecuteReader();
+            if (dr.Read())
+                r = LoadItem(dr);
+            dr.Close();
+            Utils.conn.Close();
+            return r;
+        }
+
+        public static void ChangeStatus(int id) {
+            Utils.OpenConnection();
+            Utils.ExecuteQuery(
+                string.Format("UPDATE {0} SET [{1}]=(CASE WHEN [{1}]='true' THEN 0 ELSE 1 END), [{2}]=GETDATE() WHERE id={3}",
+                "Bank", "status", "EditTime", id));
+            Utils.conn.Close();
+        }
+
+        private static Bank LoadItem(OleDbDataReader dr) {
+            return new Bank((int)dr["id"], dr["Name"].ToString()) {
+                FirstAmount = (double)dr["FirstAmount"],
+                Amount = (double)dr["Amount"],
+                No = dr["No"].ToString(),
+                Cart = dr["Cart"].ToString(),
+                Shaba = dr["Shaba"].ToString(),
+                Desc = dr["Desc"].ToString(),
+                Default = (dr["Default"] == DBNull.Value ? 1 : (int)dr["Default"]),
+                Status = (bool)dr["Status"],
+                Deleted = (bool)dr["Deleted"],
+                RegTime = (DateTime)dr["RegTime"],
+                EditTime = (DateTime)dr["EditTime"],
+                UserInfo = new User((int)dr["note"], "")
+            };
+        }
+
+        private static List<DBQueryField> GetDbList(Bank a, bool upd) {
+            var l = new List<DBQueryField>{
+                new DBQueryField("ID", a.ID, DBDataType.Integer),
+                new DBQueryField("Name", a.Name.Replace("'", ""), DBDataType.StringTrim),
+                new DBQueryField("FirstAmount", a.FirstAmount, DBDataType.Double),
+                new DBQueryField("No", a.No, DBDataType.StringTrim),
+                new DBQueryField("Cart", a.Cart, DBDataType.StringTrim),
+                new DBQueryField("Shaba", a.Shaba, DBDataType.StringTrim),
+                new DBQueryField("[Desc]", a.Desc, DBDataType.String),
+                new DBQueryField("RegTime", DateTime.Now, DBDataType.Now),
+                new DBQueryField("editor", User.CurrentUser.ID, DBDataType.Integer)};
+            if (!upd)
+                l.Add(new DBQueryField("[note]", 1, DBDataType.Integer));
+            return l;
+        }
+
+        public static BankDeleteState CanDelete(int id) {
+            var old = Utils.SetTimeOut();
+            var res =
+                (id == 0 ? BankDeleteState.Default : 0)
+                | (HasPay(id) ? BankDeleteState.HasPay : 0)
+                | (HasReceive(id) ? BankDeleteState.HasReceive : 0)
+                | (HasCost(id) ? BankDeleteState.HasCost : 0)
+                | (HasTransfer(id) ? BankDeleteState.HasTransfer : 0);
+            switch (Spec.Software) {
+                case Constants.Softwares.Charge:
+                case Constants.Softwares.DraneNiaev01:
+                case Constants.Softwares.DraneNiaev02:
+                    res |= (HasIncome(id) ? BankDeleteState.HasIncome : 0);
+                    break;
+                case Constants.Softwares.GameClub:
+                    res |= (HasIncome(id) ? BankDeleteState.HasIncome : 0)
+                        | (HasFactor(id) ? BankDeleteState.HasFactor : 0);
+                    break;
+            }
+            Utils.RestoreTimeOut(old);
+            return res;
+        }
+
+        public static bool HasPay(int id) {
+            return Utils.Exists("Pay", "[BankID]", id);
+        }
+
+        public static bool HasReceive(int id) {
+            return Utils.Exists("Receive", "[BankID]", id);
+        }
+
+        public static bool HasCost(int id) {
+            return Utils.Exists("Cost", "[BankID]", id);
+        }
+
+        public static bool HasTransfer(int id) {
+            var old = Utils.SetTimeOut();
+            var res = (int)Utils.ExecuteScalar(
+                string.Format("SELECT id FROM {0} WHERE b1id={1} OR b2id={1}", "v_BankLog", id));
+            Utils.RestoreTimeOut(old);
+            return 0 < res;
+        }
+
+        public static bool HasIncome(int id) {
+            return Utils.Exists("Income", "[BankID]", id);
+        }
+
+        public static bool HasFactor(int id) {
+            return Utils.Exists("Factor", "[BankID]", id);
+        }
+    }
+}

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data.OleDb;
+using ValdaLor.Code;
+using ValdaLor.Classes;
+
+namespace GalsaVia
+{
+    public class CostCharge : IEntity
+    {
+        public int ID { get; set; }
+        public string Name { get; set; }
+        public CostTypeCharge CostTypeInfo { get; set; }
+        public DateTime Date { get; set; }
+        public bool ConsiderInCharge { get; set; }
+        public double Price { get; set; }
+        public string Desc { get; set; }
+        public bool IsPaid { get; set; }
+        public DateTime? PayDate { get; set; }
+        public int Type { get; set; }
+        public Bank BankInfo { get; set; }
+        public DateTime RegTime { get; set; }
+        public DateTime EditTime { get; set; }
+        public User UserInfo { get; set; }
+        public bool Deleted { get; set; }
+
+        public CostCharge()
+        {
+        }
+
+        public CostCharge(int id, string name)
+        {
+            this.ID = id;
+            this.Name = name;
+        }
+
+        public override string ToString()
+        {
+            return this.Name;
+        }
+
+
+        #region static DBQuery
+        public static List<CostCharge> GetList()
+        {
+            return GetList(new SearchFilter());
+        }
+
+        public static List<CostCharge> GetList(DateTime? from, DateTime? to)
+        {
+            return GetList(new SearchFilter { DateFrom = from, DateTo = to });
+        }
+
+        public static List<CostCharge> GetList(string sort, bool asc)
+        {
+            return GetList(new SearchFilter { Sort1 = sort, SortAsc1 = asc });
+        }
+
+        public static List<CostCharge> GetList(SearchFilter sf)
+        {
+            List<CostCharge> list = new List<CostCharge>();
+            Utils.OpenConnection();
+            OleDbDataReader dr = Utils.GetDateCmd("*" +
+                (sf.IsPaid == null ? "" : string.Format(" AND [IsPaid]={0}", sf.IsPaid)) +
+                (sf.CostTypeID == null ? "" : string.Format(" AND [CostType]={0}", sf.CostTypeID)) +
+                (sf.BankID == null ? "" : string.Format(" AND [Bank]={0}", sf.BankID)) +
+                " [Deleted] = 0" + 
+                QueryHelper.GenerateSortCommand("Date", false, sf),
+                "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
+            while (dr.Read())
+            {
+                list.Add(CreateFromDataReader(dr));
+            }
+            dr.Close();
+            Program.Conn.Close();
+            return list;
+        }
+
+        public static CostCharge Get(int id)
+        {
+            CostCharge item = null;
+            Utils.OpenConnection();
+            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT * FROM [{0}] WHERE [{1}]={2}", "CostCharge", "ID", id), Program.Conn).ExecuteReader();
+            if (dr.Read())
+            {
+                item = CreateFromDataReader(dr);
+            }
+            dr.Close();
+            Program.Conn.Close();
+            return item;
+        }
+
+        public static int Insert(CostCharge item)
+        {
+            return Program.Insert(PrepareDBFields(item, false), "CostCharge");
+        }
+
+        public static void InsertPartial(CostCharge item)
+        {
+            Program.InsertPartial(PrepareDBFields(item, true), "CostCharge");
+        }
+
+        public static int Update(CostCharge item)
+        {
+            return Program.Update(PrepareDBFields(item, true), "CostCharge");
+        }
+
+        public static void UpdatePartial(CostCharge item)
+        {
+            Program.UpdatePartial(PrepareDBFields(item, true), "CostCharge");
+        }
+
+        public static int UpdatePay(CostCharge item)
+        {
+            Utils.OpenConnection();
+            OleDbCommand cmd = new OleDbCommand(string.Format("UPDATE [CostCharge] SET [PayDate]=?,[EditTime]='{0}',[Type]=?,[Bank]=?,[IsPaid]=?,[EditUser]=? WHERE [ID]=?", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Program.Conn);
+            cmd.Parameters.AddWithValue("?", item.PayDate);
+            cmd.Parameters.AddWithValue("?", item.Type);
+            cmd.Parameters.AddWithValue("?", item.BankInfo.ID);
+            cmd.Parameters.AddWithValue("?", item.IsPaid);
+            cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
+            cmd.Parameters.AddWithValue("?", item.ID);
+            int r = cmd.ExecuteNonQuery();
+            Program.Conn.Close();
+            return r;
+        }
+
+        public static void Delete(int id)
+        {
+            Delete(id, false);
+        }
+
+        public static DeleteStates Delete(int id, bool check)
+        {
+            Utils.OpenConnection();
+            DeleteStates state = DeleteStates.OK;
+            if (check)
+            {
+                state = CanDelete(id);
+            }
+            if (state == DeleteStates.OK)
+            {
+                Program.DBQuery(string.Format("UPDATE [{0}] SET [Deleted]=1 WHERE [{1}]={2}", "CostCharge", "ID", id));
+            }
+            Program.Conn.Close();
+            return state;
+        }
+
+        public static void DeleteFixedCharge(DateTime from, DateTime to)
+        {
+            Utils.OpenConnection();
+            OleDbCommand cmd = new OleDbCommand("DELETE FROM [CostCharge] WHERE [ConsiderInCharge]=1 AND [Date] BETWEEN ? AND ?", Program.Conn);
+            cmd.Parameters.AddWithValue("?", from);
+            cmd.Parameters.AddWithValue("?", to);
+            cmd.ExecuteNonQuery();
+            Program.Conn.Close();
+        }
+
+        public static void DeletePay(int id)
+        {
+            Utils.OpenConnection();
+            OleDbCommand cmd = new OleDbCommand(string.Format("UPDATE [CostCharge] SET [IsPaid]=0,[Type]=null,[Bank]=null,[PayDate]=null,[EditTime]='{0}',[EditUser]=? WHERE [ID]=?", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Program.Conn);
+            cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
+            cmd.Parameters.AddWithValue("?", id);
+            cmd.ExecuteNonQuery();
+            Program.Conn.Close();
+        }
+
+        public static bool CheckDuplicate(int id, string name)
+        {
+            return Program.CheckDBDuplicateRecord("CostCharge", "", name.Trim(), "ID", id);
+        }
+
+        private static CostCharge CreateFromDataReader(OleDbDataReader dr)
+        {
+            return new CostCharge((int)dr["ID"], "") { CostTypeInfo = new CostTypeCharge((int)dr["CostType"], dr["CostTypeName"].ToString()), ConsiderInCharge = (bool)dr["ConsiderInCharge"], Date = (DateTime)dr["Date"], Price = (double)dr["Price"], Desc = dr["Desc"].ToString(), IsPaid = (bool)dr["IsPaid"], PayDate = dr["PayDate"] == DBNull.Value ? null : (DateTime?)dr["PayDate"], Type = dr["Type"] == DBNull.Value ? -1 : (int)dr["Type"], BankInfo = dr["Bank"] == DBNull.Value ? new Bank(-1, "") : new Bank((int)dr["Bank"], dr["BankName"].ToString()), Deleted = (bool)dr["Deleted"], RegTime = (DateTime)dr["RegTime"], EditTime = (DateTime)dr["EditTime"], UserInfo = new User((int)dr["RegUser"], "") };
+        }
+
+        private static List<DBQueryField> PrepareDBFields(CostCharge item, bool p)
+        {
+            return new List<DBQueryField>
+            {
+                new DBQueryField("ID", item.ID, DBDataType.Integer),
+                new DBQueryField("CostType", item.CostTypeInfo.ID, DBDataType.Integer),
+                new DBQueryField("ConsiderInCharge", item.ConsiderInCharge, DBDataType.Boolean),
+                new DBQueryField("Date", item.Date, DBDataType.Date),
+                new DBQueryField("Price", item.Price, DBDataType.Double),
+                new DBQueryField("Desc", item.Desc, DBDataType.String),
+                new DBQueryField("EditTime", DateTime.Now, DBDataType.Now),
+                new DBQueryField("EditUser", User.CurrentUser.ID, DBDataType.Integer)
+            };
+        }
+
+        public static DeleteStates CanDelete(int id)
+        {
+            return DeleteStates.OK;
+        }
+        #endregion
+
+        public static SortItem[] SortItems = new SortItem[] { 
+            new SortItem("RegTime", "زمان ثبت", false),
+            new SortItem("ID", "شناسه", false),
+            new SortItem("CostTypeName", "نوع هزینه", true),
+            new SortItem("Date", "تاریخ", true),
+            new SortItem("ConsiderInCharge", "وضعیت در محاسبات", true),
+            new SortItem("IsPaid", "وضعیت پرداخت", true),
+            new SortItem("PayDate", "تاریخ پرداخت", true),
+            new SortItem("Type", "نوع پرداخت", true),
+            new SortItem("BankName", "کد", true),
+            new SortItem("Desc", "توضیحات", true),
+            new SortItem("Price", "مبلغ", true),
+        };
+
+        public static SortItem[] SortItemsTypeSum = new SortItem[] { 
+            new SortItem("CostTypeName", "نوع هزینه", true),
+            new SortItem("Price", "مبلغ", true),
+        };
+        public static SortItem[] SortItemsBankSum = new SortItem[] { 
+            new SortItem("BankName", "کد", true),
+            new SortItem("Price", "مبلغ", true),
+        };
+    }
+}

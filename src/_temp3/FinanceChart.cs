@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using ValdaLor;
+using ValdaLor.Code;
+using System.Data.OleDb;
+using ValdaLor.Graphic;
+using ValdaLor.Parmission;
+using System.Windows.Forms;
+using GalsaVia.Properties;
+using ValdaLor.Classes;
+using System.Collections.Generic;
+namespace GalsaVia
+{
+    public class FinanceChart 
+    {
+        
+
+        public static ValdaLor.Code.SortItem[] SortItems = new ValdaLor.Code.SortItem[]
+        {
+            new ValdaLor.Code.SortItem("FinDate","روزانه", true),
+            new ValdaLor.Code.SortItem("تاریخ","date", true),
+        };
+        public static List<ValdaLor.Classes.ChartData> GetList(DateTime? from, DateTime? to, int finType, int dateType, int? bankID, int? groupID, int? personID, int? typeID)
+        {
+            var finName = new string[] { "بستانکاری", "بدهکاری", "دارایی", "سایر", "Transaction" };
+            var dateFieldCaption = new string[] { "روزانه", "ماهانه", "فصلی", "سالانه" };
+            SortItems[0].FaName = dateFieldCaption[dateType];
+            var result = new List<ChartData>();
+            Utils.OpenConnection();
+            string cmdString;
+            var cmdBank = (bankID == null) ? "" : " AND BankID=" + bankID + "";
+            if (finType == 0 || finType == 1 || finType == 4)
+            {
+                var cmdGroup = (groupID == null) ? "" : " AND GroupID=" + groupID + "";
+                var cmdPerson = (personID == null) ? "" : " AND PersonID=" + personID + "";
+                cmdString = string.Format("SELECT sum(Amount) as amount,FinDate as {0}  FROM Financial WHERE DelDate IS NULL {1}", finName[finType], cmdBank + cmdGroup + cmdPerson);
+            }
+            else
+            {
+                var cmdType = (typeID == null) ? "" : " AND " + finName[finType] + "TypeID=" + typeID + "";
+                cmdString = string.Format("SELECT sum(Amount) as amount,FinDate as {0} FROM Financial WHERE DelDate IS NULL{1}", finName[finType], cmdBank + cmdType);
+            }
+            var oleAdapter = Utils.GetDateCmd(cmdString, finName[finType] + "Date", from, to).ExecuteReader();
+            while (oleAdapter.Read())
+            {
+                result.Add(GetChartDataRow(oleAdapter));
+            }
+            oleAdapter.Close();
+            Database.Connection.Close();
+            result = Chart.GetChartData(dateType+1, result, from, to);
+            for (int i = 0; i < result.Count; i++)  
+            {
+                switch (dateType)
+                {
+                    case 0:
+                        result[i].text = Tools.FarsiDate(result[i].date); break;
+                    case 1:
+                        result[i].text = Tools.FarsiMonth(result[i].month); break;
+                    case 2:
+                        result[i].text = Tools.FarsiSeason(result[i].season); break;
+                    case 3:
+                        result[i].text = result[i].year.ToString(); break;
+                }
+            }
+            return result;
+        }
+        /// <summary>
+        /// پر کردن داده های آماری
+        /// </summary>
+        static ChartData GetChartDataRow(OleDbDataReader rd)
+        {
+            return new ChartData()
+            {
+                date = (DateTime)rd["FinDate"],
+                amount = (double)rd["amount"],
+                month = Tools.GetMonth((DateTime)rd["FinDate"]),
+                season = Tools.GetSeason((DateTime)rd["FinDate"]),
+                year = Tools.GetYear((DateTime)rd["FinDate"])
+            };
+        }
+    }
+}
