@@ -22,3 +22,4 @@ using System.Runtime.CompilerServices;
 //      Build Number
 //      Revision
 [assembly: AssemblyVersion("3.1.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GalsaVia.Tests")]

@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using ValdaLor.Code;
 using ValdaLor.Classes;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class CostCharge : IEntity
@@ -73,7 +74,7 @@ namespace GalsaVia
                 list.Add(CreateFromDataReader(dr));
             }
             dr.Close();
-            Program.Conn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -81,40 +82,40 @@ namespace GalsaVia
         {
             CostCharge item = null;
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT * FROM [{0}] WHERE [{1}]={2}", "CostCharge", "ID", id), Program.Conn).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT * FROM [{0}] WHERE [{1}]={2}", "CostCharge", "ID", id), Db.DbSoft).ExecuteReader();
             if (dr.Read())
             {
                 item = CreateFromDataReader(dr);
             }
             dr.Close();
-            Program.Conn.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
         public static int Insert(CostCharge item)
         {
-            return Program.Insert(PrepareDBFields(item, false), "CostCharge");
+            return DBUtils.InsertRowIdentity(PrepareDBFields(item, false), "CostCharge");
         }
 
         public static void InsertPartial(CostCharge item)
         {
-            Program.InsertPartial(PrepareDBFields(item, true), "CostCharge");
+            DBUtils.InsertRow(PrepareDBFields(item, true), "CostCharge");
         }
 
         public static int Update(CostCharge item)
         {
-            return Program.Update(PrepareDBFields(item, true), "CostCharge");
+            return DBUtils.UpdateRowWithKey(PrepareDBFields(item, true), "CostCharge");
         }
 
         public static void UpdatePartial(CostCharge item)
         {
-            Program.UpdatePartial(PrepareDBFields(item, true), "CostCharge");
+            DBUtils.UpdateRowWithKeyLocal(PrepareDBFields(item, true), "CostCharge");
         }
 
         public static int UpdatePay(CostCharge item)
         {
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(string.Format("UPDATE [CostCharge] SET [PayDate]=?,[EditTime]='{0}',[Type]=?,[Bank]=?,[IsPaid]=?,[EditUser]=? WHERE [ID]=?", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Program.Conn);
+            OleDbCommand cmd = new OleDbCommand(string.Format("UPDATE [CostCharge] SET [PayDate]=?,[EditTime]='{0}',[Type]=?,[Bank]=?,[IsPaid]=?,[EditUser]=? WHERE [ID]=?", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Db.DbSoft);
             cmd.Parameters.AddWithValue("?", item.PayDate);
             cmd.Parameters.AddWithValue("?", item.Type);
             cmd.Parameters.AddWithValue("?", item.BankInfo.ID);
@@ -122,7 +123,7 @@ namespace GalsaVia
             cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
             cmd.Parameters.AddWithValue("?", item.ID);
             int r = cmd.ExecuteNonQuery();
-            Program.Conn.Close();
+            Db.DbSoft.Close();
             return r;
         }
 
@@ -143,28 +144,28 @@ namespace GalsaVia
             {
                 Program.DBQuery(string.Format("UPDATE [{0}] SET [Deleted]=1 WHERE [{1}]={2}", "CostCharge", "ID", id));
             }
-            Program.Conn.Close();
+            Db.DbSoft.Close();
             return state;
         }
 
         public static void DeleteFixedCharge(DateTime from, DateTime to)
         {
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("DELETE FROM [CostCharge] WHERE [ConsiderInCharge]=1 AND [Date] BETWEEN ? AND ?", Program.Conn);
+            OleDbCommand cmd = new OleDbCommand("DELETE FROM [CostCharge] WHERE [ConsiderInCharge]=1 AND [Date] BETWEEN ? AND ?", Db.DbSoft);
             cmd.Parameters.AddWithValue("?", from);
             cmd.Parameters.AddWithValue("?", to);
             cmd.ExecuteNonQuery();
-            Program.Conn.Close();
+            Db.DbSoft.Close();
         }
 
         public static void DeletePay(int id)
         {
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(string.Format("UPDATE [CostCharge] SET [IsPaid]=0,[Type]=null,[Bank]=null,[PayDate]=null,[EditTime]='{0}',[EditUser]=? WHERE [ID]=?", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Program.Conn);
+            OleDbCommand cmd = new OleDbCommand(string.Format("UPDATE [CostCharge] SET [IsPaid]=0,[Type]=null,[Bank]=null,[PayDate]=null,[EditTime]='{0}',[EditUser]=? WHERE [ID]=?", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Db.DbSoft);
             cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
             cmd.Parameters.AddWithValue("?", id);
             cmd.ExecuteNonQuery();
-            Program.Conn.Close();
+            Db.DbSoft.Close();
         }
 
         public static bool CheckDuplicate(int id, string name)

@@ -12,6 +12,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
+using GalsaVia.Data;
 namespace ValdaLor.Classes
 {
     public class Pos : PosInterface.ITransactionDoneHandler
@@ -897,68 +898,68 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbDataReader Reader = new OleDbCommand(
                 "SELECT * FROM Pos " + (!status.HasValue ? "" : String.Format("WHERE PosStatus = {0}", status))
-                + (useDefaultOrder ? " ORDER BY PosDefault DESC, PosName ASC" : " ORDER BY PosID DESC"), DB.Con).ExecuteReader();
+                + (useDefaultOrder ? " ORDER BY PosDefault DESC, PosName ASC" : " ORDER BY PosID DESC"), Db.DbSoft).ExecuteReader();
             while (Reader.Read())
             {
                 Pos Item = Read(Reader);
                 List.Add(Item);
             }
             Reader.Close();
-            DB.Con.Close();
+            Db.DbSoft.Close();
             return List;
         }
         public static Pos Get(int id)
         {
             Pos Item = null;
             Utils.OpenConnection();
-            OleDbDataReader Reader = new OleDbCommand(String.Format("SELECT * FROM Pos WHERE PosID = {0}", id), DB.Con).ExecuteReader();
+            OleDbDataReader Reader = new OleDbCommand(String.Format("SELECT * FROM Pos WHERE PosID = {0}", id), Db.DbSoft).ExecuteReader();
             if (Reader.Read())
             {
                 Item = Read(Reader);
             }
             Reader.Close();
-            DB.Con.Close();
+            Db.DbSoft.Close();
             return Item;
         }
         public static Pos GetDefault()
         {
             Pos Item = null;
             Utils.OpenConnection();
-            OleDbDataReader Reader = new OleDbCommand("SELECT * FROM Pos Where PosDefault = -1", DB.Con).ExecuteReader();
+            OleDbDataReader Reader = new OleDbCommand("SELECT * FROM Pos Where PosDefault = -1", Db.DbSoft).ExecuteReader();
             if (Reader.Read())
             {
                 Item = Read(Reader);
             }
             Reader.Close();
-            DB.Con.Close();
+            Db.DbSoft.Close();
             return Item;
         }
         public static void SetDefault(int id)
         {
             Utils.OpenConnection();
-            DB.Execute("Update Pos Set PosDefault = 0 WHERE PosDefault = -1");
-            DB.Execute(String.Format("Update Pos Set PosDefault = -1 WHERE Posid = {0}", id));
-            DB.Con.Close();
+            DBUtils.ExExecNonQueryCmd("Update Pos Set PosDefault = 0 WHERE PosDefault = -1");
+            DBUtils.ExExecNonQueryCmd(String.Format("Update Pos Set PosDefault = -1 WHERE Posid = {0}", id));
+            Db.DbSoft.Close();
         }
         public static void SetStatus(int id, bool status)
         {
             Utils.OpenConnection();
-            DB.Execute(String.Format("Update Pos Set PosStatus = {0} WHERE Posid = {1}", status, id));
-            DB.Con.Close();
+            DBUtils.ExExecNonQueryCmd(String.Format("Update Pos Set PosStatus = {0} WHERE Posid = {1}", status, id));
+            Db.DbSoft.Close();
         }
         public static int Insert(Pos item)
         {
-            return DB.Insert(Value(item, false), "Pos");
+            return DBUtils.InsertRowIdentity(Value(item, false), "Pos");
         }
         public static int Update(Pos item)
         {
-            return DB.Update(Value(item, true), "Pos");
+            return DBUtils.UpdateRowWithKey(Value(item, true), "Pos");
         }
         public static void Delete(int id)
         {
             Utils.OpenConnection();
-            DB.Execute(String.Format("DELETE FROM Pos Where PosID = {0}", id));
-            DB.Con.Close();
+            DBUtils.ExExecNonQueryCmd(String.Format("DELETE FROM Pos Where PosID = {0}", id));
+            Db.DbSoft.Close();
         }
         public static bool CheckDuplicate(int id, string name)
         {

@@ -13,6 +13,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia.Backup
 {
 	public class RestoreForm : LocalForm
@@ -160,12 +161,12 @@ namespace GalsaVia.Backup
 				{
 					return;
 				}
-				ProgressForm progressForm = new ProgressForm();
+				ProgressWithResultsForm progressForm = new ProgressWithResultsForm();
 				string fileName = DB.CreateBackupFile(DB.BackupType.BeforeRestore, "Restore");
 				try
 				{
 					Utils.OpenConnection();
-					OleDbCommand oleDbCommand = new OleDbCommand("Select SoftCode,IntId,LisanceType,Year,LisanceId,LisanceKey,LisanceName,FarsiName,Version,EnglishAn,YearColor,StDate,EndDate,ClientCode,Title From Info", DB.cnnMain);
+					OleDbCommand oleDbCommand = new OleDbCommand("Select SoftCode,IntId,LisanceType,Year,LisanceId,LisanceKey,LisanceName,FarsiName,Version,EnglishAn,YearColor,StDate,EndDate,ClientCode,Title From Info", Db.DbSoft);
 					OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 					oleDbDataReader.Read();
 					string intId = oleDbDataReader["IntId"].ToString();
@@ -179,7 +180,7 @@ namespace GalsaVia.Backup
 					oleDbDataReader.Read();
 					string version = oleDbDataReader["IntId"].ToString();
 					oleDbDataReader.Close();
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					string connectionString = "Provider=" + ValdaLor.Code.Spec.sProvider + ";Password=;User ID=Admin;Data Source=" + text2 + ";Mode=Share Deny None;Extended Properties=\"\";Jet OLEDB:System database=\"\";Jet OLEDB:Registry Path=\"\";Jet OLEDB:Database Password=" + ValdaLor.Code.Spec.DBPassServer;
 					if (ValdaLor.Code.Spec.IsServer)
 					{
@@ -197,16 +198,16 @@ namespace GalsaVia.Backup
 							string current = enumerator.Current;
 							if (current != "Pass")
 							{
-								DB.ExecuteNonQuery("DELETE * FROM [" + current.Replace("]", "]]") + "]");
+								DBUtils.ExExecNonQueryCmd("DELETE * FROM [" + current.Replace("]", "]]") + "]");
 							}
 						}
 					}
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					progressForm.IncreaseProgress();
 					OleDbCommand oleDbCommand2 = new OleDbCommand();
 					oleDbCommand2.Connection = oleDbConnection;
 					OleDbCommand oleDbCommand3 = new OleDbCommand();
-					oleDbCommand3.Connection = DB.cnnMain;
+					oleDbCommand3.Connection = Db.DbSoft;
 					oleDbConnection.Open();
 					Utils.OpenConnection();
 					for (int i = 0; i < tables.Count; i++)
@@ -239,25 +240,25 @@ namespace GalsaVia.Backup
 						}
 					}
 					oleDbConnection.Close();
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					Utils.OpenConnection();
-					OleDbCommand oleDbCommand4 = new OleDbCommand("Update Info Set IntId=@L Where SoftCode=1", DB.cnnMain);
+					OleDbCommand oleDbCommand4 = new OleDbCommand("Update Info Set IntId=@L Where SoftCode=1", Db.DbSoft);
 					oleDbCommand4.Parameters.AddWithValue("@L", intId);
 					oleDbCommand4.ExecuteNonQuery();
-					OleDbCommand oleDbCommand5 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=2", DB.cnnMain);
+					OleDbCommand oleDbCommand5 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=2", Db.DbSoft);
 					oleDbCommand5.Parameters.AddWithValue("@L", lisanceType);
 					oleDbCommand5.ExecuteNonQuery();
-					OleDbCommand oleDbCommand6 = new OleDbCommand("Update Info Set LisanceId=@L Where SoftCode=3", DB.cnnMain);
+					OleDbCommand oleDbCommand6 = new OleDbCommand("Update Info Set LisanceId=@L Where SoftCode=3", Db.DbSoft);
 					oleDbCommand6.Parameters.AddWithValue("@L", lisanceId);
 					oleDbCommand6.ExecuteNonQuery();
-					OleDbCommand oleDbCommand7 = new OleDbCommand("Update Info Set LisanceKey=@L,LisanceName=@N Where SoftCode=4", DB.cnnMain);
+					OleDbCommand oleDbCommand7 = new OleDbCommand("Update Info Set LisanceKey=@L,LisanceName=@N Where SoftCode=4", Db.DbSoft);
 					oleDbCommand7.Parameters.AddWithValue("@L", lisanceKey);
 					oleDbCommand7.Parameters.AddWithValue("@N", lisanceName);
 					oleDbCommand7.ExecuteNonQuery();
-					OleDbCommand oleDbCommand8 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=5", DB.cnnMain);
+					OleDbCommand oleDbCommand8 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=5", Db.DbSoft);
 					oleDbCommand8.Parameters.AddWithValue("@L", version);
 					oleDbCommand8.ExecuteNonQuery();
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					progressForm.IncreaseProgress();
 					progressForm.Close();
 					MessageBoxFa.Show("عمليات بازگردانی پايگاه اطلاعاتي با موفقيت به اتمام رسيد.\r\nجهت بازگشائي تغييرات، نرم افزار مجدد اجرا خواهد شد", "اتمام");
@@ -274,7 +275,7 @@ namespace GalsaVia.Backup
 				{
 					progressForm.IncreaseProgress();
 					progressForm.Close();
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					File.Copy(fileName, Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Spec.DBName + ".mdb"), true);
 					MessageBoxFa.Show("خطا در عمليات بازگردانی پايگاه اطلاعاتي.\r\nفايل اطلاعاتي در حالت قبل از بازگردانی باز گردانده شده.", "خطا");
 				}
@@ -294,7 +295,7 @@ namespace GalsaVia.Backup
 				try
 				{
 					Utils.OpenConnection();
-					OleDbCommand oleDbCommand9 = new OleDbCommand("Select SoftCode,IntId,LisanceType,Year,LisanceId,LisanceKey,LisanceName,FarsiName,Version,EnglishAn,YearColor,StDate,EndDate,ClientCode,Title From Info", DB.cnnMain);
+					OleDbCommand oleDbCommand9 = new OleDbCommand("Select SoftCode,IntId,LisanceType,Year,LisanceId,LisanceKey,LisanceName,FarsiName,Version,EnglishAn,YearColor,StDate,EndDate,ClientCode,Title From Info", Db.DbSoft);
 					OleDbDataReader oleDbDataReader2 = oleDbCommand9.ExecuteReader();
 					oleDbDataReader2.Read();
 					string intId2 = oleDbDataReader2["IntId"].ToString();
@@ -308,7 +309,7 @@ namespace GalsaVia.Backup
 					oleDbDataReader2.Read();
 					string version2 = oleDbDataReader2["IntId"].ToString();
 					oleDbDataReader2.Close();
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					DB.CreateBackup(DB.BackupType.BeforeRestore);
 					text = Path.Combine(this.txtPath.Text, ValdaLor.Code.Spec.DBName + ".mdb");
 					string destFileName = Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Spec.DBName + ".mdb");
@@ -363,7 +364,7 @@ namespace GalsaVia.Backup
 					bool flag = false;
 					if (ValdaLor.Code.Spec.SoftwareGroup == Constants.SoftwareGroups.Salary)
 					{
-						oleDbCommand9 = new OleDbCommand("Select IsUserPanel From UserSetting", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Select IsUserPanel From UserSetting", Db.DbSoft);
 						try
 						{
 							oleDbCommand9.ExecuteReader().Close();
@@ -376,43 +377,43 @@ namespace GalsaVia.Backup
 					}
 					if (flag)
 					{
-						oleDbCommand9 = new OleDbCommand("Update Info Set IntId=@L Where Title='Version'", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set IntId=@L Where Title='Version'", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", intId2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceType=@L Where Title='Type'", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceType=@L Where Title='Type'", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", lisanceType2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceId=@L Where Title='OAuthUsername'", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceId=@L Where Title='OAuthUsername'", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", lisanceId2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceKey=@L,LisanceName=@N Where Title='CurentYear'", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceKey=@L,LisanceName=@N Where Title='CurentYear'", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", lisanceKey2);
 						oleDbCommand9.Parameters.AddWithValue("@N", lisanceName2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set Status=@D Where Title='YearState'", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set Status=@D Where Title='YearState'", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@D", version2);
 						oleDbCommand9.ExecuteNonQuery();
 					}
 					else
 					{
-						oleDbCommand9 = new OleDbCommand("Update Info Set IntId=@L Where SoftCode=1", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set IntId=@L Where SoftCode=1", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", intId2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=2", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=2", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", lisanceType2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceId=@L Where SoftCode=3", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceId=@L Where SoftCode=3", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", lisanceId2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceKey=@L,LisanceName=@N Where SoftCode=4", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceKey=@L,LisanceName=@N Where SoftCode=4", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", lisanceKey2);
 						oleDbCommand9.Parameters.AddWithValue("@N", lisanceName2);
 						oleDbCommand9.ExecuteNonQuery();
-						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=5", DB.cnnMain);
+						oleDbCommand9 = new OleDbCommand("Update Info Set LisanceType=@L Where SoftCode=5", Db.DbSoft);
 						oleDbCommand9.Parameters.AddWithValue("@L", version2);
 						oleDbCommand9.ExecuteNonQuery();
 					}
-					DB.cnnMain.Close();
+					Db.DbSoft.Close();
 					MessageBoxFa.Show("عمليات بازگردانی با موفقيت به پايان رسيد.\r\nنرم افزار مجددا اجرا خواهد شد.", "اتمام");
 					Utils.RestartApp();
 				}

@@ -7,6 +7,7 @@ using ValdaLor.Classes;
 using ValdaLor.Forms;
 using System.Linq;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     /// <summary>
@@ -95,12 +96,12 @@ namespace GalsaVia
             Utils.OpenConnection();
             OleDbCommand cmd = new OleDbCommand(@"select * from [TELL]" +
                                     (String.IsNullOrEmpty(sf.GroupName) ? "" : " where [G_Name]=?") +
-                                    sf.GetAdOrderCommand("T_ID", false), CDOLEDB.Instance.Conn);
+                                    sf.GetAdOrderCommand("T_ID", false), Db.DbSoft);
             if (!String.IsNullOrEmpty(sf.GroupName)) { cmd.Parameters.AddWithValue("@G_Name", sf.GroupName); }
             OleDbDataReader dr = cmd.ExecuteReader();
             while (dr.Read()) { list.Add(DrToEntity(dr)); }
             dr.Close();
-            CDOLEDB.Instance.Conn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -108,10 +109,10 @@ namespace GalsaVia
         {
             List<string> groups = new List<string>();
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(@"select [G_Name] from [TELLGROUP] order by [G_Name]", CDOLEDB.Instance.Conn).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(@"select [G_Name] from [TELLGROUP] order by [G_Name]", Db.DbSoft).ExecuteReader();
             while (dr.Read()) { groups.Add(dr["G_Name"].ToString()); }
             dr.Close();
-            CDOLEDB.Instance.Conn.Close();
+            Db.DbSoft.Close();
             return groups;
         }
 
@@ -119,10 +120,10 @@ namespace GalsaVia
         {
             Tell item = null;
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(String.Format("select * from TELL where {0}={1}", "T_ID", id), CDOLEDB.Instance.Conn).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(String.Format("select * from TELL where {0}={1}", "T_ID", id), Db.DbSoft).ExecuteReader();
             if (dr.Read()) { item = DrToEntity(dr); }
             dr.Close();
-            CDOLEDB.Instance.Conn.Close();
+            Db.DbSoft.Close();
             return item;
         }
         /// <summary>
@@ -257,7 +258,7 @@ namespace GalsaVia
             int defId = 1;
             try
             {
-                defId = (int)Utils.ExecuteScalar("select max(T_ID) from TELL") + 1;
+                defId = (int)DBUtils.ExExecScalarCmd("select max(T_ID) from TELL") + 1;
             }
             catch { }
             foreach (ExcelRow r in list.Where(t => t.IsValid).ToList())
@@ -301,7 +302,7 @@ namespace GalsaVia
                     r.Desc = "خطای پایگاه داده";
                 }
             }
-            CDOLEDB.Instance.Conn.Close();
+            Db.DbSoft.Close();
             return true;
         }
     }

@@ -1,6 +1,6 @@
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Controls;
 using ValdaLor.Controls.Extensions;
 using ValdaLor.Forms;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using ValdaLor.Code;
+using GalsaVia.Data;
 
 namespace ValdaLor.Classes
 {
@@ -55,7 +56,7 @@ namespace ValdaLor.Classes
         {
             List<User> list = new List<User>();
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(source.SelectUsers, DBHelper.Connection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(source.SelectUsers, Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
               User Item = DR2User(reader);
@@ -63,7 +64,7 @@ namespace ValdaLor.Classes
               list.Add(Item);
             }
             reader.Close();
-            DBHelper.Connection.Close();
+            Db.DbSoft.Close();
             return list;
         }
         #endregion
@@ -72,24 +73,24 @@ namespace ValdaLor.Classes
         public static void SetDefault(int id)
         {
             Utils.OpenConnection();
-            DBHelper.ExecuteNonQuery(source.ResetUserDefault);
-            DBHelper.ExecuteNonQuery(source.SetUserDefault + id);
-            DBHelper.Connection.Close();
+            DBUtils.ExExecNonQueryCmd(source.ResetUserDefault);
+            DBUtils.ExExecNonQueryCmd(source.SetUserDefault + id);
+            Db.DbSoft.Close();
         }
         #endregion
 
         #region - Get Access List-
         static List<string> GetAccessList(int userID)
         {
-            bool opened = ConnectionHelper.OpenIfClosed();
+            bool opened = DBUtils.ConnStateOpen();
             List<string> list = new List<string>();
-            OleDbDataReader reader = new OleDbCommand(string.Format(source.UserAccessTable, userID), DBHelper.Connection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(string.Format(source.UserAccessTable, userID), Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
                 list.Add(Convert.ToString(reader[source.Access]));
             }
             reader.Close();
-            ConnectionHelper.CloseIfOpened(opened);
+            DBUtils.CloseStateOpened(opened);
             return list;
         }
         #endregion
@@ -100,14 +101,14 @@ namespace ValdaLor.Classes
         {
             User item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(string.Format(source.UserSelectByID, source.UsersTable, source.UsersIDField, id), DBHelper.Connection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(string.Format(source.UserSelectByID, source.UsersTable, source.UsersIDField, id), Db.DbSoft).ExecuteReader();
             if (reader.Read())
             {
                 item = DR2User(reader);
                 item.AccessList = GetAccessList(item.ID);
             }
             reader.Close();
-            DBHelper.Connection.Close();
+            Db.DbSoft.Close();
             return item;
         }
         #endregion
@@ -115,7 +116,7 @@ namespace ValdaLor.Classes
         #region - Insert -
         public static int Insert(User item)
         {
-            int id = DBHelper.GetInsertID(User2FIeldsList(item, false), source.UsersTable);
+            int id = DBUtils.InsertRowIdentity(User2FIeldsList(item, false), source.UsersTable);
             InsertAccessList(item.AccessList, id);
             return id;
         }
@@ -125,7 +126,7 @@ namespace ValdaLor.Classes
         public static void InsertAccessList(List<string> items, int id)
         {
             Utils.OpenConnection();
-            OleDbCommand oleDbCommand = new OleDbCommand(source.GetUserAccessLastRecSeq, DBHelper.Connection);
+            OleDbCommand oleDbCommand = new OleDbCommand(source.GetUserAccessLastRecSeq, Db.DbSoft);
             int counter = 1;
             try
             {
@@ -135,20 +136,20 @@ namespace ValdaLor.Classes
             foreach (string item in items)
             {
                 counter++;
-                oleDbCommand = new OleDbCommand(source.InsertUserAccess, DBHelper.Connection);               
+                oleDbCommand = new OleDbCommand(source.InsertUserAccess, Db.DbSoft);               
                 oleDbCommand.Parameters.AddWithValue(source.SeqParameter, counter);
                 oleDbCommand.Parameters.AddWithValue(source.UserIDParameter, id);
                 oleDbCommand.Parameters.AddWithValue(source.AccessParameter, item);
                 oleDbCommand.ExecuteNonQuery();
             }
-            DBHelper.Connection.Close();
+            Db.DbSoft.Close();
         }
         #endregion
 
         #region - Update -
         public static int Update(User item)
         {
-            int count = DBHelper.GetUpdateCount(User2FIeldsList(item, true), source.UsersTable);
+            int count = DBUtils.UpdateRowWithKey(User2FIeldsList(item, true), source.UsersTable);
             DeleteAccessList(item.ID);
             InsertAccessList(item.AccessList, item.ID);
             return count;
@@ -170,10 +171,10 @@ namespace ValdaLor.Classes
             }
             if (State == UserDeleteState.OK)
             {
-                DBHelper.ExecuteNonQuery(string.Format(source.DeleteUser, id));
-                DBHelper.ExecuteNonQuery(string.Format(source.DeleteUserAccess, source.UsersTable, source.UsersIDField, id));
+                DBUtils.ExExecNonQueryCmd(string.Format(source.DeleteUser, id));
+                DBUtils.ExExecNonQueryCmd(string.Format(source.DeleteUserAccess, source.UsersTable, source.UsersIDField, id));
             }
-            DBHelper.Connection.Close();
+            Db.DbSoft.Close();
             return State;
         }
         #endregion
@@ -182,15 +183,15 @@ namespace ValdaLor.Classes
         public static void DeleteAccessList(int id)
         {
             Utils.OpenConnection();
-            DBHelper.ExecuteNonQuery(string.Format(source.DeleteUserAccessList, id));
-            DBHelper.Connection.Close();
+            DBUtils.ExExecNonQueryCmd(string.Format(source.DeleteUserAccessList, id));
+            Db.DbSoft.Close();
         }
         #endregion
 
         #region - CheckDuplicate -
         public static bool CheckDuplicate(int id, string name)
         {
-          return DBHelper.CheckDuplicateField(source.UsersTable , source.NameField , name.Trim() , source.UsersIDField,id) ;
+          return DBUtils.CheckRowExist(source.UsersTable , source.NameField , name.Trim() , source.UsersIDField,id) ;
         }
         #endregion
 
@@ -231,11 +232,11 @@ namespace ValdaLor.Classes
         #region -- Can Delete --
         public static UserDeleteState CanDelete(int id)
         {
-            bool opened = ConnectionHelper.OpenIfClosed();
+            bool opened = DBUtils.ConnStateOpen();
             UserDeleteState State = UserDeleteState.OK;
             if (id == 1)
                 State = UserDeleteState.IDError;
-            ConnectionHelper.CloseIfOpened(opened);
+            DBUtils.CloseStateOpened(opened);
             return State;
         }
         #endregion
@@ -248,16 +249,16 @@ namespace ValdaLor.Classes
             string[] Tables = source.OtherUserTables.Split(new char[] { source.Split });
             string[] Fields = source.OtherUserIDFields.Split(new char[] { source.Split });
             string result = "";
-            bool opened = ConnectionHelper.OpenIfClosed();
+            bool opened = DBUtils.ConnStateOpen();
             for (int i = 0; i < Tables.Length; i++)
             {
-                if ((int)DBHelper.ExecuteScalar(string.Format(source.CheckExistsRecord, Tables[i], id.ToString())) > 0)
+                if ((int)DBUtils.ExExecScalarCmd(string.Format(source.CheckExistsRecord, Tables[i], id.ToString())) > 0)
                 {
                     result = string.Format(source.CanNotDelete, Fields[i]);
                     break;
                 }
             }
-            ConnectionHelper.CloseIfOpened(opened);
+            DBUtils.CloseStateOpened(opened);
             return result;
         }
         #endregion

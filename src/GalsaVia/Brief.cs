@@ -106,7 +106,7 @@ namespace GalsaVia
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 			while(dr.Read()) { list.Add(MakeObject(dr)); }
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 
@@ -128,7 +128,7 @@ namespace GalsaVia
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 
@@ -150,7 +150,7 @@ namespace GalsaVia
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 
@@ -173,7 +173,7 @@ namespace GalsaVia
 
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 
@@ -196,7 +196,7 @@ namespace GalsaVia
 
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 
@@ -219,7 +219,7 @@ namespace GalsaVia
 
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 

@@ -114,7 +114,7 @@ namespace GalsaVia
 					PenaltyReward.[Date] AS [Date], PenaltyReward.Amount AS Price, PenaltyReward.SiteName AS [For], PenaltyReward.[Desc] As Included, PenaltyReward.DividedBy AS DividedBy
 					FROM (PenaltyReward INNER JOIN Types ON Types.ID = PenaltyReward.Type) INNER JOIN Valued ON Valued.ID = PenaltyReward.RuleValueID
 				) AS T WHERE T.[Date] BETWEEN @From AND @To", CostCharge.TableName, IncomeCharge.TableName)
-			, Utils.con);
+			, Db.DbSoft);
 			cmd.Parameters.AddWithValue("@From", from.Value.Date);
 			cmd.Parameters.AddWithValue("@To", to.Value.Date);
 			var dr = cmd.ExecuteReader();
@@ -137,7 +137,7 @@ namespace GalsaVia
 				list.Add(ci);
 			}
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 

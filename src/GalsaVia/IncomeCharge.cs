@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     /// <summary>
@@ -115,39 +116,39 @@ namespace GalsaVia
                 list.Add(GetInfoFromReader(reader));
             }
             reader.Close();
-            Utils.Patron.Close();
+            Db.DbSoft.Close();
             return list;
         }
         public static IncomeCharge Get(int id)
         {
             IncomeCharge info = null;
             Utils.OpenConnection();
-            var reader = new OleDbCommand(string.Format("SELECT {0} WHERE {1}={2}", "* FROM tblIncomeCharge", "ID", id), Utils.Patron).ExecuteReader();
+            var reader = new OleDbCommand(string.Format("SELECT {0} WHERE {1}={2}", "* FROM tblIncomeCharge", "ID", id), Db.DbSoft).ExecuteReader();
             if (reader.Read()) info = GetInfoFromReader(reader);
             reader.Close();
-            Utils.Patron.Close();
+            Db.DbSoft.Close();
             return info;
         }
         public static int Insert(IncomeCharge item)
         {
-            return Utils.Insert(GetParams(item, false), "tblIncomeCharge");
+            return DBUtils.InsertRowIdentity(GetParams(item, false), "tblIncomeCharge");
         }
         public static void InsertPartial(IncomeCharge item)
         {
-            Utils.InsertPartial(GetParams(item, true), "tblIncomeCharge");
+            DBUtils.InsertRow(GetParams(item, true), "tblIncomeCharge");
         }
         public static int Update(IncomeCharge item)
         {
-            return Utils.Update(GetParams(item, true), "tblIncomeCharge");
+            return DBUtils.UpdateRowWithKey(GetParams(item, true), "tblIncomeCharge");
         }
         public static void UpdatePartial(IncomeCharge item)
         {
-            Utils.UpdatePartial(GetParams(item, true), "tblIncomeCharge");
+            DBUtils.UpdateRowWithKeyLocal(GetParams(item, true), "tblIncomeCharge");
         }
         public static int UpdateReceive(IncomeCharge item)
         {
             Utils.OpenConnection();
-            var cmd = new OleDbCommand(string.Format("UPDATE tblIncomeCharge SET ReceivedDate=@ReceivedDate,Type=@Type,BankID=@BankID,IsReceived=@IsReceived,UserID=@UserID,EditTime='{0}' WHERE Code=ENCRYPT(@Code)", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Utils.Patron);
+            var cmd = new OleDbCommand(string.Format("UPDATE tblIncomeCharge SET ReceivedDate=@ReceivedDate,Type=@Type,BankID=@BankID,IsReceived=@IsReceived,UserID=@UserID,EditTime='{0}' WHERE Code=ENCRYPT(@Code)", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Db.DbSoft);
             cmd.Parameters.AddWithValue("@ReceivedDate", item.ReceivedDate);
             cmd.Parameters.AddWithValue("@Type", item.Type);
             cmd.Parameters.AddWithValue("@BankID", item.BankInfo.ID);
@@ -155,7 +156,7 @@ namespace GalsaVia
             cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
             cmd.Parameters.AddWithValue("@Code", item.ID);
             var cnt = cmd.ExecuteNonQuery();
-            Utils.Patron.Close();
+            Db.DbSoft.Close();
             return cnt;
         }
         public static void Delete(int id)
@@ -174,17 +175,17 @@ namespace GalsaVia
             {
                 Utils.Delete(string.Format("DELETE FROM {0} WHERE {0}.{1}={2}", "tblIncomeCharge", "ID", id));
             }
-            Utils.Patron.Close();
+            Db.DbSoft.Close();
             return state;
         }
         public static void DeleteReceive(int id)
         {
             Utils.OpenConnection();
-            var cmd = new OleDbCommand("UPDATE tblChargeBankReceivedInfo SET Dlt=TRUE,EditTime=NOW(),UserID=@UserID WHERE Dlt=FALSE AND IncomeID=@IncomeID", Utils.Patron);
+            var cmd = new OleDbCommand("UPDATE tblChargeBankReceivedInfo SET Dlt=TRUE,EditTime=NOW(),UserID=@UserID WHERE Dlt=FALSE AND IncomeID=@IncomeID", Db.DbSoft);
             cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
             cmd.Parameters.AddWithValue("@IncomeID", id);
             cmd.ExecuteNonQuery();
-            Utils.Patron.Close();
+            Db.DbSoft.Close();
         }
         public static bool CheckDuplicate(int id, String name)
         {

@@ -3,7 +3,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Code.Enums;
 using ValdaLor.Forms;
@@ -190,7 +190,7 @@ this.Text=("قبض الکترونیک / شرکت نمونه")+Spec.SoftwareNameF
                 mnuCheckUpdates.Visible = false;
             }
            
-            Variables.HamsarCn.Close();
+            Db.DbSoft.Close();
 
                 CheckReminder(hasReminder);
 
@@ -337,7 +337,7 @@ this.Text=("قبض الکترونیک / شرکت نمونه")+Spec.SoftwareNameF
         }
         public void DisplayHoliday()
         {
-            var cmdSelectDate = new OleDbCommand(("select name from holidaies where date=?"), Variables.HamsarCn);
+            var cmdSelectDate = new OleDbCommand(("select name from holidaies where date=?"), Db.DbSoft);
             cmdSelectDate.Parameters.AddWithValue(("date"), DateTime.Today);
             OleDbDataReader drDate = cmdSelectDate.ExecuteReader();
             if (drDate.HasRows)

@@ -9,6 +9,7 @@ using ValdaLor.Classes;
 using ValdaLor.Forms;
 using GalsaVia;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class Pay : IEntity
@@ -153,7 +154,7 @@ namespace GalsaVia
                 result.Add(ParseData(reader));
             }
             reader.Close();
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
             return result;
         }
 
@@ -168,25 +169,25 @@ namespace GalsaVia
                 @"Person.PersonLastName) As PersonName From [Pay],PersonGroup,[Person] " +
                 @"Where [Pay].PersonGroup = [PersonGroup].ID And Pay.ID={2} And " +
                 @"[Pay].Person = [Person].ID ORDER BY [Pay].QDate,Pay.ID,[Person].PersonFirstName,[Person].PersonLastName,PersonGroup.PGName",
-                "QDate", "ID", id), DataAccess.Connection).ExecuteReader();
+                "QDate", "ID", id), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
             {
                 result = ParseData(reader);
             }
             reader.Close();
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
             return result;
         }
 
         public static int Insert(Pay item)
         {
-            return DataAccess.Insert(GetDBFields(item, false), @"Insert Into [Pay] (Pay.ID, Pay.Person, Pay.QDate, Pay.CPrice, Pay.Zirnevesht, Pay.TypeP, Pay.BankID, Pay.Desc, Pay.RegTime, Pay.UserID) Values (@ID, @PersonGroup, @Person, @Date, @Price, @Type, @PersonGroupID, @BankID, @Desc, @RegTime, @UserID)");
+            return DBUtils.InsertRowIdentity(GetDBFields(item, false), @"Insert Into [Pay] (Pay.ID, Pay.Person, Pay.QDate, Pay.CPrice, Pay.Zirnevesht, Pay.TypeP, Pay.BankID, Pay.Desc, Pay.RegTime, Pay.UserID) Values (@ID, @PersonGroup, @Person, @Date, @Price, @Type, @PersonGroupID, @BankID, @Desc, @RegTime, @UserID)");
         }
 
         public static void InsertPartial(Pay item)
         {
-            DataAccess.InsertPartial(GetDBFields(item, false), @"Insert Into [Pay] (Pay.ID, Pay.Person, Pay.QDate, Pay.CPrice, Pay.Zirnevesht, Pay.TypeP, Pay.BankID, Pay.Desc, Pay.RegTime, Pay.UserID) Values (@ID, @PersonGroup, @Person, @Date, @Price, @Type, @PersonGroupID, @BankID, @Desc, @RegTime, @UserID)");
+            DBUtils.InsertRow(GetDBFields(item, false), @"Insert Into [Pay] (Pay.ID, Pay.Person, Pay.QDate, Pay.CPrice, Pay.Zirnevesht, Pay.TypeP, Pay.BankID, Pay.Desc, Pay.RegTime, Pay.UserID) Values (@ID, @PersonGroup, @Person, @Date, @Price, @Type, @PersonGroupID, @BankID, @Desc, @RegTime, @UserID)");
         }
 
         public static void InsertGroup(List<Person> people, Pay pay)
@@ -197,7 +198,7 @@ namespace GalsaVia
             Utils.OpenConnection();
 
             int id = 1;
-            try { id = (int)DataAccess.ExecuteScalar(@"SELECT MAX(Pay.ID) FROM Pay") + 1; }
+            try { id = (int)DBUtils.ExExecScalarCmd(@"SELECT MAX(Pay.ID) FROM Pay") + 1; }
             catch { }
 
             foreach (Person p in people)
@@ -209,7 +210,7 @@ namespace GalsaVia
                 string msg = CreateSMS(pay, section.Text);
                 msgs.Add(new SMSMessage(p.Name, p.Mobile, msg));
             }
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
 
             if (section.AutoSend)
             {
@@ -219,12 +220,12 @@ namespace GalsaVia
 
         public static int Update(Pay item)
         {
-            return DataAccess.Update(GetDBFields(item, true), @"Update [Pay] Set Pay.Person=@PersonGroup, Pay.QDate=@Date, Pay.CPrice=@Price, Pay.Zirnevesht=@Type, Pay.TypeP=@PersonGroupID, Pay.BankID=@BankID, Pay.Desc=@Desc, Pay.UserID=@UserID where Pay.ID=@ID");
+            return DBUtils.UpdateRowWithKey(GetDBFields(item, true), @"Update [Pay] Set Pay.Person=@PersonGroup, Pay.QDate=@Date, Pay.CPrice=@Price, Pay.Zirnevesht=@Type, Pay.TypeP=@PersonGroupID, Pay.BankID=@BankID, Pay.Desc=@Desc, Pay.UserID=@UserID where Pay.ID=@ID");
         }
 
         public static void UpdatePartial(Pay item)
         {
-            DataAccess.UpdatePartial(GetDBFields(item, true), @"Update [Pay] Set Pay.Person=@PersonGroup, Pay.QDate=@Date, Pay.CPrice=@Price, Pay.Zirnevesht=@Type, Pay.TypeP=@PersonGroupID, Pay.BankID=@BankID, Pay.Desc=@Desc, Pay.UserID=@UserID where Pay.ID=@ID");
+            DBUtils.UpdateRowWithKeyLocal(GetDBFields(item, true), @"Update [Pay] Set Pay.Person=@PersonGroup, Pay.QDate=@Date, Pay.CPrice=@Price, Pay.Zirnevesht=@Type, Pay.TypeP=@PersonGroupID, Pay.BankID=@BankID, Pay.Desc=@Desc, Pay.UserID=@UserID where Pay.ID=@ID");
         }
 
         public static void Delete(int id)
@@ -240,11 +241,11 @@ namespace GalsaVia
                 result = CanDelete(id);
             if (result == DeleteStates.OK)
             {
-                DataAccess.Execute(String.Format(@"Update [{0}] Set Deleted=true where {1}={2}",
+                DBUtils.ExExecNonQueryCmd(String.Format(@"Update [{0}] Set Deleted=true where {1}={2}",
                     "Pay", "ID", id));
             }
 
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
             return result;
         }
         public static bool CheckDuplicate(int id, string name)
@@ -398,7 +399,7 @@ namespace GalsaVia
             Utils.OpenConnection();
 
             int id = 1;
-            try { id = (int)DataAccess.ExecuteScalar(@"SELECT MAX(Pay.ID) FROM Pay") + 1; }
+            try { id = (int)DBUtils.ExExecScalarCmd(@"SELECT MAX(Pay.ID) FROM Pay") + 1; }
             catch { }
 
             foreach (ExcelRow row in rows.Where(t => t.IsValid))
@@ -463,7 +464,7 @@ namespace GalsaVia
                 }
             }
 
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
 
             return true;
         }

@@ -8,6 +8,7 @@ using GalsaVia.Properties;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class Reminder : IEntity
@@ -80,7 +81,7 @@ namespace GalsaVia
                 list.Add(GetObj(reader));
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -88,13 +89,13 @@ namespace GalsaVia
         {
             List<Reminder> list = new List<Reminder>();
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("SELECT  * FROM [Reminders] WHERE [Date] =Format(Now(),\"yyyy/mm/dd\")	and [Status]=false and [Deleted]=false", Utils.LDb).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT  * FROM [Reminders] WHERE [Date] =Format(Now(),\"yyyy/mm/dd\")	and [Status]=false and [Deleted]=false", Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
                 list.Add(GetObj(reader));
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -102,13 +103,13 @@ namespace GalsaVia
         {
             Reminder item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(string.Format("select * from [{0}] where [Deleted]=false and [{1}]={2}", "Reminders", "ID", id), Utils.LDb).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(string.Format("select * from [{0}] where [Deleted]=false and [{1}]={2}", "Reminders", "ID", id), Db.DbSoft).ExecuteReader();
             if (reader.Read())
             {
                 item = GetObj(reader);
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
@@ -116,7 +117,7 @@ namespace GalsaVia
         {
             Reminder item = null;
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [RefID]=@RefID and [Type]=@Type", Utils.LDb);
+            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [RefID]=@RefID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@Date", date);
             cmd.Parameters.AddWithValue("@RefID", refID.ToString());
             cmd.Parameters.AddWithValue("@Type", type);
@@ -126,7 +127,7 @@ namespace GalsaVia
                 item = GetObj(reader);
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
@@ -134,7 +135,7 @@ namespace GalsaVia
         {
             Reminder item = null;
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Utils.LDb);
+            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@Date", date);
             cmd.Parameters.AddWithValue("@PersonID", personID.ToString());
             cmd.Parameters.AddWithValue("@Type", type);
@@ -144,7 +145,7 @@ namespace GalsaVia
                 item = GetObj(reader);
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
@@ -152,7 +153,7 @@ namespace GalsaVia
         {
             Reminder item = null;
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [PersonID]=@PersonID and [Type]=@Type", Utils.LDb);
+            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [PersonID]=@PersonID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@PersonID", personID);
             cmd.Parameters.AddWithValue("@Type", type);
             OleDbDataReader reader = cmd.ExecuteReader();
@@ -161,7 +162,7 @@ namespace GalsaVia
                 item = GetObj(reader);
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
@@ -169,7 +170,7 @@ namespace GalsaVia
         {
             Reminder item = null;
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [RefID]=@RefID and [Type]=@Type", Utils.LDb);
+            OleDbCommand cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [RefID]=@RefID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@RefID", refID);
             cmd.Parameters.AddWithValue("@Type", type);
             OleDbDataReader reader = cmd.ExecuteReader();
@@ -178,14 +179,14 @@ namespace GalsaVia
                 item = GetObj(reader);
             }
             reader.Close();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
         public static bool HasReminder()
         {
             bool c = Utils.DisableNumChange();
-            int n = (int)Utils.ExecuteScalar("select count(*) from [Reminders] where [Deleted]=false and [Status]=false");
+            int n = (int)DBUtils.ExExecScalarCmd("select count(*) from [Reminders] where [Deleted]=false and [Status]=false");
             Utils.EnableNumChange(c);
             return n > 0;
         }
@@ -195,28 +196,28 @@ namespace GalsaVia
         public static void ChangeStatus(int id)
         {
             Utils.OpenConnection();
-            Utils.Execute("UPDATE [Reminders] SET [Status]=true WHERE [ID]=" + id);
-            Utils.LDb.Close();
+            DBUtils.ExExecNonQueryCmd("UPDATE [Reminders] SET [Status]=true WHERE [ID]=" + id);
+            Db.DbSoft.Close();
         }
 
         public static int Insert(Reminder item)
         {
-            return Utils.Insert(getParams(item), "Reminders");
+            return DBUtils.InsertRowIdentity(getParams(item), "Reminders");
         }
 
         public static void InsertPartial(Reminder item)
         {
-            Utils.InsertPartial(getParams(item), "Reminders");
+            DBUtils.InsertRow(getParams(item), "Reminders");
         }
 
         public static int Update(Reminder item)
         {
-            return Utils.Update(getParams(item, true), "Reminders");
+            return DBUtils.UpdateRowWithKey(getParams(item, true), "Reminders");
         }
 
         public static void UpdatePartial(Reminder item)
         {
-            Utils.UpdatePartial(getParams(item, true), "Reminders");
+            DBUtils.UpdateRowWithKeyLocal(getParams(item, true), "Reminders");
         }
 
         public static void Delete(int id)
@@ -231,8 +232,8 @@ namespace GalsaVia
             if (check)
                 state = CanDelete(id);
             if (state == DeleteStates.OK)
-                Utils.Execute("UPDATE [Reminders] SET [Deleted]=true WHERE [ID]=" + id);
-            Utils.LDb.Close();
+                DBUtils.ExExecNonQueryCmd("UPDATE [Reminders] SET [Deleted]=true WHERE [ID]=" + id);
+            Db.DbSoft.Close();
             return state;
         }
         #endregion Actions
@@ -287,11 +288,11 @@ namespace GalsaVia
         {
             Utils.OpenConnection();
             OleDbCommand cmd;
-            cmd = new OleDbCommand("Delete from [Reminders] WHERE [PersonID]=@PersonID and [Type]=@Type", Utils.LDb);
+            cmd = new OleDbCommand("Delete from [Reminders] WHERE [PersonID]=@PersonID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@PersonID", personID.ToString());
             cmd.Parameters.AddWithValue("@Type", type);
             cmd.ExecuteNonQuery();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
         }
 
         public static void Delete(DateTime? date, int personID, string type)
@@ -300,12 +301,12 @@ namespace GalsaVia
                 return;
             Utils.OpenConnection();
             OleDbCommand cmd;
-            cmd = new OleDbCommand("Delete from [Reminders] WHERE [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Utils.LDb);
+            cmd = new OleDbCommand("Delete from [Reminders] WHERE [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@Date", date);
             cmd.Parameters.AddWithValue("@PersonID", personID.ToString());
             cmd.Parameters.AddWithValue("@Type", type);
             cmd.ExecuteNonQuery();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
         }
 
         public static void DeleteByRef(DateTime? date, int refID, string type)
@@ -314,12 +315,12 @@ namespace GalsaVia
                 return;
             Utils.OpenConnection();
             OleDbCommand cmd;
-            cmd = new OleDbCommand("Delete from [Reminders] WHERE [Date]=@Date and [RefID]=@RefID and [Type]=@Type", Utils.LDb);
+            cmd = new OleDbCommand("Delete from [Reminders] WHERE [Date]=@Date and [RefID]=@RefID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@Date", date);
             cmd.Parameters.AddWithValue("@RefID", refID);
             cmd.Parameters.AddWithValue("@Type", type);
             cmd.ExecuteNonQuery();
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
         }
 
         public static DateTime GetBirthDate(DateTime birthday)
@@ -338,7 +339,7 @@ namespace GalsaVia
         {
             bool c = Utils.DisableNumChange();
             OleDbCommand cmd;
-            cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Utils.LDb);
+            cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@Date", date);
             cmd.Parameters.AddWithValue("@PersonID", personID);
             cmd.Parameters.AddWithValue("@Type", type);
@@ -360,7 +361,7 @@ namespace GalsaVia
 
             Utils.OpenConnection();
             List<Reminder> remilist = new List<Reminder>();
-            OleDbDataReader reader = new OleDbCommand("SELECT  * FROM [Reminders] WHERE [PersonID] =" + personID.ToString(), Utils.LDb).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT  * FROM [Reminders] WHERE [PersonID] =" + personID.ToString(), Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
                 remilist.Add(GetObj(reader));
@@ -369,13 +370,13 @@ namespace GalsaVia
 
             foreach (Reminder rem in remilist)
             {
-                OleDbCommand cmd = new OleDbCommand("UPDATE [Reminders] SET [Name]=@Name WHERE [ID]=@ID", Utils.LDb);
+                OleDbCommand cmd = new OleDbCommand("UPDATE [Reminders] SET [Name]=@Name WHERE [ID]=@ID", Db.DbSoft);
                 cmd.Parameters.AddWithValue("@Name", rem.Desc.Replace(oldName, newName));
                 cmd.Parameters.AddWithValue("@ID", rem.ID);
                 cmd.ExecuteNonQuery();
             }
 
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
         }
 
         public static void ChangeRefName(int refID, string oldName, string newName)
@@ -385,7 +386,7 @@ namespace GalsaVia
 
             Utils.OpenConnection();
             List<Reminder> remilist = new List<Reminder>();
-            OleDbDataReader reader = new OleDbCommand("SELECT  * FROM [Reminders] WHERE [RefID] =" + refID.ToString(), Utils.LDb).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT  * FROM [Reminders] WHERE [RefID] =" + refID.ToString(), Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
                 remilist.Add(GetObj(reader));
@@ -394,13 +395,13 @@ namespace GalsaVia
 
             foreach (Reminder rem in remilist)
             {
-                OleDbCommand cmd = new OleDbCommand("UPDATE [Reminders] SET [Name]=@Name WHERE [ID]=@ID", Utils.LDb);
+                OleDbCommand cmd = new OleDbCommand("UPDATE [Reminders] SET [Name]=@Name WHERE [ID]=@ID", Db.DbSoft);
                 cmd.Parameters.AddWithValue("@Name", rem.Desc.Replace(oldName, newName));
                 cmd.Parameters.AddWithValue("@ID", rem.ID);
                 cmd.ExecuteNonQuery();
             }
 
-            Utils.LDb.Close();
+            Db.DbSoft.Close();
         }
         #endregion Helpers
 

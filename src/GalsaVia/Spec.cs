@@ -46,6 +46,10 @@ namespace ValdaLor.Code
         public static Bitmap AboutLogo;
         public static float LoginFontSize;
         public static Color FormColor;
+        public static string Version = "3.0";
+        public static string AssemblyVersion = typeof(Spec).Assembly.GetName().Version.ToString();
+        public static string WebAddress = "";
+        public static string UpdateAddress = "";
 
         public static string[] DisplayFactorNames = new string[] {
             "","","","","شماره حساب","شماره حساب بین بانکی",

@@ -102,11 +102,11 @@ namespace GalsaVia
 		{
 			var list = new List<YearMonth>();
 			ValdaLor.Code.Utils.OpenConnection();
-			var dr = new OleDbCommand("SELECT * FROM YearMonth", Utils.con).ExecuteReader();
+			var dr = new OleDbCommand("SELECT * FROM YearMonth", Db.DbSoft).ExecuteReader();
 			while (dr.Read())
 				list.Add(new YearMonth((int)dr["ID"], (int)dr["Year"], (int)dr["Month"]));
 			dr.Close();
-			Utils.con.Close();
+			Db.DbSoft.Close();
 			return list;
 		}
 

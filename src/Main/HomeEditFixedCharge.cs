@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GalsaVia.Properties;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;

@@ -149,7 +149,7 @@ namespace GalsaVia
 
                     if (sf.DateFrom != null)
                     {
-                        OleDbCommand cmd = new OleDbCommand(s2, Program.myDB.cn);
+                        OleDbCommand cmd = new OleDbCommand(s2, Db.DbSoft);
                         cmd.Parameters.AddWithValue(Strings.ncWP2P1Ak3f(-619278057 + 1261563758 ^ 642680009), sf.DateFrom.Value.Date);
                         cmd.Parameters.AddWithValue(Strings.ncWP2P1Ak3f(1119706080 ^ 1119541586), sf.BankID);
                         preValue = preValue + (double)cmd.ExecuteScalar();
@@ -188,7 +188,7 @@ namespace GalsaVia
             }
 
             reader.Close();
-            Program.myDB.cn.Close();
+            Db.DbSoft.Close();
 
             return list;
         }

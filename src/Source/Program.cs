@@ -1,6 +1,6 @@
 using cW7JxhHWntxAGgyYVPh;
 using GalsaVia;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -106,7 +106,7 @@ namespace GalsaVia
 
             splash.IncreaseProgress();
 
-            if (!License.xdnqUrjRqw(LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896))
+            if (!License.xdnqUrjRqw(Db.DbSoftLocal))
             {
                 CloseSplash();
                 return;
@@ -177,7 +177,7 @@ namespace GalsaVia
 
                 if (LW6RWsQpYZ5Mse5Y5Zb.E9GncHl68H)
                 {
-                    if (!VyK6pmHdsvSljY7XZ5F.jQBq3gtX8D(LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu, EncPassServer))
+                    if (!VyK6pmHdsvSljY7XZ5F.jQBq3gtX8D(Db.DbSoft, EncPassServer))
                     {
                         LW6RWsQpYZ5Mse5Y5Zb.JiuQKelvnZ();
                         return false;
@@ -225,7 +225,7 @@ namespace GalsaVia
 
             try
             {
-                DateTime? d = VyK6pmHdsvSljY7XZ5F.rDBqElmLjU(LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896);
+                DateTime? d = VyK6pmHdsvSljY7XZ5F.rDBqElmLjU(Db.DbSoftLocal);
                 if (d == null || d.Value == DateTime.Today)
                 {
                     checkingDate = false;
@@ -241,7 +241,7 @@ namespace GalsaVia
                     }
                     else if (DateTime.Today > d.Value)
                     {
-                        VyK6pmHdsvSljY7XZ5F.XZHqbaGkrs(LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896);
+                        VyK6pmHdsvSljY7XZ5F.XZHqbaGkrs(Db.DbSoftLocal);
                         MessageBoxFa.Show("تم العبث بساعة النظام أثناء تشغيل البرنامج", "خطأ", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                     }
                 }
@@ -284,14 +284,14 @@ namespace GalsaVia
             {
                 OpenConnection();
                 bool sp = false;
-                OleDbDataReader dr = new OleDbCommand("SELECT * FROM ValdaLor WHERE ID = 0 AND LEN(NameAr) > 0 AND LEN(NameEn) > 0 AND LEN(Phone) > 0 AND LEN(Email) > 0 AND StartDate IS NOT NULL AND FinishDate IS NOT NULL", LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu).ExecuteReader();
+                OleDbDataReader dr = new OleDbCommand("SELECT * FROM ValdaLor WHERE ID = 0 AND LEN(NameAr) > 0 AND LEN(NameEn) > 0 AND LEN(Phone) > 0 AND LEN(Email) > 0 AND StartDate IS NOT NULL AND FinishDate IS NOT NULL", Db.DbSoft).ExecuteReader();
                 if (dr.HasRows)
                 {
                     sp = true;
                 }
 
                 dr.Close();
-                LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
                 if (sp && MessageBoxFa.Show("هذا تحديث, هل تريد اكمال التثبيت؟", Spec.SoftwareNameFa2, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
                 {
                     return false;

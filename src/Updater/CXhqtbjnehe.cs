@@ -1111,9 +1111,9 @@ namespace GalsaVia.Data
 
 		private static string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Spec.DBName + ".mdb;Jet OLEDB:Database Password=" + Spec.DBPass;
 
-		public static OleDbConnection Connection = new OleDbConnection(ConnectionString);
+		public static OleDbConnection Connection = Db.DbSoft;
 
-		public static OleDbConnection LocalConnection = new OleDbConnection(ConnectionString);
+		public static OleDbConnection LocalConnection = Db.DbSoftLocal;
 
 		public static bool ServerMode;
 

@@ -5,6 +5,7 @@ using ValdaLor.Code;
 using System.Data.OleDb;
 using ValdaLor.Classes;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     /// <summary>
@@ -107,7 +108,7 @@ namespace GalsaVia
         {
             List<SpecHome> items = new List<SpecHome>();
             bool flag = Utils.OpenConnection();
-            OleDbCommand command = new OleDbCommand(string.Format("select * from {0} where 类型名称=? and 类型编号=?", "tbSpecHome") + "" +  "", Utils.Connection);
+            OleDbCommand command = new OleDbCommand(string.Format("select * from {0} where 类型名称=? and 类型编号=?", "tbSpecHome") + "" +  "", Db.DbSoft);
             command.Parameters.AddWithValue("@type", type ?? string.Empty);
             command.Parameters.AddWithValue("@typeID", typeID);
             OleDbDataReader reader = command.ExecuteReader();
@@ -129,13 +130,13 @@ namespace GalsaVia
         {
             SpecHome item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("select * from tbSpecHome where 规格房屋ID = " + id.ToString(), Utils.Connection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("select * from tbSpecHome where 规格房屋ID = " + id.ToString(), Db.DbSoft).ExecuteReader();
             if (reader.Read())
             {
                 item = getItem(reader);
             }
             reader.Close();
-            Utils.Connection.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
@@ -145,7 +146,7 @@ namespace GalsaVia
         /// <param name="item">规格房屋</param>
         public static int Insert(SpecHome item)
         {
-            return Utils.ExecuteScalarSQL(getFields(item,false),"tbSpecHome");
+            return DBUtils.ExExecScalarCmd(getFields(item,false),"tbSpecHome");
         }
 
         /// <summary>
@@ -156,7 +157,7 @@ namespace GalsaVia
         {
             Utils.OpenConnection();
 
-            OleDbCommand command = new OleDbCommand("select max(规格房屋ID) from tbSpecHome", Utils.Connection);
+            OleDbCommand command = new OleDbCommand("select max(规格房屋ID) from tbSpecHome", Db.DbSoft);
 
             int id = 1;
 
@@ -171,10 +172,10 @@ namespace GalsaVia
             foreach (SpecHome item in items)
             {
                 item.ID = id;
-                Utils.ExecuteNoneSQL(getFields(item, false), "tbSpecHome");
+                DBUtils.ExExecNonQueryCmd(getFields(item, false), "tbSpecHome");
                 id++;
             }
-            Utils.Connection.Close();
+            Db.DbSoft.Close();
         }
 
         /// <summary>
@@ -193,8 +194,8 @@ namespace GalsaVia
         public static void Delete(int id)
         {
             Utils.OpenConnection();
-            Utils.ExecuteNoneSQL("delete from tbSpecHome where 规格房屋ID=" + id.ToString());
-            Utils.Connection.Close();
+            DBUtils.ExExecNonQueryCmd("delete from tbSpecHome where 规格房屋ID=" + id.ToString());
+            Db.DbSoft.Close();
         }
 
         /// <summary>
@@ -205,7 +206,7 @@ namespace GalsaVia
         public static void Delete(string type, int typeID)
         {
             bool flag = Utils.OpenConnection();
-            Utils.ExecuteNoneSQL("delete from tbSpecHome where 类型名称='" + (type ?? string.Empty).Replace("'", "''") + "' and 类型编号=" + typeID.ToString());
+            DBUtils.ExExecNonQueryCmd("delete from tbSpecHome where 类型名称='" + (type ?? string.Empty).Replace("'", "''") + "' and 类型编号=" + typeID.ToString());
             Utils.CloseConnection(flag);
         }
 

@@ -46,7 +46,7 @@ namespace GalsaVia
                 result.Add(GetChartDataRow(oleAdapter));
             }
             oleAdapter.Close();
-            Database.Connection.Close();
+            Db.DbSoft.Close();
             result = Chart.GetChartData(dateType+1, result, from, to);
             for (int i = 0; i < result.Count; i++)  
             {

@@ -4,6 +4,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Data.OleDb;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class IncomeTypeCharge : IEntity
@@ -56,7 +57,7 @@ namespace GalsaVia
             List<IncomeTypeCharge> ret = new List<IncomeTypeCharge>();
             Utils.OpenConnection();
 
-            OleDbDataReader dr = new OleDbCommand("SELECT * FROM IncomeTypeCharge " + Utils.GetDateCmd("ID", false, sf), DB.Conn).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM IncomeTypeCharge " + Utils.GetDateCmd("ID", false, sf), Db.DbSoft).ExecuteReader();
 
             while (dr.Read())
             {
@@ -65,7 +66,7 @@ namespace GalsaVia
                 ret.Add(item);
             }
             dr.Close();
-            DB.Conn.Close();
+            Db.DbSoft.Close();
 
             return ret;
         }
@@ -84,7 +85,7 @@ namespace GalsaVia
                 ret.Add(new IncomeTypeCharge((int)dr["ID"], dr["Name"].ToString()) { SumPrice = (double)dr["Price"] });
             }
             dr.Close();
-            DB.Conn.Close();
+            Db.DbSoft.Close();
 
             return ret;
         }
@@ -93,7 +94,7 @@ namespace GalsaVia
             IncomeTypeCharge expenseType = null;
             Utils.OpenConnection();
 
-            OleDbDataReader dr = new OleDbCommand(string.Format("{0}WHERE {1} = {2}", "SELECT * FROM IncomeTypeCharge ", "ID", id), DB.Conn).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(string.Format("{0}WHERE {1} = {2}", "SELECT * FROM IncomeTypeCharge ", "ID", id), Db.DbSoft).ExecuteReader();
 
             if (dr.Read())
             {
@@ -105,16 +106,16 @@ namespace GalsaVia
             {
                 expenseType.SpecHomes = SpecHome.GetList("IncomeType", id);
             }
-            DB.Conn.Close();
+            Db.DbSoft.Close();
             return expenseType;
         }
         public static int Insert(IncomeTypeCharge item)
         {
-            return DB.Insert(GetQueryFields(item, false), "IncomeTypeCharge");
+            return DBUtils.InsertRowIdentity(GetQueryFields(item, false), "IncomeTypeCharge");
         }
         public static int Update(IncomeTypeCharge item)
         {
-            return DB.Update(GetQueryFields(item, true), "IncomeTypeCharge");
+            return DBUtils.UpdateRowWithKey(GetQueryFields(item, true), "IncomeTypeCharge");
         }
         public static void Delete(int id)
         {
@@ -130,10 +131,10 @@ namespace GalsaVia
             }
             if (readOnly == IncomeTypeChargeDeleteState.OK)
             {
-                DB.Exec(string.Format("DELETE FROM {0} WHERE {1} = {2}", "IncomeTypeCharge", "ID", id));
+                DBUtils.ExExecNonQueryCmd(string.Format("DELETE FROM {0} WHERE {1} = {2}", "IncomeTypeCharge", "ID", id));
                 SpecHome.Delete("IncomeType", id);
             }
-            DB.Conn.Close();
+            Db.DbSoft.Close();
 
             return readOnly;
         }
@@ -194,7 +195,7 @@ namespace GalsaVia
         public static bool HasIncome(int id)
         {
             bool readOnly = DB.IsReadOnly;
-            int count = (int)DB.ExecScalar("SELECT COUNT(*) FROM Income WHERE IncomeTypeID = " + id);
+            int count = (int)DBUtils.ExExecScalarCmd("SELECT COUNT(*) FROM Income WHERE IncomeTypeID = " + id);
             DB.IsReadOnly = readOnly;
             return count > 0;
         }

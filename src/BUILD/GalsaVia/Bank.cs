@@ -5,7 +5,9 @@ namespace GalsaVia {
     using ValdaLor.Classes;
     using ValdaLor.Code;
 
+using GalsaVia.Data;
     public class Bank : IEntity {
+        public const string TABLE_NAME = "Bank";
 
         public static SortItem[] SortItems = new SortItem[]{
             new SortItem("شماره حساب", "b.No", false),
@@ -86,19 +88,19 @@ namespace GalsaVia {
                 "SELECT b.*" +
                 (!sf.Status.HasValue ? "" :
                 string.Format(" WHERE {0}status={1}", "b.", sf.Status)) +
-                QueryHelper.GetSqlPart("b", true, sf), Utils.conn).ExecuteReader();
+                QueryHelper.GetSqlPart("b", true, sf), Db.DbSoft).ExecuteReader();
             while (dr.Read())
                 l.Add(LoadItem(dr));
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
         public static void SetDefault(int id) {
             Utils.OpenConnection();
-            Utils.ExecuteQuery("UPDATE Bank SET [Default]=0");
-            Utils.ExecuteQuery("UPDATE Bank SET [Default]=1 WHERE id=" + id.ToString());
-            Utils.conn.Close();
+            DBUtils.ExExecNonQueryCmd("UPDATE Bank SET [Default]=0");
+            DBUtils.ExExecNonQueryCmd("UPDATE Bank SET [Default]=1 WHERE id=" + id.ToString());
+            Db.DbSoft.Close();
         }
 
         public static List<Bank> GetPaySumList(SearchFilter sf) {
@@ -115,7 +117,7 @@ namespace GalsaVia {
                     SumPrice = (double)dr["SumPrice"]
                 });
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
@@ -133,7 +135,7 @@ namespace GalsaVia {
                     SumPrice = (double)dr["SumPrice"]
                 });
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
@@ -154,7 +156,7 @@ namespace GalsaVia {
                     SumPrice = (double)dr["SumPrice"]
                 });
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
@@ -172,7 +174,7 @@ namespace GalsaVia {
                     SumPrice = (double)dr["SumPrice"]
                 });
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
@@ -190,57 +192,57 @@ namespace GalsaVia {
                     SumPrice = (double)dr["SumPrice"]
                 });
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
         public static Bank Get(int id) {
             Bank bank = null;
             Utils.OpenConnection();
-            var dr = new OleDbCommand(string.Format("SELECT {0} FROM {1} WHERE id={2}", "*", "Bank", id), Utils.conn).ExecuteReader();
+            var dr = new OleDbCommand(string.Format("SELECT {0} FROM {1} WHERE id={2}", "*", "Bank", id), Db.DbSoft).ExecuteReader();
             if (dr.Read()) {
                 bank = LoadItem(dr);
             }
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return bank;
         }
 
         public static Bank GetDefault() {
             Bank bank = null;
             Utils.OpenConnection();
-            var dr = new OleDbCommand("SELECT TOP 1 * FROM Bank WHERE [Default]=1", Utils.conn).ExecuteReader();
+            var dr = new OleDbCommand("SELECT TOP 1 * FROM Bank WHERE [Default]=1", Db.DbSoft).ExecuteReader();
             if (dr.Read()) {
                 bank = LoadItem(dr);
             }
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return bank;
         }
 
         public static double GetAmount(int id) {
             Utils.OpenConnection();
-            var cmd = new OleDbCommand("SELECT (saldo+FirstAmount) as Amount FROM v_BankLog WHERE id=@id", Utils.conn);
+            var cmd = new OleDbCommand("SELECT (saldo+FirstAmount) as Amount FROM v_BankLog WHERE id=@id", Db.DbSoft);
             cmd.Parameters.AddWithValue("@id", id);
             var amount = (double)cmd.ExecuteScalar();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return amount;
         }
 
         public static int Insert(Bank item) {
-            return Utils.ExecuteInsertQuery(GetDbList(item, false), "Bank");
+            return DBUtils.InsertRowIdentity(GetDbList(item, false), "Bank");
         }
 
         public static void InsertPartial(Bank item) {
-            Utils.ExecutePartialUpdateQuery(GetDbList(item, false), "Bank");
+            DBUtils.InsertRow(GetDbList(item, false), "Bank");
         }
 
         public static int Update(Bank item) {
-            return Utils.ExecuteUpateQuery(GetDbList(item, true), "Bank");
+            return DBUtils.UpdateRowWithKey(GetDbList(item, true), "Bank");
         }
 
         public static void UpdatePartial(Bank item) {
-            Utils.PartialUpdate(GetDbList(item, true), "Bank");
+            DBUtils.UpdateRowWithKeyLocal(GetDbList(item, true), "Bank");
         }
 
         public static void Delete(int id) {
@@ -253,8 +255,8 @@ namespace GalsaVia {
             if (check)
                 state = CanDelete(id);
             if (state == BankDeleteState.OK)
-                Utils.ExecuteQuery("DELETE FROM Bank WHERE id=" + id.ToString());
-            Utils.conn.Close();
+                DBUtils.ExExecNonQueryCmd("DELETE FROM Bank WHERE id=" + id.ToString());
+            Db.DbSoft.Close();
             return state;
         }
 
@@ -273,11 +275,11 @@ namespace GalsaVia {
             Utils.OpenConnection();
             var dr = new OleDbCommand(
                 GetFieldsString()
-                + QueryHelper.GetSqlPart(", v.saldo+b.FirstAmount as Amount", true, sf), Utils.conn).ExecuteReader();
+                + QueryHelper.GetSqlPart(", v.saldo+b.FirstAmount as Amount", true, sf), Db.DbSoft).ExecuteReader();
             while (dr.Read())
                 l.Add(LoadItem(dr));
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return l;
         }
 
@@ -285,20 +287,20 @@ namespace GalsaVia {
             Bank r = null;
             Utils.OpenConnection();
             var dr = new OleDbCommand(
-                GetFieldsString() + ", v.saldo+b.FirstAmount as Amount WHERE b.id=" + id.ToString(), Utils.conn).ExecuteReader();
+                GetFieldsString() + ", v.saldo+b.FirstAmount as Amount WHERE b.id=" + id.ToString(), Db.DbSoft).ExecuteReader();
             if (dr.Read())
                 r = LoadItem(dr);
             dr.Close();
-            Utils.conn.Close();
+            Db.DbSoft.Close();
             return r;
         }
 
         public static void ChangeStatus(int id) {
             Utils.OpenConnection();
-            Utils.ExecuteQuery(
+            DBUtils.ExExecNonQueryCmd(
                 string.Format("UPDATE {0} SET [{1}]=(CASE WHEN [{1}]='true' THEN 0 ELSE 1 END), [{2}]=GETDATE() WHERE id={3}",
                 "Bank", "status", "EditTime", id));
-            Utils.conn.Close();
+            Db.DbSoft.Close();
         }
 
         private static Bank LoadItem(OleDbDataReader dr) {
@@ -371,7 +373,7 @@ namespace GalsaVia {
 
         public static bool HasTransfer(int id) {
             var old = Utils.SetTimeOut();
-            var res = (int)Utils.ExecuteScalar(
+            var res = (int)DBUtils.ExExecScalarCmd(
                 string.Format("SELECT id FROM {0} WHERE b1id={1} OR b2id={1}", "v_BankLog", id));
             Utils.RestoreTimeOut(old);
             return 0 < res;

@@ -423,11 +423,11 @@ namespace GalsaVia.Activation
 			try
 			{
 				Utils.OpenConnectionLocal();
-				OleDbDataReader oleDbDataReader = new OleDbCommand(Resources.VkJPlaW05CVdBS1XZ8p, LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896).ExecuteReader();
+				OleDbDataReader oleDbDataReader = new OleDbCommand(Resources.VkJPlaW05CVdBS1XZ8p, Db.DbSoftLocal).ExecuteReader();
 				oleDbDataReader.Read();
 				customerCode = oleDbDataReader[Resources.VkJPlVihCoSZUYnJ1WR].ToString().Trim();
 				oleDbDataReader.Close();
-				LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896.Close();
+				Db.DbSoftLocal.Close();
 			}
 			catch
 			{
@@ -644,7 +644,7 @@ namespace GalsaVia.Activation
 				try
 				{
 					Utils.OpenConnectionLocal();
-					OleDbCommand oleDbCommand = new OleDbCommand(Resources.VkJPlznqk4bjzN6wJ3t, LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896);
+					OleDbCommand oleDbCommand = new OleDbCommand(Resources.VkJPlznqk4bjzN6wJ3t, Db.DbSoftLocal);
 					oleDbCommand.Parameters.AddWithValue(Resources.VkJPlNySG6uEDDlsZFX, nameTextBox.Text.Trim());
 					oleDbCommand.Parameters.AddWithValue(Resources.VkJPlpa7eLX837fX2jL, "");
 					oleDbCommand.ExecuteNonQuery();
@@ -652,7 +652,7 @@ namespace GalsaVia.Activation
 				catch
 				{
 				}
-				LW6RWsQpYZ5Mse5Y5Zb.g0Bnf38896.Close();
+				Db.DbSoftLocal.Close();
 				string text = Resources.VkJPlKx3Ky9qX28N24j + array[0] + Resources.VkJPldA3YsAVXIalVRg + array[1] + Resources.VkJPlF8lJgMSPn3WGnI;
 				string html = htmlHeader + Resources.VkJPlE4foZK4aH2V68z + text + Resources.VkJPlD5xleteTBuqJL3;
 				ShowHtml(html);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.Classes;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     /// <summary>
@@ -123,7 +124,7 @@ namespace GalsaVia
             var result = new List<CostTypeCharge>();
 
             Utils.OpenConnection();
-            var reader = new System.Data.OleDb.OleDbCommand("SELECT *  from CostType" + FilterHelper.GetSqlWhereString("[ID]", false, sf), DbHelper.DBConnection).ExecuteReader();
+            var reader = new System.Data.OleDb.OleDbCommand("SELECT *  from CostType" + FilterHelper.GetSqlWhereString("[ID]", false, sf), Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
                 var item = GetExternalVar(reader);
@@ -131,7 +132,7 @@ namespace GalsaVia
                 result.Add(item);
             }
             reader.Close();
-            DbHelper.DBConnection.Close();
+            Db.DbSoft.Close();
             return result;
         }
         public static List<CostTypeCharge> GetSumList(SearchFilter sf)
@@ -149,7 +150,7 @@ namespace GalsaVia
                 });
             }
             reader.Close();
-            DbHelper.DBConnection.Close();
+            Db.DbSoft.Close();
             return result;
         }
         /// <summary>
@@ -161,7 +162,7 @@ namespace GalsaVia
         {
             CostTypeCharge result = null;
             Utils.OpenConnection();
-            var reader = new System.Data.OleDb.OleDbCommand(string.Format("SELECT * FROM {0} WHERE {0}.{1}={2}", "[CostType]", "[ID]", id), DbHelper.DBConnection).ExecuteReader();
+            var reader = new System.Data.OleDb.OleDbCommand(string.Format("SELECT * FROM {0} WHERE {0}.{1}={2}", "[CostType]", "[ID]", id), Db.DbSoft).ExecuteReader();
             if (reader.Read())
             {
                 result = GetExternalVar(reader);
@@ -171,7 +172,7 @@ namespace GalsaVia
             {
                 result.SpecHomes = SpecHome.GetList("SpecHome", id);
             }
-            DbHelper.DBConnection.Close();
+            Db.DbSoft.Close();
             return result;
         }
         /// <summary>
@@ -181,7 +182,7 @@ namespace GalsaVia
         /// <returns></returns>
         public static int Insert(CostTypeCharge item)
         {
-            return DbHelper.ExDbInsert(GetExternalVar(item, false), "INSERT INTO [CostType]");
+            return DBUtils.InsertRowIdentity(GetExternalVar(item, false), "INSERT INTO [CostType]");
         }
         /// <summary>
         /// به روز رسانی
@@ -190,7 +191,7 @@ namespace GalsaVia
         /// <returns></returns>
         public static int Update(CostTypeCharge item)
         {
-            return DbHelper.ExDbUpdate(GetExternalVar(item, true), "UPDATE [CostType]");
+            return DBUtils.UpdateRowWithKey(GetExternalVar(item, true), "UPDATE [CostType]");
         }
         /// <summary>
         /// حذف 
@@ -212,10 +213,10 @@ namespace GalsaVia
             }
             if(result == CostTypeChargeDeleteState.OK)
             {
-                DbHelper.ExDb(string.Format("WHERE {0}={1}", "[CostType]", "[ID]", id));
+                DBUtils.ExExecNonQueryCmd(string.Format("WHERE {0}={1}", "[CostType]", "[ID]", id));
                 SpecHome.Delete("SpecHome", id);
             }
-            DbHelper.DBConnection.Close();
+            Db.DbSoft.Close();
             return result;
         }
         /// <summary>
@@ -269,20 +270,20 @@ namespace GalsaVia
         }
         public static CostTypeChargeDeleteState CanDelete(int id)
         {
-            bool mustClose = ConnectionHelper.OpenConnection();
+            bool mustClose = DBUtils.ConnStateOpen();
             CostTypeChargeDeleteState result = CostTypeChargeDeleteState.OK;
             if (HasCost(id))
             {
                 result |= CostTypeChargeDeleteState.CostError;
             }
-            ConnectionHelper.CloseConnection(mustClose);
+            DBUtils.CloseStateOpened(mustClose);
             return result;
         }
         public static bool HasCost(int id)
         {
-            bool mustClose = ConnectionHelper.OpenConnection();
+            bool mustClose = DBUtils.ConnStateOpen();
             int count = (int)DbHelper.ExRdScalarDBNull("SELECT count(*) FROM CostCharge WHERE CostType_ID = " + id.ToString());
-            ConnectionHelper.CloseConnection(mustClose);
+            DBUtils.CloseStateOpened(mustClose);
             return count > 0;
         }
         #endregion

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
@@ -25,10 +25,11 @@ using Microsoft.Win32;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using GalsaVia.About;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace ValdaLor.Code
 {
-    public class Utils
+    public partial class Utils
     {
         public Utils()
         {
@@ -63,7 +64,7 @@ namespace ValdaLor.Code
             var tsLastCheck = new TimeSpan(DisplayData.LastCheckUpdate.Ticks);
             if (tsNow.Subtract(tsLastCheck).TotalDays > 1)
             {
-                Db.Execute("CheckUpdate started at " + DateTime.Today.ToPersianString() + "...");
+                Db.Execute("CheckUpdate started at " + PersianFormatter.ToPersianDate(DateTime.Today) + "...");
                 DisplayData.LastCheckUpdate = DateTime.Today;
                 Thread th = new Thread(delegate()
                 {
@@ -266,15 +267,6 @@ namespace ValdaLor.Code
             {
                 filter = "AND {0} >= ?";
             }
-            else
-            {
-                query = query.Replace("?", "");
-                query = query.Replace("#", "");
-                query = query.Replace(">", "");
-                query = query.Replace("<", "");
-                query = query.Replace("=", "");
-                query = query.Replace(" ", "");
-            }
             filter = filter.Replace("{0}", field);
             query = query.Replace("{0}", filter);
             OleDbCommand cmd = new OleDbCommand(query, Db.DbSoft);
@@ -421,9 +413,9 @@ namespace ValdaLor.Code
                     {
                         for (int j = 0; j < data[i].Length; j++)
                         {
-                            if (data[i][j].IsNumber())
+                            if (StringTools.IsNumber(data[i][j]))
                             {
-                                sheet.Cells[i + 2, j + 1].Value = Convert.ToDouble(data[i][j].GetExcellNumber());
+                                sheet.Cells[i + 2, j + 1].Value = Convert.ToDouble(StringTools.GetExcellNumber(data[i][j]));
                             }
                             else
                             {
@@ -592,7 +584,7 @@ namespace ValdaLor.Code
             {
                 sec = sec.Replace(",", "");
             }
-            return val.ToString(sec + ";(" + sec + ")").EnFaFull();
+            return PersianFormatter.LocalizeNumber(val.ToString(sec + ";(" + sec + ")"));
         }
 
         public static string ToNumberStringList(double value, bool money, bool leftNegative)

@@ -6,6 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia.Backup {
     public class DatabaseResetForm : LocalForm {
         private IContainer components;
@@ -75,30 +76,30 @@ namespace GalsaVia.Backup {
 
         private void ClearOthers() {
             Utils.OpenConnection();
-            DbContext.ExecuteSql("DELETE FROM Incident");
-            DbContext.ExecuteSql("DELETE FROM StopRecord");
-            DbContext.ExecuteSql("DELETE FROM Sale");
-            DbContext.ExecuteSql("DELETE FROM HardwareAccessLog");
-            DbContext.ExecuteSql("DELETE FROM AccessControl");
-            DbContext.ExecuteSql("DELETE FROM EzPark_Transaction");
-            DbContext.ExecuteSql("DELETE FROM EasyPay_Transaction");
-            DbContext.ExecuteSql("DELETE FROM PaymentDocument");
-            DbContext.ExecuteSql("DELETE FROM Bank");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM Incident");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM StopRecord");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM Sale");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM HardwareAccessLog");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM AccessControl");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM EzPark_Transaction");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM EasyPay_Transaction");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM PaymentDocument");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM Bank");
             Bank.InsertPartial(new Bank(0, "نقدی"));
-            DbContext.Connection.Close();
+            Db.DbSoft.Close();
         }
 
         private void SaveFactor_Reset() {
             ClearOthers();
             Utils.OpenConnection();
-            DbContext.ExecuteSql("DELETE FROM Factor");
-            DbContext.ExecuteSql("DELETE FROM PersonCharge");
-            DbContext.ExecuteSql("DELETE FROM CostCharge");
-            DbContext.ExecuteSql("DELETE FROM FactorLog");
-            DbContext.ExecuteSql("DELETE FROM CarCharge");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM Factor");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM PersonCharge");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM CostCharge");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM FactorLog");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM CarCharge");
             if (Spec.Software == Constants.Softwares.Charge)
-                DbContext.ExecuteSql("DELETE FROM Reservation");
-            DbContext.Connection.Close();
+                DBUtils.ExExecNonQueryCmd("DELETE FROM Reservation");
+            Db.DbSoft.Close();
 
             CostTypeCharge_Reset();
         }
@@ -146,14 +147,14 @@ namespace GalsaVia.Backup {
             ClearOthers();
             SaveFactor_Reset();
             Utils.OpenConnection();
-            DbContext.ExecuteSql("DELETE FROM PersonGroup");
-            DbContext.ExecuteSql("DELETE FROM credit");
-            DbContext.ExecuteSql("DELETE FROM Organization");
-            DbContext.ExecuteSql("DELETE FROM CAR");
-            DbContext.ExecuteSql("DELETE FROM Person");
-            DbContext.ExecuteSql("DELETE FROM GPColItem");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM PersonGroup");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM credit");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM Organization");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM CAR");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM Person");
+            DBUtils.ExExecNonQueryCmd("DELETE FROM GPColItem");
             PersonGroup.InsertPartial(new PersonGroup(1, "تست"));
-            DbContext.Connection.Close();
+            Db.DbSoft.Close();
         }
 
         protected override void Dispose(bool disposing) {

@@ -137,7 +137,7 @@ namespace GalsaVia
                 list.Add(GetFromReader(reader));
             }
             reader.Close();
-            Connections.Cnn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 

@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace ValdaLor.Classes
 {
     public class CustomShow: IEntity
@@ -85,7 +86,7 @@ namespace ValdaLor.Classes
             bool lastConnectionState = Utils.IsDBConnectionOpened();
             OleDbCommand command = new OleDbCommand("SELECT T_ShowFields.* FROM T_ShowFields " +
                     (string.IsNullOrEmpty(formName) ? "" : " WHERE shFormName=?") +
-                    " ORDER BY " + sort + (asc ? "" : " DESC"), Utils.DbConnection);
+                    " ORDER BY " + sort + (asc ? "" : " DESC"), Db.DbSoft);
             if (!string.IsNullOrEmpty(formName))
             {
                 command.Parameters.AddWithValue("@formName", formName);
@@ -105,13 +106,13 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand(
                 string.Format("SELECT {0}.* FROM {0}  where {1}={2}", "T_ShowFields", "shID", id),
-                Utils.DbConnection).ExecuteReader();
+                Db.DbSoft).ExecuteReader();
             if (dr.Read())
             {
                 data = DBToObject(dr);
             }
             dr.Close();
-            Utils.DbConnection.Close();
+            Db.DbSoft.Close();
             return data;
         }
 
@@ -122,21 +123,21 @@ namespace ValdaLor.Classes
 
         public static void InsertPartial(CustomShow item)
         {
-            Utils.ExecuteNonResult(GetAllParams(item, false), "T_ShowFields");
+            DBUtils.ExExecNonQueryCmd(GetAllParams(item, false), "T_ShowFields");
         }
 
         public static void InsertGroup(string formName, List<CustomShow> items)
         {
             Utils.OpenConnection();
-            OleDbCommand deleteCommand = new OleDbCommand("DELETE FROM T_ShowFields WHERE shFormName=?", Utils.DbConnection);
+            OleDbCommand deleteCommand = new OleDbCommand("DELETE FROM T_ShowFields WHERE shFormName=?", Db.DbSoft);
             deleteCommand.Parameters.AddWithValue("@formName", formName ?? string.Empty);
             deleteCommand.ExecuteNonQuery();
             if (items.Count < 1)
             {
-                Utils.DbConnection.Close();
+                Db.DbSoft.Close();
                 return;
             }
-            OleDbCommand getMaxID = new OleDbCommand("SELECT MAX(shID) FROM T_ShowFields", Utils.DbConnection);
+            OleDbCommand getMaxID = new OleDbCommand("SELECT MAX(shID) FROM T_ShowFields", Db.DbSoft);
             int id = 1;
             try
             {
@@ -148,14 +149,14 @@ namespace ValdaLor.Classes
             foreach (CustomShow item in items)
             {
                 item.ID = id++;
-                Utils.ExecuteNonResult(GetAllParams(item, false), "T_ShowFields");
+                DBUtils.ExExecNonQueryCmd(GetAllParams(item, false), "T_ShowFields");
             }
-            Utils.DbConnection.Close();
+            Db.DbSoft.Close();
         }
 
         public static int Update(CustomShow item)
         {
-            return Utils.ExecuteScalar(GetAllParams(item, true), "T_ShowFields");
+            return DBUtils.ExExecScalarCmd(GetAllParams(item, true), "T_ShowFields");
         }
 
         public static void UpdatePartial(CustomShow item)

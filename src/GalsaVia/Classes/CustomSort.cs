@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace ValdaLor.Classes
 {
     public class CustomSort : IEntity
@@ -104,7 +105,7 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbCommand command = new OleDbCommand("SELECT * FROM T_SortColumns " +
                     (string.IsNullOrEmpty(formName) ? "" : " WHERE srFormName=?") +
-                    " ORDER BY " + sort + (asc ? "" : " DESC"), Utils.DbConnection);
+                    " ORDER BY " + sort + (asc ? "" : " DESC"), Db.DbSoft);
             if (!string.IsNullOrEmpty(formName))
             {
                 command.Parameters.AddWithValue("@formName", formName);
@@ -115,7 +116,7 @@ namespace ValdaLor.Classes
                 data.Add(DBToObject(dr));
             }
             dr.Close();
-            Utils.DbConnection.Close();
+            Db.DbSoft.Close();
             return data;
         }
         public static CustomSort Get(int id)
@@ -124,13 +125,13 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand(
                 string.Format("SELECT {0}.* FROM {0}  where {1}={2}", "T_SortColumns", "srID", id),
-                Utils.DbConnection).ExecuteReader();
+                Db.DbSoft).ExecuteReader();
             if (dr.Read())
             {
                 data = DBToObject(dr);
             }
             dr.Close();
-            Utils.DbConnection.Close();
+            Db.DbSoft.Close();
             return data;
         }
 
@@ -139,7 +140,7 @@ namespace ValdaLor.Classes
             CustomSort data = null;
             bool lastConnectionState = Utils.IsDBConnectionOpened();
             OleDbCommand command = new OleDbCommand("SELECT * FROM T_SortColumns WHERE srFormName=?",
-                Utils.DbConnection);
+                Db.DbSoft);
             command.Parameters.AddWithValue("@formName", formName ?? string.Empty);
             OleDbDataReader dr = command.ExecuteReader();
             if (dr.Read())
@@ -158,7 +159,7 @@ namespace ValdaLor.Classes
 
         public static int Update(CustomSort item)
         {
-            return Utils.ExecuteScalar(GetAllParams(item, true), "T_SortColumns");
+            return DBUtils.ExExecScalarCmd(GetAllParams(item, true), "T_SortColumns");
         }
 
         private static CustomSort DBToObject(OleDbDataReader dr)

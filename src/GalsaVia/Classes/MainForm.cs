@@ -44,7 +44,7 @@ namespace GalsaVia
             xSXtRn2Dvx.Visible = xSXtRn2Dvx.Enabled = false;
             hU4tnodkAJ.Visible = hU4tnodkAJ.Enabled = false;
 
-            OleDbCommand command = new OleDbCommand("SELECT MenuTag FROM UserAccess WHERE UserID = ?", Sys.Connection);
+            OleDbCommand command = new OleDbCommand("SELECT MenuTag FROM UserAccess WHERE UserID = ?", Db.DbSoft);
             command.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
             OleDbDataReader reader = command.ExecuteReader();
             while (reader.Read())

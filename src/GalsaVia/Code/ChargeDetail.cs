@@ -6,7 +6,9 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Windows.Forms;
 using GalsaVia.Tools;
+using ValdaLor.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class ChargeDetail : IEntity
@@ -250,7 +252,7 @@ namespace GalsaVia
                 list.Add(GetFromReader(reader));
 
             reader.Close();
-            Globals.PosGlobals.conn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -259,13 +261,13 @@ namespace GalsaVia
             Utils.OpenConnection();
             CostCharge cost = null;
 
-            OleDbDataReader reader = new OleDbCommand("SELECT * FROM CostCharges WHERE ID = " + chargeID.ToString(), Globals.PosGlobals.conn).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT * FROM CostCharges WHERE ID = " + chargeID.ToString(), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
                 cost = new CostCharge((Int32)reader["ID"], "") { CostTypeInfo = new CostTypeCharge(1, "") { DividedBY = reader["DividedBy"].ToString(), For = reader["For"].ToString(), Included = reader["Included"].ToString() }, Price = (double)reader["Price"] };
 
             reader.Close();
-            Globals.PosGlobals.conn.Close();
+            Db.DbSoft.Close();
 
             return cost;
         }
@@ -274,7 +276,7 @@ namespace GalsaVia
         {
             Utils.OpenConnection();
             List<int> ownerIDs = new List<int>();
-            OleDbDataReader reader = new OleDbCommand("SELECT OwnerID FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString(), Globals.PosGlobals.conn).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT OwnerID FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString(), Db.DbSoft).ExecuteReader();
 
             while (reader.Read())
                 ownerIDs.Add((int)reader["OwnerID"]);
@@ -285,13 +287,13 @@ namespace GalsaVia
             for (int i = 0; i < ownerIDs.Count; i++)
             {
                 res[i] = new List<ChargeDetail>();
-                reader = new OleDbCommand("SELECT * FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString() + " AND OwnerID = " + ownerIDs[i].ToString(), Globals.PosGlobals.conn).ExecuteReader();
+                reader = new OleDbCommand("SELECT * FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString() + " AND OwnerID = " + ownerIDs[i].ToString(), Db.DbSoft).ExecuteReader();
                 while (reader.Read())
                     res[i].Add(GetFromReader(reader));
 
                 reader.Close();
             }
-            Globals.PosGlobals.conn.Close();
+            Db.DbSoft.Close();
             return res;
         }
 
@@ -300,24 +302,24 @@ namespace GalsaVia
             ChargeDetail res = null;
             Utils.OpenConnection();
             OleDbDataReader reader = new OleDbCommand("SELECT * FROM ChargeDetails" +
-                " WHERE ID = " + id.ToString(), Globals.PosGlobals.conn).ExecuteReader();
+                " WHERE ID = " + id.ToString(), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
                 res = GetFromReader(reader);
 
             reader.Close();
-            Globals.PosGlobals.conn.Close();
+            Db.DbSoft.Close();
             return res;
         }
 
         public static int Insert(ChargeDetail item)
         {
-            return Globals.PosGlobals.Insert(Query(item, false), "ChargeDetails");
+            return DBUtils.InsertRowIdentity(Query(item, false), "ChargeDetails");
         }
 
-        public static void InsertGroup(List<ChargeDetail>[] items, ref ProgressForm prog)
+        public static void InsertGroup(List<ChargeDetail>[] items, ref ProgressWithResultsForm prog)
         {
-            OleDbCommand cmd = new OleDbCommand("SELECT MAX(ID) FROM ChargeDetails", Globals.PosGlobals.conn);
+            OleDbCommand cmd = new OleDbCommand("SELECT MAX(ID) FROM ChargeDetails", Db.DbSoft);
             int maxID = 0;
             try { maxID = (int)cmd.ExecuteScalar(); }
             catch { }
@@ -328,18 +330,18 @@ namespace GalsaVia
                 {
                     maxID += 1;
                     i.ID = maxID;
-                    Globals.PosGlobals.Insert(Query(i, false), "ChargeDetails");
+                    DBUtils.InsertRowIdentity(Query(i, false), "ChargeDetails");
                     System.Threading.Thread.Sleep(20);
                     if (prog.ProgressCount < prog.ProgressMax)
                         prog.ProgressCount += 1;
                 }
             }
-            Globals.PosGlobals.conn.Close();
+            Db.DbSoft.Close();
         }
 
         public static int Update(ChargeDetail item)
         {
-            return Globals.PosGlobals.Update(Query(item, true), "ChargeDetails");
+            return DBUtils.UpdateRowWithKey(Query(item, true), "ChargeDetails");
         }
 
         public static ChargeDetailDeleteState Delete(int id)
@@ -355,9 +357,9 @@ namespace GalsaVia
                 res = CanDelete(id);
 
             if (res == ChargeDetailDeleteState.OK)
-                Globals.PosGlobals.ExecSql("DELETE FROM ChargeDetails WHERE ID = " + id.ToString());
+                DBUtils.ExExecNonQueryCmd("DELETE FROM ChargeDetails WHERE ID = " + id.ToString());
 
-            Globals.PosGlobals.conn.Close();
+            Db.DbSoft.Close();
             return res;
         }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Data.OleDb;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Code
 {
@@ -57,11 +57,11 @@ namespace ValdaLor.Code
         {
             Utils.OpenConnection();
             OleDbDataReader reader;
-            reader = new OleDbCommand("select * from setting", Utils.dbConnection).ExecuteReader();
+            reader = new OleDbCommand("select * from setting", Db.DbSoft).ExecuteReader();
             reader.Read();
             var data = reader[("simple_numbering_pattern")].ToString();
             reader.Close();
-            Utils.dbConnection.Close();
+            Db.DbSoft.Close();
 
             var titles = data.Split(Utils.SepRows, StringSplitOptions.RemoveEmptyEntries);
             foreach (var tl in titles)
@@ -117,12 +117,12 @@ namespace ValdaLor.Code
                 value += pat.MaxDate.ToString(("dd mmmm yyyy"));
             }
             OleDbCommand cmd = new OleDbCommand(("update setting set simple_numbering_pattern = @res"),
-                                               Utils.dbConnection);
+                                               Db.DbSoft);
 
             cmd.Parameters.AddWithValue(("@res"), value);
 
             cmd.ExecuteNonQuery();
-            Utils.dbConnection.Close();
+            Db.DbSoft.Close();
         }
 
         public static string GetFactorNumber(DateTime dt, int number, string pat)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using GalsaVia.Properties;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 

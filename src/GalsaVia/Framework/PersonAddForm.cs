@@ -11,7 +11,7 @@ using ValdaLor.Code;
 using ValdaLor.Code.Utils;
 using ValdaLor.Forms;
 using ValdaLor.Controls;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace GalsaVia.Framework
 {

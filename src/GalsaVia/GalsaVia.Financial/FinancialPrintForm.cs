@@ -348,7 +348,7 @@ namespace GalsaVia.Financial
                     query = "/* جريان نقدينگي */ Select * from FinancialOfWage " + receiptPart + " INNER JOIN Accounts ON FinancialOfWage.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfWageDescription ON FinancialOfWage.ID = FinancialOfWageDescription.WageID Where FinancialOfWage.ID = " + this._id;
                     break;
             }
-            OleDbDataReader reader = new OleDbCommand(query, Program.DbConnection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(query, Db.DbSoft).ExecuteReader();
             reader.Read();
             string conversionText = "";
             switch (this._type)
@@ -455,7 +455,7 @@ namespace GalsaVia.Financial
             reader.Close();
             List<string> headData = null;
             List<string[]> contentData = null;
-            Program.DbConnection.Close();
+            Db.DbSoft.Close();
             string htmlContent = ((this._mode == PrintTypes.Thermal) ? ReceiptTables.ThermalFinancialTable("رسید مالی " + this._totalRow, this._headItems, this._items, headData, contentData) : ReceiptTables.FinancialTable("رسید مالی " + this._totalRow, isA4, this._headItems, this._items, headData, contentData));
             if (Spec.SoftwareGroup == Constants.SoftwareGroups.Exchange)
             {

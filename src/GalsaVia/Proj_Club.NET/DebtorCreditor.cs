@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ValdaLor.Classes;
 using System.Data.OleDb;
 using ValdaLor.Code;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace GalsaVia
 {
@@ -144,7 +144,7 @@ namespace GalsaVia
             while (dr.Read())
                 list.Add(LoadData(dr));
             dr.Close();
-            Utils.MainConnection.Close();
+            Db.DbSoft.Close();
 
             return list;
         }

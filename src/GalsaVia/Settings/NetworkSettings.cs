@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ValdaLor.Controls;
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace ValdaLor.SettingsUC
 {
 	public class NetworkSettings : UserControl
@@ -57,9 +58,9 @@ namespace ValdaLor.SettingsUC
 			Params.sets.NetworkEnabled = chkUse.Checked;
 			Params.sets.ServerComputer = txts.Text.Trim();
 			Utils.OpenConnectionLocal();
-			Params.sets.SQL("update AppSets set ServerComputer='" + txts.Text.Trim().Replace("'", "''") + "',NetworkEnabled=" + chkUse.Checked.ToString());
+			DBUtils.ExExecNonQueryCmd("update AppSets set ServerComputer='" + txts.Text.Trim().Replace("'", "''") + "',NetworkEnabled=" + chkUse.Checked.ToString());
 
-			Params.sets.Dbcn.Close();
+			Db.DbSoftLocal.Close();
 
 			if (MessageBoxFa.Show("به منظور اعمال تغییرات نیاز به بازراه اندازی نرم افزار است." + "\n\n\n" + "آیا موافق هستید؟", "بازراه اندازی نرم افزار!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
 			{

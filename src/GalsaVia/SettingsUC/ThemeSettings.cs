@@ -8,6 +8,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 
+using GalsaVia.Data;
 namespace ValdaLor.SettingsUC
 {
     public class ThemeSettings : UserControl
@@ -142,14 +143,14 @@ namespace ValdaLor.SettingsUC
             ValdaLor.Code.Utils.OpenConnection();
             ValdaLor.Code.Utils.DisplayData.SoftwareFontIndex = cboFont.SelectedIndex;
             ValdaLor.Code.Utils.DisplayData.SoftwareFont = ValdaLor.Code.Utils.GetSoftwareFont(cboFont.SelectedIndex);
-            Program.ExecuteCommand("Update [Settings] Set [Value]='" + cboFont.SelectedIndex.ToString() + @"' Where [Variable]='SoftwareFont';");
+            DBUtils.ExExecNonQueryCmd("Update [Settings] Set [Value]='" + cboFont.SelectedIndex.ToString() + @"' Where [Variable]='SoftwareFont';");
             //Save Background
             ValdaLor.Code.Utils.DisplayData.BackgroundIndex = cboBackground.SelectedIndex;
             ValdaLor.Code.Utils.DisplayData.BackgroundColor = panel2.BackColor;
             ValdaLor.Code.Utils.DisplayData.BackgroundLayoutIndex = cboLayoutType.SelectedIndex;
             string value = cboBackground.SelectedIndex.ToString() + @"||" + panel2.BackColor.R.ToString() + @"|" + panel2.BackColor.G.ToString() + @"|" + panel2.BackColor.B.ToString() + @"||" + cboLayoutType.SelectedIndex.ToString();
-            Program.ExecuteCommand(@"Update [Settings] Set [Value]='" + value + @"' Where [Variable]='Background';");
-            Program.dbConnection.Close();
+            DBUtils.ExExecNonQueryCmd(@"Update [Settings] Set [Value]='" + value + @"' Where [Variable]='Background';");
+            Db.DbSoft.Close();
             //ToolbarImageSize
             int tool = cboToolBarSize.SelectedIndex + 1;
             ValdaLor.Code.Utils.DisplayData.ToolbarImageSize = tool;

@@ -1,4 +1,4 @@
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using System;
 
 namespace ValdaLor.Code

@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public partial class Transfer : IEntity
@@ -151,8 +152,8 @@ namespace GalsaVia
 
             Utils.OpenConnection();
             OleDbDataReader Reader = Utils.GetDateCmd(DB_TABLE +
-                (sf.BankID.HasValue ? string.Format(" and bank1.[BankID]={0}", sf.BankID) : "") +
-                (sf.BankID2.HasValue ? string.Format(" and bank2.[BankID]={0}", sf.BankID2) : "") +
+                (sf.BankID.HasValue ? string.Format(" and bank1.[ID]={0}", sf.BankID) : "") +
+                (sf.BankID2.HasValue ? string.Format(" and bank2.[ID]={0}", sf.BankID2) : "") +
                 Schema.AND_CLAUSE +
                 Schema.GetWhere("Date", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
 
@@ -161,7 +162,7 @@ namespace GalsaVia
                 list.Add(GetInfo(Reader));
             }
             Reader.Close();
-            Utils.Connection.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -171,29 +172,29 @@ namespace GalsaVia
 
             Utils.OpenConnection();
             OleDbDataReader Reader = new OleDbCommand(GET_SQL + id.ToString(),
-                Utils.Connection).ExecuteReader();
+                Db.DbSoft).ExecuteReader();
             if (Reader.Read())
             {
                 item = GetInfo(Reader);
             }
             Reader.Close();
-            Utils.Connection.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
         public static int Insert(Transfer item)
         {
-            return Utils.Insert(DBInfo(item, false), TABLE_NAME);
+            return DBUtils.InsertRowIdentity(DBInfo(item, false), TABLE_NAME);
         }
 
         public static int Update(Transfer item)
         {
-            return Utils.Update(DBInfo(item, true), TABLE_NAME);
+            return DBUtils.UpdateRowWithKey(DBInfo(item, true), TABLE_NAME);
         }
 
         public static void UpdatePartial(Transfer item)
         {
-            Utils.UpdatePartial(DBInfo(item, true), TABLE_NAME);
+            DBUtils.UpdateRowWithKeyLocal(DBInfo(item, true), TABLE_NAME);
         }
 
 
@@ -211,10 +212,10 @@ namespace GalsaVia
             }
             if (state == DeleteStates.OK)
             {
-                Utils.Execute(string.Format("update {0} set [" + DEL_FIELD + "]=" + Schema.TRUE_VALUE + " where [{1}]={2}",
+                DBUtils.ExExecNonQueryCmd(string.Format("update {0} set [" + DEL_FIELD + "]=" + Schema.TRUE_VALUE + " where [{1}]={2}",
                     TABLE_NAME, "ID", id));
             }
-            Utils.Connection.Close();
+            Db.DbSoft.Close();
             return state;
         }
 
@@ -274,10 +275,10 @@ namespace GalsaVia
         #endregion
 
         #region const
-        const string DB_TABLE = TABLE_NAME + "|Tid|35| " + Schema.INNER_JOIN_CLAUSE +
-            " user on " + TABLE_NAME + ".[UserID]=user.[ID]" +
+        const string DB_TABLE = "SELECT Transfer.*, bank1.[Name] AS Bank1Name, bank2.[Name] AS Bank2Name FROM " + TABLE_NAME + " " + Schema.INNER_JOIN_CLAUSE +
+            " Users u on " + TABLE_NAME + ".[UserID]=u.[ID]" +
             " inner join " + Bank.TABLE_NAME + " bank1 on " + TABLE_NAME +
-            ".[Bank1ID]=bank1.[ID] inner join " + Bank.TABLE_NAME + " bank2 on " + TABLE_NAME + ".[Bank2ID]=bank2.[ID]||";
+            ".[Bank1ID]=bank1.[ID] inner join " + Bank.TABLE_NAME + " bank2 on " + TABLE_NAME + ".[Bank2ID]=bank2.[ID] WHERE " + TABLE_NAME + ".[Deleted]=False";
         public static SortItem[] SortItems = new SortItem[]{
             new SortItem("RegTime", "تاریخ ثبت", false),
             new SortItem("ID", "شماره", false),

@@ -13,6 +13,7 @@ using Ionic.Zip;
 using ValdaLor.Controls;
 using EasyWS.ir.valdalors_system;
 
+using GalsaVia.Data;
 namespace ValdaLor.Code
 {
     public class SystemHash
@@ -45,7 +46,7 @@ namespace ValdaLor.Code
                     Thread.Sleep(20);
                 }
                 Utils.OpenConnectionLocal(); 
-                OleDbDataReader rd = new OleDbCommand("SELECT * FROM EF", Tools.cn).ExecuteReader();
+                OleDbDataReader rd = new OleDbCommand("SELECT * FROM EF", Db.DbSoftLocal).ExecuteReader();
                 rd.Read();
                 string c = rd["uCode"].ToString();
                 rd.Read();
@@ -54,7 +55,7 @@ namespace ValdaLor.Code
                 string sys = rd["sys"].ToString();
                 bool sended = bool.Parse(rd["synced"].ToString());
                 rd.Close();
-                Tools.cn.Close();
+                Db.DbSoftLocal.Close();
                 string serial = GetHash(c);
                 AddTrans(c, serial, sys, sended);
                 ReactivationCheck(c, aCode);
@@ -77,12 +78,12 @@ namespace ValdaLor.Code
             {
                 try
                 {
-                    if (Tools.cn.State == ConnectionState.Open)
+                    if (Db.DbSoftLocal.State == ConnectionState.Open)
                         return true;
 
-                    Tools.cn.Open();
-                    Tools.ExecuteSqlString("UPDATE EF SET [Synced]=TRUE");
-                    Tools.cn.Close();
+                    Db.DbSoftLocal.Open();
+                    DBUtils.ExExecNonQueryCmd("UPDATE EF SET [Synced]=TRUE");
+                    Db.DbSoftLocal.Close();
                 }
                 catch { }
             }
@@ -100,12 +101,12 @@ namespace ValdaLor.Code
                           select h).Any();
             if (!exist)
             {
-                if (Tools.cn.State == ConnectionState.Open)
+                if (Db.DbSoftLocal.State == ConnectionState.Open)
                     return;
-                Tools.cn.Open();
+                Db.DbSoftLocal.Open();
                 try
                 {
-                    OleDbCommand cmdx = new OleDbCommand("UPDATE EF SET [Sys]=?", Tools.cn);
+                    OleDbCommand cmdx = new OleDbCommand("UPDATE EF SET [Sys]=?", Db.DbSoftLocal);
                     if (sys == "")
                     {
                         ash = hash;
@@ -120,7 +121,7 @@ namespace ValdaLor.Code
 
                 }
                 catch { }
-                Tools.cn.Close();
+                Db.DbSoftLocal.Close();
             }
             if ((!sended) || (!exist))
             {

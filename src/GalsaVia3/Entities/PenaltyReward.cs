@@ -6,6 +6,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class PenaltyReward:IEntity
@@ -66,8 +67,8 @@ namespace GalsaVia
             return item;
         }
 
-        public static int Insert(PenaltyReward item) { return Utils.DBInsert(GetQueryFields(item), "PenaltyReward"); }
-        public static int Update(PenaltyReward item) { return Utils.DBUpdate(GetQueryFields(item, true), "PenaltyReward"); }
+        public static int Insert(PenaltyReward item) { return DBUtils.InsertRowIdentity(GetQueryFields(item), "PenaltyReward"); }
+        public static int Update(PenaltyReward item) { return DBUtils.UpdateRowWithKey(GetQueryFields(item, true), "PenaltyReward"); }
         public static void Delete(int id) { Delete(id, false); }
         public static DeleteStates Delete(int id, bool check)
         {

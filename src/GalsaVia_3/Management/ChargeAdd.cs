@@ -187,7 +187,7 @@ namespace GalsaVia.Management
             c.Date = d.Date;
             if (id == 0)
             {
-                ProgressForm pf = new ProgressForm();
+                ProgressWithResultsForm pf = new ProgressWithResultsForm();
                 pf.Show();
                 pf.ProgressMax = chargeDetails.Length;
                 int chargeID = Charge.Insert(c);

@@ -4,6 +4,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Data.OleDb;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     //Table Fields
@@ -54,13 +55,13 @@ namespace GalsaVia
             Utils.OpenConnection();
             string cmd = "SELECT * FROM " + Values.TAB_PG + FilterUtils.GenerateParameters(Values.ID, true, sf);
 
-            OleDbDataReader dr = new OleDbCommand(cmd, Utils.Provider).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(cmd, Db.DbSoft).ExecuteReader();
 
             while (dr.Read())
                 tModel.Add(SetValue(dr));
 
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return tModel;            
         }
@@ -74,13 +75,13 @@ namespace GalsaVia
             string cmd = string.Format("SELECT * FROM [{0}] WHERE [{1}]={2}", 
                                     Values.TAB_PG, Values.ID, id);
 
-            OleDbDataReader dr = new OleDbCommand(cmd, Utils.Provider).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(cmd, Db.DbSoft).ExecuteReader();
 
             if (dr.Read())
                 tModel = SetValue(dr);
 
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
             return tModel;
         }
 
@@ -102,7 +103,7 @@ namespace GalsaVia
         public static void UpdatePartial(PersonGroup item)
         {
             List<DBQueryField> param = GenerateParameter(item, true);
-            Utils.UpdatePartial(param, Values.TAB_PG);
+            DBUtils.UpdateRowWithKeyLocal(param, Values.TAB_PG);
         }
 
         public static void Delete(int id)
@@ -123,7 +124,7 @@ namespace GalsaVia
                 Utils.Delete(Values.TAB_PG, Values.ID, id);            
             }
 
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
             return state;
         }
 

@@ -62,7 +62,7 @@ namespace GalsaVia
                 lst.Add(SetValue(dr));
             }
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return lst;
         }
@@ -83,7 +83,7 @@ namespace GalsaVia
                 lst.Add(SetValue(dr));
             }
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return lst;
         }
@@ -104,7 +104,7 @@ namespace GalsaVia
                 lst.Add(SetValue(dr));
             }
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return lst;
         }
@@ -125,7 +125,7 @@ namespace GalsaVia
                 lst.Add(SetValue(dr));
             }
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return lst;
         }
@@ -146,7 +146,7 @@ namespace GalsaVia
                 lst.Add(SetValue(dr));
             }
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return lst;
         }
@@ -167,7 +167,7 @@ namespace GalsaVia
                 lst.Add(SetValue(dr));
             }
             dr.Close();
-            Utils.Provider.Close();
+            Db.DbSoft.Close();
 
             return lst;
         }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Data.OleDb;
 using ValdaLor.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     /// <summary>
@@ -139,7 +140,7 @@ namespace GalsaVia
             }
             reader.Close();
 
-            Utils.DbCon.Close();
+            Db.DbSoft.Close();
 
             return list;
         }
@@ -155,7 +156,7 @@ namespace GalsaVia
 
             OleDbDataReader reader = new OleDbCommand(string.Format(
                 "SELECT Creditor.ID, Person.* FROM [{0}] AS Creditor INNER JOIN [{1}] AS Person ON Creditor.PersonID = Person.ID" +
-                " WHERE Creditor.ID <> 0 AND Creditor.ID = {2}", "Creditors", "People", id), Utils.DbCon).ExecuteReader();
+                " WHERE Creditor.ID <> 0 AND Creditor.ID = {2}", "Creditors", "People", id), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
             {
@@ -163,7 +164,7 @@ namespace GalsaVia
             }
             reader.Close();
 
-            Utils.DbCon.Close();
+            Db.DbSoft.Close();
 
             return item;
         }
@@ -190,7 +191,7 @@ namespace GalsaVia
             int id = 1;
             try
             {
-                id = (int)Utils.ExecuteScalar("SELECT MAX(ID) FROM [Creditors]") + 1;
+                id = (int)DBUtils.ExExecScalarCmd("SELECT MAX(ID) FROM [Creditors]") + 1;
             }
             catch { ;}
 
@@ -210,12 +211,12 @@ namespace GalsaVia
         /// <param name="item">سطر مورد نظر</param>
         public static int Update(Creditor item)
         {
-            return Utils.DoUpdateQuery(MakeQueryParams(item, true), "Creditors");
+            return DBUtils.UpdateRowWithKey(MakeQueryParams(item, true), "Creditors");
         }
 
         public static void UpdatePartial(Creditor item)
         {
-            Utils.DoPartialUpdateQuery(MakeQueryParams(item, true), "Creditors");
+            DBUtils.UpdateRowWithKeyLocal(MakeQueryParams(item, true), "Creditors");
         }
 
         /// <summary>
@@ -244,12 +245,12 @@ namespace GalsaVia
 
             if (state == ValdaLor.Classes.DeleteStates.OK)
             {
-                Utils.ExecuteNonQuery(string.Format(
+                DBUtils.ExExecNonQueryCmd(string.Format(
                 "UPDATE [{0}] SET [Deleted] = 1 WHERE [{1}] = {2}",
                 "Creditors", "ID", id));
             }
 
-            Utils.DbCon.Close();
+            Db.DbSoft.Close();
 
             return state;
         }
@@ -355,7 +356,7 @@ namespace GalsaVia
             int id = 1;
             try
             {
-                id = (int)Utils.ExecuteScalar("SELECT MAX(ID) FROM [Creditors]") + 1;
+                id = (int)DBUtils.ExExecScalarCmd("SELECT MAX(ID) FROM [Creditors]") + 1;
             }
             catch { ;}
 
@@ -393,7 +394,7 @@ namespace GalsaVia
                 }
             }
 
-            Utils.DbCon.Close();
+            Db.DbSoft.Close();
 
             return true;
         }

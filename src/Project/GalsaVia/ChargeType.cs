@@ -6,6 +6,7 @@ using System.Linq;
 using ValdaLor.Code;
 using System.Data.Common;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class ChargeType : ValdaLor.Classes.IEntity
@@ -61,7 +62,7 @@ namespace GalsaVia
 
             var list = new List<ChargeType>();
             Utils.OpenConnection();
-            var command = new OleDbCommand("select ID, Type, For, Included, A, B, C, D, Formula1, Formula2, Formula3, Formula4, SumPrice from tblChargeType where InsertDate >= ? and InsertDate <= ?", DataAccess.Connection);
+            var command = new OleDbCommand("select ID, Type, For, Included, A, B, C, D, Formula1, Formula2, Formula3, Formula4, SumPrice from tblChargeType where InsertDate >= ? and InsertDate <= ?", Db.DbSoft);
             command.Parameters.AddWithValue("?", startDate.Value.Date);
             command.Parameters.AddWithValue("?", endDate.Value.Date);
             var reader = command.ExecuteReader();
@@ -99,7 +100,7 @@ namespace GalsaVia
                 if (chargeType == "خسارت تاخیر" || chargeType == "فروش مشترک")
                     item.SumFormula = item.SumPrice;
             }
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -134,7 +135,7 @@ namespace GalsaVia
             }
             if (text == "") text += " true ";
             else text += " AND ";
-            return (double)DataAccess.GetScalar(
+            return (double)DBUtils.ExExecScalarCmd(
                 string.Format("SELECT SumCurrentPrice({0}, {1}, {2}, {3}, '{4}')", item.A, item.B, item.C, item.D, text));
         }
     }
@@ -167,7 +168,7 @@ namespace GalsaVia
             + (string.IsNullOrEmpty(block) ? "" : " AND HomeBlock = ?")
             + (string.IsNullOrEmpty(homeState) ? "" : " AND HomeState = ?")
             + (string.IsNullOrEmpty(personType) ? "" : " AND SenderType = ?")
-            + " AND ChargeID = " + chargeID.ToString(), DataAccess.Connection);
+            + " AND ChargeID = " + chargeID.ToString(), Db.DbSoft);
             if (!string.IsNullOrEmpty(block)) command.Parameters.AddWithValue("?", block);
             if (!string.IsNullOrEmpty(homeState)) command.Parameters.AddWithValue("?", homeState);
             if (!string.IsNullOrEmpty(personType)) command.Parameters.AddWithValue("?", personType);
@@ -196,7 +197,7 @@ namespace GalsaVia
                 list.Add(item);
             }
             reader.Close();
-            DataAccess.Connection.Close();
+            Db.DbSoft.Close();
             return list;
         }
     }

@@ -8,6 +8,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class Home : IEntity
@@ -134,7 +135,7 @@ namespace GalsaVia
                 list.Add( DataToHome( reader ) );
             reader.Close();
 
-            Utils.dbConn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -142,14 +143,14 @@ namespace GalsaVia
         {
             var list = new List<string>();
             Utils.OpenConnection();
-            var reader = new OleDbCommand( @"SELECT DISTINCT houses.Block FROM houses WHERE houses.Block<>'' ORDER BY houses.Block", Utils.dbConn ).ExecuteReader();
+            var reader = new OleDbCommand( @"SELECT DISTINCT houses.Block FROM houses WHERE houses.Block<>'' ORDER BY houses.Block", Db.DbSoft ).ExecuteReader();
             while ( reader.Read() )
             {
                 if( reader["Block"].ToString().Trim() != "" )
                     list.Add( reader["Block"].ToString() );
             }
             reader.Close();
-            Utils.dbConn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -157,7 +158,7 @@ namespace GalsaVia
         {
             var list = new List<int>();
             Utils.OpenConnection();
-            var cmd = new OleDbCommand( "SELECT DISTINCT PERSONCOUNT FROM HOUSES WHERE BLOCK=? ORDER BY PERSONCOUNT", Utils.dbConn );
+            var cmd = new OleDbCommand( "SELECT DISTINCT PERSONCOUNT FROM HOUSES WHERE BLOCK=? ORDER BY PERSONCOUNT", Db.DbSoft );
             cmd.Parameters.AddWithValue( "block", block ?? "" );
             var reader = cmd.ExecuteReader();
             while ( reader.Read() )
@@ -166,7 +167,7 @@ namespace GalsaVia
                     list.Add( (int)reader["PERSONCOUNT"] );
             }
             reader.Close();
-            Utils.dbConn.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
@@ -179,13 +180,13 @@ namespace GalsaVia
             sql += string.IsNullOrEmpty( block ) ? "" : " BLOCK = ?";
             if( sql.EndsWith( "AND" ) )
                 sql = sql.Substring( 0, sql.Length - 3 );
-            var cmd = new OleDbCommand( sql, Utils.dbConn );
+            var cmd = new OleDbCommand( sql, Db.DbSoft );
             if( !string.IsNullOrEmpty( state ) )
                 cmd.Parameters.AddWithValue( "state", state );
             if( !string.IsNullOrEmpty( block ) )
                 cmd.Parameters.AddWithValue( "block", block );
             var r = cmd.ExecuteNonQuery();
-            Utils.dbConn.Close();
+            Db.DbSoft.Close();
             return r;
         }
 
@@ -193,39 +194,39 @@ namespace GalsaVia
         {
             Home d = null;
             Utils.OpenConnection();
-            var reader = new OleDbCommand( @"select a.*, b.Name ParkingsName from houses a left join Parkings b on a.ParkingsID=b.ID where a.ID = " + id, Utils.dbConn ).ExecuteReader();
+            var reader = new OleDbCommand( @"select a.*, b.Name ParkingsName from houses a left join Parkings b on a.ParkingsID=b.ID where a.ID = " + id, Db.DbSoft ).ExecuteReader();
             if( reader.Read() )
                 d = DataToHome( reader );
             reader.Close();
-            Utils.dbConn.Close();
+            Db.DbSoft.Close();
             return d;
         }
 
         public static void ChangeStatus( int id )
         {
             Utils.OpenConnection();
-            Utils.ExecuteNonQuery( @"UPDATE Houses SET DeletedMark=not DeletedMark where houses.ID = " + id );
-            Utils.dbConn.Close();
+            DBUtils.ExExecNonQueryCmd( @"UPDATE Houses SET DeletedMark=not DeletedMark where houses.ID = " + id );
+            Db.DbSoft.Close();
         }
 
         public static int Insert( Home item )
         {
-            return Utils.InsertData( HomeToData( item ), "houses" );
+            return DBUtils.InsertRowIdentity( HomeToData( item ), "houses" );
         }
 
         public static void InsertPartial( Home item )
         {
-            Utils.InsertPartialData( HomeToData( item ), "houses" );
+            DBUtils.InsertRow( HomeToData( item ), "houses" );
         }
 
         public static int Update( Home item )
         {
-            return Utils.UpdateData( HomeToData( item, true ), "houses" );
+            return DBUtils.UpdateRowWithKey( HomeToData( item, true ), "houses" );
         }
 
         public static void UpdatePartial( Home item )
         {
-            Utils.UpdatePartialData( HomeToData( item, true ), "houses" );
+            DBUtils.UpdateRowWithKeyLocal( HomeToData( item, true ), "houses" );
         }
 
         public static HomeDeleteState Delete( int id )
@@ -240,8 +241,8 @@ namespace GalsaVia
             if( check )
                 result = CanDelete( id );
             if( result == HomeDeleteState.OK )
-                Utils.ExecuteNonQuery( @"DELETE FROM Houses WHERE ID=" + id );
-            Utils.dbConn.Close();
+                DBUtils.ExExecNonQueryCmd( @"DELETE FROM Houses WHERE ID=" + id );
+            Db.DbSoft.Close();
             return result;
         }
 
@@ -256,7 +257,7 @@ namespace GalsaVia
             int count = 0;
             try
             {
-                var cmd = new OleDbCommand( "select count(*) from houses where DeletedMark=false and Name=@p0", Utils.dbConn );
+                var cmd = new OleDbCommand( "select count(*) from houses where DeletedMark=false and Name=@p0", Db.DbSoft );
                 cmd.Parameters.AddWithValue( "p0", homeName.Trim() );
                 count = (int)cmd.ExecuteScalar();
             }
@@ -341,7 +342,7 @@ namespace GalsaVia
         public static bool HasCharge( int id )
         {
             bool iso = Utils.OpenConnection();
-            int count = (int)Utils.GetExecuteScalar( @"select count(*) from HomeCharge where HomeCharge.HouseID=" + id );
+            int count = (int)DBUtils.ExExecScalarCmd( @"select count(*) from HomeCharge where HomeCharge.HouseID=" + id );
             Utils.CloseConnection( iso );
             return count > 0;
         }
@@ -349,7 +350,7 @@ namespace GalsaVia
         public static bool HasSpecHome( int id )
         {
             bool iso = Utils.OpenConnection();
-            int count = (int)Utils.GetExecuteScalar( @"select count(*) from SpecialHomes where SpecialHomes.HouseID=" + id );
+            int count = (int)DBUtils.ExExecScalarCmd( @"select count(*) from SpecialHomes where SpecialHomes.HouseID=" + id );
             Utils.CloseConnection( iso );
             return count > 0;
         }
@@ -464,7 +465,7 @@ namespace GalsaVia
                         continue;
                     }
                 }
-                Utils.dbConn.Close();
+                Db.DbSoft.Close();
                 return true;
 
             }

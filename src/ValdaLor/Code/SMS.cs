@@ -92,7 +92,7 @@ namespace ValdaLor.Code
         public static void ReadDB()
         {
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("SELECT * FROM SMS", Config.DBCon).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM SMS", Db.DbSoft).ExecuteReader();
             dr.Read();
             string tmpData1 = dr[0].ToString();
             dr.Read();
@@ -103,7 +103,7 @@ namespace ValdaLor.Code
             dr.Read();
             string tmpData5 = dr[0].ToString();
             dr.Close();
-            Config.DBCon.Close();
+            Db.DbSoft.Close();
             SetPanelsData(tmpData1);
             Enable = bool.Parse(tmpData3);
             string[] tmpSplit = tmpData2.Split(Utils.SepCols, StringSplitOptions.None);
@@ -173,7 +173,7 @@ namespace ValdaLor.Code
                 data += item.SendPattern + S;
                 data += item.ResultFunction;
             }
-            OleDbCommand cmd = new OleDbCommand("UPDATE SMS SET P1 = @P1", Config.DBCon);
+            OleDbCommand cmd = new OleDbCommand("UPDATE SMS SET P1 = @P1", Db.DbSoft);
             cmd.Parameters.AddWithValue("@P1", data);
             cmd.ExecuteNonQuery();
             data = "";
@@ -182,7 +182,7 @@ namespace ValdaLor.Code
             data += UserName + S;
             data += Password + S;
             data += ApiKey;
-            cmd = new OleDbCommand("UPDATE SMS SET P2 = @P2, P3 = @P3", Config.DBCon);
+            cmd = new OleDbCommand("UPDATE SMS SET P2 = @P2, P3 = @P3", Db.DbSoft);
             cmd.Parameters.AddWithValue("@P2", data);
             cmd.Parameters.AddWithValue("@P3", Enable.ToString());
             cmd.ExecuteNonQuery();
@@ -193,10 +193,10 @@ namespace ValdaLor.Code
                 data += item.AutoSend.ToString() + S;
                 data += item.Text + Utils.SepRows[0];
             }
-            cmd = new OleDbCommand("UPDATE SMS SET P5 = @P5", Config.DBCon);
+            cmd = new OleDbCommand("UPDATE SMS SET P5 = @P5", Db.DbSoft);
             cmd.Parameters.AddWithValue("@P5", data);
             cmd.ExecuteNonQuery();
-            Config.DBCon.Close();
+            Db.DbSoft.Close();
         }
 
         public static void UpdateSMSCount()
@@ -204,10 +204,10 @@ namespace ValdaLor.Code
             bool b = GalsaVia.Enabled;
             string data = SMSCount.ToString() + '|' + LastCountDate.ToShortDateString();
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("UPDATE SMS SET P4 = @P4", Config.DBCon);
+            OleDbCommand cmd = new OleDbCommand("UPDATE SMS SET P4 = @P4", Db.DbSoft);
             cmd.Parameters.AddWithValue("@P4", data);
             cmd.ExecuteNonQuery();
-            Config.DBCon.Close();
+            Db.DbSoft.Close();
             GalsaVia.Enabled = b;
         }
 
@@ -385,13 +385,13 @@ namespace ValdaLor.Code
             string x = s.Text;
 
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(query, Config.DBCon).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(query, Db.DbSoft).ExecuteReader();
             dr.Read();
             mobile = dr["Mobile"].ToString();
             if (mobile == "")
             {
                 dr.Close();
-                Config.DBCon.Close();
+                Db.DbSoft.Close();
                 return "";
             }
             for (int i = 0; i < s.Keywords.Length; i++)
@@ -424,7 +424,7 @@ namespace ValdaLor.Code
                 }
             }
             dr.Close();
-            Config.DBCon.Close();
+            Db.DbSoft.Close();
             return Arabic.PDist(x);
         }
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Forms;
 
 namespace ValdaLor.SettingsUC

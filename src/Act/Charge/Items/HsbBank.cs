@@ -6,6 +6,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using System.Data.OleDb;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class MoeenHesab : IEntity
@@ -149,11 +150,11 @@ namespace GalsaVia
                 preDebt.State = EncryptedStrings.Get(985509143 ^ 985506639);
                 if (computepreDebt)
                 {
-                    preDebt.Remain = (double)Database.GetScalar(string.Format(EncryptedStrings.Get(882741384 ^ 1741962116 ^ 1397729414), id));
+                    preDebt.Remain = (double)DBUtils.ExExecScalarCmd(string.Format(EncryptedStrings.Get(882741384 ^ 1741962116 ^ 1397729414), id));
                     if (from != null)
                     {
                         item1 += string.Format(EncryptedStrings.Get(unchecked(-1413060105 + -176717863) ^ -1589908948), id.Value);
-                        OleDbCommand preDebtCmd = new OleDbCommand(item1, Database.Connection);
+                        OleDbCommand preDebtCmd = new OleDbCommand(item1, Db.DbSoft);
                         preDebtCmd.Parameters.AddWithValue(EncryptedStrings.Get(1041906418 ^ 1042038462), from.Value.Date);
                         preDebt.Remain += (double)preDebtCmd.ExecuteScalar();
                     }
@@ -197,7 +198,7 @@ namespace GalsaVia
                 list.Add(item);
             }
             dr.Close();
-            Database.Connection.Close();
+            Db.DbSoft.Close();
             return list;
         }
         #endregion

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using GalsaVia;
 using ValdaLor;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -60,7 +60,7 @@ namespace GalsaVia.Helpers
 
         public static bool EnsureConnectionOpen()
         {
-            bool a = (zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.State != ConnectionState.Open);
+            bool a = (Db.DbSoft.State != ConnectionState.Open);
             if (a)
             Utils.OpenConnection();
             return a;
@@ -69,7 +69,7 @@ namespace GalsaVia.Helpers
         public static void CloseConnectionIfOpened(bool a)
         {
             if (a)
-            zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+            Db.DbSoft.Close();
         }
 
         public static void FillCompletionToolStripComboBox<T>(List<T> a, ref EasyCompletionToolStripComboBox b)

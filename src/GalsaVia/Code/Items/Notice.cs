@@ -6,6 +6,7 @@ namespace GalsaVia
     using System.Collections.Generic;
     using System.Data.OleDb;
 
+using GalsaVia.Data;
     public class Notice : IEntity
     {
         private int id;
@@ -50,9 +51,9 @@ namespace GalsaVia
             }
             if (can == DeleteStates.OK)
             {
-                db.Instance.ExecuteNonQuery(string.Format("DELETE FROM notice WHERE (ID = {0})", id));
+                DBUtils.ExExecNonQueryCmd(string.Format("DELETE FROM notice WHERE (ID = {0})", id));
             }
-            db.Instance.Connection.Close();
+            Db.DbSoft.Close();
             return can;
         }
 
@@ -60,13 +61,13 @@ namespace GalsaVia
         {
             Notice item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(string.Format("SELECT * FROM notice WHERE (ID={0})", id), db.Instance.Connection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(string.Format("SELECT * FROM notice WHERE (ID={0})", id), Db.DbSoft).ExecuteReader();
             if (reader.Read())
             {
                 item = ReadItem(reader);
             }
             reader.Close();
-            db.Instance.Connection.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
@@ -95,12 +96,12 @@ namespace GalsaVia
                 list.Add(ReadItem(reader));
             }
             reader.Close();
-            db.Instance.Connection.Close();
+            Db.DbSoft.Close();
             return list;
         }
 
         public static int Insert(Notice item) => 
-            db.Instance.Insert(GetFields(item, false), "notice");
+            DBUtils.InsertRowIdentity(GetFields(item, false), "notice");
 
         private static Notice ReadItem(OleDbDataReader reader) => 
             new Notice((int) reader["ID"], reader["Name"].ToString()) { 
@@ -112,7 +113,7 @@ namespace GalsaVia
             };
 
         public static int Update(Notice item) => 
-            db.Instance.Update(GetFields(item, true), "notice");
+            DBUtils.UpdateRowWithKey(GetFields(item, true), "notice");
 
         private static List<DBQueryField> GetFields(Notice item, bool isUpdate) => 
             new List<DBQueryField> { 

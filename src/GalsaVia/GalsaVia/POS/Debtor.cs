@@ -5,6 +5,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     /// <summary>
@@ -137,7 +138,7 @@ namespace GalsaVia
                 items.Add(GetFromReader(reader));
             }
             reader.Close();
-            DbConnection.Connection.Close();
+            Db.DbSoft.Close();
             return items;
         }
 
@@ -150,25 +151,25 @@ namespace GalsaVia
                     String.Format(
                     @"Select D.*, P.* From [Debtors] D
                     Inner Join [Persons] P On [D].[PersonId] = [P].[Id] Where [D].[Id] = {2}",
-                    Constants.DebtorFields, Constants.PersonFields, id), DbConnection.Connection).ExecuteReader();
+                    Constants.DebtorFields, Constants.PersonFields, id), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
             {
                 item = GetFromReader(reader);
             }
             reader.Close();
-            DbConnection.Connection.Close();
+            Db.DbSoft.Close();
             return item;
         }
 
         public static int Insert(Debtor item)
         {
-            return DbConnection.InsertIdentity(GetParams(item, false), Constants.TableDebtors);
+            return DBUtils.InsertRowIdentity(GetParams(item, false), Constants.TableDebtors);
         }
         
         public static void InsertPartial(Debtor item)
         {
-            DbConnection.Insert(GetParams(item, false), Constants.TableDebtors);
+            DBUtils.InsertRowIdentity(GetParams(item, false), Constants.TableDebtors);
         }
 
         public static void InsertGroup(List<Person> people, Debtor debtor)
@@ -189,17 +190,17 @@ namespace GalsaVia
                 InsertPartial(debtor);
             }
 
-            DbConnection.Connection.Close();
+            Db.DbSoft.Close();
         }
 
         public static int Update(Debtor item)
         {
-            return DbConnection.Update(GetParams(item, true), Constants.TableDebtors);
+            return DBUtils.UpdateRowWithKey(GetParams(item, true), Constants.TableDebtors);
         }
 
         public static void UpdatePartial(Debtor item)
         {
-            DbConnection.UpdatePartial(GetParams(item, true), Constants.TableDebtors);
+            DBUtils.UpdateRowWithKeyLocal(GetParams(item, true), Constants.TableDebtors);
         }
 
         public static void Delete(int id)
@@ -216,10 +217,10 @@ namespace GalsaVia
                 state = CanDelete(id);
 
             if (state == DeleteStates.OK)
-                DbConnection.ExecNonQuery(String.Format("Delete From [{0}] Where [{1}]={2}",
+                DBUtils.ExExecNonQueryCmd(String.Format("Delete From [{0}] Where [{1}]={2}",
                 Constants.TableDebtors, Constants.FieldId, id));
 
-            DbConnection.Connection.Close();
+            Db.DbSoft.Close();
             return state;
         }
 
@@ -333,7 +334,7 @@ namespace GalsaVia
                             row.Desc = "امکان ثبت سند مورد نظر وجود ندارد.";
                         }
                     }
-                    DbConnection.Connection.Close();
+                    Db.DbSoft.Close();
 
                     return true;
                 })

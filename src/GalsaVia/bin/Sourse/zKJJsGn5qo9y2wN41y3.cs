@@ -45,7 +45,7 @@ namespace DatabaseUpdates
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -462,7 +462,7 @@ namespace DatabaseUpdates
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -480,7 +480,7 @@ namespace DatabaseUpdates
                 int rowCount = (int)zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.sFXQRcfl7E(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1291159235 ^ 800444918 ^ -1665206917));
                 double[,] amounts = new double[rowCount, 5];
                 int[] ids = new int[rowCount];
-                System.Data.OleDb.OleDbDataReader reader = new System.Data.OleDb.OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-2145871869 ^ -691010205 ^ 1456063350), zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu).ExecuteReader();
+                System.Data.OleDb.OleDbDataReader reader = new System.Data.OleDb.OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-2145871869 ^ -691010205 ^ 1456063350), Db.DbSoft).ExecuteReader();
                 int index = -1;
                 int lastId = -1;
                 while (reader.Read())
@@ -534,7 +534,7 @@ namespace DatabaseUpdates
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -554,7 +554,7 @@ namespace DatabaseUpdates
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -591,7 +591,7 @@ namespace DatabaseUpdates
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -690,7 +690,7 @@ namespace DatabaseUpdates
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
     }

@@ -69,7 +69,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -140,7 +140,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -158,7 +158,7 @@ namespace GalsaVia.Upgrade
                 int count = (int)zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.sFXQRcfl7E(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(2017714843 ^ 2017640235));
                 double[,] values = new double[count, 5];
                 int[] groupIds = new int[count];
-                OleDbDataReader reader = new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1293007837 << 4 ^ 786766886), zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu).ExecuteReader();
+                OleDbDataReader reader = new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1293007837 << 4 ^ 786766886), Db.DbSoft).ExecuteReader();
                 int row = -1;
                 int lastId = -1;
                 while (reader.Read())
@@ -206,7 +206,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -226,7 +226,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -262,7 +262,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -358,7 +358,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -383,7 +383,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -405,7 +405,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -459,12 +459,12 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
             ValdaLor.Code.Utils.OpenConnection();
             string text3 = UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(467810303 << 5 ^ 2085045268);
-            new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(397392513 ^ 397393251) + text3 + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-807699728 ^ -807745888), zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu).ExecuteNonQuery();
-            zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+            new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(397392513 ^ 397393251) + text3 + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-807699728 ^ -807745888), Db.DbSoft).ExecuteNonQuery();
+            Db.DbSoft.Close();
         }
 
         private static void UpgradeStep03Commands3()
@@ -581,7 +581,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
             try
             {
@@ -592,7 +592,7 @@ namespace GalsaVia.Upgrade
                 {
                     DateTime dateTime = ((item.Month < 12) ? new DateTime(item.Year, item.Month + 1, 1, persianCalendar) : new DateTime(item.Year + 1, 1, 1, persianCalendar));
                     dateTime = dateTime.AddDays(-1.0);
-                    OleDbCommand oleDbCommand = new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(985509143 ^ 985418909) + item.ID.ToString(), zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu);
+                    OleDbCommand oleDbCommand = new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(985509143 ^ 985418909) + item.ID.ToString(), Db.DbSoft);
                     oleDbCommand.Parameters.AddWithValue(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(1211625749 ^ 1211503387), dateTime);
                     oleDbCommand.ExecuteNonQuery();
                 }
@@ -602,7 +602,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
 
@@ -633,7 +633,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
             try
             {
@@ -644,7 +644,7 @@ namespace GalsaVia.Upgrade
                 {
                     DateTime dateTime = ((item.Month < 12) ? new DateTime(item.Year, item.Month + 1, 1, persianCalendar) : new DateTime(item.Year + 1, 1, 1, persianCalendar));
                     dateTime = dateTime.AddDays(-1.0);
-                    OleDbCommand oleDbCommand = new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1355624293 + 1888212877) ^ 532631298), zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu);
+                    OleDbCommand oleDbCommand = new OleDbCommand(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1355624293 + 1888212877) ^ 532631298), Db.DbSoft);
                     oleDbCommand.Parameters.AddWithValue(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(1667085288 - -443183811) ^ 2110375077), dateTime);
                     oleDbCommand.ExecuteNonQuery();
                 }
@@ -654,7 +654,7 @@ namespace GalsaVia.Upgrade
             }
             finally
             {
-                zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.lHWnZ4FUuu.Close();
+                Db.DbSoft.Close();
             }
         }
     }

@@ -9,9 +9,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Linq;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using System.Threading;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
     public class Receive : IEntity
@@ -106,7 +107,7 @@ namespace GalsaVia
                 list.Add(Get(reader));
 
             reader.Close();
-            DB.Connection.Close();
+            Db.DbSoft.Close();
 
             return list;
         }
@@ -116,26 +117,26 @@ namespace GalsaVia
             Receive item = null;
 
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("SELECT * FROM " + Texts.Instance().TableName() + " WHERE ID=" + id, DB.Connection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT * FROM " + Texts.Instance().TableName() + " WHERE ID=" + id, Db.DbSoft).ExecuteReader();
 
 
             if (reader.Read())
                 item = Get(reader);
 
             reader.Close();
-            DB.Connection.Close();
+            Db.DbSoft.Close();
 
             return item;
         }
 
         public static int Insert(Receive item)
         {
-            return DB.Insert(GetNameValue(item, false), Texts.Instance().TableName());
+            return DBUtils.InsertRowIdentity(GetNameValue(item, false), Texts.Instance().TableName());
         }
 
         public static void InsertPartial(Receive item)
         {
-            DB.InsertPartial(GetNameValue(item, false), Texts.Instance().TableName());
+            DBUtils.InsertRow(GetNameValue(item, false), Texts.Instance().TableName());
         }
 
         public static void InsertGroup(List<Person> people, Receive receive)
@@ -165,7 +166,7 @@ namespace GalsaVia
                 list.Add(new SMSMessage(p.Name, p.Mobile, text));
             }
 
-            DB.Connection.Close();
+            Db.DbSoft.Close();
 
             if(section.AutoSend)
                 new SMSSendingForm(list).ShowDialog();
@@ -173,12 +174,12 @@ namespace GalsaVia
 
         public static int Update(Receive item)
         {
-            return DB.Update(GetNameValue(item, true), Texts.Instance().TableName());
+            return DBUtils.UpdateRowWithKey(GetNameValue(item, true), Texts.Instance().TableName());
         }
 
         public static void UpdatePartial(Receive item)
         {
-            DB.UpdatePartial(GetNameValue(item, true), Texts.Instance().TableName());
+            DBUtils.UpdateRowWithKeyLocal(GetNameValue(item, true), Texts.Instance().TableName());
         }
 
         public static void Delete(int id)
@@ -195,9 +196,9 @@ namespace GalsaVia
                 state = CanDelete(id);
 
             if (state == ReceiveDeleteState.OK)
-                DB.ExecuteNonQuery("DELETE FROM " + Texts.Instance().TableName() + " WHERE ID=" + id);
+                DBUtils.ExExecNonQueryCmd("DELETE FROM " + Texts.Instance().TableName() + " WHERE ID=" + id);
 
-            DB.Connection.Close();
+            Db.DbSoft.Close();
 
             return state;
         }
@@ -468,7 +469,7 @@ namespace GalsaVia
                     r.Desc = Texts.Instance().TableAccessError();
                 }
             }
-            DB.Connection.Close();
+            Db.DbSoft.Close();
             return true;
         }
         #endregion

@@ -42,6 +42,10 @@ namespace ValdaLor.Forms {
             iOQWjgpks2JgxmQ2vV7.q4JpBFdHNZ (progressBar);
         }
 
+        public void IncreaseProgress () {
+            ProgressCount = progressCount + 1;
+        }
+
         public void Done () {
             btnOk.Enabled = (true);
         }

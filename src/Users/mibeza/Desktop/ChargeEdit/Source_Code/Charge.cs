@@ -5,6 +5,7 @@ using System.Data.OleDb;
 
 using ValdaLor.Code;
 
+using GalsaVia.Data;
 namespace GalsaVia
 {
   /// <summary>
@@ -120,13 +121,13 @@ namespace GalsaVia
       List<Charge> lst = new List<Charge>();
       Utils.OpenConnection();
       OleDbDataReader rs = new OleDbCommand("SELECT * FROM Charge " +
-        "ORDER BY " + sort + (asc ? "" : " DESC"), Utils.Conn).ExecuteReader();
+        "ORDER BY " + sort + (asc ? "" : " DESC"), Db.DbSoft).ExecuteReader();
       while (rs.Read())
       {
         lst.Add(ToRecord(rs));
       }
       rs.Close();
-      Utils.Conn.Close();
+      Db.DbSoft.Close();
       return lst;
     }
 
@@ -158,13 +159,13 @@ namespace GalsaVia
       Utils.OpenConnection();
       OleDbDataReader rs = new OleDbCommand(
         "SELECT * FROM Charge WHERE ID=" + id.ToString(),
-        Utils.Conn).ExecuteReader();
+        Db.DbSoft).ExecuteReader();
       if (rs.Read())
       {
         item = ToRecord(rs);
       }
       rs.Close();
-      Utils.Conn.Close();
+      Db.DbSoft.Close();
       return item;
     }
 
@@ -173,7 +174,7 @@ namespace GalsaVia
       Charge item = new Charge(0, "");
 
       Utils.OpenConnection();
-      OleDbDataReader rs = new OleDbCommand("SELECT COUNT(*) AS FullHome, SUM(PersonCount) AS FullPerson, SUM(ParkingCount) AS FullParking, SUM(Area) AS FullArea FROM YekNafareh WHERE Parties", Utils.Conn).ExecuteReader();
+      OleDbDataReader rs = new OleDbCommand("SELECT COUNT(*) AS FullHome, SUM(PersonCount) AS FullPerson, SUM(ParkingCount) AS FullParking, SUM(Area) AS FullArea FROM YekNafareh WHERE Parties", Db.DbSoft).ExecuteReader();
       rs.Read();
       item.FullHomeCount = (int)rs["FullHome"];
       if (item.FullHomeCount > 0)
@@ -184,7 +185,7 @@ namespace GalsaVia
       }
       rs.Close();
 
-      rs = new OleDbCommand("SELECT COUNT(*) AS FullHome, SUM(PersonCount) AS FullPerson, SUM(ParkingCount) AS FullParking, SUM(Area) AS FullArea FROM YekNafareh WHERE EmptyHome", Utils.Conn).ExecuteReader();
+      rs = new OleDbCommand("SELECT COUNT(*) AS FullHome, SUM(PersonCount) AS FullPerson, SUM(ParkingCount) AS FullParking, SUM(Area) AS FullArea FROM YekNafareh WHERE EmptyHome", Db.DbSoft).ExecuteReader();
       rs.Read();
       item.EmptyHomeCount = (int)rs["FullHome"];
       if (item.EmptyHomeCount > 0)
@@ -200,7 +201,7 @@ namespace GalsaVia
       item.ParkingSum = item.FullParkingSum + item.EmptyParkingSum;
       item.AreaSum = item.FullAreaSum + item.EmptyAreaSum;
 
-      Utils.Conn.Close();
+      Db.DbSoft.Close();
 
       return item;
     }
@@ -224,12 +225,12 @@ namespace GalsaVia
     {
       bool r = false;
       Utils.OpenConnection();
-      OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) AS ChargeCount FROM Charge WHERE Year=@Year AND Month=@Month", Utils.Conn);
+      OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) AS ChargeCount FROM Charge WHERE Year=@Year AND Month=@Month", Db.DbSoft);
       cmd.Parameters.AddWithValue("Year", int.Parse(year));
       cmd.Parameters.AddWithValue("Month", int.Parse(month));
       if ((int)cmd.ExecuteScalar() > 0)
         r = true;
-      Utils.Conn.Close();
+      Db.DbSoft.Close();
       return r;
     }
 
@@ -240,7 +241,7 @@ namespace GalsaVia
     /// <returns> نتیجه درج </returns>
     public static int Insert(Charge item)
     {
-      return Utils.Insert(ToFields(item, false), "Charge");
+      return DBUtils.InsertRowIdentity(ToFields(item, false), "Charge");
     }
     /// <summary>
     /// ویرایش رکورد
@@ -259,7 +260,7 @@ namespace GalsaVia
         "PaymentDeadline=@PaymentDeadline, " +
         "[Desc]=@Desc, " +
         "[Date]=@Date " +
-        "WHERE ID=@ID", Utils.Conn);
+        "WHERE ID=@ID", Db.DbSoft);
 
       cmd.Parameters.AddWithValue("Name", item.Name);
       cmd.Parameters.AddWithValue("DeclareDate", item.DeclareDate);
@@ -269,7 +270,7 @@ namespace GalsaVia
       cmd.Parameters.AddWithValue("ID", item.ID);
 
       int result = cmd.ExecuteNonQuery();
-      Utils.Conn.Close();
+      Db.DbSoft.Close();
 
       return result;
     }
@@ -297,7 +298,7 @@ namespace GalsaVia
       {
         OleDbDataReader rs = new OleDbCommand(
           "SELECT * FROM Charge WHERE ID=" + id.ToString(),
-          Utils.Conn).ExecuteReader();
+          Db.DbSoft).ExecuteReader();
         Charge cg = null;
         if (rs.Read())
         {
@@ -305,16 +306,16 @@ namespace GalsaVia
         }
         rs.Close();
 
-        Utils.Execute("DELETE FROM CBSD WHERE ChargeID=" + id.ToString());
-        Utils.Execute("DELETE FROM CW WHERE ChargeID=" + id.ToString());
+        DBUtils.ExExecNonQueryCmd("DELETE FROM CBSD WHERE ChargeID=" + id.ToString());
+        DBUtils.ExExecNonQueryCmd("DELETE FROM CW WHERE ChargeID=" + id.ToString());
         DateTime? fd = DateTime.Today, fed = DateTime.Today;
         GlobalMethods.GetGregorianStartAndEndOfMonth(cg.Year, cg.Month, out fd, out fed);
-        OleDbCommand cmdFn = new OleDbCommand("UPDATE FixedCost SET Deleted=NO WHERE RefreshDate=false AND FormulaDate BETWEEN @FromDate AND @ToDate", Utils.Conn);
+        OleDbCommand cmdFn = new OleDbCommand("UPDATE FixedCost SET Deleted=NO WHERE RefreshDate=false AND FormulaDate BETWEEN @FromDate AND @ToDate", Db.DbSoft);
         cmdFn.Parameters.AddWithValue("FromDate", fd);
         cmdFn.Parameters.AddWithValue("ToDate", fed);
         cmdFn.ExecuteNonQuery();
       }
-      Utils.Conn.Close();
+      Db.DbSoft.Close();
       return result;
     }
 
