@@ -23,19 +23,12 @@ namespace System.Data.OleDb
         // The value as bound: DateTime as 'yyyy-MM-dd HH:mm:ss', bool as 1/0, null as NULL.
         internal static object Bindable(object v)
         {
-            if (v == null || v is DBNull)
-                return DBNull.Value;
-            if (v is DateTime)
-                return ((DateTime)v).ToString(Stamp, Inv);
-            if (v is bool)
-                return (bool)v ? 1L : 0L;
-            if (v is Enum)
-                return Convert.ToInt64(v);
-            if (v is decimal || v is float)
-                return Convert.ToDouble(v);
-            if (v is char)
-                return v.ToString();
-            return v;
+            if (v == null || v is DBNull) return DBNull.Value;
+            if (v is DateTime) return ((DateTime)v).ToString(Stamp, Inv);
+            if (v is bool) return (bool)v ? 1L : 0L;
+            if (v is Enum) return Convert.ToInt64(v);
+            if (v is decimal || v is float) return Convert.ToDouble(v);
+            return v is char ? v.ToString() : v;
         }
 
         static readonly string[] DateForms =
@@ -48,9 +41,7 @@ namespace System.Data.OleDb
         internal static object ParseDate(string s)
         {
             DateTime d;
-            if (DateTime.TryParseExact(s, DateForms, Inv, DateTimeStyles.AllowWhiteSpaces, out d))
-                return d;
-            return null;
+            return DateTime.TryParseExact(s, DateForms, Inv, DateTimeStyles.AllowWhiteSpaces, out d) ? (object)d : null;
         }
 
         // The table a "SELECT ... FROM t" reads.
@@ -99,28 +90,9 @@ namespace System.Data.OleDb
             {
                 char c = s[i];
                 int j = i + 1;
-                if (char.IsWhiteSpace(c))
+                if (c == '\'' || c == '"' || ((c == 'N' || c == 'n') && j < s.Length && s[j] == '\'' && (i == 0 || !IsWordChar(s[i - 1]))))
                 {
-                    while (j < s.Length && char.IsWhiteSpace(s[j])) j++;
-                }
-                else if (c == '-' && j < s.Length && s[j] == '-')
-                {
-                    while (j < s.Length && s[j] != '\n') j++;
-                }
-                else if (c == '/' && j < s.Length && s[j] == '*')
-                {
-                    j = s.IndexOf("*/", j + 1, StringComparison.Ordinal);
-                    j = j < 0 ? s.Length : j + 2;
-                }
-                else if (c == '[')
-                {
-                    j = s.IndexOf(']', j);
-                    j = j < 0 ? s.Length : j + 1;
-                }
-                else if (c == '\'' || c == '"' || ((c == 'N' || c == 'n') && j < s.Length && s[j] == '\''
-                         && (i == 0 || !IsWordChar(s[i - 1]))))
-                {
-                    if (c != '\'' && c != '"') { i++; c = '\''; j++; }
+                    if (c != '\'' && c != '"') { c = '\''; j++; }
                     var text = new StringBuilder();
                     while (j < s.Length)
                     {
@@ -132,45 +104,45 @@ namespace System.Data.OleDb
                     i = j;
                     continue;
                 }
-                else if (c == '#')
+                if (c == '#')
                 {
                     int end = s.IndexOf('#', j);
                     string inner = end > j && end - j < 40 ? s.Substring(j, end - j) : null;
-                    string date = inner == null ? null : Date(inner);
-                    if (inner != null && Regex.IsMatch(inner, @"^(@\w+|\?)$"))
-                    {
-                        t.Add("?"); count++; i = end + 1; continue;
-                    }
+                    string date = inner == null ? null : Regex.IsMatch(inner, @"^(@\w+|\?)$") ? "?" : Date(inner);
                     if (date != null)
                     {
-                        t.Add(date); i = end + 1; continue;
+                        t.Add(date);
+                        count += date == "?" ? 1 : 0;
+                        i = end + 1;
+                        continue;
                     }
                 }
                 else if (c == '@' && j < s.Length && IsWordChar(s[j]))
                 {
                     while (j < s.Length && IsWordChar(s[j])) j++;
-                    t.Add("?"); count++; i = j; continue;
-                }
-                else if (c == '?')
-                {
+                    t.Add("?");
                     count++;
+                    i = j;
+                    continue;
                 }
-                else if (IsWordStart(c))
-                {
-                    while (j < s.Length && IsWordChar(s[j])) j++;
-                }
-                else if (char.IsDigit(c))
-                {
-                    while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '.')) j++;
-                }
-                else if (j < s.Length && Array.IndexOf(new[] { "<>", "<=", ">=", "!=", "||", "==" }, s.Substring(i, 2)) >= 0)
-                {
-                    j++;
-                }
+                else if (c == '?') count++;
+                else if (char.IsWhiteSpace(c)) while (j < s.Length && char.IsWhiteSpace(s[j])) j++;
+                else if (c == '-' && j < s.Length && s[j] == '-') while (j < s.Length && s[j] != '\n') j++;
+                else if (c == '/' && j < s.Length && s[j] == '*') j = After(s, "*/", j + 1);
+                else if (c == '[') j = After(s, "]", j);
+                else if (IsWordStart(c)) while (j < s.Length && IsWordChar(s[j])) j++;
+                else if (char.IsDigit(c)) while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] == '.')) j++;
+                else if (j < s.Length && Array.IndexOf(new[] { "<>", "<=", ">=", "!=", "||", "==" }, s.Substring(i, 2)) >= 0) j++;
                 t.Add(s.Substring(i, j - i));
                 i = j;
             }
             return t;
+        }
+
+        static int After(string s, string end, int from)
+        {
+            int k = s.IndexOf(end, from, StringComparison.Ordinal);
+            return k < 0 ? s.Length : k + end.Length;
         }
 
         static bool Significant(string tok) { return tok.Length > 0 && !char.IsWhiteSpace(tok[0]) && !tok.StartsWith("--") && !tok.StartsWith("/*"); }

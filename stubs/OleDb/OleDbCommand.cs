@@ -107,7 +107,6 @@ namespace System.Data.OleDb
             return p;
         }
 
-        public OleDbParameter Add(OleDbParameter parameter) { items.Add(parameter); return parameter; }
         public new OleDbParameter this[int index] { get { return items[index]; } set { items[index] = value; } }
         public override int Count { get { return items.Count; } }
         public override object SyncRoot { get { return items; } }

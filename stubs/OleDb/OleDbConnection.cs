@@ -152,6 +152,5 @@ namespace System.Data.OleDb
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(); }
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
         protected override DbCommand CreateDbCommand() { return new OleDbCommand("", this); }
-        public new OleDbCommand CreateCommand() { return new OleDbCommand("", this); }
     }
 }

@@ -17,7 +17,6 @@ namespace System.Data.OleDb
         public new OleDbCommand SelectCommand { get { return (OleDbCommand)base.SelectCommand; } set { base.SelectCommand = value; } }
         public new OleDbCommand InsertCommand { get { return (OleDbCommand)base.InsertCommand; } set { base.InsertCommand = value; } }
         public new OleDbCommand UpdateCommand { get { return (OleDbCommand)base.UpdateCommand; } set { base.UpdateCommand = value; } }
-        public new OleDbCommand DeleteCommand { get { return (OleDbCommand)base.DeleteCommand; } set { base.DeleteCommand = value; } }
 
         public override int Fill(DataSet dataSet)
         {
@@ -100,8 +99,6 @@ namespace System.Data.OleDb
         public OleDbCommandBuilder() { }
         public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; }
         public OleDbDataAdapter DataAdapter { get; set; }
-        public OleDbCommand GetUpdateCommand() { return GetUpdateCommand(false); }
         public OleDbCommand GetUpdateCommand(bool useColumnsForParameterNames) { return new OleDbCommand("", DataAdapter.SelectCommand.Connection); }
-        public void Dispose() { }
     }
 }

@@ -208,13 +208,7 @@ namespace System.Data.OleDb
         public override int GetInt32(int ordinal) { return System.Convert.ToInt32(GetValue(ordinal), CultureInfo.InvariantCulture); }
         public override long GetInt64(int ordinal) { return System.Convert.ToInt64(GetValue(ordinal), CultureInfo.InvariantCulture); }
         public override string GetString(int ordinal) { return System.Convert.ToString(GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length)
-        {
-            return inner.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
-        }
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length)
-        {
-            return inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
-        }
+        public override long GetBytes(int i, long offset, byte[] buffer, int at, int length) { return inner.GetBytes(i, offset, buffer, at, length); }
+        public override long GetChars(int i, long offset, char[] buffer, int at, int length) { return inner.GetChars(i, offset, buffer, at, length); }
     }
 }
