@@ -185,9 +185,9 @@ namespace GalsaVia
 
         public static bool HasReminder()
         {
-            bool c = Utils.DisableNumChange();
+            bool c = DBUtils.ConnStateOpen();
             int n = (int)DBUtils.ExExecScalarCmd("select count(*) from [Reminders] where [Deleted]=false and [Status]=false");
-            Utils.EnableNumChange(c);
+            DBUtils.CloseStateOpened(c);
             return n > 0;
         }
         #endregion Serarch
@@ -241,7 +241,7 @@ namespace GalsaVia
         #region Checks
         public static bool CheckDuplicate(int id, string name)
         {
-            return Utils.CheckDuplicate("Reminders", string.Empty, name.Trim(), "ID", id);
+            return DBUtils.CheckRowExist("Reminders", string.Empty, name.Trim(), "ID", id);
         }
         #endregion Checks
 
@@ -337,7 +337,7 @@ namespace GalsaVia
 
         public static int Find(DateTime date, int personID, string type)
         {
-            bool c = Utils.DisableNumChange();
+            bool c = DBUtils.ConnStateOpen();
             OleDbCommand cmd;
             cmd = new OleDbCommand("select * from [Reminders] where [Deleted]=false and [Date]=@Date and [PersonID]=@PersonID and [Type]=@Type", Db.DbSoft);
             cmd.Parameters.AddWithValue("@Date", date);
@@ -350,7 +350,7 @@ namespace GalsaVia
                 a = (int)reader["ID"];
             }
             reader.Close();
-            Utils.EnableNumChange(c);
+            DBUtils.CloseStateOpened(c);
             return a;
         }
 

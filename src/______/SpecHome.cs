@@ -107,7 +107,7 @@ namespace GalsaVia
         public static List<SpecHome> GetList(string type, int typeID)
         {
             List<SpecHome> items = new List<SpecHome>();
-            bool flag = Utils.OpenConnection();
+            bool flag = DBUtils.ConnStateOpen();
             OleDbCommand command = new OleDbCommand(string.Format("select * from {0} where 类型名称=? and 类型编号=?", "tbSpecHome") + "" +  "", Db.DbSoft);
             command.Parameters.AddWithValue("@type", type ?? string.Empty);
             command.Parameters.AddWithValue("@typeID", typeID);
@@ -117,7 +117,7 @@ namespace GalsaVia
                 items.Add(getItem(reader));
             }
             reader.Close();
-            Utils.CloseConnection(flag);
+            DBUtils.CloseStateOpened(flag);
             return items;
         }
 
@@ -146,7 +146,7 @@ namespace GalsaVia
         /// <param name="item">规格房屋</param>
         public static int Insert(SpecHome item)
         {
-            return DBUtils.ExExecScalarCmd(getFields(item,false),"tbSpecHome");
+            return DBUtils.InsertRowIdentity(getFields(item,false),"tbSpecHome");
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace GalsaVia
             foreach (SpecHome item in items)
             {
                 item.ID = id;
-                DBUtils.ExExecNonQueryCmd(getFields(item, false), "tbSpecHome");
+                DBUtils.InsertRow(getFields(item, false), "tbSpecHome");
                 id++;
             }
             Db.DbSoft.Close();
@@ -184,7 +184,7 @@ namespace GalsaVia
         /// <param name="item">规格房屋</param>
         public static int Update(SpecHome item)
         {
-            return Utils.ExecuteUpdateSQL(getFields(item,true), "tbSpecHome");
+            return DBUtils.UpdateRowWithKey(getFields(item,true), "tbSpecHome");
         }
 
         /// <summary>
@@ -205,9 +205,9 @@ namespace GalsaVia
         /// <param name="typeID">规格类型编号</param>
         public static void Delete(string type, int typeID)
         {
-            bool flag = Utils.OpenConnection();
+            bool flag = DBUtils.ConnStateOpen();
             DBUtils.ExExecNonQueryCmd("delete from tbSpecHome where 类型名称='" + (type ?? string.Empty).Replace("'", "''") + "' and 类型编号=" + typeID.ToString());
-            Utils.CloseConnection(flag);
+            DBUtils.CloseStateOpened(flag);
         }
 
         /// <summary>

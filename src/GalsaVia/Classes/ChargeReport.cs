@@ -129,8 +129,8 @@ namespace GalsaVia
                     + (String.IsNullOrEmpty(sf.PersonType) ? "" : " AND PersonType = '" + sf.PersonType.Replace("'", "''") + "'")
                     + (!sf.HomeID.HasValue ? "" : String.Format(" AND HomeID = {0}", sf.HomeID))
                     + (sf.HomeState == null ? "" : " AND HomeState = '" + sf.HomeState.Replace("'", "''") + "'")
-                    + (String.IsNullOrEmpty(sf.HomeBlock) ? "" : " AND HomeBlock = '" + sf.HomeBlock.Replace("'", "''") + "'")
-                + " ORDER BY " + SortHelper.GetOrderBy("Check1", false, sf),
+                    + (String.IsNullOrEmpty(sf.HomeBlock) ? "" : " AND HomeBlock = '" + sf.HomeBlock.Replace("'", "''") + "'") + " {0}"
+                + " ORDER BY " + Utils.GetOrderBy("Check1", false, sf),
                 Utils.KEY_PARM_DATE_FROM, sf.DateFrom, sf.DateTo).ExecuteReader();
             while (reader.Read())
             {

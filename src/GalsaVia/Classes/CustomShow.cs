@@ -83,7 +83,7 @@ namespace ValdaLor.Classes
         public static List<CustomShow> GetList(string sort, bool asc, string formName)
         {
             List<CustomShow> data = new List<CustomShow>();
-            bool lastConnectionState = Utils.IsDBConnectionOpened();
+            bool lastConnectionState = DBUtils.ConnStateOpen();
             OleDbCommand command = new OleDbCommand("SELECT T_ShowFields.* FROM T_ShowFields " +
                     (string.IsNullOrEmpty(formName) ? "" : " WHERE shFormName=?") +
                     " ORDER BY " + sort + (asc ? "" : " DESC"), Db.DbSoft);
@@ -97,7 +97,7 @@ namespace ValdaLor.Classes
                 data.Add(DBToObject(dr));
             }
             dr.Close();
-            Utils.CloseDBConnetion(lastConnectionState);
+            DBUtils.CloseStateOpened(lastConnectionState);
             return data;
         }
         public static CustomShow Get(int id)
@@ -118,12 +118,12 @@ namespace ValdaLor.Classes
 
         public static int Insert(CustomShow item)
         {
-            return Utils.ExecuteIdentityScalar(GetAllParams(item, false), "T_ShowFields");
+            return DBUtils.InsertRowIdentity(GetAllParams(item, false), "T_ShowFields");
         }
 
         public static void InsertPartial(CustomShow item)
         {
-            DBUtils.ExExecNonQueryCmd(GetAllParams(item, false), "T_ShowFields");
+            DBUtils.InsertRow(GetAllParams(item, false), "T_ShowFields");
         }
 
         public static void InsertGroup(string formName, List<CustomShow> items)
@@ -149,19 +149,19 @@ namespace ValdaLor.Classes
             foreach (CustomShow item in items)
             {
                 item.ID = id++;
-                DBUtils.ExExecNonQueryCmd(GetAllParams(item, false), "T_ShowFields");
+                DBUtils.InsertRow(GetAllParams(item, false), "T_ShowFields");
             }
             Db.DbSoft.Close();
         }
 
         public static int Update(CustomShow item)
         {
-            return DBUtils.ExExecScalarCmd(GetAllParams(item, true), "T_ShowFields");
+            return DBUtils.UpdateRowWithKey(GetAllParams(item, true), "T_ShowFields");
         }
 
         public static void UpdatePartial(CustomShow item)
         {
-            Utils.ExecuteNonResultUpdate(GetAllParams(item, true), "T_ShowFields");
+            DBUtils.UpdateRowWithKeyLocal(GetAllParams(item, true), "T_ShowFields");
         }
         private static CustomShow DBToObject(OleDbDataReader dr)
         {

@@ -138,7 +138,7 @@ namespace ValdaLor.Classes
         public static CustomSort Get(string formName)
         {
             CustomSort data = null;
-            bool lastConnectionState = Utils.IsDBConnectionOpened();
+            bool lastConnectionState = DBUtils.ConnStateOpen();
             OleDbCommand command = new OleDbCommand("SELECT * FROM T_SortColumns WHERE srFormName=?",
                 Db.DbSoft);
             command.Parameters.AddWithValue("@formName", formName ?? string.Empty);
@@ -148,18 +148,18 @@ namespace ValdaLor.Classes
                 data = DBToObject(dr);
             }
             dr.Close();
-            Utils.CloseDBConnetion(lastConnectionState);
+            DBUtils.CloseStateOpened(lastConnectionState);
             return data;
         }
 
         public static int Insert(CustomSort item)
         {
-            return Utils.ExecuteIdentityScalar(GetAllParams(item, false), "T_SortColumns");
+            return DBUtils.InsertRowIdentity(GetAllParams(item, false), "T_SortColumns");
         }
 
         public static int Update(CustomSort item)
         {
-            return DBUtils.ExExecScalarCmd(GetAllParams(item, true), "T_SortColumns");
+            return DBUtils.UpdateRowWithKey(GetAllParams(item, true), "T_SortColumns");
         }
 
         private static CustomSort DBToObject(OleDbDataReader dr)

@@ -31,7 +31,7 @@ using GalsaVia.Data;
             this.Name;
 
         public static bool CheckDuplicate(int id, string name) => 
-            db.Instance.CheckDuplicate("notice", "Name", name.Trim(), "ID", id);
+            DBUtils.CheckRowExist("notice", "Name", name.Trim(), "ID", id);
 
         public static DeleteStates CanDelete(int id) => 
             DeleteStates.OK;
@@ -90,7 +90,7 @@ using GalsaVia.Data;
         {
             List<Notice> list = new List<Notice>();
             Utils.OpenConnection();
-            OleDbDataReader reader = Utils.GetDateCmd("SELECT * " + "FROM notice " + QueryBuilder.GetQuery("notice", false, sf), "notice", sf.DateFrom, sf.DateTo).ExecuteReader();
+            OleDbDataReader reader = Utils.GetDateCmd("SELECT * " + "FROM notice " + Utils.GetQuery("notice", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (reader.Read())
             {
                 list.Add(ReadItem(reader));

@@ -6,6 +6,7 @@ using System.Data.OleDb;
 using ValdaLor.Code;
 
 using GalsaVia.Data;
+using wKdtDsCq8ZTpLPrlrjV;
 namespace GalsaVia
 {
   /// <summary>
@@ -309,7 +310,7 @@ namespace GalsaVia
         DBUtils.ExExecNonQueryCmd("DELETE FROM CBSD WHERE ChargeID=" + id.ToString());
         DBUtils.ExExecNonQueryCmd("DELETE FROM CW WHERE ChargeID=" + id.ToString());
         DateTime? fd = DateTime.Today, fed = DateTime.Today;
-        GlobalMethods.GetGregorianStartAndEndOfMonth(cg.Year, cg.Month, out fd, out fed);
+        PersianFormatter.GetPersianMonthRange(cg.Year, cg.Month, out fd, out fed);
         OleDbCommand cmdFn = new OleDbCommand("UPDATE FixedCost SET Deleted=NO WHERE RefreshDate=false AND FormulaDate BETWEEN @FromDate AND @ToDate", Db.DbSoft);
         cmdFn.Parameters.AddWithValue("FromDate", fd);
         cmdFn.Parameters.AddWithValue("ToDate", fed);
@@ -327,7 +328,7 @@ namespace GalsaVia
     /// <returns> آیا تکراری است </returns>
     public static bool CheckDuplicate(int id, string name)
     {
-      return Utils.Duplicate("Charge", "Name", name.Trim(), "ID", id);
+      return DBUtils.CheckRowExist("Charge", "Name", name.Trim(), "ID", id);
     }
 
     /// <summary>
