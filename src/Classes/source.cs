@@ -5,7 +5,7 @@ namespace ValdaLor.Classes
     {
         public const string UsersTable = "Users";
         public const string UsersIDField = "ID";
-        public const string NameField = "Name";
+        public const string NameField = "UserName";
         public const string PasswordField = "Password";
         public const string FirstNameField = "FirstName";
         public const string LastNameField = "LastName";
@@ -22,8 +22,8 @@ namespace ValdaLor.Classes
         public const string DeleteUser = "DELETE FROM Users WHERE ID={0}";
 
         public const string UserAccessTable = "SELECT MenuTag FROM UserAccess WHERE UserID={0}";
-        public const string GetUserAccessLastRecSeq = "SELECT MAX(Seq) FROM UserAccess";
-        public const string InsertUserAccess = "INSERT INTO UserAccess (Seq, UserID, MenuTag) VALUES (@Seq, @UserID, @MenuTag)";
+        public const string GetUserAccessLastRecSeq = "SELECT MAX(ID) FROM UserAccess";
+        public const string InsertUserAccess = "INSERT INTO UserAccess (ID, UserID, MenuTag) VALUES (@Seq, @UserID, @MenuTag)";
         public const string SeqParameter = "@Seq";
         public const string UserIDParameter = "@UserID";
         public const string AccessParameter = "@MenuTag";

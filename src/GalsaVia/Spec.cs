@@ -50,6 +50,9 @@ namespace ValdaLor.Code
         public static string AssemblyVersion = typeof(Spec).Assembly.GetName().Version.ToString();
         public static string WebAddress = "";
         public static string UpdateAddress = "";
+        public static string BackupFile { get { return System.IO.Path.Combine(CurrentDirectory, "Backup") + System.IO.Path.DirectorySeparatorChar; } }
+        public static string BackupNameFormat = "yyyy-MM-dd_HH-mm-ss";
+        public static string BackupExtension = "zip";
 
         public static string[] DisplayFactorNames = new string[] {
             "","","","","شماره حساب","شماره حساب بین بانکی",

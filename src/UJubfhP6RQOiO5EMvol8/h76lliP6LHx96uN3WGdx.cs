@@ -26,18 +26,22 @@ namespace UJubfhP6RQOiO5EMvol8
 
         internal static Dictionary<int, string> Load(string name)
         {
+            // the data file of the class, in one or more parts: Strings.<name>.tsv, Strings.<name>.<part>.tsv
             var table = new Dictionary<int, string>();
-            var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Strings." + name + ".tsv");
-            if (stream == null)
-                return table;
-            using (var reader = new StreamReader(stream))
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            foreach (string resource in assembly.GetManifestResourceNames())
             {
-                string line;
-                while ((line = reader.ReadLine()) != null)
+                if (!resource.StartsWith("Strings." + name + ".") || !resource.EndsWith(".tsv"))
+                    continue;
+                using (var reader = new StreamReader(assembly.GetManifestResourceStream(resource)))
                 {
-                    int tab = line.IndexOf('\t');
-                    if (tab > 0)
-                        table[int.Parse(line.Substring(0, tab))] = Unescape(line.Substring(tab + 1));
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        int tab = line.IndexOf('\t');
+                        if (tab > 0)
+                            table[int.Parse(line.Substring(0, tab))] = Unescape(line.Substring(tab + 1));
+                    }
                 }
             }
             return table;

@@ -11,6 +11,7 @@ using GalsaVia.Backup;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Data
 {
@@ -535,15 +536,15 @@ namespace GalsaVia.Data
 				string serverType = ServerType;
 				if (serverType == "Access" || serverType == "MSSQL2008R2")
 				{
-					version = Spec.Software;
+					version = Spec.Version;
 				}
 				else if (serverType == "SqlLocalDB" || serverType == "LocalDB")
 				{
-					version = Spec.Software;
+					version = Spec.Version;
 				}
 				else if (serverType == "MySQL" || serverType == "MariaDB")
 				{
-					version = Spec.Software;
+					version = Spec.Version;
 				}
 				Utils.OpenConnection();
 				Version version2 = new Version((string)ExExecScalarCmd("SELECT Ver FROM ProgramVer"));
@@ -858,7 +859,7 @@ namespace GalsaVia.Data
 						return false;
 					}
 					Utils.OpenConnection();
-					ExExecNonQueryCmd("UPDATE Vars SET LastBackup = " + DateConvert.ToSqlDate(DateTime.Today));
+					ExExecNonQueryCmd("UPDATE Vars SET LastBackup = " + PersianFormatter.ToSqlDate(DateTime.Today));
 					Connection.Close();
 				}
 				catch
@@ -884,7 +885,7 @@ namespace GalsaVia.Data
 					if (((Utils.DisplayData.BackupWebType == 0) ? new WebBackupLoadingForm(Utils.DisplayData.BackupWebFtpServer, Utils.DisplayData.BackupWebFtpUser, Utils.DisplayData.BackupWebFtpPass, false) : new WebBackupLoadingForm(Utils.DisplayData.BackupWebMailServer, Utils.DisplayData.BackupWebPort, Utils.DisplayData.BackupWebSsl, Utils.DisplayData.BackupWebMailUser, Utils.DisplayData.BackupWebMailPass, Utils.DisplayData.BackupWebMailSender, Utils.DisplayData.BackupWebMailReceiver, false)).ShowDialog() == DialogResult.OK)
 					{
 						Utils.OpenConnection();
-						ExExecNonQueryCmd("UPDATE Vars SET LastBackupWeb = " + DateConvert.ToSqlDate(DateTime.Today));
+						ExExecNonQueryCmd("UPDATE Vars SET LastBackupWeb = " + PersianFormatter.ToSqlDate(DateTime.Today));
 						Connection.Close();
 						return true;
 					}

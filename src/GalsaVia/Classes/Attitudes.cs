@@ -13,6 +13,13 @@ namespace GalsaVia
         , TransferError = 16
         , IncomeError = 32
         , FactorError = 64
+        , Default = IDError
+        , HasPay = PayError
+        , HasReceive = ReceiveError
+        , HasCost = CostError
+        , HasTransfer = TransferError
+        , HasIncome = IncomeError
+        , HasFactor = FactorError
     }
     public struct BloodTypes
     {
@@ -158,6 +165,8 @@ namespace GalsaVia
         OK = 0
         , IDError = 1
         , PersonError = 2
+        , Default = IDError
+        , HasPerson = PersonError
     }
 
     public struct PersonTypes

@@ -128,5 +128,11 @@ namespace ValdaLor.Classes
             return true;
         }
 
+        // The text without the quotes around it.
+        public static string DeQuote(string str)
+        {
+            return str.Trim().Trim('"', '\'');
+        }
+
     }
 }

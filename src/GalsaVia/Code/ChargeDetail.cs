@@ -365,7 +365,7 @@ namespace GalsaVia
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return Globals.PosGlobals.IsDuplicate("ChargeDetails", "Name", name.Trim(), "ID", id);
+            return DBUtils.CheckRowExist("ChargeDetails", "Name", name.Trim(), "ID", id);
         }
 
         private static ChargeDetail GetFromReader(OleDbDataReader reader)

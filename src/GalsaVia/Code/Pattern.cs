@@ -57,7 +57,7 @@ namespace ValdaLor.Code
         {
             Utils.OpenConnection();
             OleDbDataReader reader;
-            reader = new OleDbCommand("select * from setting", Db.DbSoft).ExecuteReader();
+            reader = new OleDbCommand("select * from Settings", Db.DbSoft).ExecuteReader();
             reader.Read();
             var data = reader[("simple_numbering_pattern")].ToString();
             reader.Close();
@@ -116,7 +116,7 @@ namespace ValdaLor.Code
                 value += pat.MaxNumber + sep;
                 value += pat.MaxDate.ToString(("dd mmmm yyyy"));
             }
-            OleDbCommand cmd = new OleDbCommand(("update setting set simple_numbering_pattern = @res"),
+            OleDbCommand cmd = new OleDbCommand(("update Settings set simple_numbering_pattern = @res"),
                                                Db.DbSoft);
 
             cmd.Parameters.AddWithValue(("@res"), value);

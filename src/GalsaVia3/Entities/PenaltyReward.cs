@@ -43,17 +43,17 @@ namespace GalsaVia
         {
             var lst = new List<PenaltyReward>();
             ValdaLor.Code.Utils.OpenConnection();
-            var dr = ValdaLor.Code.Utils.GetDateCmd("SELECT * FROM PenaltyReward WHERE"
+            var dr = ValdaLor.Code.Utils.GetDateCmd(SELECT_SQL + " WHERE"
                 + (string.IsNullOrEmpty(sf.PenaltyRewardType) ? "" : (" PenaltyReward.Type='" + sf.PenaltyRewardType.Replace("'", "''") + "' AND"))
                 + (string.IsNullOrEmpty(sf.HomeBlock) ? "" : (" HomeInfo.Block='" + sf.HomeBlock.Replace("'", "''") + "' AND"))
-                + (!sf.HomeID.HasValue ? "" : string.Format(" PenaltyReward.HomeInfo.ID={0} AND", sf.HomeID))
-                + (!sf.PersonID.HasValue ? "" : string.Format(" PenaltyReward.PersonInfo.ID={0} AND", sf.PersonID))
+                + (!sf.HomeID.HasValue ? "" : string.Format(" PenaltyReward.HomeID={0} AND", sf.HomeID))
+                + (!sf.PersonID.HasValue ? "" : string.Format(" PenaltyReward.PersonID={0} AND", sf.PersonID))
                 + (string.IsNullOrEmpty(sf.PersonType) || Person.GetPersonTypeQueryFilter(sf.PersonType)=="" ? "" : (Person.GetPersonTypeQueryFilter(sf.PersonType) + " AND"))
                 + " PenaltyReward.Deleted=False ORDER BY "
-                + QueryHelper.GetOrderBy("Date", false, sf)
+                + Utils.GetOrderBy("Date", false, sf)
                 , "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (dr.Read()) { lst.Add(Load(dr)); }
-            dr.Close(); Utils.DB.Close();
+            dr.Close(); Db.DbSoft.Close();
             return lst;
         }
 
@@ -61,9 +61,9 @@ namespace GalsaVia
         {
             PenaltyReward item = null;
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT * FROM PenaltyReward WHERE {0} PenaltyReward.{1}={2}", "", "ID", id), Utils.DB).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(string.Format(SELECT_SQL + " WHERE {0} PenaltyReward.{1}={2}", "", "ID", id), Db.DbSoft).ExecuteReader();
             if (dr.Read()) { item = Load(dr); }
-            dr.Close(); Utils.DB.Close();
+            dr.Close(); Db.DbSoft.Close();
             return item;
         }
 
@@ -75,12 +75,12 @@ namespace GalsaVia
             ValdaLor.Code.Utils.OpenConnection();
             DeleteStates ds = ValdaLor.Classes.DeleteStates.OK;
             if (check) { ds = CanDelete(id); }
-            if (ds == DeleteStates.OK) { Utils.DBExec(string.Format("DELETE FROM {0} WHERE {0}.{1}={2}", "PenaltyReward", "ID", id)); }
-            Utils.DB.Close();
+            if (ds == DeleteStates.OK) { DBUtils.ExExecNonQueryCmd(string.Format("DELETE FROM {0} WHERE {0}.{1}={2}", "PenaltyReward", "ID", id)); }
+            Db.DbSoft.Close();
             return ds;
         }
 
-        public static bool CheckDuplicate(int id, string name) { return Utils.CheckDuplicate("PenaltyReward", "Name", name.Trim(), "ID", id); }
+        public static bool CheckDuplicate(int id, string name) { return DBUtils.CheckRowExist("PenaltyReward", "Name", name.Trim(), "ID", id); }
 
         private static PenaltyReward Load(OleDbDataReader dr)
         {
@@ -111,9 +111,9 @@ namespace GalsaVia
             {
                 new DBQueryField("ID", item.ID, DBDataType.Integer),
                 new DBQueryField("Name", item.Name, DBDataType.String),
-                new DBQueryField("HomeInfo.ID", item.HomeInfo.ID, DBDataType.Integer),
+                new DBQueryField("HomeID", item.HomeInfo.ID, DBDataType.Integer),
                 #region objects
-                new DBQueryField("PersonInfo.ID", item.PersonInfo.ID, DBDataType.Integer),
+                new DBQueryField("PersonID", item.PersonInfo.ID, DBDataType.Integer),
                 #endregion
 
                 new DBQueryField("Type",item.Type, DBDataType.String),
@@ -122,7 +122,7 @@ namespace GalsaVia
                 new DBQueryField("Desc",item.Desc, DBDataType.String),
 
                 new DBQueryField("EditTime", DateTime.Now, DBDataType.Now),
-                new DBQueryField("UserInfo.ID", User.CurrentUser.ID, DBDataType.Integer)
+                new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer)
             };
         }
 
@@ -197,6 +197,17 @@ namespace GalsaVia
             }); frm.ShowDialog();
         }
         #endregion
+
+        // the two kinds of Type: a penalty and a reward
+        public const string PenaltyT = "جریمه";
+        public const string SocietyT = "تشویقی";
+
+        // the penalty with its unit and person, under the names Load reads
+        const string SELECT_SQL = "SELECT PenaltyReward.*, HomeInfo.ID AS [HomeInfo.ID], HomeInfo.Name AS [HomeInfo.Name]," +
+            " HomeInfo.Block AS [HomeInfo.Block], HomeInfo.Floor AS [HomeInfo.Floor], HomeInfo.No AS [HomeInfo.No]," +
+            " PersonInfo.ID AS [PersonInfo.ID], PersonInfo.Name AS [PersonInfo.Name], PersonInfo.Type AS [PersonInfo.Type]," +
+            " PersonInfo.Name AS PersonName, PenaltyReward.UserID AS [UserInfo.ID] FROM (PenaltyReward" +
+            " LEFT JOIN houses HomeInfo ON PenaltyReward.HomeID=HomeInfo.ID) LEFT JOIN Person PersonInfo ON PenaltyReward.PersonID=PersonInfo.ID";
 
         public static SortItem[] SortItems = new SortItem[]
         {

@@ -53,7 +53,7 @@ namespace GalsaVia
             List<PersonGroup> tModel = new List<PersonGroup>();
 
             Utils.OpenConnection();
-            string cmd = "SELECT * FROM " + Values.TAB_PG + FilterUtils.GenerateParameters(Values.ID, true, sf);
+            string cmd = "SELECT * FROM " + Values.TAB_PG + sf.GetAdOrderCommand(Values.ID, true);
 
             OleDbDataReader dr = new OleDbCommand(cmd, Db.DbSoft).ExecuteReader();
 
@@ -88,17 +88,17 @@ namespace GalsaVia
         public static int Insert(PersonGroup item)
         {
             List<DBQueryField> param = GenerateParameter(item, false);
-            return Utils.AddReturnIndex(param, Values.TAB_PG);
+            return DBUtils.InsertRowIdentity(param, Values.TAB_PG);
         }
         public static void InsertPartial(PersonGroup item)
         {
             List<DBQueryField> param = GenerateParameter(item, false);
-            Utils.Add(param, Values.TAB_PG);
+            DBUtils.InsertRow(param, Values.TAB_PG);
         }
         public static int Update(PersonGroup item)
         {
             List<DBQueryField> param = GenerateParameter(item, true);
-            return Utils.Edit(param, Values.TAB_PG);
+            return DBUtils.UpdateRowWithKey(param, Values.TAB_PG);
         }
         public static void UpdatePartial(PersonGroup item)
         {
@@ -131,22 +131,22 @@ namespace GalsaVia
         //StaticMethods
         public static int DuplicateCount(string name)
         {
-            bool flag = ModuleUtility.LoadManualLicence();
+            bool flag = DBUtils.ConnStateOpen();
 
             int countD = 0;
             try
             {
-                countD = (int)Utils.GetIndex("SELECT COUNT(*) AS CNT FROM [" + Values.TAB_PG +
+                countD = (int)DBUtils.ExExecScalarCmd("SELECT COUNT(*) AS CNT FROM [" + Values.TAB_PG +
                 "] WHERE [" + Values.PG_Name + "]='" + (name ?? "").Replace("'", "''") + "'");
             }
             catch { }
-            ModuleUtility.DisposeManualLicence(flag);
+            DBUtils.CloseStateOpened(flag);
             return countD;
         }
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return Utils.CheckDuplicate(Values.TAB_PG, (Values.PG_Name), name.Trim(), Values.ID, id);
+            return DBUtils.CheckRowExist(Values.TAB_PG, (Values.PG_Name), name.Trim(), Values.ID, id);
         }
 
         private static PersonGroup SetValue(OleDbDataReader dr)
@@ -183,17 +183,17 @@ namespace GalsaVia
 
         public static PersonGroupDeleteState CanDelete(int id)
         {
-            bool flag = ModuleUtility.LoadManualLicence();
+            bool flag = DBUtils.ConnStateOpen();
             int ret = (id == 1 ? (int)PersonGroupDeleteState.Default : 0) |
                 (PersonGroup.HasPerson(id) ? (int)PersonGroupDeleteState.HasPerson : 0);
 
-            ModuleUtility.DisposeManualLicence(flag);
+            DBUtils.CloseStateOpened(flag);
             return (PersonGroupDeleteState)ret;
         }
 
         public static bool HasPerson(int id)
         {
-            return Utils.pvIsExist(Values.TAB_PERSON, Values.ID, id);
+            return Utils.Exists(Values.TAB_PERSON, Values.PERSON_PG, id);
         }
 
         public static SortItem[] SortItems = new SortItem[] 

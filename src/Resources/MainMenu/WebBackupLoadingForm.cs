@@ -12,6 +12,7 @@ using ValdaLor;
 using ValdaLor.Forms;
 using ValdaLor.Code;
 using ValdaLor.Classes;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Backup {
     public class WebBackupLoadingForm : LocalForm {
@@ -126,7 +127,7 @@ namespace GalsaVia.Backup {
             mail.To.Add(mailReceiver);
             mail.From = new MailAddress(mailSender);
 
-            String time = DateTime.Now.ToPersianDate().LongDateTime();
+            String time = PersianFormatter.LocalizeDateTime(DateTime.Now);
             mail.Subject = "نسخه پشتیبان " + Spec.SoftwareNameFa + " شرکت نمونه - زمان: " + time;
             String body = @"<div style=""font-family:Tahoma;text-align:right;width:100%;direction: rtl;""><b>نسخه پشتیبان در تاریخ " + time + " با نام زیر ایجاد گردیده است: </b><br />" + Spec.SoftwareNameFa + @"<br /> شرکت نمونه<br />";
             mail.Body = body;

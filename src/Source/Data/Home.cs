@@ -121,7 +121,7 @@ namespace GalsaVia
         {
             var list = new List<Home>();
             Utils.OpenConnection();
-            var reader = Utils.GetDateCmd( @"SELECT houses.* FROM houses WHERE" +
+            var reader = Utils.GetDateCmd( @"SELECT houses.*, t.Name AS TenantName, o.Name AS OwnName FROM (houses LEFT JOIN Person t ON houses.TenantID=t.ID) LEFT JOIN Person o ON houses.OwnerID=o.ID WHERE" +
                     ( !sf.TenantID.HasValue ? "" : string.Format( " houses.TenantID={0} AND", sf.TenantID ) ) +
                     ( !sf.OwnerID.HasValue ? "" : string.Format( " houses.OwnerID={0} AND", sf.OwnerID ) ) +
                     ( sf.HomeState == null ? "" : " houses.State='" + sf.HomeState.Replace( "'", "''" ) + "' AND" ) +
@@ -194,7 +194,7 @@ namespace GalsaVia
         {
             Home d = null;
             Utils.OpenConnection();
-            var reader = new OleDbCommand( @"select a.*, b.Name ParkingsName from houses a left join Parkings b on a.ParkingsID=b.ID where a.ID = " + id, Db.DbSoft ).ExecuteReader();
+            var reader = new OleDbCommand( @"select a.*, b.Name ParkingsName, t.Name AS TenantName, o.Name AS OwnName from ((houses a left join Parkings b on a.ParkingsID=b.ID) left join Person t on a.TenantID=t.ID) left join Person o on a.OwnerID=o.ID where a.ID = " + id, Db.DbSoft ).ExecuteReader();
             if( reader.Read() )
                 d = DataToHome( reader );
             reader.Close();
@@ -248,12 +248,12 @@ namespace GalsaVia
 
         public static bool CheckDuplicate( int id, string name )
         {
-            return Utils.IsExistRec( @"houses", "Name", name.Trim(), "ID", id );
+            return DBUtils.CheckRowExist( @"houses", "Name", name.Trim(), "ID", id );
         }
 
         public static int DuplicateCount( string homeName )
         {
-            bool iso = Utils.OpenConnection();
+            bool iso = DBUtils.ConnStateOpen();
             int count = 0;
             try
             {
@@ -262,7 +262,7 @@ namespace GalsaVia
                 count = (int)cmd.ExecuteScalar();
             }
             catch { }
-            Utils.CloseConnection( iso );
+            DBUtils.CloseStateOpened( iso );
             return count;
         }
         #endregion
@@ -329,29 +329,29 @@ namespace GalsaVia
 
         public static HomeDeleteState CanDelete( int id )
         {
-            bool iso = Utils.OpenConnection();
+            bool iso = DBUtils.ConnStateOpen();
             var result = HomeDeleteState.OK;
             if( HasCharge( id ) )
                 result |= HomeDeleteState.ChargeError;
             if( HasSpecHome( id ) )
                 result |= HomeDeleteState.SpecHomeError;
-            Utils.CloseConnection( iso );
+            DBUtils.CloseStateOpened( iso );
             return result;
         }
 
         public static bool HasCharge( int id )
         {
-            bool iso = Utils.OpenConnection();
-            int count = (int)DBUtils.ExExecScalarCmd( @"select count(*) from HomeCharge where HomeCharge.HouseID=" + id );
-            Utils.CloseConnection( iso );
+            bool iso = DBUtils.ConnStateOpen();
+            int count = (int)DBUtils.ExExecScalarCmd( @"select count(*) from ChargeDetails where ChargeDetails.HomeID=" + id );
+            DBUtils.CloseStateOpened( iso );
             return count > 0;
         }
 
         public static bool HasSpecHome( int id )
         {
-            bool iso = Utils.OpenConnection();
-            int count = (int)DBUtils.ExExecScalarCmd( @"select count(*) from SpecialHomes where SpecialHomes.HouseID=" + id );
-            Utils.CloseConnection( iso );
+            bool iso = DBUtils.ConnStateOpen();
+            int count = (int)DBUtils.ExExecScalarCmd( @"select count(*) from tbSpecHome where tbSpecHome.房屋ID=" + id );
+            DBUtils.CloseStateOpened( iso );
             return count > 0;
         }
         #region Excel

@@ -18,7 +18,8 @@ namespace ValdaLor.Code
         public ExcelDataType DataType;
         public object DefaultValue;
 
-        public ExcelField(string title, bool allowEmpty, string hint, Func<string, object> converter, ExcelDataType dataType, object defaultValue)
+        public ExcelField(string title, bool allowEmpty, string hint = "", Func<string, object> converter = null,
+            ExcelDataType dataType = ExcelDataType.String, object defaultValue = null)
         {
             Title = title;
             AllowEmpty = allowEmpty;

@@ -8,6 +8,8 @@ using System.IO;
 using System.Reflection;
 using ValdaLor.Controls;
 using Microsoft.CSharp;
+using ValdaLor.Classes;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace ValdaLor.Code
 {
@@ -94,14 +96,11 @@ namespace ValdaLor.Code
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand("SELECT * FROM SMS", Db.DbSoft).ExecuteReader();
             dr.Read();
-            string tmpData1 = dr[0].ToString();
-            dr.Read();
-            string tmpData2 = dr[0].ToString();
-            string tmpData3 = dr[1].ToString();
-            dr.Read();
-            string tmpData4 = dr[0].ToString();
-            dr.Read();
-            string tmpData5 = dr[0].ToString();
+            string tmpData1 = dr["P1"].ToString();
+            string tmpData2 = dr["P2"].ToString();
+            string tmpData3 = dr["P3"].ToString();
+            string tmpData4 = dr["P4"].ToString();
+            string tmpData5 = dr["P5"].ToString();
             dr.Close();
             Db.DbSoft.Close();
             SetPanelsData(tmpData1);
@@ -201,14 +200,14 @@ namespace ValdaLor.Code
 
         public static void UpdateSMSCount()
         {
-            bool b = GalsaVia.Enabled;
+            bool b = SMS.Enable;
             string data = SMSCount.ToString() + '|' + LastCountDate.ToShortDateString();
             Utils.OpenConnection();
             OleDbCommand cmd = new OleDbCommand("UPDATE SMS SET P4 = @P4", Db.DbSoft);
             cmd.Parameters.AddWithValue("@P4", data);
             cmd.ExecuteNonQuery();
             Db.DbSoft.Close();
-            GalsaVia.Enabled = b;
+            SMS.Enable = b;
         }
 
         public static bool SendSMS(string to, string msg)
@@ -411,10 +410,10 @@ namespace ValdaLor.Code
                             x = x.Replace("%" + SMSKeywords[keyID] + "%", Utils.ToNumberString((double)dr[fileds[i]], true));
                             break;
                         case SMSDataType.Date:
-                            x = x.Replace("%" + SMSKeywords[keyID] + "%", Arabic.ToDateString((DateTime)dr[fileds[i]]));
+                            x = x.Replace("%" + SMSKeywords[keyID] + "%", PersianFormatter.ToPersianDate((DateTime)dr[fileds[i]]));
                             break;
                         case SMSDataType.Time:
-                            x = x.Replace("%" + SMSKeywords[keyID] + "%", Arabic.ToTimeString((int)dr[fileds[i]]));
+                            x = x.Replace("%" + SMSKeywords[keyID] + "%", PersianFormatter.MinutesToTime((int)dr[fileds[i]]));
                             break;
                     }
                 }
@@ -425,7 +424,7 @@ namespace ValdaLor.Code
             }
             dr.Close();
             Db.DbSoft.Close();
-            return Arabic.PDist(x);
+            return PersianFormatter.NormalizePersian(x);
         }
 
         public static bool SetPanelsData(string data)
@@ -444,9 +443,9 @@ namespace ValdaLor.Code
                         SMSPanel sp = new SMSPanel
                         {
                             ID = int.Parse(cols[0]),
-                            Provider = Arabic.PDist(cols[1]),
-                            RegisterLink = Arabic.DeQuote(cols[2]),
-                            LogoLink = Arabic.DeQuote(cols[3]),
+                            Provider = PersianFormatter.NormalizePersian(cols[1]),
+                            RegisterLink = StringTools.DeQuote(cols[2]),
+                            LogoLink = StringTools.DeQuote(cols[3]),
                             Separator = cols[4],
                             Type = int.Parse(cols[5]),
                             SendPattern = cols[6],

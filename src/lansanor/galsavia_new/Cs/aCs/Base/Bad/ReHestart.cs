@@ -734,6 +734,11 @@ namespace wKdtDsCq8ZTpLPrlrjV
         {
             return persianString.ToLower().Replace('ي', 'ی').Replace('ك', 'ک');
         }
+        // A date as an Access SQL literal.
+        public static string ToSqlDate(DateTime date)
+        {
+            return "#" + date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
+        }
         public static string ToGregorianDateString(DateTime date)
         {
             return date.Month.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-2042562541 ^ -2042499483)) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~269930051 ^ -269957578) + date.Day.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-299427235 >> 2 ^ -74919711)) +UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(1629582364 ^ 1629520790) +date.Year.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~-1834898174 ^ 1834984659));
