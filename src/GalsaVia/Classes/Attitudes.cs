@@ -191,6 +191,9 @@ namespace GalsaVia
         , FactorError = 2
         , ServiceError = 4
         , PersonClassDetailError = 8
+        , HasFactor = FactorError
+        , HasService = ServiceError
+        , HasSharingPersonClass = PersonClassDetailError
     }
 
     public struct ReminderTypes

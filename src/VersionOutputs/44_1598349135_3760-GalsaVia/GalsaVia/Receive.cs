@@ -514,12 +514,4 @@ namespace GalsaVia
     };
         #endregion
     }
-
-    public enum ReceiveDeleteState
-    {
-        OK = 0,
-        HasFactor = 2,
-        HasService = 4,
-        HasSharingPersonClass = 8
-    }
 }
