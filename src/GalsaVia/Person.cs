@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using System.IO;
+
 using System.Linq;
 using System.Windows.Forms;
-using OfficeOpenXml;
+using GalsaVia.Data;
+using ValdaLor.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 
@@ -255,40 +256,13 @@ namespace GalsaVia
 
         public static int Insert(Person item)
         {
-            Utils.OpenConnection();
-            int id = 1;
-            try
-            {
-                object max = Db.SelectCount("SELECT MAX(ID) FROM [Person]");
-                if (max != null && max != DBNull.Value)
-                    id = Convert.ToInt32(max) + 1;
-            }
-            catch { }
-            item.ID = id;
-
-            List<DBQueryField> fields = GenerateParameter(item, false);
-            OleDbCommand cmd = new OleDbCommand(
-                "INSERT INTO [Person] (" + string.Join(", ", fields.Select(f => "[" + f.Name + "]").ToArray()) +
-                ") VALUES (" + string.Join(", ", fields.Select(f => "?").ToArray()) + ")", Db.DbSoft);
-            AddParameters(cmd, fields);
-            cmd.ExecuteNonQuery();
-            Db.DbSoft.Close();
-
-            return id;
+            item.ID = DBUtils.InsertRowIdentity(GenerateParameter(item, false), "Person");
+            return item.ID;
         }
 
         public static int Update(Person item)
         {
-            List<DBQueryField> fields = GenerateParameter(item, true);
-            Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(
-                "UPDATE [Person] SET " + string.Join(", ", fields.Select(f => "[" + f.Name + "]=?").ToArray()) +
-                " WHERE [ID]=?", Db.DbSoft);
-            AddParameters(cmd, fields);
-            cmd.Parameters.AddWithValue("@ID", item.ID);
-            int r = cmd.ExecuteNonQuery();
-            Db.DbSoft.Close();
-            return r;
+            return DBUtils.UpdateRowWithKey(GenerateParameter(item, true), "Person");
         }
 
         public static void Delete(int id)
@@ -431,91 +405,70 @@ namespace GalsaVia
         }
 
         /// <summary>
-        /// ورود اشخاص از فایل اکسل
-        /// ستون ها: کد، نام، نام خانوادگی، نام پدر، کد ملی، جنسیت، تلفن، موبایل، ایمیل، کد پستی، آدرس، توضیحات
-        /// سطر اول عنوان ستون هاست
+        /// ورود اشخاص از فایل اکسل: کد، نام، نام خانوادگی، نام پدر، کد ملی، جنسیت، تلفن، موبایل، ایمیل، کد پستی، آدرس، توضیحات
         /// </summary>
         public static void ImportExcel(string personType)
         {
-            string path;
-            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Excel (*.xlsx)|*.xlsx" })
+            new ExcelImportWizardForm(new ExcelData(new string[,]
             {
-                if (dlg.ShowDialog() != DialogResult.OK)
-                    return;
-                path = dlg.FileName;
-            }
-
-            List<Person> people = GetList();
-            int inserted = 0, updated = 0, failed = 0;
-            try
+                { "کد", "نام", "نام خانوادگی", "نام پدر", "کد ملی", "جنسیت", "تلفن", "موبایل", "ایمیل", "کد پستی", "آدرس", "توضیحات" },
+                { "1001", "علی", "رضایی", "محمد", "0012345678", "مرد", "02100000000", "09120000000", "", "", "", "" }
+            }, (rows, updateExisting) =>
             {
-                using (ExcelPackage package = new ExcelPackage(new FileInfo(path)))
+                List<Person> people = GetList();
+                foreach (ExcelRow row in rows.Where(r => r.IsValid))
                 {
-                    ExcelWorksheet sheet = package.Workbook.Worksheets.FirstOrDefault();
-                    if (sheet == null || sheet.Dimension == null)
-                        return;
-                    for (int row = 2; row <= sheet.Dimension.End.Row; row++)
+                    string code = (string)row.Values[0];
+                    Person old = code == "" ? null : people.Find(p => p.Code == code);
+                    if (old != null && !updateExisting)
                     {
-                        Func<int, string> cell = col => (sheet.Cells[row, col].Text ?? "").Trim();
-                        if (cell(2) == "" && cell(3) == "")
-                            continue;
-                        try
-                        {
-                            string code = cell(1);
-                            Person old = code == "" ? null : people.Find(p => p.Code == code);
-                            Person item = new Person(old == null ? 0 : old.ID, code, cell(2), cell(3), old == null ? "" : old.RFID, "")
-                            {
-                                Father = cell(4),
-                                NationalCode = cell(5),
-                                Sex = cell(6),
-                                Tel = cell(7),
-                                Mobile = cell(8),
-                                Email = cell(9),
-                                PostalCode = cell(10),
-                                Address = cell(11),
-                                Desc = cell(12),
-                                GroupInfo = old == null ? new PersonGroup(1, "") : old.GroupInfo,
-                                Type = old == null ? (personType ?? "") : old.Type,
-                                PreDebt = old == null ? 0d : old.PreDebt,
-                                Birthday = old == null ? null : old.Birthday,
-                                Marital = old == null ? "" : old.Marital,
-                                FileNo = old == null ? "" : old.FileNo,
-                                Insurance = old == null ? "" : old.Insurance,
-                                Blood = old == null ? "" : old.Blood,
-                                ClubRegDate = old == null ? null : old.ClubRegDate,
-                                Validate = old == null ? null : old.Validate,
-                                Status = old == null || old.Status
-                            };
-                            if (old == null)
-                            {
-                                if (item.Code == "")
-                                    item.Code = GetCodePattern(personType);
-                                Insert(item);
-                                people.Add(item);
-                                inserted++;
-                            }
-                            else
-                            {
-                                Update(item);
-                                updated++;
-                            }
-                        }
-                        catch
-                        {
-                            failed++;
-                        }
+                        row.AddResult = AddDBResult.Ignored;
+                        continue;
+                    }
+                    Person item = old ?? new Person(0, "") { GroupInfo = new PersonGroup(1, ""), Type = personType ?? "", Status = true };
+                    item.Code = code == "" ? GetCodePattern(personType) : code;
+                    item.FirstName = (string)row.Values[1];
+                    item.LastName = (string)row.Values[2];
+                    item.Father = (string)row.Values[3];
+                    item.NationalCode = (string)row.Values[4];
+                    item.Sex = (string)row.Values[5];
+                    item.Tel = (string)row.Values[6];
+                    item.Mobile = (string)row.Values[7];
+                    item.Email = (string)row.Values[8];
+                    item.PostalCode = (string)row.Values[9];
+                    item.Address = (string)row.Values[10];
+                    item.Desc = (string)row.Values[11];
+                    if (old == null)
+                    {
+                        Insert(item);
+                        people.Add(item);
+                        row.AddResult = AddDBResult.Insert;
+                    }
+                    else
+                    {
+                        Update(item);
+                        row.AddResult = AddDBResult.Update;
                     }
                 }
-            }
-            catch (Exception ex)
+                return true;
+            })
             {
-                MessageBox.Show(ex.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error,
-                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                return;
-            }
-            MessageBox.Show(string.Format("ثبت جدید: {0}\r\nویرایش: {1}\r\nناموفق: {2}", inserted, updated, failed),
-                "ورود از اکسل", MessageBoxButtons.OK, MessageBoxIcon.Information,
-                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                Fields =
+                {
+                    new ExcelField("کد", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("نام", false),
+                    new ExcelField("نام خانوادگی", false),
+                    new ExcelField("نام پدر", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("کد ملی", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("جنسیت", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("تلفن", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("موبایل", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("ایمیل", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("کد پستی", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("آدرس", true, "", null, ExcelDataType.String, ""),
+                    new ExcelField("توضیحات", true, "", null, ExcelDataType.String, "")
+                }
+            }).ShowDialog();
         }
 
         //StaticMethods
@@ -584,12 +537,6 @@ namespace GalsaVia
             return r;
         }
 
-        private static void AddParameters(OleDbCommand cmd, List<DBQueryField> fields)
-        {
-            foreach (DBQueryField f in fields)
-                cmd.Parameters.AddWithValue("@" + f.Name, f.Value ?? DBNull.Value);
-        }
-
         private static Person LoadItem(OleDbDataReader dr)
         {
             Person item = new Person(ReadInt(dr, "ID"), ReadString(dr, "Code"),
@@ -625,8 +572,7 @@ namespace GalsaVia
         private static List<DBQueryField> GenerateParameter(Person item, bool forEdit)
         {
             List<DBQueryField> param = new List<DBQueryField>();
-            if (!forEdit)
-                param.Add(new DBQueryField("ID", item.ID, DBDataType.Integer));
+            param.Add(new DBQueryField("ID", item.ID, DBDataType.Integer));
             param.Add(new DBQueryField("Code", item.Code ?? "", DBDataType.StringTrim));
             param.Add(new DBQueryField("PersonFirstName", item.FirstName ?? "", DBDataType.StringTrim));
             param.Add(new DBQueryField("PersonLastName", item.LastName ?? "", DBDataType.StringTrim));

@@ -91,7 +91,7 @@ namespace ValdaLor.Forms
                         row.AddResult = AddDBResult.Fail;
                         row.Desc = "مقدار «" + field.Title + "» وارد نشده است";
                     }
-                    row.Values[i] = field.DefaultValue;
+                    row.Values[i] = DefaultOf(field);
                     continue;
                 }
                 try
@@ -108,8 +108,21 @@ namespace ValdaLor.Forms
             return row;
         }
 
+        // an empty cell takes the field's default, as a value of the field's type
+        private static object DefaultOf(ExcelField field)
+        {
+            object value = field.DefaultValue;
+            if (field.DataType == ExcelDataType.Integer)
+                return value == null || value as string == "" ? 0 : System.Convert.ToInt32(value);
+            if (field.DataType == ExcelDataType.Double)
+                return value == null || value as string == "" ? 0d : System.Convert.ToDouble(value);
+            return value;
+        }
+
         private static object Convert(object cell, string text, ExcelDataType type)
         {
+            if (type == ExcelDataType.String)
+                return text;
             text = PersianFormatter.ToEnglishDigits(text);
             switch (type)
             {

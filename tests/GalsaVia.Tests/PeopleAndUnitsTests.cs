@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Forms;
+using Xunit;
+
+namespace GalsaVia.Tests
+{
+    [Collection("Database")]
+    public class PeopleAndUnitsTests
+    {
+        private static Person NewPerson(string last, string type)
+        {
+            var p = new Person(0, "", "علی", last, "", "") { Type = type, GroupInfo = new PersonGroup(1, ""), Status = true };
+            Person.Insert(p);
+            return p;
+        }
+
+        [Fact]
+        public void PersonIsSavedFoundEditedAndDeleted()
+        {
+            Person p = NewPerson("کریمی", PersonTypes.Owner);
+            Assert.True(Person.CheckDuplicate(0, "علی", "کریمی"));
+            Assert.False(Person.CheckDuplicate(p.ID, "علی", "کریمی"));
+            p.Mobile = "09121111111";
+            Person.Update(p);
+            Person back = Person.Get(p.ID);
+            Assert.Equal("09121111111", back.Mobile);
+            Assert.Contains(Person.GetOwners(), o => o.ID == p.ID);
+            Assert.DoesNotContain(Person.GetTenants(), o => o.ID == p.ID);
+            Assert.Equal(PersonDeleteState.OK, Person.Delete(p.ID, true));
+            Assert.Null(Person.Get(p.ID));
+        }
+
+        [Fact]
+        public void UnitIsSavedWithOwnerAndTenantAndListedByFilter()
+        {
+            Person owner = NewPerson("مالکی", PersonTypes.Owner);
+            Person tenant = NewPerson("مستاجری", PersonTypes.Resident);
+            var home = new Home(0, "واحد ۷") { OwnerInfo = owner, TenantInfo = tenant, Block = "ب", Floor = "2", No = "7",
+                Area = 85.5, State = HomeStates.Full, PersonCount = 3, Desc = "" };
+            home.ID = Home.Insert(home);
+
+            Home listed = Home.GetList(new SearchFilter { OwnerID = owner.ID, HomeBlock = "ب" }).Single();
+            Assert.Equal(home.ID, listed.ID);
+            Assert.Equal(owner.Name, listed.OwnerInfo.Name);
+            Assert.Equal(tenant.Name, listed.TenantInfo.Name);
+            Assert.Equal(85.5, listed.Area);
+            Assert.Empty(Home.GetList(new SearchFilter { OwnerID = tenant.ID }));
+            Assert.True(Person.HasHome(tenant.ID));
+            Assert.NotEqual(PersonDeleteState.OK, Person.Delete(tenant.ID, true));
+        }
+
+        [Fact]
+        public void UnitWithChargesIsNotDeleted()
+        {
+            var home = new Home(0, "واحد ۹") { OwnerInfo = new Person(0, ""), TenantInfo = new Person(0, ""), Desc = "" };
+            home.ID = Home.Insert(home);
+            Utils.OpenConnection();
+            Db.Execute("INSERT INTO ChargeDetails (ChargeID, HomeID, Price) VALUES (1, " + home.ID + ", 1000)");
+            Db.DbSoft.Close();
+            Assert.Equal(HomeDeleteState.ChargeError, Home.Delete(home.ID, true));
+            Assert.NotNull(Home.Get(home.ID));
+        }
+
+        [Fact]
+        public void DefaultGroupAndGroupsWithPeopleAreNotDeleted()
+        {
+            int id = PersonGroup.Insert(new PersonGroup(0, "همسایگان"));
+            Assert.True(PersonGroup.CheckDuplicate(0, "همسایگان"));
+            Assert.True(PersonGroup.Delete(1, true).HasFlag(PersonGroupDeleteState.Default));
+            var p = new Person(0, "", "رضا", "گروهی", "", "") { GroupInfo = new PersonGroup(id, ""), Type = PersonTypes.Owner };
+            Person.Insert(p);
+            Assert.Equal(PersonGroupDeleteState.HasPerson, PersonGroup.Delete(id, true));
+            Person.Delete(p.ID);
+            Assert.Equal(PersonGroupDeleteState.OK, PersonGroup.Delete(id, true));
+            Assert.DoesNotContain(PersonGroup.GetList(), g => g.ID == id);
+        }
+
+        [Fact]
+        public void UserIsSavedWithItsMenusAndTheAdminIsKept()
+        {
+            var user = new User(0, "حسابدار") { Password = "1", FirstName = "م", LastName = "ن", AccessList = { } };
+            user.AccessList = new System.Collections.Generic.List<string> { "menu_bank", "menu_pay" };
+            int id = User.Insert(user);
+            Assert.Equal(new[] { "menu_bank", "menu_pay" }, User.Get(id).AccessList.OrderBy(a => a));
+            Assert.True(User.CheckDuplicate(0, "حسابدار"));
+            Assert.Equal(UserDeleteState.IDError, User.Delete(1));
+            Assert.Equal(UserDeleteState.OK, User.Delete(id));
+            Assert.Null(User.Get(id));
+        }
+
+        [Fact]
+        public void PenaltyIsRecordedForAUnit()
+        {
+            Person tenant = NewPerson("جریمه‌ای", PersonTypes.Resident);
+            var home = new Home(0, "واحد ۱۲") { OwnerInfo = new Person(0, ""), TenantInfo = tenant, Desc = "" };
+            home.ID = Home.Insert(home);
+            var penalty = new PenaltyReward(0, "سروصدا") { HomeInfo = home, PersonInfo = tenant, Type = PenaltyReward.PenaltyT,
+                Date = DateTime.Today, Price = 50000, Desc = "" };
+            penalty.ID = PenaltyReward.Insert(penalty);
+
+            PenaltyReward listed = PenaltyReward.GetList(new SearchFilter { HomeID = home.ID, PenaltyRewardType = PenaltyReward.PenaltyT }).Single();
+            Assert.Equal("واحد ۱۲", listed.HomeInfo.Name);
+            Assert.Equal(tenant.Name, listed.PersonInfo.Name);
+            Assert.Equal(50000, listed.Price);
+            Assert.Empty(PenaltyReward.GetList(new SearchFilter { HomeID = home.ID, PenaltyRewardType = PenaltyReward.SocietyT }));
+        }
+
+        [Fact]
+        public void ExcelSheetOfUnitsIsImportedAndBadRowsReported()
+        {
+            Person owner = NewPerson("اکسلی", PersonTypes.Owner);
+            owner.Code = "7001";
+            Person.Update(owner);
+            Person tenant = NewPerson("مستاجر اکسلی", PersonTypes.Resident);
+            tenant.Code = "7002";
+            Person.Update(tenant);
+            string path = Path.Combine(Spec.CurrentDirectory, "homes.xlsx");
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Homes");
+                object[][] rows = {
+                    new object[] { "نام واحد", "بلوک", "طبقه", "شماره واحد", "کد مستاجر", "تاریخ اجاره", "کد مالک", "وضعیت", "تعداد افراد", "مساحت" },
+                    new object[] { "واحد اکسل ۱", "ج", "1", "1", "7002", "1402/01/15", "7001", "مشغول", "2", "70.5" },
+                    new object[] { "واحد اکسل ۲", "ج", "1", "2", "9999", "", "7001", "خالی", "1", "60" },
+                    new object[] { "", "ج", "1", "3", "7002", "", "7001", "خالی", "1", "60" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+
+            System.Collections.Generic.List<ValdaLor.Code.ExcelRow> result = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var wizard = Application.OpenForms.OfType<ExcelImportWizardForm>().Single();
+                result = wizard.Import(path, false);
+                wizard.Close();
+            };
+            timer.Start();
+            Home.ImportExcel();
+
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Fail, AddDBResult.Fail }, result.Select(r => r.AddResult).ToArray());
+            Home saved = Home.GetList().Single(h => h.Name == "واحد اکسل ۱");
+            Assert.Equal(70.5, saved.Area);
+            Assert.Equal(owner.ID, saved.OwnerInfo.ID);
+            Assert.Equal(new DateTime(2023, 4, 4), saved.RentDate);
+        }
+    }
+}
