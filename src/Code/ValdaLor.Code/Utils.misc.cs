@@ -22,11 +22,5 @@ namespace ValdaLor.Code
         {
             return " WHERE 1=1 {0}" + sf.GetAdOrderCommand(table + ".ID", asc);
         }
-
-        // The columns of an ORDER BY (without the words ORDER BY).
-        public static string GetOrderBy(string defaultSort, bool asc, SearchFilter sf)
-        {
-            return sf.GetAdOrderCommand(defaultSort, asc).Substring(" ORDER BY ".Length);
-        }
     }
 }
