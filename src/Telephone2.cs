@@ -133,7 +133,7 @@ namespace GalsaVia
         /// <returns>تعداد سطرهای درج شده</returns>
         public static int Insert(Tell item)
         {
-            return Utils.RunQuery(EntityToArray(item, false), "tell");
+            return DBUtils.InsertRowIdentity(EntityToArray(item, false), "tell");
         }
         /// <summary>
         /// الحاق بخشی از فیلدهای یک تلفن  به پایگاه داده
@@ -141,7 +141,7 @@ namespace GalsaVia
         /// <param name="item">تلفن</param>
         public static void InsertPartial(Tell item)
         {
-            Utils.RunSilentQuery(EntityToArray(item, false), "tell");
+            DBUtils.InsertRow(EntityToArray(item, false), "tell");
         }
         /// <summary>
         /// بروزآوری یک تلفن در پایگاه داده
@@ -150,11 +150,11 @@ namespace GalsaVia
         /// <returns>تعداد سطرهای بروز شده</returns>
         public static int Update(Tell item)
         {
-            return Utils.RunQuery(EntityToArray(item, true), "tell");
+            return DBUtils.UpdateRowWithKey(EntityToArray(item, true), "tell");
         }
         public static void UpdatePartial(Tell item)
         {
-            Utils.RunSilentQuery(EntityToArray(item, true), "tell");
+            DBUtils.UpdateRowWithKeyLocal(EntityToArray(item, true), "tell");
         }
         public static void Delete(int id)
         {
@@ -163,7 +163,7 @@ namespace GalsaVia
 
         public static DeleteStates Delete(int id, bool check)
         {
-            bool ci = Utils.ChangeCulture();
+            bool ci = DBUtils.ConnStateOpen();
             DeleteStates r = DeleteStates.OK;
             if (check)
             {
@@ -171,15 +171,15 @@ namespace GalsaVia
             }
             if (r == DeleteStates.OK)
             {
-                Utils.DeleteQuery(String.Format("delete from [TELL] where [T_ID]={0}", id));
+                DBUtils.ExExecNonQueryCmd(String.Format("delete from [TELL] where [T_ID]={0}", id));
             }
-            Utils.RestoreCulture(ci);
+            DBUtils.CloseStateOpened(ci);
             return r;
         }
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return Utils.CheckDuplicate("TELL", "T_NAME", name.Trim(), "T_ID", id);
+            return DBUtils.CheckRowExist("TELL", "T_NAME", name.Trim(), "T_ID", id);
         }
         /// <summary>
         /// تبدیل داده خوان به تلفن

@@ -8,6 +8,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
 using GalsaVia;
+using wKdtDsCq8ZTpLPrlrjV;
 
 using GalsaVia.Data;
 namespace GalsaVia
@@ -139,14 +140,14 @@ namespace GalsaVia
             Utils.OpenConnection();
 
             OleDbDataReader reader =
-                Utils.GetDateCmd(@"Select Pay.*, PersonGroup.PGName, (Person.PersonFirstName & SPACE(1) & " +
-                @"Person.PersonLastName) As PersonName From [Pay],PersonGroup,[Person] " +
+                Utils.GetDateCmd(@"Select Pay.*, PersonGroup.PGName, Person.*, Bank.Name As BankName, (Person.PersonFirstName & SPACE(1) & " +
+                @"Person.PersonLastName) As PersonName From (([Pay] Left Join Bank On Pay.BankID=Bank.ID) Left Join Users On Pay.UserID=Users.ID),PersonGroup,[Person] " +
                 @"Where [Pay].PersonGroup = [PersonGroup].ID And (Pay.Deleted=False OR Pay.Deleted IS NULL) And " +
                 @"[Pay].Person = [Person].ID " +
                 (sf.PersonID == null ? "" : string.Format(" And [Person].ID={0} ", sf.PersonID)) +
                 (sf.BankID == null ? "" : string.Format(" And Pay.BankID={0} ", sf.BankID)) +
                 (sf.PersonGroupID == null ? "" : string.Format(" And PersonGroup.ID={0} ", sf.PersonGroupID)) +
-                QueryBuilder.GetSorting("Pay.QDate,Pay.ID,[Person].PersonFirstName,[Person].PersonLastName,PersonGroup.PGName", false, sf),
+                Utils.GetSorting("Pay.QDate,Pay.ID,[Person].PersonFirstName,[Person].PersonLastName,PersonGroup.PGName", false, sf),
                 "QDate", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (reader.Read())
@@ -165,8 +166,8 @@ namespace GalsaVia
             Utils.OpenConnection();
 
             OleDbDataReader reader = new OleDbCommand(
-                string.Format(@"Select Pay.*, PersonGroup.PGName, (Person.PersonFirstName & SPACE(1) & " +
-                @"Person.PersonLastName) As PersonName From [Pay],PersonGroup,[Person] " +
+                string.Format(@"Select Pay.*, PersonGroup.PGName, Person.*, Bank.Name As BankName, (Person.PersonFirstName & SPACE(1) & " +
+                @"Person.PersonLastName) As PersonName From (([Pay] Left Join Bank On Pay.BankID=Bank.ID) Left Join Users On Pay.UserID=Users.ID),PersonGroup,[Person] " +
                 @"Where [Pay].PersonGroup = [PersonGroup].ID And Pay.ID={2} And " +
                 @"[Pay].Person = [Person].ID ORDER BY [Pay].QDate,Pay.ID,[Person].PersonFirstName,[Person].PersonLastName,PersonGroup.PGName",
                 "QDate", "ID", id), Db.DbSoft).ExecuteReader();
@@ -182,12 +183,12 @@ namespace GalsaVia
 
         public static int Insert(Pay item)
         {
-            return DBUtils.InsertRowIdentity(GetDBFields(item, false), @"Insert Into [Pay] (Pay.ID, Pay.Person, Pay.QDate, Pay.CPrice, Pay.Zirnevesht, Pay.TypeP, Pay.BankID, Pay.Desc, Pay.RegTime, Pay.UserID) Values (@ID, @PersonGroup, @Person, @Date, @Price, @Type, @PersonGroupID, @BankID, @Desc, @RegTime, @UserID)");
+            return DBUtils.InsertRowIdentity(GetDBFields(item, false), "Pay");
         }
 
         public static void InsertPartial(Pay item)
         {
-            DBUtils.InsertRow(GetDBFields(item, false), @"Insert Into [Pay] (Pay.ID, Pay.Person, Pay.QDate, Pay.CPrice, Pay.Zirnevesht, Pay.TypeP, Pay.BankID, Pay.Desc, Pay.RegTime, Pay.UserID) Values (@ID, @PersonGroup, @Person, @Date, @Price, @Type, @PersonGroupID, @BankID, @Desc, @RegTime, @UserID)");
+            DBUtils.InsertRow(GetDBFields(item, false), "Pay");
         }
 
         public static void InsertGroup(List<Person> people, Pay pay)
@@ -220,12 +221,12 @@ namespace GalsaVia
 
         public static int Update(Pay item)
         {
-            return DBUtils.UpdateRowWithKey(GetDBFields(item, true), @"Update [Pay] Set Pay.Person=@PersonGroup, Pay.QDate=@Date, Pay.CPrice=@Price, Pay.Zirnevesht=@Type, Pay.TypeP=@PersonGroupID, Pay.BankID=@BankID, Pay.Desc=@Desc, Pay.UserID=@UserID where Pay.ID=@ID");
+            return DBUtils.UpdateRowWithKey(GetDBFields(item, true), "Pay");
         }
 
         public static void UpdatePartial(Pay item)
         {
-            DBUtils.UpdateRowWithKeyLocal(GetDBFields(item, true), @"Update [Pay] Set Pay.Person=@PersonGroup, Pay.QDate=@Date, Pay.CPrice=@Price, Pay.Zirnevesht=@Type, Pay.TypeP=@PersonGroupID, Pay.BankID=@BankID, Pay.Desc=@Desc, Pay.UserID=@UserID where Pay.ID=@ID");
+            DBUtils.UpdateRowWithKeyLocal(GetDBFields(item, true), "Pay");
         }
 
         public static void Delete(int id)
@@ -250,7 +251,7 @@ namespace GalsaVia
         }
         public static bool CheckDuplicate(int id, string name)
         {
-            return DataAccess.CheckDuplicate("People", "Code", name.Trim(), "ID", id);
+            return DBUtils.CheckRowExist("Person", "Code", name.Trim(), "ID", id);
         }
 
         private static Pay ParseData(OleDbDataReader reader)
@@ -290,7 +291,7 @@ namespace GalsaVia
                 new DBQueryField("Person", item.PersonInfo.ID, DBDataType.Integer),
                 new DBQueryField("QDate", item.Date, DBDataType.Date),
                 new DBQueryField("CPrice", item.Price, DBDataType.Double),
-                new DBQueryField("Zirnevesht", item.Type, DBDataType.Integer),
+                new DBQueryField("TypeP", item.Type, DBDataType.Integer),
                 new DBQueryField("BankID", item.BankInfo.ID, DBDataType.Integer),
                 new DBQueryField("Desc", item.Desc, DBDataType.String),
                 new DBQueryField("EditTime", DateTime.Now, DBDataType.Now), 
@@ -353,7 +354,7 @@ namespace GalsaVia
         public static string CreateSMS(Pay pay, string pattern)
         {
             string str = pattern.Replace("[Price]", Utils.ToNumberString(pay.Price, true));
-            str = str.Replace("[Date]", Classes.DBDateTime.ShamsiDateToPersian(pay.Date));
+            str = str.Replace("[Date]", PersianFormatter.ToPersianDate(pay.Date));
 
             if (pay.PersonInfo != null)
             {

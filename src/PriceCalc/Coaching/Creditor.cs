@@ -126,13 +126,11 @@ namespace GalsaVia
             ValdaLor.Code.Utils.OpenConnection();
 
             OleDbDataReader reader = ValdaLor.Code.Utils.GetDateCmd(
-                "Creditor.ID, Person.*" +
-                (sf.PersonID == null ? "" : string.Format(", [Creditors].[PersonID] = {0}", sf.PersonID)) +
-                (sf.PersonGroupID == null ? "" : string.Format(", [PersonGroupID] = {0}", sf.PersonGroupID)) +
-
-                " FROM ({1}[Creditors] AS Creditor INNER JOIN [People] AS Person ON Creditor.PersonID = Person.ID)" +
-                " WHERE Creditor.ID <> 0" +
-                ValdaLor.Code.Utils.MakeSearchFilterText("Creditor", false, sf), "Creditor", sf.DateFrom, sf.DateTo).ExecuteReader();
+                SELECT_SQL +
+                " WHERE Creditor.ID <> 0 AND Creditor.Deleted = False" +
+                (sf.PersonID == null ? "" : string.Format(" AND [Creditor].[PersonID] = {0}", sf.PersonID)) +
+                (sf.PersonGroupID == null ? "" : string.Format(" AND [PersonGroupID] = {0}", sf.PersonGroupID)) +
+                ValdaLor.Code.Utils.GetWhere("Creditor", false, sf), "Creditor.[Date]", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (reader.Read())
             {
@@ -155,7 +153,7 @@ namespace GalsaVia
             ValdaLor.Code.Utils.OpenConnection();
 
             OleDbDataReader reader = new OleDbCommand(string.Format(
-                "SELECT Creditor.ID, Person.* FROM [{0}] AS Creditor INNER JOIN [{1}] AS Person ON Creditor.PersonID = Person.ID" +
+                SELECT_SQL +
                 " WHERE Creditor.ID <> 0 AND Creditor.ID = {2}", "Creditors", "People", id), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
@@ -176,12 +174,12 @@ namespace GalsaVia
         /// <returns>کلید اصلی سطری که درج شده است</returns>
         public static int Insert(Creditor item)
         {
-            return Utils.DoQuery(MakeQueryParams(item, false), "Creditors");
+            return DBUtils.InsertRowIdentity(MakeQueryParams(item, false), "Creditors");
         }
 
         public static void InsertPartial(Creditor item)
         {
-            Utils.DoPartialQuery(MakeQueryParams(item, false), "Creditors");
+            DBUtils.InsertRow(MakeQueryParams(item, false), "Creditors");
         }
 
         public static void InsertGroup(List<Person> people, Creditor Creditor)
@@ -202,7 +200,7 @@ namespace GalsaVia
                 Creditor.InsertPartial(Creditor);
             }
 
-            ValdaLor.Code.Utils.DbCon.Close();
+            Db.DbSoft.Close();
         }
 
         /// <summary>
@@ -260,8 +258,18 @@ namespace GalsaVia
         /// </summary>
         public static bool CheckDuplicate(int id, string name)
         {
-            return Utils.CheckDuplicate("Creditors", "", name.Trim(), "Deleted", id);
+            return DBUtils.CheckRowExist("Creditors", "", name.Trim(), "Deleted", id);
         }
+
+        // The creditor with its person and group, in the column order ReadRow reads: the person's fields
+        // from 4 to 25, then the Creditors row from 32 (ID, PersonID, Date, Price, Desc, Deleted, RegTime, EditTime, UserID).
+        private const string SELECT_SQL = "SELECT Creditor.ID, Creditor.PersonID, Person.[Type], Person.Status," +
+            " Person.PersonGroupID, Person.ID, Person.NationalCode, Person.Marital, Person.Birthday, PersonGroup.PGName AS PersonGroupTitle," +
+            " Person.Code, Person.PersonLastName, Person.PersonFirstName, Person.RFID, Person.[Name] AS PersonTitle, Person.FileNo," +
+            " Person.Sex, Person.Father, Person.ShSh, Person.Tel, Person.Mobile, Person.Fax, Person.Email, Person.PostalCode, Person.Address, Person.[Desc]," +
+            " Person.Insurance, Person.Blood, Person.ClubRegDate, Person.Validate, Person.PreDebt, Person.RegTime, Creditor.*" +
+            " FROM ([Creditors] AS Creditor INNER JOIN [Person] AS Person ON Creditor.PersonID = Person.ID)" +
+            " LEFT JOIN [PersonGroup] AS PersonGroup ON Person.PersonGroupID = PersonGroup.ID";
 
         private static Creditor ReadRow(OleDbDataReader r)
         {

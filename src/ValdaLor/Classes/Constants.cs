@@ -33,10 +33,10 @@ namespace ValdaLor.Classes
         public const string FieldUserId = "UserId";
         public const string FieldPersonId = "PersonId";
         public const string FieldPersonCode = "Code";
-        public const string FieldPersonCardno = "CardNo";
-        public const string FieldPersonName = "FirstName";
-        public const string FieldPersonFamily = "LastName";
-        public const string FieldPersonTitle = "Title";
+        public const string FieldPersonCardno = "RFID";
+        public const string FieldPersonName = "PersonFirstName";
+        public const string FieldPersonFamily = "PersonLastName";
+        public const string FieldPersonTitle = "Name";
         public const string FieldPersonSex = "Sex";
         public const string FieldPersonFather = "Father";
         public const string FieldPersonShSh = "ShSh";

@@ -17,6 +17,8 @@ namespace ValdaLor.Code
         public Func<string, object> Converter;
         public ExcelDataType DataType;
         public object DefaultValue;
+        // a column left out of the import
+        public bool Ignored;
 
         public ExcelField(string title, bool allowEmpty, string hint = "", Func<string, object> converter = null,
             ExcelDataType dataType = ExcelDataType.String, object defaultValue = null)

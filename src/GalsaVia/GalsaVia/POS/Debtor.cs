@@ -126,12 +126,12 @@ namespace GalsaVia
             var items = new List<Debtor>();
 
             Utils.OpenConnection();
-            var reader = Utils.GetDateCmd(@"Select D.*, P.* From [Debtors] D
-                                    Inner Join [Persons] P On [D].[PersonId] = [P].[Id]" +
+            var reader = Utils.GetDateCmd(@"Select D.*, P.*, G.PGName From [Debtors] D
+                                    Inner Join [Person] P On [D].[PersonId] = [P].[Id]" +
                                     (!sf.PersonID.HasValue ? "" : String.Format(" And [P].[Id]={0}", sf.PersonID)) +
                                     (!sf.PersonGroupID.HasValue ? "" : String.Format(" And [P].[PersonGroupId]={0}", sf.PersonGroupID)) +
-                                    " Left Join [PersonGroups] G On [P].[PersonGroupId] = [G].[Id] Where " +
-                                    Filter.GetSortFilter("D", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
+                                    " Left Join [PersonGroup] G On [P].[PersonGroupId] = [G].[Id] Where 1=1" +
+                                    Utils.GetWhere("D", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (reader.Read())
             {
@@ -149,8 +149,8 @@ namespace GalsaVia
             Utils.OpenConnection();
             var reader = new System.Data.OleDb.OleDbCommand(
                     String.Format(
-                    @"Select D.*, P.* From [Debtors] D
-                    Inner Join [Persons] P On [D].[PersonId] = [P].[Id] Where [D].[Id] = {2}",
+                    @"Select D.*, P.*, G.PGName From [Debtors] D
+                    Inner Join [Person] P On [D].[PersonId] = [P].[Id] Left Join [PersonGroup] G On [P].[PersonGroupId] = [G].[Id] Where [D].[Id] = {2}",
                     Constants.DebtorFields, Constants.PersonFields, id), Db.DbSoft).ExecuteReader();
 
             if (reader.Read())
@@ -169,7 +169,7 @@ namespace GalsaVia
         
         public static void InsertPartial(Debtor item)
         {
-            DBUtils.InsertRowIdentity(GetParams(item, false), Constants.TableDebtors);
+            DBUtils.InsertRow(GetParams(item, false), Constants.TableDebtors);
         }
 
         public static void InsertGroup(List<Person> people, Debtor debtor)
@@ -179,7 +179,7 @@ namespace GalsaVia
             int id = 1;
             try
             {
-                id = (int)(DbConnection.DValue("Select Max([Id]) From [Debtors]")) + 1;
+                id = (int)(DBUtils.ExExecScalarCmd("Select Max([Id]) From [Debtors]")) + 1;
             }
             catch { }
 
@@ -226,7 +226,7 @@ namespace GalsaVia
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return DbConnection.CheckDuplicate(Constants.TableDebtors, "", name.Trim(), Constants.FieldName, id);
+            return DBUtils.CheckRowExist(Constants.TableDebtors, "", name.Trim(), Constants.FieldName, id);
         }
 
         private static Debtor GetFromReader(System.Data.OleDb.OleDbDataReader reader)
@@ -297,7 +297,7 @@ namespace GalsaVia
                     int id = 1;
                     try
                     {
-                        id = (int)(DbConnection.DValue("Select Max([Id]) From [Debtors]")) + 1;   
+                        id = (int)(DBUtils.ExExecScalarCmd("Select Max([Id]) From [Debtors]")) + 1;   
                     }
                     catch { }
 
@@ -347,24 +347,24 @@ namespace GalsaVia
         }
 
         public static SortItem[] SortItems = new SortItem[]{ 
-new SortItem("کد شخصی", "PersonId"),
-new SortItem("مبلغ", "Price"),
-new SortItem("--اطلاعات شخص--", "Info", false),
-new SortItem("کد", "PersonCode"),
-new SortItem("نام", "PersonName"),
-new SortItem("نام خانوادگی", "PersonFamily"),
-new SortItem("تاریخ", "Date", true),
-new SortItem("نام پدر", "PersonFather"),
-new SortItem("جنسیت", "PersonSex"),
-new SortItem("کد ملی", "PersonShsh"),
-new SortItem("شرح", "Desc", false),
-new SortItem("گروه", "PersonGroupName"),
-new SortItem("تاریخ ثبت", "RegTime", false),
-new SortItem("تاریخ ویرایش", "EditTime", false),
+new SortItem("PersonId", "کد شخصی"),
+new SortItem("Price", "مبلغ"),
+new SortItem("Info", "--اطلاعات شخص--", false),
+new SortItem("PersonCode", "کد"),
+new SortItem("PersonName", "نام"),
+new SortItem("PersonFamily", "نام خانوادگی"),
+new SortItem("Date", "تاریخ", true),
+new SortItem("PersonFather", "نام پدر"),
+new SortItem("PersonSex", "جنسیت"),
+new SortItem("PersonShsh", "کد ملی"),
+new SortItem("Desc", "شرح", false),
+new SortItem("PersonGroupName", "گروه"),
+new SortItem("RegTime", "تاریخ ثبت", false),
+new SortItem("EditTime", "تاریخ ویرایش", false),
             };
         public static SortItem[] SortItemsPersonSum = new SortItem[]{ 
-            new SortItem("تاریخ", "Date", true),
-            new SortItem("--خلاصه شارژ--", "Sums", true),
+            new SortItem("Date", "تاریخ", true),
+            new SortItem("Sums", "--خلاصه شارژ--", true),
         };
     }
 }

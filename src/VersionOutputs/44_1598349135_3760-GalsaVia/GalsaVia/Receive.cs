@@ -11,6 +11,7 @@ using System.Linq;
 using ValdaLor.Classes;
 using static ValdaLor.Classes.Constants;
 using System.Threading;
+using wKdtDsCq8ZTpLPrlrjV;
 
 using GalsaVia.Data;
 namespace GalsaVia
@@ -95,11 +96,11 @@ namespace GalsaVia
             List<Receive> list = new List<Receive>();
 
             Utils.OpenConnection();
-            OleDbDataReader reader = Utils.GetDateCmd("SELECT * FROM " + Texts.Instance().TableName() + (!sf.PersonID.HasValue ? "" : string.Format(" WHERE {0}.{1}={2}", Texts.Instance().TableName(), Texts.Instance().PersonIDColumn(), sf.PersonID)) +
+            OleDbDataReader reader = Utils.GetDateCmd(Texts.Instance().ListQuery() + (!sf.PersonID.HasValue ? "" : string.Format(" AND {0}.{1}={2}", Texts.Instance().TableName(), Texts.Instance().PersonIDColumn(), sf.PersonID)) +
                 (!sf.BankID.HasValue ? "" : string.Format(" AND {0}.{1}={2}", Texts.Instance().TableName(), Texts.Instance().BankIDColumn(), sf.BankID)) +
                 (!sf.PersonGroupID.HasValue ? "" : string.Format(" AND {0}.{1}={2}", Texts.Instance().TableName(), Texts.Instance().PersonGroupColumn(), sf.PersonGroupID)) +
                 Texts.Instance().ListCondition() +
-                QueryBuilder.GetWhere(Texts.Instance().TableName(), false, sf),
+                Utils.GetWhere(Texts.Instance().TableName(), false, sf),
                 Texts.Instance().DateColumn(), sf.DateFrom, sf.DateTo
               ).ExecuteReader();
 
@@ -117,7 +118,7 @@ namespace GalsaVia
             Receive item = null;
 
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("SELECT * FROM " + Texts.Instance().TableName() + " WHERE ID=" + id, Db.DbSoft).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(Texts.Instance().ListQuery() + " AND " + Texts.Instance().TableName() + ".ID=" + id, Db.DbSoft).ExecuteReader();
 
 
             if (reader.Read())
@@ -148,7 +149,7 @@ namespace GalsaVia
 
 
             int id = 1;
-            try { id = (int)DB.GetMax(Texts.Instance().TableName()) + 1; }
+            try { id = (int)Utils.GetMax(Texts.Instance().TableName()) + 1; }
             catch { }
 
 
@@ -205,7 +206,7 @@ namespace GalsaVia
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return DB.CheckDuplicate(Texts.Instance().NameColumn(), "", name.Trim(), Texts.Instance().TableName(), id);
+            return DBUtils.CheckRowExist(Texts.Instance().NameColumn(), "", name.Trim(), Texts.Instance().TableName(), id);
         }
 
         private static Receive Get(OleDbDataReader reader)
@@ -260,7 +261,7 @@ namespace GalsaVia
 
         public static ReceiveDeleteState CanDelete(int id)
         {
-            bool b = ConnectionKeeper.Open();
+            bool b = DBUtils.ConnStateOpen();
 
             ReceiveDeleteState state = ReceiveDeleteState.OK;
             switch (Spec.Software)
@@ -275,24 +276,24 @@ namespace GalsaVia
                     break;
             }
 
-            ConnectionKeeper.Restore(b);
+            DBUtils.CloseStateOpened(b);
 
             return state;
         }
 
         public static bool HasFactor(int id)
         {
-            return DB.Exists(Texts.Instance().FactorTable(), Texts.Instance().FactorReceiveColumn(), id);
+            return Utils.Exists(Texts.Instance().FactorTable(), Texts.Instance().FactorReceiveColumn(), id);
         }
 
         public static bool HasService(int id)
         {
-            return DB.Exists(Texts.Instance().ServiceTable(), Texts.Instance().ServiceReceiveColumn(), id);
+            return Utils.Exists(Texts.Instance().ServiceTable(), Texts.Instance().ServiceReceiveColumn(), id);
         }
 
         public static bool HasPersonClassDetail(int id)
         {
-            return DB.Exists(Texts.Instance().PersonClassDetailTable(), Texts.Instance().PersonClassDetailReceiveColumn(), id);
+            return Utils.Exists(Texts.Instance().PersonClassDetailTable(), Texts.Instance().PersonClassDetailReceiveColumn(), id);
         }
 
         public static bool SendSMS(int id, bool auto)
@@ -345,7 +346,7 @@ namespace GalsaVia
             string text = pattern.Replace(Texts.Instance().PriceTag(),
           Utils.ToNumberString(receive.Price, true));
             text = text.Replace(Texts.Instance().DateTag(),
-              DateHelper.ChangeDigitsKeepSlash(receive.Date));
+              PersianFormatter.LocalizeDate(receive.Date));
 
 
             if (receive.PersonInfo != null)
@@ -401,7 +402,7 @@ namespace GalsaVia
             Utils.OpenConnection();
 
             int id = 1;
-            try { id = (int)DB.GetMax(Texts.Instance().TableName()) + 1; }
+            try { id = (int)Utils.GetMax(Texts.Instance().TableName()) + 1; }
             catch { }
 
             foreach (ExcelRow r in rows.Where(t => t.IsValid))
