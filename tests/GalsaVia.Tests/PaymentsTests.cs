@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using ValdaLor.Code;
+using ValdaLor.Forms;
+using Xunit;
+
+namespace GalsaVia.Tests
+{
+    [Collection("Database")]
+    public class PaymentsTests
+    {
+        private static Person NewPerson(string last, string code = "")
+        {
+            var p = new Person(0, code, "حسن", last, "", "") { Type = PersonTypes.Owner, GroupInfo = new PersonGroup(1, ""), Status = true };
+            Person.Insert(p);
+            return p;
+        }
+
+        private static int NewBank(string name)
+        {
+            Utils.OpenConnection();
+            int id = (int)Db.SelectCount("SELECT MAX(ID) FROM Bank") + 1;
+            Db.Execute("INSERT INTO Bank (ID, [Name]) VALUES (" + id + ", '" + name + "')");
+            Db.DbSoft.Close();
+            return id;
+        }
+
+        [Fact]
+        public void PayIsSavedAgainstAPersonAndABankListedByDateAndPersonEditedAndDeleted()
+        {
+            Person p = NewPerson("پرداختی");
+            Person other = NewPerson("دیگری");
+            int bankID = NewBank("ملت پرداخت");
+            var pay = new Pay(0, "") { PersonInfo = p, Date = new DateTime(2031, 3, 10), Price = 120000, Type = 2, BankInfo = new Bank(bankID, ""), Desc = "قسط" };
+            pay.ID = Pay.Insert(pay);
+            Pay.Insert(new Pay(0, "") { PersonInfo = p, Date = new DateTime(2031, 4, 1), Price = 5000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            Pay.Insert(new Pay(0, "") { PersonInfo = other, Date = new DateTime(2031, 3, 11), Price = 7000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+
+            var march = new SearchFilter { DateFrom = new DateTime(2031, 3, 1), DateTo = new DateTime(2031, 3, 31), Sort1 = "Pay.CPrice", SortAsc1 = true };
+            Assert.Equal(new[] { 7000d, 120000d }, Pay.GetList(march).Select(x => x.Price));
+            march.PersonID = p.ID;
+            Pay listed = Pay.GetList(march).Single();
+            Assert.Equal(pay.ID, listed.ID);
+            Assert.Equal("پرداختی", listed.PersonInfo.LastName);
+            Assert.Equal("تست", listed.PersonGroupInfo.Name);
+            Assert.Equal("ملت پرداخت", listed.BankInfo.Name);
+            Assert.Equal(2, listed.Type);
+            Assert.Equal(2, Pay.GetList(new SearchFilter { PersonID = p.ID }).Count);
+
+            pay.Price = 130000;
+            Pay.Update(pay);
+            Assert.Equal(130000, Pay.Get(pay.ID).Price);
+            Pay.Delete(pay.ID);
+            Assert.True(Pay.Get(pay.ID).Deleted);
+            Assert.Empty(Pay.GetList(march));
+        }
+
+        [Fact]
+        public void ReceiveIsSavedAgainstAPersonAndABankAndListedByDatePersonAndBank()
+        {
+            Person a = NewPerson("دریافتی", "8201");
+            Person b = NewPerson("گروهی");
+            int bankID = NewBank("ملی دریافت");
+            var r = new Receive(0, "") { PersonInfo = a, Date = new DateTime(2032, 6, 15), Price = 300000, Type = 2, BankInfo = new Bank(bankID, ""), Desc = "شارژ" };
+            r.ID = Receive.Insert(r);
+            Receive.InsertGroup(new List<Person> { a, b },
+                new Receive(0, "") { Date = new DateTime(2032, 7, 1), Price = 1000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+
+            Receive listed = Receive.GetList(new SearchFilter { PersonID = a.ID, DateFrom = new DateTime(2032, 6, 1), DateTo = new DateTime(2032, 6, 30) }).Single();
+            Assert.Equal(r.ID, listed.ID);
+            Assert.Equal("8201", listed.PersonInfo.Code);
+            Assert.Equal("دریافتی", listed.PersonInfo.LastName);
+            Assert.Equal("تست", listed.PersonGroupInfo.Name);
+            Assert.Equal("ملی دریافت", listed.BankInfo.Name);
+            Assert.Equal(new[] { b.ID, a.ID }, Receive.GetList(new SearchFilter { DateFrom = new DateTime(2032, 7, 1), DateTo = new DateTime(2032, 7, 1),
+                Sort1 = "Person.PersonLastName", SortAsc1 = false }).Select(x => x.PersonInfo.ID));
+            Assert.Equal(r.ID, Receive.GetList(new SearchFilter { BankID = bankID }).Single().ID);
+
+            r.Price = 310000;
+            Receive.Update(r);
+            Assert.Equal(310000, Receive.Get(r.ID).Price);
+            Assert.Equal(ReceiveDeleteState.OK, Receive.Delete(r.ID, true));
+            Assert.Null(Receive.Get(r.ID));
+        }
+
+        [Fact]
+        public void DebtorsAndCreditorsAreSavedAndSummedPerPerson()
+        {
+            Person p = NewPerson("بدهکار");
+            Debtor.Insert(new Debtor(0, "") { PersonInfo = p, Date = new DateTime(2033, 1, 10), Price = 40000, Desc = "" });
+            Debtor.Insert(new Debtor(0, "") { PersonInfo = p, Date = new DateTime(2033, 2, 10), Price = 60000, Desc = "" });
+            List<Debtor> debts = Debtor.GetList(new SearchFilter { PersonID = p.ID, Sort1 = "Price", SortAsc1 = false });
+            Assert.Equal(new[] { 60000d, 40000d }, debts.Select(d => d.Price));
+            Assert.Equal("بدهکار", debts[0].PersonInfo.LastName);
+            Assert.Equal("تست", debts[0].PersonGroupInfo.Name);
+            Assert.Equal(60000, Debtor.GetList(new SearchFilter { PersonID = p.ID, DateFrom = new DateTime(2033, 2, 1), DateTo = new DateTime(2033, 2, 28) }).Single().Price);
+            Assert.Equal(100000, Person.GetDebtorSumList(new SearchFilter { PersonID = p.ID }).Single().SumPrice);
+
+            int kept = Creditor.Insert(new Creditor(0, "") { PersonInfo = p, Date = new DateTime(2033, 1, 5), Price = 25000, Desc = "پیش پرداخت" });
+            int deleted = Creditor.Insert(new Creditor(0, "") { PersonInfo = p, Date = new DateTime(2033, 1, 6), Price = 15000, Desc = "" });
+            Creditor.Delete(deleted);
+            Creditor credit = Creditor.GetList(new SearchFilter { PersonID = p.ID }).Single();
+            Assert.Equal(kept, credit.ID);
+            Assert.Equal("بدهکار", credit.PersonInfo.LastName);
+            Assert.Equal("تست", credit.PersonGroupInfo.Name);
+            Assert.Equal(new DateTime(2033, 1, 5), credit.Date);
+            Assert.Equal("پیش پرداخت", credit.Desc);
+            Assert.Equal(25000, Person.GetCreditorSumList(new SearchFilter { PersonID = p.ID }).Single().SumPrice);
+        }
+
+        [Fact]
+        public void PhoneEntryIsSavedAndFoundByGroup()
+        {
+            int id = Tell.Insert(new Tell(0, "لوله کش") { Phone = "02188880000", Mobile = "09120000000", Fax = "", Group = "تاسیسات", Desc = "" });
+            Tell.Insert(new Tell(0, "آسانسور") { Phone = "02177770000", Mobile = "", Fax = "", Group = "خدمات", Desc = "" });
+            Tell found = Tell.GetList("تاسیسات").Single();
+            Assert.Equal(id, found.ID);
+            Assert.Equal("02188880000", found.Phone);
+            found.Mobile = "09121111111";
+            Tell.Update(found);
+            Assert.Equal("09121111111", Tell.Get(id).Mobile);
+            Tell.Delete(id);
+            Assert.Null(Tell.Get(id));
+        }
+
+        [Fact]
+        public void ExcelSheetOfPaysIsImportedAndBadRowsReported()
+        {
+            Person p = NewPerson("اکسل پرداخت", "8101");
+            NewBank("ملت اکسل");
+            string path = Path.Combine(Spec.CurrentDirectory, "pays.xlsx");
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Pays");
+                object[][] rows = {
+                    new object[] { "کد", "تاریخ", "مقدار", "نوع", "بانک", "توضیحات" },
+                    new object[] { "8101", "1402/01/15", "250000", "نقد", "", "نقدی" },
+                    new object[] { "8101", "1402/02/01", "1000000", "چک", "ملت اکسل", "" },
+                    new object[] { "9999", "1402/02/01", "1000", "نقد", "", "" },
+                    new object[] { "8101", "1402/02/01", "1000", "حواله", "", "" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+
+            List<ValdaLor.Code.ExcelRow> result = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var wizard = Application.OpenForms.OfType<ExcelImportWizardForm>().Single();
+                result = wizard.Import(path, false);
+                wizard.Close();
+            };
+            timer.Start();
+            Pay.ImportExcel();
+
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Fail, AddDBResult.Fail }, result.Select(r => r.AddResult).ToArray());
+            List<Pay> saved = Pay.GetList(new SearchFilter { PersonID = p.ID, Sort1 = "Pay.CPrice", SortAsc1 = true });
+            Assert.Equal(new[] { 250000d, 1000000d }, saved.Select(x => x.Price));
+            Assert.Equal(new[] { 1, 2 }, saved.Select(x => x.Type));
+            Assert.Equal("ملت اکسل", saved[1].BankInfo.Name);
+            Assert.Equal(new DateTime(2023, 4, 4), saved[0].Date);
+        }
+    }
+}
