@@ -10,14 +10,14 @@ using GalsaVia.Data;
         public const string TABLE_NAME = "Bank";
 
         public static SortItem[] SortItems = new SortItem[]{
-            new SortItem("شماره حساب", "b.No", false),
-            new SortItem("نام بانک", "Name", true),
-            new SortItem("زمان ثبت", "b.RegTime DESC", true),
-            new SortItem("ثبت کننده", "b.note DESC", true),
-            new SortItem("تاریخ آخرین ویرایش", "b.EditTime DESC", true),
-            new SortItem("ویرایشگر", "b.editor DESC", true),
-            new SortItem("شماره کارت", "b.cart DESC", true),
-            new SortItem("وضعیت", "b.status DESC", true)};
+            new SortItem("b.No", "شماره حساب", false),
+            new SortItem("Name", "نام بانک", true),
+            new SortItem("b.RegTime DESC", "زمان ثبت", true),
+            new SortItem("b.note DESC", "ثبت کننده", true),
+            new SortItem("b.EditTime DESC", "تاریخ آخرین ویرایش", true),
+            new SortItem("b.editor DESC", "ویرایشگر", true),
+            new SortItem("b.cart DESC", "شماره کارت", true),
+            new SortItem("b.status DESC", "وضعیت", true)};
 
         public int ID { get; set; }
         public string Name { get; set; }
@@ -85,7 +85,7 @@ using GalsaVia.Data;
             var l = new List<Bank>();
             Utils.OpenConnection();
             var dr = new OleDbCommand(
-                "SELECT b.*" +
+                "SELECT b.* FROM Bank b" +
                 (!sf.Status.HasValue ? "" :
                 string.Format(" WHERE {0}status={1}", "b.", sf.Status)) +
                 QueryHelper.GetSqlPart("b", true, sf), Db.DbSoft).ExecuteReader();
@@ -107,7 +107,7 @@ using GalsaVia.Data;
             var l = new List<Bank>();
             Utils.OpenConnection();
             var dr = Utils.GetDateCmd(
-                "SELECT b.id, b.[Name], SUM(p.price) as SumPrice" +
+                "SELECT b.id, b.[Name], SUM(p.CPrice) as SumPrice FROM Bank b INNER JOIN Pay p ON p.BankID=b.id AND p.Deleted=False {0}" +
                 (!sf.BankID.HasValue ? "" :
                 string.Format(" WHERE b.id={0}", sf.BankID)) +
                 " GROUP BY b.id, b.[Name]" +
@@ -125,7 +125,7 @@ using GalsaVia.Data;
             var l = new List<Bank>();
             Utils.OpenConnection();
             var dr = Utils.GetDateCmd(
-                "SELECT b.id, b.[Name], SUM(p.price) as SumPrice" +
+                "SELECT b.id, b.[Name], SUM(r.price) as SumPrice FROM Bank b INNER JOIN Receive r ON r.BankID=b.id AND r.Deleted=False {0}" +
                 (!sf.BankID.HasValue ? "" :
                 string.Format(" WHERE b.id={0}", sf.BankID)) +
                 " GROUP BY b.id, b.[Name]" +
@@ -144,7 +144,8 @@ using GalsaVia.Data;
             Utils.OpenConnection();
             var s = "SELECT b.id, b.[Name], SUM(p.price) as SumPrice";
             if (Spec.SoftwareGroup == Constants.SoftwareGroups.Charge)
-                s += ", CaseTypeID=";
+                s += ", NULL AS CaseTypeID";
+            s += " FROM Bank b INNER JOIN CostCharge p ON p.Bank=b.id AND p.Deleted=False {0}";
             s += !sf.BankID.HasValue ? "" :
                 string.Format(" WHERE b.id={0}", sf.BankID);
             s += " GROUP BY b.id, b.[Name]";
@@ -164,7 +165,7 @@ using GalsaVia.Data;
             var l = new List<Bank>();
             Utils.OpenConnection();
             var dr = Utils.GetDateCmd(
-                "SELECT b.id, b.[Name], SUM(i.price) as SumPrice" +
+                "SELECT b.id, b.[Name], SUM(i.price) as SumPrice FROM Bank b INNER JOIN Income i ON i.BankID=b.id {0}" +
                 (!sf.BankID.HasValue ? "" :
                 string.Format(" WHERE b.id={0}", sf.BankID)) +
                 " GROUP BY b.id, b.[Name]" +
@@ -275,7 +276,8 @@ using GalsaVia.Data;
             Utils.OpenConnection();
             var dr = new OleDbCommand(
                 GetFieldsString()
-                + QueryHelper.GetSqlPart(", v.saldo+b.FirstAmount as Amount", true, sf), Db.DbSoft).ExecuteReader();
+                + ", v.saldo+b.FirstAmount as Amount, b.* FROM Bank b INNER JOIN v_BankLog v ON v.id=b.id"
+                + QueryHelper.GetSqlPart("b", true, sf), Db.DbSoft).ExecuteReader();
             while (dr.Read())
                 l.Add(LoadItem(dr));
             dr.Close();
@@ -287,7 +289,7 @@ using GalsaVia.Data;
             Bank r = null;
             Utils.OpenConnection();
             var dr = new OleDbCommand(
-                GetFieldsString() + ", v.saldo+b.FirstAmount as Amount WHERE b.id=" + id.ToString(), Db.DbSoft).ExecuteReader();
+                GetFieldsString() + ", v.saldo+b.FirstAmount as Amount, b.* FROM Bank b INNER JOIN v_BankLog v ON v.id=b.id WHERE b.id=" + id.ToString(), Db.DbSoft).ExecuteReader();
             if (dr.Read())
                 r = LoadItem(dr);
             dr.Close();
@@ -298,7 +300,7 @@ using GalsaVia.Data;
         public static void ChangeStatus(int id) {
             Utils.OpenConnection();
             DBUtils.ExExecNonQueryCmd(
-                string.Format("UPDATE {0} SET [{1}]=(CASE WHEN [{1}]='true' THEN 0 ELSE 1 END), [{2}]=GETDATE() WHERE id={3}",
+                string.Format("UPDATE {0} SET [{1}]=(CASE WHEN [{1}]=True THEN 0 ELSE 1 END), [{2}]=GETDATE() WHERE id={3}",
                 "Bank", "status", "EditTime", id));
             Db.DbSoft.Close();
         }
@@ -337,25 +339,25 @@ using GalsaVia.Data;
         }
 
         public static BankDeleteState CanDelete(int id) {
-            var old = Utils.SetTimeOut();
+            var old = DBUtils.ConnStateOpen();
             var res =
-                (id == 0 ? BankDeleteState.Default : 0)
-                | (HasPay(id) ? BankDeleteState.HasPay : 0)
-                | (HasReceive(id) ? BankDeleteState.HasReceive : 0)
-                | (HasCost(id) ? BankDeleteState.HasCost : 0)
-                | (HasTransfer(id) ? BankDeleteState.HasTransfer : 0);
+                (id == 0 ? BankDeleteState.IDError : 0)
+                | (HasPay(id) ? BankDeleteState.PayError : 0)
+                | (HasReceive(id) ? BankDeleteState.ReceiveError : 0)
+                | (HasCost(id) ? BankDeleteState.CostError : 0)
+                | (HasTransfer(id) ? BankDeleteState.TransferError : 0);
             switch (Spec.Software) {
                 case Constants.Softwares.Charge:
                 case Constants.Softwares.DraneNiaev01:
                 case Constants.Softwares.DraneNiaev02:
-                    res |= (HasIncome(id) ? BankDeleteState.HasIncome : 0);
+                    res |= (HasIncome(id) ? BankDeleteState.IncomeError : 0);
                     break;
                 case Constants.Softwares.GameClub:
-                    res |= (HasIncome(id) ? BankDeleteState.HasIncome : 0)
-                        | (HasFactor(id) ? BankDeleteState.HasFactor : 0);
+                    res |= (HasIncome(id) ? BankDeleteState.IncomeError : 0)
+                        | (HasFactor(id) ? BankDeleteState.FactorError : 0);
                     break;
             }
-            Utils.RestoreTimeOut(old);
+            DBUtils.CloseStateOpened(old);
             return res;
         }
 
@@ -368,14 +370,14 @@ using GalsaVia.Data;
         }
 
         public static bool HasCost(int id) {
-            return Utils.Exists("Cost", "[BankID]", id);
+            return Utils.Exists("CostCharge", "[Bank]", id);
         }
 
         public static bool HasTransfer(int id) {
-            var old = Utils.SetTimeOut();
+            var old = DBUtils.ConnStateOpen();
             var res = (int)DBUtils.ExExecScalarCmd(
-                string.Format("SELECT id FROM {0} WHERE b1id={1} OR b2id={1}", "v_BankLog", id));
-            Utils.RestoreTimeOut(old);
+                string.Format("SELECT COUNT(*) FROM {0} WHERE b1id={1} OR b2id={1}", "v_BankLog", id));
+            DBUtils.CloseStateOpened(old);
             return 0 < res;
         }
 
