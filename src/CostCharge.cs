@@ -10,6 +10,8 @@ namespace GalsaVia
 {
     public class CostCharge : IEntity
     {
+        public const string TableName = ChargeTypes.Cost;
+
         public int ID { get; set; }
         public string Name { get; set; }
         public CostTypeCharge CostTypeInfo { get; set; }
@@ -62,11 +64,11 @@ namespace GalsaVia
         {
             List<CostCharge> list = new List<CostCharge>();
             Utils.OpenConnection();
-            OleDbDataReader dr = Utils.GetDateCmd("*" +
+            OleDbDataReader dr = Utils.GetDateCmd("SELECT CostCharge.*, CostType.[Name] AS CostTypeName, Bank.[Name] AS BankName FROM (CostCharge LEFT JOIN CostType ON CostType.ID=CostCharge.CostType) LEFT JOIN Bank ON Bank.ID=CostCharge.Bank WHERE 1=1" +
                 (sf.IsPaid == null ? "" : string.Format(" AND [IsPaid]={0}", sf.IsPaid)) +
                 (sf.CostTypeID == null ? "" : string.Format(" AND [CostType]={0}", sf.CostTypeID)) +
                 (sf.BankID == null ? "" : string.Format(" AND [Bank]={0}", sf.BankID)) +
-                " [Deleted] = 0" + 
+                " AND CostCharge.[Deleted] = 0" + 
                 QueryHelper.GenerateSortCommand("Date", false, sf),
                 "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (dr.Read())
@@ -142,7 +144,7 @@ namespace GalsaVia
             }
             if (state == DeleteStates.OK)
             {
-                Program.DBQuery(string.Format("UPDATE [{0}] SET [Deleted]=1 WHERE [{1}]={2}", "CostCharge", "ID", id));
+                DBUtils.ExExecNonQueryCmd(string.Format("UPDATE [{0}] SET [Deleted]=1 WHERE [{1}]={2}", "CostCharge", "ID", id));
             }
             Db.DbSoft.Close();
             return state;
@@ -170,7 +172,7 @@ namespace GalsaVia
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return Program.CheckDBDuplicateRecord("CostCharge", "", name.Trim(), "ID", id);
+            return DBUtils.CheckRowExist("CostCharge", "", name.Trim(), "ID", id);
         }
 
         private static CostCharge CreateFromDataReader(OleDbDataReader dr)
@@ -214,12 +216,12 @@ namespace GalsaVia
         };
 
         public static SortItem[] SortItemsTypeSum = new SortItem[] { 
-            new SortItem("CostTypeName", "نوع هزینه", true),
-            new SortItem("Price", "مبلغ", true),
+            new SortItem("Name", "نوع هزینه", true),
+            new SortItem("Cnt", "مبلغ", true),
         };
         public static SortItem[] SortItemsBankSum = new SortItem[] { 
-            new SortItem("BankName", "کد", true),
-            new SortItem("Price", "مبلغ", true),
+            new SortItem("b.[Name]", "کد", true),
+            new SortItem("SumPrice", "مبلغ", true),
         };
     }
 }

@@ -93,27 +93,12 @@ namespace GalsaVia
 		public static List<CostIncome> GetList(int year, int month)
 		{
 			DateTime? from, to;
-			MyUtils.GetFromTo(year, month, out from, out to);
+			wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange(year, month, out from, out to);
 
 			var list = new List<CostIncome>();
 			ValdaLor.Code.Utils.OpenConnection();
 			var cmd = new OleDbCommand(String.Format(
-				@"SELECT * FROM (
-					SELECT CostCharge.ID AS ID, ""هزینه"" AS ChargeType, ""{0}"" AS TableName,
-					CostTypes.Name AS Type, CostCharge.HomeID AS HomeID, CostCharge.PersonID AS PersonID, CostCharge.CostTypeID AS TypeID, 
-					CostCharge.[Date] AS [Date], CostCharge.Amount AS Price, CostCharge.[Value] AS [For], CostCharge.[Desc] As Included, CostCharge.DividedBy AS DividedBy
-					FROM CostTypes INNER JOIN CostCharge ON CostTypes.ID = CostCharge.CostTypeID
-				UNION
-					SELECT IncomeCharge.ID AS ID, ""درآمد"" AS ChargeType, ""{1}"" AS TableName,
-					IncomeTypes.Name AS Type, IncomeCharge.HomeID AS HomeID, IncomeCharge.PersonID AS PersonID, IncomeCharge.IncomeTypeID AS TypeID, 
-					IncomeCharge.[Date] AS [Date], IncomeCharge.Amount AS Price, IncomeCharge.[Value] AS [For], IncomeCharge.[Desc] As Included, IncomeCharge.DividedBy AS DividedBy
-					FROM IncomeTypes INNER JOIN IncomeCharge ON IncomeTypes.ID = IncomeCharge.IncomeTypeID
-				UNION
-					SELECT PenaltyReward.ID AS ID, Types.Name AS ChargeType, PenaltyReward.Type AS TableName,
-					Valued.Name AS Type, PenaltyReward.HomeID AS HomeID, PenaltyReward.PersonID AS PersonID, PenaltyReward.RuleValueID AS TypeID, 
-					PenaltyReward.[Date] AS [Date], PenaltyReward.Amount AS Price, PenaltyReward.SiteName AS [For], PenaltyReward.[Desc] As Included, PenaltyReward.DividedBy AS DividedBy
-					FROM (PenaltyReward INNER JOIN Types ON Types.ID = PenaltyReward.Type) INNER JOIN Valued ON Valued.ID = PenaltyReward.RuleValueID
-				) AS T WHERE T.[Date] BETWEEN @From AND @To", CostCharge.TableName, IncomeCharge.TableName)
+				@"SELECT * FROM v_CostIncome AS T WHERE T.[Date] BETWEEN @From AND @To", CostCharge.TableName, IncomeCharge.TableName)
 			, Db.DbSoft);
 			cmd.Parameters.AddWithValue("@From", from.Value.Date);
 			cmd.Parameters.AddWithValue("@To", to.Value.Date);

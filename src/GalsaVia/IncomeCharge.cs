@@ -13,6 +13,8 @@ namespace GalsaVia
     /// </summary>
     public class IncomeCharge : IEntity
     {
+        public const string TableName = ChargeTypes.Income;
+
         #region IEntity Members
 
         /// <summary>
@@ -104,7 +106,7 @@ namespace GalsaVia
         {
             var list = new List<IncomeCharge>();
             Utils.OpenConnection();
-            var reader = Utils.GetDateCmd("SELECT * FROM tblIncomeCharge WHERE " +
+            var reader = Utils.GetDateCmd("SELECT tblIncomeCharge.*, CfgIncomeTypeCharge.[Name], b.[Name] AS Bank FROM (tblIncomeCharge LEFT JOIN IncomeTypeCharge CfgIncomeTypeCharge ON CfgIncomeTypeCharge.ID=tblIncomeCharge.IncomeTypeID) LEFT JOIN Bank b ON b.ID=tblIncomeCharge.BankID WHERE " +
                                     (!sf.IsReceived.HasValue ? "" : string.Format("((IsReceived)={0}) AND ", sf.IsReceived)) +
                                     (!sf.IncomeTypeID.HasValue ? "" : string.Format("((IncomeTypeID)={0}) AND ", sf.IncomeTypeID)) +
                                     (!sf.BankID.HasValue ? "" : string.Format("((BankID)={0}) AND ", sf.BankID)) +
@@ -123,7 +125,7 @@ namespace GalsaVia
         {
             IncomeCharge info = null;
             Utils.OpenConnection();
-            var reader = new OleDbCommand(string.Format("SELECT {0} WHERE {1}={2}", "* FROM tblIncomeCharge", "ID", id), Db.DbSoft).ExecuteReader();
+            var reader = new OleDbCommand(string.Format("SELECT {0} WHERE {1}={2}", "tblIncomeCharge.*, CfgIncomeTypeCharge.[Name], b.[Name] AS Bank FROM (tblIncomeCharge LEFT JOIN IncomeTypeCharge CfgIncomeTypeCharge ON CfgIncomeTypeCharge.ID=tblIncomeCharge.IncomeTypeID) LEFT JOIN Bank b ON b.ID=tblIncomeCharge.BankID", "tblIncomeCharge.ID", id), Db.DbSoft).ExecuteReader();
             if (reader.Read()) info = GetInfoFromReader(reader);
             reader.Close();
             Db.DbSoft.Close();
@@ -148,7 +150,7 @@ namespace GalsaVia
         public static int UpdateReceive(IncomeCharge item)
         {
             Utils.OpenConnection();
-            var cmd = new OleDbCommand(string.Format("UPDATE tblIncomeCharge SET ReceivedDate=@ReceivedDate,Type=@Type,BankID=@BankID,IsReceived=@IsReceived,UserID=@UserID,EditTime='{0}' WHERE Code=ENCRYPT(@Code)", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Db.DbSoft);
+            var cmd = new OleDbCommand(string.Format("UPDATE tblIncomeCharge SET ReceivedDate=@ReceivedDate,Type=@Type,BankID=@BankID,IsReceived=@IsReceived,UserID=@UserID,EditTime='{0}' WHERE ID=@Code", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")), Db.DbSoft);
             cmd.Parameters.AddWithValue("@ReceivedDate", item.ReceivedDate);
             cmd.Parameters.AddWithValue("@Type", item.Type);
             cmd.Parameters.AddWithValue("@BankID", item.BankInfo.ID);
@@ -173,7 +175,7 @@ namespace GalsaVia
             }
             if (state == IncomeChargeDeleteState.OK)
             {
-                Utils.Delete(string.Format("DELETE FROM {0} WHERE {0}.{1}={2}", "tblIncomeCharge", "ID", id));
+                DBUtils.ExExecNonQueryCmd(string.Format("DELETE FROM {0} WHERE {0}.{1}={2}", "tblIncomeCharge", "ID", id));
             }
             Db.DbSoft.Close();
             return state;
@@ -189,7 +191,7 @@ namespace GalsaVia
         }
         public static bool CheckDuplicate(int id, String name)
         {
-            return Utils.CheckDuplicate("tblIncomeCharge", "", name.Trim(), "ID", id);
+            return DBUtils.CheckRowExist("tblIncomeCharge", "", name.Trim(), "ID", id);
         }
         private static IncomeCharge GetInfoFromReader(OleDbDataReader reader)
         {
@@ -259,7 +261,7 @@ namespace GalsaVia
         public static SortItem[] SortItemsTypeSum =
         #region SortItemsTypeSum
  {
-            new SortItem("CfgIncomeTypeCharge.[Name]","نوع پرداختی",true),
+            new SortItem("ID","نوع پرداختی",true),
             new SortItem("Name","نام",true)
         };
         #endregion
@@ -269,7 +271,7 @@ namespace GalsaVia
         public static SortItem[] SortItemsBankSum =
         #region SortItemsBankSum
         {
-            new SortItem("Bank","بانک",true),
+            new SortItem("b.id","بانک",true),
             new SortItem("Name","نام",true)
         };
         #endregion

@@ -78,7 +78,7 @@ namespace GalsaVia
             OleDbDataReader dr = Utils.GetDateCmd("SELECT IncomeTypeID AS ID, IncomeTypeName AS Name, SUM(Price) AS Price FROM Income WHERE (0=0) " +
                 (sf.IsReceived != null ? string.Format("AND IsReceived = {0} ", sf.IsReceived) : "") +
                 (sf.IncomeTypeID != null ? string.Format("AND IncomeTypeID = {0} ", sf.IncomeTypeID) : "") +
-                "GROUP BY IncomeTypeID, IncomeTypeName " + Utils.GetDateCmd("ID", false, sf), "From", sf.DateFrom, sf.DateTo).ExecuteReader();
+                "{0} GROUP BY IncomeTypeID, IncomeTypeName " + Utils.GetDateCmd("ID", false, sf), "[Date]", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (dr.Read())
             {
@@ -141,7 +141,7 @@ namespace GalsaVia
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return DB.Exists("IncomeTypeCharge", "Name", name.Trim(), "ID", id);
+            return DBUtils.CheckRowExist("IncomeTypeCharge", "Name", name.Trim(), "ID", id);
         }
         private static IncomeTypeCharge GetFromReader(OleDbDataReader dr)
         {
@@ -181,7 +181,7 @@ namespace GalsaVia
 
         public static IncomeTypeChargeDeleteState CanDelete(int id)
         {
-            bool readOnly = DB.IsReadOnly;
+            bool readOnly = Utils.IsReadOnly;
             IncomeTypeChargeDeleteState res = IncomeTypeChargeDeleteState.OK;
 
             if (HasIncome(id))
@@ -189,14 +189,14 @@ namespace GalsaVia
                 res |= IncomeTypeChargeDeleteState.IncomeError;
             }
 
-            DB.IsReadOnly = readOnly;
+            Utils.IsReadOnly = readOnly;
             return res;
         }
         public static bool HasIncome(int id)
         {
-            bool readOnly = DB.IsReadOnly;
+            bool readOnly = Utils.IsReadOnly;
             int count = (int)DBUtils.ExExecScalarCmd("SELECT COUNT(*) FROM Income WHERE IncomeTypeID = " + id);
-            DB.IsReadOnly = readOnly;
+            Utils.IsReadOnly = readOnly;
             return count > 0;
         }
 

@@ -341,20 +341,20 @@ using GalsaVia.Data;
         public static BankDeleteState CanDelete(int id) {
             var old = DBUtils.ConnStateOpen();
             var res =
-                (id == 0 ? BankDeleteState.IDError : 0)
-                | (HasPay(id) ? BankDeleteState.PayError : 0)
-                | (HasReceive(id) ? BankDeleteState.ReceiveError : 0)
-                | (HasCost(id) ? BankDeleteState.CostError : 0)
-                | (HasTransfer(id) ? BankDeleteState.TransferError : 0);
+                (id == 0 ? BankDeleteState.Default : 0)
+                | (HasPay(id) ? BankDeleteState.HasPay : 0)
+                | (HasReceive(id) ? BankDeleteState.HasReceive : 0)
+                | (HasCost(id) ? BankDeleteState.HasCost : 0)
+                | (HasTransfer(id) ? BankDeleteState.HasTransfer : 0);
             switch (Spec.Software) {
                 case Constants.Softwares.Charge:
                 case Constants.Softwares.DraneNiaev01:
                 case Constants.Softwares.DraneNiaev02:
-                    res |= (HasIncome(id) ? BankDeleteState.IncomeError : 0);
+                    res |= (HasIncome(id) ? BankDeleteState.HasIncome : 0);
                     break;
                 case Constants.Softwares.GameClub:
-                    res |= (HasIncome(id) ? BankDeleteState.IncomeError : 0)
-                        | (HasFactor(id) ? BankDeleteState.FactorError : 0);
+                    res |= (HasIncome(id) ? BankDeleteState.HasIncome : 0)
+                        | (HasFactor(id) ? BankDeleteState.HasFactor : 0);
                     break;
             }
             DBUtils.CloseStateOpened(old);

@@ -124,7 +124,7 @@ namespace GalsaVia
             var result = new List<CostTypeCharge>();
 
             Utils.OpenConnection();
-            var reader = new System.Data.OleDb.OleDbCommand("SELECT *  from CostType" + FilterHelper.GetSqlWhereString("[ID]", false, sf), Db.DbSoft).ExecuteReader();
+            var reader = new System.Data.OleDb.OleDbCommand("SELECT *  from CostType" + Utils.GetDateCmd("[ID]", false, sf), Db.DbSoft).ExecuteReader();
             while (reader.Read())
             {
                 var item = GetExternalVar(reader);
@@ -139,9 +139,9 @@ namespace GalsaVia
         {
             var result = new List<CostTypeCharge>();
             Utils.OpenConnection();
-            var reader = Utils.GetDateCmd("SELECT CostType.ID, CostType.[Name], count(*) AS Cnt  FROM (SELECT CostCharge.CostType_ID, CostCharge.HomeID, CostCharge.Year, CostCharge.Month, CostCharge.IsPaid " + (sf.IsPaid == null? "" : $"WHERE IsPaid = {sf.IsPaid} ") + (sf.CostTypeID == null ? "" : $"AND CostType_ID = {sf.CostTypeID} ") + " GROUP BY CostCharge.CostType_ID, CostCharge.HomeID, CostCharge.Year, CostCharge.Month, CostCharge.IsPaid)" +
-                    " AS TotTable INNER JOIN (CostType INNER JOIN Costs ON CostType.ID = Costs.CostType_ID) ON TotTable.CostType_ID = Costs.CostType_ID WHERE RegTime BETWEEN #@x07B# AND #@x07E# GROUP BY CostType.ID, CostType.[Name]" +
-                    FilterHelper.GetSqlWhereString("[ID]", false, sf), Utils.SQLDateFormat, sf.DateFrom, sf.DateTo).ExecuteReader();
+            var reader = Utils.GetDateCmd("SELECT CostType.ID, CostType.[Name], SUM(TotTable.Price) AS Cnt  FROM (SELECT CostCharge.CostType, CostCharge.Price FROM CostCharge WHERE CostCharge.Deleted = False " + (sf.IsPaid == null? "" : $"AND IsPaid = {sf.IsPaid} ") + (sf.CostTypeID == null ? "" : $"AND CostType = {sf.CostTypeID} ") + "{0})" +
+                    " AS TotTable INNER JOIN CostType ON CostType.ID = TotTable.CostType GROUP BY CostType.ID, CostType.[Name]" +
+                    Utils.GetDateCmd("[ID]", false, sf), "CostCharge.[Date]", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (reader.Read())
             {
                 result.Add(new CostTypeCharge((int)reader["ID"], reader["Name"].ToString())
@@ -182,7 +182,7 @@ namespace GalsaVia
         /// <returns></returns>
         public static int Insert(CostTypeCharge item)
         {
-            return DBUtils.InsertRowIdentity(GetExternalVar(item, false), "INSERT INTO [CostType]");
+            return DBUtils.InsertRowIdentity(GetExternalVar(item, false), "[CostType]");
         }
         /// <summary>
         /// به روز رسانی
@@ -191,7 +191,7 @@ namespace GalsaVia
         /// <returns></returns>
         public static int Update(CostTypeCharge item)
         {
-            return DBUtils.UpdateRowWithKey(GetExternalVar(item, true), "UPDATE [CostType]");
+            return DBUtils.UpdateRowWithKey(GetExternalVar(item, true), "[CostType]");
         }
         /// <summary>
         /// حذف 
@@ -213,7 +213,7 @@ namespace GalsaVia
             }
             if(result == CostTypeChargeDeleteState.OK)
             {
-                DBUtils.ExExecNonQueryCmd(string.Format("WHERE {0}={1}", "[CostType]", "[ID]", id));
+                DBUtils.ExExecNonQueryCmd(string.Format("DELETE FROM {0} WHERE {1}={2}", "[CostType]", "[ID]", id));
                 SpecHome.Delete("SpecHome", id);
             }
             Db.DbSoft.Close();
@@ -227,7 +227,7 @@ namespace GalsaVia
         /// <returns></returns>
         public static bool CheckDuplicate(int id, string name)
         {
-            return DbHelper.ExRdExists("[CostType]", "[Name]", name.Trim(), "[ID]", id);
+            return DBUtils.CheckRowExist("[CostType]", "[Name]", name.Trim(), "[ID]", id);
         }
         #endregion
 
@@ -264,8 +264,8 @@ namespace GalsaVia
                 new DBQueryField("[CoefPeople]", it.CoefPeople, DBDataType.Double),
                 new DBQueryField("[CoefArea]", it.CoefArea, DBDataType.Double),
                 new DBQueryField("[CoefParking]", it.CoefParking, DBDataType.Double),
-                new DBQueryField("{0}", DateTime.Now, DBDataType.Now),
-                new DBQueryField("{0}", User.CurrentUser.ID, DBDataType.Integer)
+                new DBQueryField("[EditTime]", DateTime.Now, DBDataType.Now),
+                new DBQueryField("[User_ID]", User.CurrentUser.ID, DBDataType.Integer)
             };
         }
         public static CostTypeChargeDeleteState CanDelete(int id)
@@ -282,7 +282,7 @@ namespace GalsaVia
         public static bool HasCost(int id)
         {
             bool mustClose = DBUtils.ConnStateOpen();
-            int count = (int)DbHelper.ExRdScalarDBNull("SELECT count(*) FROM CostCharge WHERE CostType_ID = " + id.ToString());
+            int count = (int)DBUtils.ExExecScalarCmd("SELECT count(*) FROM CostCharge WHERE CostType = " + id.ToString());
             DBUtils.CloseStateOpened(mustClose);
             return count > 0;
         }

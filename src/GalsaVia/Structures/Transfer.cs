@@ -222,7 +222,7 @@ namespace GalsaVia
         #region Fuctions
         public static bool CheckDuplicate(int id, string name)
         {
-            return Utils.Exists(TABLE_NAME, "",
+            return DBUtils.CheckRowExist(TABLE_NAME, "",
                 name.Trim(),
                 "ID", id);
         }

@@ -6,6 +6,10 @@ namespace ValdaLor.Code
         public string FaName { get; set; }
         public bool Enable { get; set; }
 
+        public SortItem(string dbName, string faName) : this(dbName, faName, false)
+        {
+        }
+
         public SortItem(string dbName, string faName, bool enable)
         {
             DBName = dbName;
