@@ -84,7 +84,7 @@ namespace GalsaVia
         {
             CostCharge item = null;
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT * FROM [{0}] WHERE [{1}]={2}", "CostCharge", "ID", id), Db.DbSoft).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(string.Format("SELECT [{0}].*, CostType.[Name] AS CostTypeName, Bank.[Name] AS BankName FROM ([{0}] LEFT JOIN CostType ON CostType.ID=[{0}].CostType) LEFT JOIN Bank ON Bank.ID=[{0}].Bank WHERE [{0}].[{1}]={2}", "CostCharge", "ID", id), Db.DbSoft).ExecuteReader();
             if (dr.Read())
             {
                 item = CreateFromDataReader(dr);

@@ -81,7 +81,7 @@ namespace System.Data.OleDb
         static bool IsWordChar(char c) { return char.IsLetterOrDigit(c) || c == '_' || c == '$'; }
 
         // Tokens: whitespace, comments, 'strings', [names], words, numbers, operators; "..." and N'...'
-        // become '...', every parameter (?, @name, #@name#, #?#) becomes ?, #date# becomes a date string.
+        // become '...', every parameter (?, @name, @[name], #@name#, #?#) becomes ?, #date# becomes a date string.
         static List<string> Tokenize(string s, ref int count)
         {
             var t = new List<string>();
@@ -117,9 +117,10 @@ namespace System.Data.OleDb
                         continue;
                     }
                 }
-                else if (c == '@' && j < s.Length && IsWordChar(s[j]))
+                else if (c == '@' && j < s.Length && (IsWordChar(s[j]) || s[j] == '['))
                 {
-                    while (j < s.Length && IsWordChar(s[j])) j++;
+                    if (s[j] == '[') j = After(s, "]", j);
+                    else while (j < s.Length && IsWordChar(s[j])) j++;
                     t.Add("?");
                     count++;
                     i = j;
