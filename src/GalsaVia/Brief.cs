@@ -18,9 +18,9 @@ namespace GalsaVia
 		#region Sort
 
 		public static SortItem[] SortItems = {
-			new SortItem("Query.date", "کد", false),
-			new SortItem("Query.home", "عنوان", true),
-			new SortItem("Query.for", "بودجه", true),
+			new SortItem("ID", "کد", false),
+			new SortItem("Name", "عنوان", true),
+			new SortItem("Sum", "بودجه", true),
 		};
 
 		#endregion
@@ -100,8 +100,8 @@ namespace GalsaVia
 			ValdaLor.Code.Utils.OpenConnection();
 			var dr =
 				ValdaLor.Code.Utils.GetDateCmd(
-					@"SELECT QueryBronze.ID AS ID, Persons.Name AS Name, QueryBronze.Sum AS Sum
-				FROM Persons INNER JOIN QueryBronze ON Persons.ID = QueryBronze.PersonID" + 
+					@"SELECT QueryBronze.ID AS ID, Person.Name AS Name, QueryBronze.Sum AS Sum
+				FROM Person INNER JOIN QueryBronze ON Person.ID = QueryBronze.PersonID" + 
 				" ORDER BY " + SafeSort(sort) + 
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 			while(dr.Read()) { list.Add(MakeObject(dr)); }
@@ -122,8 +122,8 @@ namespace GalsaVia
 			ValdaLor.Code.Utils.OpenConnection();
 			var dr =
 				ValdaLor.Code.Utils.GetDateCmd(
-				@"SELECT QuerySilver.ID AS ID, Unit.Field1 AS Name, QuerySilver.Sum AS Sum
-				FROM Unit INNER JOIN QuerySilver ON Unit.ID = QuerySilver.HomeID" + 
+				@"SELECT QuerySilver.ID AS ID, houses.Name AS Name, QuerySilver.Sum AS Sum
+				FROM houses INNER JOIN QuerySilver ON houses.ID = QuerySilver.HomeID" + 
 				" ORDER BY " + SafeSort(sort) + 
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
@@ -144,8 +144,8 @@ namespace GalsaVia
 			ValdaLor.Code.Utils.OpenConnection();
 			var dr =
 				ValdaLor.Code.Utils.GetDateCmd(
-				@"SELECT Combined.ID AS ID, Unit.Field1 AS Name, Combined.Sum AS Sum
-				FROM Unit INNER JOIN Combined ON Unit.ID = Combined.HomeID" + 
+				@"SELECT Combined.ID AS ID, houses.Name AS Name, Combined.Sum AS Sum
+				FROM houses INNER JOIN Combined ON houses.ID = Combined.HomeID" + 
 				" ORDER BY " + SafeSort(sort) +
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 			while (dr.Read()) { list.Add(MakeObject(dr)); }
@@ -166,8 +166,8 @@ namespace GalsaVia
 			ValdaLor.Code.Utils.OpenConnection();
 			var dr =
 				ValdaLor.Code.Utils.GetDateCmd(
-				@"SELECT QueryClub.ID AS ID, Persons.Name AS Name, QueryClub.Sum AS Sum  
-				FROM Persons INNER JOIN QueryClub ON Persons.ID = QueryClub.PersonID" + 
+				@"SELECT QueryClub.ID AS ID, Person.Name AS Name, QueryClub.Sum AS Sum  
+				FROM Person INNER JOIN QueryClub ON Person.ID = QueryClub.PersonID" + 
 				" ORDER BY " + SafeSort(sort) + 
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 
@@ -189,8 +189,8 @@ namespace GalsaVia
 			ValdaLor.Code.Utils.OpenConnection();
 			var dr =
 				ValdaLor.Code.Utils.GetDateCmd(
-				@"SELECT QueryAcademy.ID AS ID, Persons.Name AS Name, QueryAcademy.Sum AS Sum
-				FROM Persons INNER JOIN QueryAcademy ON Persons.ID = QueryAcademy.PersonID" + 
+				@"SELECT QueryAcademy.ID AS ID, Person.Name AS Name, QueryAcademy.Sum AS Sum
+				FROM Person INNER JOIN QueryAcademy ON Person.ID = QueryAcademy.PersonID" + 
 				" ORDER BY " + SafeSort(sort) + 
 				(asc ? "" : " DESC"), "T.T.T.Date", from, to).ExecuteReader();
 

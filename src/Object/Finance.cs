@@ -145,7 +145,7 @@ namespace GalsaVia
                 if (sf.BankID != null)
                 {
                     string bankPreValueCmdText = string.Format(Strings.ncWP2P1Ak3f(~2053644120 ^ -2054036691), sf.BankID);
-                    preValue = (double)Program.myDB.GetScalar(bankPreValueCmdText);
+                    preValue = (double)Data.DBUtils.ExExecScalarCmd(bankPreValueCmdText);
 
                     if (sf.DateFrom != null)
                     {
@@ -167,7 +167,7 @@ namespace GalsaVia
             allCmdText = allCmdText + ((sf.PersonID == null) ? "" : string.Format(Strings.ncWP2P1Ak3f(unchecked(-1952996034 - 601124902) ^ 1740945358), sf.PersonID));
             allCmdText = allCmdText + ((sf.BankID == null) ? "" : string.Format(Strings.ncWP2P1Ak3f(1739621113 ^ 1740046351), sf.BankID));
             allCmdText = allCmdText + Strings.ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2014314280);
-            allCmdText = allCmdText + Utils.GetOperationFilterCmd(Strings.ncWP2P1Ak3f(-1033381340 ^ -1033773358), false, sf);
+            allCmdText = allCmdText + sf.GetAdOrderCommand(Strings.ncWP2P1Ak3f(-1033381340 ^ -1033773358), false);
             OleDbCommand cmd1 = Utils.GetDateCmd(allCmdText, Strings.ncWP2P1Ak3f(-2145871869 ^ -691010205 ^ 1456380310), sf.DateFrom, sf.DateTo);
             OleDbDataReader reader = cmd1.ExecuteReader();
             while (reader.Read())

@@ -33,14 +33,14 @@ namespace GalsaVia
             {
                 var cmdGroup = (groupID == null) ? "" : " AND GroupID=" + groupID + "";
                 var cmdPerson = (personID == null) ? "" : " AND PersonID=" + personID + "";
-                cmdString = string.Format("SELECT sum(Amount) as amount,FinDate as {0}  FROM Financial WHERE DelDate IS NULL {1}", finName[finType], cmdBank + cmdGroup + cmdPerson);
+                cmdString = string.Format("SELECT sum(Amount) as amount,FinDate FROM Financial WHERE FinType='{0}' AND DelDate IS NULL {1} {{0}} GROUP BY FinDate", finName[finType], cmdBank + cmdGroup + cmdPerson);
             }
             else
             {
-                var cmdType = (typeID == null) ? "" : " AND " + finName[finType] + "TypeID=" + typeID + "";
-                cmdString = string.Format("SELECT sum(Amount) as amount,FinDate as {0} FROM Financial WHERE DelDate IS NULL{1}", finName[finType], cmdBank + cmdType);
+                var cmdType = (typeID == null) ? "" : " AND TypeID=" + typeID + "";
+                cmdString = string.Format("SELECT sum(Amount) as amount,FinDate FROM Financial WHERE FinType='{0}' AND DelDate IS NULL{1} {{0}} GROUP BY FinDate", finName[finType], cmdBank + cmdType);
             }
-            var oleAdapter = Utils.GetDateCmd(cmdString, finName[finType] + "Date", from, to).ExecuteReader();
+            var oleAdapter = Utils.GetDateCmd(cmdString, "FinDate", from, to).ExecuteReader();
             while (oleAdapter.Read())
             {
                 result.Add(GetChartDataRow(oleAdapter));
@@ -53,11 +53,11 @@ namespace GalsaVia
                 switch (dateType)
                 {
                     case 0:
-                        result[i].text = Tools.FarsiDate(result[i].date); break;
+                        result[i].text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(result[i].date); break;
                     case 1:
-                        result[i].text = Tools.FarsiMonth(result[i].month); break;
+                        result[i].text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(result[i].month); break;
                     case 2:
-                        result[i].text = Tools.FarsiSeason(result[i].season); break;
+                        result[i].text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.SeasonPeriodName(result[i].season); break;
                     case 3:
                         result[i].text = result[i].year.ToString(); break;
                 }
@@ -73,9 +73,9 @@ namespace GalsaVia
             {
                 date = (DateTime)rd["FinDate"],
                 amount = (double)rd["amount"],
-                month = Tools.GetMonth((DateTime)rd["FinDate"]),
-                season = Tools.GetSeason((DateTime)rd["FinDate"]),
-                year = Tools.GetYear((DateTime)rd["FinDate"])
+                month = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearMonth((DateTime)rd["FinDate"]),
+                season = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearSeason((DateTime)rd["FinDate"]),
+                year = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYear((DateTime)rd["FinDate"])
             };
         }
     }

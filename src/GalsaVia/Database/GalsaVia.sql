@@ -140,14 +140,14 @@ CREATE VIEW v_BankLog AS SELECT b.ID AS id, b.FirstAmount,
   FROM Bank b;
 -- Incomes with their type's name.
 CREATE VIEW Income AS SELECT ic.ID, ic.IncomeTypeID, it.[Name] AS IncomeTypeName, ic.Doller AS Price, ic.IsReceived, ic.ReceivedDate, ic.BankID, ic.Dt AS [Date], ic.ConsiderInCharge, ic.RegTime FROM tblIncomeCharge ic LEFT JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0;
--- Money movements for the finance chart: FinType is the chart's kind ('بستانکاری' credit, 'بدهکاری' debit, 'دارایی' incomes, 'سایر' costs, 'Transaction' transfers).
+-- Money movements for the finance chart: FinType is the chart's kind ('بستانکاری' credit, 'بدهکاری' debit, 'دارایی' costs, 'سایر' incomes, 'Transaction' transfers).
 CREATE VIEW Financial AS
   SELECT 'بستانکاری' AS FinType, r.[Date] AS FinDate, r.Price AS Amount, r.BankID, p.PersonGroupID AS GroupID, r.PersonID, NULL AS TypeID, (CASE WHEN r.Deleted THEN r.EditTime END) AS DelDate FROM Receive r LEFT JOIN Person p ON p.ID = r.PersonID
   UNION ALL SELECT 'بدهکاری', y.QDate, y.CPrice, y.BankID, p.PersonGroupID, y.Person, NULL, (CASE WHEN y.Deleted THEN y.EditTime END) FROM Pay y LEFT JOIN Person p ON p.ID = y.Person
   UNION ALL SELECT 'بستانکاری', k.[Date], k.Price, NULL, p.PersonGroupID, k.PersonID, NULL, (CASE WHEN k.Deleted THEN k.EditTime END) FROM Creditors k LEFT JOIN Person p ON p.ID = k.PersonID
   UNION ALL SELECT 'بدهکاری', d.[Date], d.Price, NULL, p.PersonGroupID, d.PersonID, NULL, (CASE WHEN d.Deleted THEN d.EditTime END) FROM Debtors d LEFT JOIN Person p ON p.ID = d.PersonID
-  UNION ALL SELECT 'دارایی', i.Dt, i.Doller, i.BankID, NULL, NULL, i.IncomeTypeID, (CASE WHEN i.Dlt THEN i.EditTime END) FROM tblIncomeCharge i
-  UNION ALL SELECT 'سایر', c.[Date], c.Price, c.Bank, NULL, NULL, c.CostType, (CASE WHEN c.Deleted THEN c.EditTime END) FROM CostCharge c
+  UNION ALL SELECT 'دارایی', c.[Date], c.Price, c.Bank, NULL, NULL, c.CostType, (CASE WHEN c.Deleted THEN c.EditTime END) FROM CostCharge c
+  UNION ALL SELECT 'سایر', i.Dt, i.Doller, i.BankID, NULL, NULL, i.IncomeTypeID, (CASE WHEN i.Dlt THEN i.EditTime END) FROM tblIncomeCharge i
   UNION ALL SELECT 'Transaction', t.[Date], t.Price, t.Bank1ID, NULL, NULL, NULL, (CASE WHEN t.Deleted THEN t.EditTime END) FROM Transfer t;
 -- Brief and profit reports (one row per unit, person, game or type; Date = the latest date in it).
 CREATE VIEW Combined AS SELECT cd.HomeID AS ID, cd.HomeID, -total(cd.Price) AS [Sum], MAX(c.[Date]) AS [Date] FROM ChargeDetails cd JOIN Charge c ON c.ID = cd.ChargeID WHERE c.Deleted = 0 GROUP BY cd.HomeID;

@@ -128,13 +128,13 @@ namespace GalsaVia
                 "P.Email, P.Fax, P.Address, P.Description AS [Desc], " +
                 "T1.PaySum AS SumPay, T1.ReceiveSum AS SumReceive, T1.DebtorSum AS SumDebtor, T1.CreditorSum AS SumCreditor, " +
                 "T1.ChargeSum AS SumCharge, T1.ClassSum AS SumClass, T1.ServiceSum AS SumService, T1.FactorSum AS SumFactor, " +
-                "T1.PreDebt AS PreDebt, 0 AS [State], 0 AS SumAll " +
+                "T1.PreDebt AS PreDebt, 0 AS [State], 0.0 AS SumAll " +
                 "FROM " + filter +
                 " AS P INNER JOIN ( " + sumQuery +
                 ") AS T1 ON T1.PersonID = P.ID" + personFilter + " ";
 
             string query = "SELECT * FROM ( " + innerQuery + ") AS T2" + debtorCreditorFilter +
-                Utils.GetOrderBy("ID", true, sf);
+                sf.GetAdOrderCommand("PersonID", true);
 
             Utils.OpenConnection();
             OleDbCommand cmd = Utils.GetDateCmd(query, "@DateFrom", sf.DateFrom, sf.DateTo);
@@ -184,7 +184,7 @@ namespace GalsaVia
 
         public static SortItem[] SortItems =
                 {
-                    new SortItem("ID", "Row", false),
+                    new SortItem("PersonID", "Row", false),
                     new SortItem("GroupName", "Group", false),
                     new SortItem("PersonCode", "Person Code", false),
                     new SortItem("PersonType", "Person Type", false),
