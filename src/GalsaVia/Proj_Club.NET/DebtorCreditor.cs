@@ -195,7 +195,7 @@ namespace GalsaVia
                     new SortItem("Fax", "Fax", false),
                     new SortItem("Email", "Email", false),
                     new SortItem("Address", "Address", false),
-                    new SortItem("Desc", "Description", false),
+                    new SortItem("[Desc]", "Description", false),
                     new SortItem("PreDebt", "Previous Debt", true),
                     new SortItem("SumReceive", "Receive Sum", true),
                     new SortItem("SumPay", "Pay Sum", true),
