@@ -78,9 +78,9 @@ namespace GalsaVia.Financial
 			}
 			else
 			{
-				BbkeREGJZyC4FYaCVWG.sdQ5MPGge4OMwAMec2R.jQWGTAmoqR(homes, ref cmbHome);
+				GalsaVia.Helpers.FormHelper.FillCompletionComboBox(homes, ref cmbHome);
 				banks = Bank.GetList();
-				BbkeREGJZyC4FYaCVWG.sdQ5MPGge4OMwAMec2R.hSOGem6Fan(banks, ref cmbBank);
+				GalsaVia.Helpers.FormHelper.FillComboBox(banks, ref cmbBank);
 				if (cmbBank.Items.Count > 0)
 				{
 					cmbBank.SelectedIndex = 0;

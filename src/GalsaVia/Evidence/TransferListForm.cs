@@ -1,7 +1,7 @@
 namespace GalsaVia.Evidence
 {
     using System;
-    using BbkeREGJZyC4FYaCVWG;
+    using GalsaVia.Helpers;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -49,8 +49,8 @@ namespace GalsaVia.Evidence
         protected override void FillFilters()
         {
             this.banks = Bank.GetList();
-            sdQ5MPGge4OMwAMec2R.ExPGG5tcwp<Bank>(this.banks, ref this.cmbBank);
-            sdQ5MPGge4OMwAMec2R.ExPGG5tcwp<Bank>(this.banks, ref this.cmbOtherBank);
+            FormHelper.FillCompletionToolStripComboBox<Bank>(this.banks, ref this.cmbBank);
+            FormHelper.FillCompletionToolStripComboBox<Bank>(this.banks, ref this.cmbOtherBank);
         }
 
         protected override void FillMethod()
@@ -109,7 +109,7 @@ namespace GalsaVia.Evidence
 
         protected override void btnDelete_Click(object sender, EventArgs e)
         {
-            if (this.btnDelete.Enabled && sdQ5MPGge4OMwAMec2R.EY2GLsNYJp(this.listView1.SelectedObjects, new Func<int, string>(this.GetDeletionCaption), new Action<int>(Transfer.Delete)))
+            if (this.btnDelete.Enabled && FormHelper.DeleteItems(this.listView1.SelectedObjects, new Func<int, string>(this.GetDeletionCaption), new Action<int>(Transfer.Delete)))
             {
                 this.FillMethod();
             }

@@ -21,7 +21,7 @@ namespace GalsaVia.Helpers
         public static string FormatDateTime(DateTime a)
         {
             if (Utils.DisplayData.DateLanguage != 1)
-            return a.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-72159774 ^ -72181026)) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(162543098 ^ 162543620) + wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.JvfCCm3Ihq(a);
+            return a.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-72159774 ^ -72181026)) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(162543098 ^ 162543620) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(a);
             return a.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(201090158 ^ 201170254));
         }
 
@@ -300,7 +300,7 @@ namespace GalsaVia.Helpers
                 {
                     if (MessageBoxFa.Show(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1293007837 << 4 ^ 786511644), UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1413060105 + -176717863) ^ -1589780116), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) != MBFDialogResult.Yes)
                     return false;
-                    zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.rexnv9p8mn(zRbi5XQQ4iBi7JjMjua.LW6RWsQpYZ5Mse5Y5Zb.ytc5U0PawZfTeFqcaBFN.BatchDelete);
+                    GalsaVia.Data.DBUtils.GetBackupName(GalsaVia.Backup.BackupTypes.DelAll);
                     progressWithResultsForm = new ProgressWithResultsForm
                     {
                         Title = UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(1060743752 + 1275199655) ^ -1958813851),

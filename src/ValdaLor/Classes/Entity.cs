@@ -1,0 +1,20 @@
+namespace ValdaLor.Classes
+{
+    // An item of a filled combo: the entity's ID, shown by its text.
+    public class Entity : IEntity
+    {
+        public int ID { get; set; }
+        public string Name { get; set; }
+
+        public Entity(int id, string name)
+        {
+            ID = id;
+            Name = name;
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}
