@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using EasyDateTime;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Data;

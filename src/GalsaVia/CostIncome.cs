@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using EasyDateTime;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Data;

@@ -4,10 +4,8 @@ namespace ValdaLor.UI.Controls { }
 namespace ValdaLor.Class { }
 namespace Extensions { }
 namespace GalsaVia.About { }
-namespace ValdaLor.MdiTabStrip { }
 namespace GalsaVia.Properties { }
 namespace otsthTp1p1UUnKxfFk9 { }
-namespace EasyDateTime { }
 namespace ValdaLor.Data { }
 namespace ValdaLor.Parmission { }
 namespace ValdaLor.Graphic { }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ValdaLor.AnalogClock;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Tools
 {
@@ -33,9 +34,9 @@ namespace GalsaVia.Tools
         private void ZamanForm_Load(object sender, EventArgs e)
         {
             clock128.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            lblPersianDate.Text = DateTime.Today.GetPersianWeekDay() + "\x0600" + DateTime.Today.GetLongPersianDate();
+            lblPersianDate.Text = PersianFormatter.GetPersianDayOfWeek(DateTime.Today) + "\x0600" + PersianFormatter.ToPersianDateWithMonthName(DateTime.Today);
             lblEnglishDate.Text = DateTime.Today.ToLongDateString();
-            lblHijriDate.Text = Zaman.GetQamariDay(DateTime.Today) + "\x0600" + Zaman.GetLongQamariDate(DateTime.Today);
+            lblHijriDate.Text = PersianFormatter.GetQamariDay(DateTime.Today) + "\x0600" + PersianFormatter.GetLongQamariDate(DateTime.Today);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using ValdaLor.Code;
 using GalsaVia.Tools;
-using EasyDateTime;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using System;

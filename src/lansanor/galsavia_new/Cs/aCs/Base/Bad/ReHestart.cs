@@ -808,5 +808,21 @@ namespace wKdtDsCq8ZTpLPrlrjV
             System.Globalization.PersianCalendar pc = new System.Globalization.PersianCalendar();
             return new DateTime(year, month, 1, pc);
         }
+
+        private static readonly string[] QamariMonths = { "محرم", "صفر", "ربیع‌الاول", "ربیع‌الثانی", "جمادی‌الاول", "جمادی‌الثانی", "رجب", "شعبان", "رمضان", "شوال", "ذی‌القعده", "ذی‌الحجه" };
+        private static readonly string[] QamariDays = { "الأحد", "الإثنين", "الثلاثاء", "الأربعاء", "الخميس", "الجمعة", "السبت" };
+
+        // The day of the week in Arabic, as it goes with the lunar Hijri date.
+        public static string GetQamariDay(DateTime date)
+        {
+            return QamariDays[(int)date.DayOfWeek];
+        }
+
+        // The lunar Hijri date: day, month name, year.
+        public static string GetLongQamariDate(DateTime date)
+        {
+            System.Globalization.HijriCalendar hc = new System.Globalization.HijriCalendar();
+            return hc.GetDayOfMonth(date) + " " + QamariMonths[hc.GetMonth(date) - 1] + " " + hc.GetYear(date);
+        }
     }
 }
