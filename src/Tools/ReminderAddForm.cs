@@ -248,7 +248,7 @@ public class ReminderAddForm : LocalForm
         // txt_Number
         //
         this.txt_Number.AcceptNegative = false;
-        this.txt_Number.Format = "NO";
+        this.txt_Number.Format = "N0";
         this.txt_Number.HasDecimal = false;
         this.txt_Number.Location = new Point(67, 37);
         this.txt_Number.MaxLength = 17;

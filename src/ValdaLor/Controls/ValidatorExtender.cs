@@ -63,7 +63,6 @@ namespace ValdaLor.Controls
                     e.ValidateOK = false;
                     e.ErrorString = "پر کردن این قسمت اجباری است";
                 }
-                errors.RightToLeft = control.RightToLeft == RightToLeft.Yes;
                 errors.SetError(control, e.ValidateOK ? "" : e.ErrorString);
                 if (!e.ValidateOK && first == null)
                     first = control;
