@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Writes each form's own resources (<Namespace>.<Form>.resources): every key its code reads through
 new ComponentResourceManager(typeof(Form)) - icons as blank 16x16 placeholders (the caption's size), strings from TEXTS below -
-beside the form's file, and lists them in GalsaVia.csproj.  usage: python3 tools/formresources.py  (needs resgen)"""
+in src/GalsaVia/Properties/Forms/, which GalsaVia.csproj embeds.  usage: python3 tools/formresources.py  (needs resgen)"""
 import base64, glob, os, re, struct, subprocess, tempfile
 from xml.sax.saxutils import escape
 os.chdir(os.path.join(os.path.dirname(os.path.abspath(__file__)), '..'))
@@ -35,8 +35,7 @@ for f, s in sorted(src.items()):
         pick = [c for c in cands if '.' in name and c[0] + '.' + c[1] == name] or [c for c in cands if c[1] == f] \
             or [c for c in cands if c[0] == ns] or cands or [(ns, f)]
         full = name if '.' in name else (pick[0][0] + '.' + name).lstrip('.')
-        home = pick[0][1] if '.' not in name or pick[0][0] + '.' + name.split('.')[-1] == name else f
-        keys = forms.setdefault(full, (home, {}))[1]
+        keys = forms.setdefault(full, {})
         for r in re.finditer(var + r'\.(GetObject|GetString)\s*\(', s):
             kind, depth, j = r.group(1), 1, r.end()
             while depth:
@@ -49,10 +48,9 @@ for f, s in sorted(src.items()):
                 continue
             keys[key] = ('icon', None) if kind == 'GetObject' and key.endswith('Icon') else ('text', TEXTS[full + '/' + key])
 
-items = []
 with tempfile.TemporaryDirectory() as tmp:
-    for full, (home, keys) in sorted(forms.items()):
-        out = os.path.join(os.path.dirname(home), full.split('.')[-1] + '.resources')
+    for full, keys in sorted(forms.items()):
+        out = 'src/GalsaVia/Properties/Forms/%s.resources' % full
         rows = []
         for k, (kind, v) in sorted(keys.items()):
             if kind == 'icon':
@@ -68,11 +66,4 @@ with tempfile.TemporaryDirectory() as tmp:
             '<resheader name="writer"><value>System.Resources.ResXResourceWriter, System.Windows.Forms</value></resheader>'
             + ''.join(rows) + '</root>')
         subprocess.run(['resgen', '-usesourcepath', resx, out], check=True, stdout=subprocess.DEVNULL)
-        items.append('    <EmbeddedResource Include="%s" LogicalName="%s.resources" />' % (out, full))
-        print('%s\t%s\t%s' % (full, out, ', '.join(sorted(keys))))
-
-proj = open('GalsaVia.csproj', encoding='utf-8').read()
-block = '  <ItemGroup Label="FormResources">\n' + '\n'.join(items) + '\n  </ItemGroup>\n'
-proj = re.sub(r'  <ItemGroup Label="FormResources">.*?</ItemGroup>\n', lambda m: block, proj, flags=re.S) if 'FormResources' in proj \
-    else proj.replace('  <!-- Files not yet in the build', block + '\n  <!-- Files not yet in the build')
-open('GalsaVia.csproj', 'w', encoding='utf-8').write(proj)
+        print('%s\t%s' % (full, ', '.join(sorted(keys))))
