@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
+using wKdtDsCq8ZTpLPrlrjV;
 using CustomShow = ValdaLor.Classes.CustomShow;
 using CustomSort = ValdaLor.Classes.CustomSort;
 
@@ -97,11 +98,11 @@ namespace ValdaLor.Forms
                     switch (col.Tag.ToString())
                     {
                         case ListColumnType.CATEGORY_TIME:
-                            col.AspectToStringConverter = delegate(object x) { return x == null ? "" : Zaman.GetTime((int) x); };
+                            col.AspectToStringConverter = delegate(object x) { return x == null ? "" : PersianFormatter.MinutesToTime((int) x); };
                             break;
 
                         case ListColumnType.CATEGORY_DATE:
-                            col.AspectToStringConverter = delegate(object x) { return x == null ? "" : Funcs.StdDateOne((DateTime) x); };
+                            col.AspectToStringConverter = delegate(object x) { return x == null ? "" : PersianFormatter.LocalizeDate((DateTime) x); };
                             break;
 
                         case ListColumnType.CATEGORY_PRICE:
@@ -109,7 +110,7 @@ namespace ValdaLor.Forms
                             break;
 
                         case ListColumnType.CATEGORY_PERCENT:
-                            col.AspectToStringConverter = delegate(object x) { return x == null ? "" : Pourcent.Format((int) x); };
+                            col.AspectToStringConverter = delegate(object x) { return x == null ? "" : PersianFormatter.FormatPercent((int) x); };
                             break;
 
                         case ListColumnType.CATEGORY_PASS:
@@ -122,7 +123,7 @@ namespace ValdaLor.Forms
                     listView1.GetColumn(i).AspectToStringConverter = delegate(object x)
                     {
                         if (x == null) return "";
-                        if (x is DateTime) return Funcs.StdDate((DateTime) x);
+                        if (x is DateTime) return PersianFormatter.LocalizeDate((DateTime) x);
                         if (x is double) return Code.Utils.ToNumberStringList((double) x, false);
                         if (x is bool) return (bool) x ? "بله" : "خیر";
                         return  ((x.ToString())
@@ -166,7 +167,7 @@ namespace ValdaLor.Forms
             listView1.Columns.Add(olvc);
             var v = listView1.VirtualListSize;
             listView1.VirtualListSize = listView1.AllColumns.Count;
-            listView1.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ContentResize);
+            listView1.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
             listView1.VirtualListSize = v;
             //حذف ستون خالی
             listView1.Columns.RemoveAt(listView1.Columns.Count - 1);
@@ -398,7 +399,7 @@ namespace ValdaLor.Forms
             var matchFilter = default(TextMatchFilter);
             if (!String.IsNullOrEmpty(filter))
             {
-                filter = Funcs.ToSearchText(filter);
+                filter = PersianFormatter.NormalizePersian(filter);
                 switch (search)
                 {
                     default:
@@ -420,7 +421,7 @@ namespace ValdaLor.Forms
 
             lv.AdditionalFilter = matchFilter;
             lv.Refresh();
-            statusCount.Text = lv.Items.Count.ToString().ToPersian();
+            statusCount.Text = PersianFormatter.ToPersianDigits(lv.Items.Count.ToString());
         }
         #endregion
         #region Interval

@@ -256,6 +256,12 @@ namespace wKdtDsCq8ZTpLPrlrjV
             return date.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1098578512 ^ -1098550644));
         }
 
+        // A percentage as the list columns show it.
+        public static string FormatPercent(int value)
+        {
+            return LocalizeDigits(value.ToString()) + "%";
+        }
+
         public static string ToPersianDigits(string num)
         {
             if (string.IsNullOrEmpty(num)) return "";

@@ -1,0 +1,39 @@
+using System.Drawing;
+using System.Windows.Forms;
+using ValdaLor.Code;
+
+namespace ValdaLor.Classes
+{
+    // Gives a window the program's font (DisplayInfo.SoftwareFont) and its tool bars small images.
+    public static class ControlTools
+    {
+        public static void SetFormFont(Form form)
+        {
+            SetFont(form, Utils.DisplayData.SoftwareFont);
+        }
+
+        public static void SetPanelFont(Panel panel)
+        {
+            SetFont(panel, Utils.DisplayData.SoftwareFont);
+        }
+
+        // Tool bar buttons with 16-pixel images beside their text.
+        public static void SetToolStripImage(ToolStrip toolBar)
+        {
+            toolBar.ImageScalingSize = new Size(16, 16);
+            foreach (ToolStripItem item in toolBar.Items)
+            {
+                item.ImageScaling = ToolStripItemImageScaling.SizeToFit;
+                item.TextImageRelation = TextImageRelation.ImageBeforeText;
+            }
+            toolBar.AutoSize = true;
+        }
+
+        private static void SetFont(Control control, Font font)
+        {
+            control.Font = font;
+            foreach (Control child in control.Controls)
+                SetFont(child, font);
+        }
+    }
+}
