@@ -28,10 +28,10 @@ namespace ValdaLor.Forms
             var sort = new TableLayoutPanel { Dock = DockStyle.Top, Height = 70, ColumnCount = 2, RowCount = 2, Padding = new Padding(5) };
             sort.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             sort.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80));
-            cmbSort1 = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
-            cmbSort2 = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
-            chkAsc1 = new CheckBox { Text = "صعودی", Checked = true, Dock = DockStyle.Fill };
-            chkAsc2 = new CheckBox { Text = "صعودی", Checked = true, Dock = DockStyle.Fill };
+            cmbSort1 = new ComboBox { Name = "cmbSort1", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+            cmbSort2 = new ComboBox { Name = "cmbSort2", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+            chkAsc1 = new CheckBox { Name = "chkAsc1", Text = "صعودی", Checked = true, Dock = DockStyle.Fill };
+            chkAsc2 = new CheckBox { Name = "chkAsc2", Text = "صعودی", Checked = true, Dock = DockStyle.Fill };
             foreach (ComboBox cmb in new[] { cmbSort1, cmbSort2 })
             {
                 cmb.Items.Add(NoColumn);
@@ -45,13 +45,13 @@ namespace ValdaLor.Forms
             var groupSort = new GroupBox { Text = "مرتب سازی", Dock = DockStyle.Top, Height = 95 };
             groupSort.Controls.Add(sort);
 
-            chkColumns = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+            chkColumns = new CheckedListBox { Name = "chkColumns", Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
             foreach (string col in columns) chkColumns.Items.Add(col, true);
             var groupShow = new GroupBox { Text = "ستونهای نمایش", Dock = DockStyle.Fill };
             groupShow.Controls.Add(chkColumns);
 
-            var btnOK = new Button { Text = "تایید", Size = new Size(80, 28) };
-            var btnCancel = new Button { Text = "انصراف", Size = new Size(80, 28), DialogResult = DialogResult.Cancel };
+            var btnOK = new Button { Name = "btnOK", Text = "تایید", Size = new Size(80, 28) };
+            var btnCancel = new Button { Name = "btnCancel", Text = "انصراف", Size = new Size(80, 28), DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, Padding = new Padding(5) };
             buttons.Controls.Add(btnOK);
