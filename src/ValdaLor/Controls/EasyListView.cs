@@ -179,8 +179,18 @@ namespace ValdaLor.Controls
                 int i = view.IndexOf(o);
                 if (i >= 0) SelectedIndices.Add(i);
             }
+            if (MirrorColumns)
+                for (int i = 0; i < Columns.Count; i++)
+                    Columns[i].DisplayIndex = Columns.Count - 1 - i;
             EndUpdate();
             Invalidate();
+        }
+
+        // Mono's list view does not lay its columns out from the right under RightToLeftLayout, as
+        // Windows does: the list orders them so itself.
+        private bool MirrorColumns
+        {
+            get { return RightToLeft == RightToLeft.Yes && RightToLeftLayout && Type.GetType("Mono.Runtime") != null; }
         }
 
         private static IOrderedEnumerable<object> Order(IEnumerable<object> list, OLVColumn col, SortOrder order)
@@ -263,7 +273,12 @@ namespace ValdaLor.Controls
 
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {
-            e.DrawDefault = true;
+            var col = e.Header as OLVColumn;
+            e.DrawBackground();
+            if (col == null || col.ShowTextInHeader)
+                TextRenderer.DrawText(e.Graphics, e.Header.Text, Font, Rectangle.Inflate(e.Bounds, -3, 0), ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix
+                    | (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
             base.OnDrawColumnHeader(e);
         }
 
