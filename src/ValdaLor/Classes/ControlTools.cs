@@ -7,6 +7,12 @@ namespace ValdaLor.Classes
     // Gives a window the program's font (DisplayInfo.SoftwareFont) and its tool bars small images.
     public static class ControlTools
     {
+        // The program's font in its small size.
+        public static Font GetSoftwareFontSmall()
+        {
+            return Utils.GetSoftwareFont(0);
+        }
+
         public static void SetFormFont(Form form)
         {
             SetFont(form, Utils.DisplayData.SoftwareFont);
