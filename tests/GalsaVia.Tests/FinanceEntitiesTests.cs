@@ -153,9 +153,9 @@ namespace GalsaVia.Tests
         [Fact]
         public void CostTypeIsSavedListedEditedAndNotDeletedWhileCostsUseIt()
         {
-            CostTypeCharge t = NewCostType("آسانسور");
-            Assert.True(CostTypeCharge.CheckDuplicate(0, "آسانسور"));
-            Assert.False(CostTypeCharge.CheckDuplicate(t.ID, "آسانسور"));
+            CostTypeCharge t = NewCostType("نگهبانی شب");
+            Assert.True(CostTypeCharge.CheckDuplicate(0, "نگهبانی شب"));
+            Assert.False(CostTypeCharge.CheckDuplicate(t.ID, "نگهبانی شب"));
             Assert.Contains(CostTypeCharge.GetList(new SearchFilter { Sort1 = CostTypeCharge.SortItems[2].DBName, SortAsc1 = true }), x => x.ID == t.ID);
 
             t.CoefArea = 2.5;
@@ -174,7 +174,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void CostIsListedByFilterPaidUnpaidSummedByTypeAndDeleted()
         {
-            CostTypeCharge t = NewCostType("نظافت");
+            CostTypeCharge t = NewCostType("نظافت راه پله");
             Bank b = NewBank("ملی", 0);
             var c = new CostCharge(0, "") { CostTypeInfo = t, Date = DateTime.Today, Price = 120, Desc = "پله ها" };
             c.ID = CostCharge.Insert(c);
@@ -182,7 +182,7 @@ namespace GalsaVia.Tests
 
             var sf = new SearchFilter { CostTypeID = t.ID, DateFrom = DateTime.Today.AddDays(-1), DateTo = DateTime.Today, Sort1 = CostCharge.SortItems[2].DBName };
             CostCharge listed = CostCharge.GetList(sf).Single();
-            Assert.Equal("نظافت", listed.CostTypeInfo.Name);
+            Assert.Equal("نظافت راه پله", listed.CostTypeInfo.Name);
             Assert.Equal(-1, listed.BankInfo.ID);
 
             CostCharge.UpdatePay(new CostCharge(c.ID, "") { PayDate = DateTime.Today, Type = 2, BankInfo = b, IsPaid = true });
