@@ -14,7 +14,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class ControlsTests
+    public class ControlsTests : DatabaseTest
     {
         private static T Field<T>(object owner, string name)
         {

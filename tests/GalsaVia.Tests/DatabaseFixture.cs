@@ -20,6 +20,16 @@ namespace GalsaVia.Tests
         }
     }
 
+    // Closes the connection a failed test may leave open, so the next test's Utils.OpenConnection() does not stop on it.
+    public abstract class DatabaseTest : IDisposable
+    {
+        public void Dispose()
+        {
+            if (Db.DbSoft.State == System.Data.ConnectionState.Open)
+                Db.DbSoft.Close();
+        }
+    }
+
     [CollectionDefinition("Database")]
     public class DatabaseCollection : ICollectionFixture<DatabaseFixture>
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class FinanceEntitiesTests
+    public class FinanceEntitiesTests : DatabaseTest
     {
         private static Bank NewBank(string name, double firstAmount)
         {

@@ -11,7 +11,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class FormHelperTests
+    public class FormHelperTests : DatabaseTest
     {
         [Fact]
         public void CombosAreFilledFromEntitiesAndKeepTheirItemByID()

@@ -14,7 +14,7 @@ namespace GalsaVia.Tests
 {
     // ListForm and ReportForm, the bases of the list and report windows, over people.
     [Collection("Database")]
-    public class ListViewTests
+    public class ListViewTests : DatabaseTest
     {
         private class PeopleList : ListForm
         {

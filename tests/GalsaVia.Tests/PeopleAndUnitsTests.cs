@@ -11,7 +11,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class PeopleAndUnitsTests
+    public class PeopleAndUnitsTests : DatabaseTest
     {
         private static Person NewPerson(string last, string type)
         {

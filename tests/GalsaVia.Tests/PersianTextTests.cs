@@ -6,7 +6,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class PersianTextTests
+    public class PersianTextTests : DatabaseTest
     {
         [Fact]
         public void PersianCalendarTurnsAtNowruz()

@@ -10,14 +10,8 @@ namespace GalsaVia.Tests
     // The data behind the reports: profit and loss, the building's summary, the months, debtors and
     // creditors, the finance list and chart, the person's and the bank's ledgers.
     [Collection("Database")]
-    public class ReportDataTests : IDisposable
+    public class ReportDataTests : DatabaseTest
     {
-        // a failed query leaves the connection open; the next test would stop at OpenConnection's message
-        public void Dispose()
-        {
-            Db.DbSoft.Close();
-        }
-
         private static int Add(string table, string columns, string values)
         {
             Utils.OpenConnection();

@@ -6,7 +6,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class StartTests
+    public class StartTests : DatabaseTest
     {
         [Fact]
         public void NewDatabaseIsMadeFromTheSchemaAndSeededOnStart()

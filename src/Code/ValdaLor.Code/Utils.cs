@@ -573,11 +573,11 @@ namespace ValdaLor.Code
                 {
                     sec += "0";
                 }
-                sec = "0" + sec;
+                sec = "#,##0" + (sec == "" ? "" : ".") + sec;
             }
             else
             {
-                sec = "0";
+                sec = "#,##0";
                 val = Math.Round(val/Math.Pow(10, format), 0)*Math.Pow(10, format);
             }
             if (!money)
@@ -598,11 +598,11 @@ namespace ValdaLor.Code
                 {
                     sec += "0";
                 }
-                sec = "-0" + sec;
+                sec = "#,##0" + (sec == "" ? "" : ".") + sec;
             }
             else
             {
-                sec = "-0";
+                sec = "#,##0";
                 val = Math.Round(val/Math.Pow(10, format), 0)*Math.Pow(10, format);
             }
             if (!money)
