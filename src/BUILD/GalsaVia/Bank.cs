@@ -85,7 +85,7 @@ using GalsaVia.Data;
             var l = new List<Bank>();
             Utils.OpenConnection();
             var dr = new OleDbCommand(
-                "SELECT b.* FROM Bank b" +
+                "SELECT b.*, v.saldo+b.FirstAmount AS Amount FROM Bank b INNER JOIN v_BankLog v ON v.id=b.id" +
                 (!sf.Status.HasValue ? "" :
                 string.Format(" WHERE {0}status={1}", "b.", sf.Status)) +
                 QueryHelper.GetSqlPart("b", true, sf), Db.DbSoft).ExecuteReader();
