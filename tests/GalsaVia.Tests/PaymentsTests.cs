@@ -11,7 +11,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class PaymentsTests
+    public class PaymentsTests : DatabaseTest
     {
         private static Person NewPerson(string last, string code = "")
         {
@@ -22,11 +22,7 @@ namespace GalsaVia.Tests
 
         private static int NewBank(string name)
         {
-            Utils.OpenConnection();
-            int id = (int)Db.SelectCount("SELECT MAX(ID) FROM Bank") + 1;
-            Db.Execute("INSERT INTO Bank (ID, [Name]) VALUES (" + id + ", '" + name + "')");
-            Db.DbSoft.Close();
-            return id;
+            return Bank.Insert(new Bank(-1, name) { No = "", Cart = "", Shaba = "", Desc = "" });
         }
 
         [Fact]
@@ -92,7 +88,7 @@ namespace GalsaVia.Tests
         {
             Person p = NewPerson("بدهکار");
             Debtor.Insert(new Debtor(0, "") { PersonInfo = p, Date = new DateTime(2033, 1, 10), Price = 40000, Desc = "" });
-            Debtor.Insert(new Debtor(0, "") { PersonInfo = p, Date = new DateTime(2033, 2, 10), Price = 60000, Desc = "" });
+            Debtor.InsertGroup(new List<Person> { p }, new Debtor(0, "") { Date = new DateTime(2033, 2, 10), Price = 60000, Desc = "" });
             List<Debtor> debts = Debtor.GetList(new SearchFilter { PersonID = p.ID, Sort1 = "Price", SortAsc1 = false });
             Assert.Equal(new[] { 60000d, 40000d }, debts.Select(d => d.Price));
             Assert.Equal("بدهکار", debts[0].PersonInfo.LastName);
