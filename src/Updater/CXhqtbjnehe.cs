@@ -236,7 +236,7 @@ namespace GalsaVia.Data
 					if (QueryField.Value != DBNull.Value && QueryField.DataType == DBDataType.DateTime)
 					{
 						FieldName = FieldName + ", " + QueryField.Name;
-						FieldValue = FieldValue + ", @" + ((DateTime)QueryField.Value).ToString("yyyyMMdd") + "@";
+						FieldValue = FieldValue + ", #" + ((DateTime)QueryField.Value).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
 					}
 					else if (QueryField.Value != DBNull.Value && QueryField.DataType == DBDataType.Now)
 					{
@@ -275,15 +275,15 @@ namespace GalsaVia.Data
 				{
 					if (Collection[i].Value != DBNull.Value && Collection[i].DataType == DBDataType.DateTime)
 					{
-						string TempValue = ((DateTime)Collection[i].Value).ToString("yyyyMMdd");
+						string TempValue = ((DateTime)Collection[i].Value).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 						UpdateString = string.Concat(new string[]
 						{
 							UpdateString,
 							", ",
 							Collection[i].Name,
-							" = @",
+							" = #",
 							TempValue,
-							"@"
+							"#"
 						});
 					}
 					else if (Collection[i].Value != DBNull.Value && Collection[i].DataType == DBDataType.Now)

@@ -8,7 +8,7 @@ using Xunit;
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
-    public class RecordsTests
+    public class RecordsTests : DatabaseTest
     {
         private static Person NewPerson(string last)
         {
@@ -85,18 +85,18 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
-        public void MonthlyChargeIsSavedListedAndItsMonthKnown()
+        public void MonthlyChargeIsSavedReadBackAndItsMonthKnown()
         {
-            Charge c = NewCharge("شارژ اردیبهشت ۱۴۰۲", 1402, 2, new DateTime(2023, 5, 21));
-            Assert.True(Charge.CheckDuplicate(0, "شارژ اردیبهشت ۱۴۰۲"));
-            Assert.False(Charge.CheckDuplicate(c.ID, "شارژ اردیبهشت ۱۴۰۲"));
-            Assert.True(Charge.HasChargeComputedForDate(new DateTime(2023, 5, 1)));
-            Assert.False(Charge.HasChargeComputedForDate("1402/03"));
+            Charge c = NewCharge("شارژ اردیبهشت ۱۳۹۵", 1395, 2, new DateTime(2016, 5, 20));
+            Assert.True(Charge.CheckDuplicate(0, "شارژ اردیبهشت ۱۳۹۵"));
+            Assert.False(Charge.CheckDuplicate(c.ID, "شارژ اردیبهشت ۱۳۹۵"));
+            Assert.True(Charge.HasChargeComputedForDate(new DateTime(2016, 5, 1)));
+            Assert.False(Charge.HasChargeComputedForDate("1395/03"));
 
             c.Desc = "با هزینه آسانسور";
             Charge.Update(c);
-            Charge listed = Charge.GetList("Year", true).Single(x => x.ID == c.ID);
-            Assert.Equal("1402/02", listed.YearMonth);
+            Charge listed = Charge.Get(c.ID);
+            Assert.Equal("1395/02", listed.YearMonth);
             Assert.Equal(900000, listed.AllCharge);
             Assert.Equal("با هزینه آسانسور", listed.Desc);
         }

@@ -56,9 +56,10 @@ CREATE TABLE tblChargeType (ID INTEGER DEFAULT 0, [Type] TEXT COLLATE NOCASE, [F
 
 -- Reminders, notices, list settings
 CREATE TABLE Reminders (ID INTEGER PRIMARY KEY, [Name] TEXT COLLATE NOCASE, [Date] DATETIME, [Number] INTEGER DEFAULT 0, PersonID INTEGER, PersonName TEXT COLLATE NOCASE, [Type] TEXT COLLATE NOCASE, RefID INTEGER, [Status] BIT NOT NULL DEFAULT 0, Deleted BIT NOT NULL DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME DEFAULT (datetime('now','localtime')), UserID INTEGER DEFAULT 0);
--- Reminders.PersonName is the person's name, taken from Person when the reminder is saved.
+-- Reminders.PersonName is the person's name, taken from Person when the reminder is saved or the person renamed.
 CREATE TRIGGER Reminders_PersonName_Insert AFTER INSERT ON Reminders WHEN NEW.PersonID IS NOT NULL BEGIN UPDATE Reminders SET PersonName = (SELECT [Name] FROM Person WHERE ID = NEW.PersonID) WHERE ID = NEW.ID; END;
 CREATE TRIGGER Reminders_PersonName_Update AFTER UPDATE OF PersonID ON Reminders BEGIN UPDATE Reminders SET PersonName = (SELECT [Name] FROM Person WHERE ID = NEW.PersonID) WHERE ID = NEW.ID; END;
+CREATE TRIGGER Reminders_PersonName_Person AFTER UPDATE OF [Name] ON Person BEGIN UPDATE Reminders SET PersonName = NEW.[Name] WHERE PersonID = NEW.ID; END;
 CREATE TABLE notice (ID INTEGER PRIMARY KEY, [Name] TEXT COLLATE NOCASE, Content TEXT COLLATE NOCASE, [Date] DATETIME, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME DEFAULT (datetime('now','localtime')), RegUserID INTEGER DEFAULT 0);
 CREATE TABLE holidaies (ID INTEGER PRIMARY KEY, [date] DATETIME, [name] TEXT COLLATE NOCASE);
 CREATE TABLE T_SortColumns (srID INTEGER PRIMARY KEY, srFormName TEXT COLLATE NOCASE, srLevel1Name TEXT COLLATE NOCASE, srLevel1Asc BIT NOT NULL DEFAULT 1, srLevel2Name TEXT COLLATE NOCASE, srLevel2Asc BIT NOT NULL DEFAULT 1, srUseCustomShow BIT NOT NULL DEFAULT 0, srRegTime DATETIME DEFAULT (datetime('now','localtime')), srEditTime DATETIME DEFAULT (datetime('now','localtime')), srUserID INTEGER DEFAULT 0);
