@@ -95,7 +95,7 @@ namespace GalsaVia.Tests
 
             c.Desc = "با هزینه آسانسور";
             Charge.Update(c);
-            Charge listed = Charge.Get(c.ID);
+            Charge listed = Charge.GetList().Single(x => x.ID == c.ID);
             Assert.Equal("1395/02", listed.YearMonth);
             Assert.Equal(900000, listed.AllCharge);
             Assert.Equal("با هزینه آسانسور", listed.Desc);

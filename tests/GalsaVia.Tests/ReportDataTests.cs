@@ -33,7 +33,7 @@ namespace GalsaVia.Tests
         {
             var home = new Home(0, name) { OwnerInfo = new Person(0, ""), TenantInfo = tenant, Desc = "" };
             home.ID = Home.Insert(home);
-            int charge = Add("Charge", "[Name], [Year], [Month], [Date]", "'شارژ', " + year + ", " + month + ", #" + date + "#");
+            int charge = Add("Charge", "[Name], [Year], [Month], [Date], DeclareDate, PaymentDeadline", "'شارژ', " + year + ", " + month + ", #" + date + "#, #" + date + "#, #" + date + "#");
             foreach (int price in lines)
                 Add("ChargeDetails", "ChargeID, HomeID, TenantID, OwnerID, Price", charge + ", " + home.ID + ", " + tenant.ID + ", 0, " + (-price));
             return home;
@@ -73,8 +73,8 @@ namespace GalsaVia.Tests
         [Fact]
         public void YearMonthListsTheMonthsThatHaveAChargeNewestFirst()
         {
-            int esfand = Add("Charge", "[Name], [Year], [Month]", "'اسفند', 1402, 12");
-            int deleted = Add("Charge", "[Name], [Year], [Month], Deleted", "'بهمن', 1402, 11, True");
+            int esfand = Add("Charge", "[Name], [Year], [Month], DeclareDate, PaymentDeadline", "'اسفند', 1402, 12, #2024/03/01#, #2024/03/10#");
+            int deleted = Add("Charge", "[Name], [Year], [Month], Deleted, DeclareDate, PaymentDeadline", "'بهمن', 1402, 11, True, #2024/02/01#, #2024/02/10#");
 
             var list = YearMonth.GetList();
 
