@@ -69,7 +69,7 @@ namespace GalsaVia
                 (sf.CostTypeID == null ? "" : string.Format(" AND [CostType]={0}", sf.CostTypeID)) +
                 (sf.BankID == null ? "" : string.Format(" AND [Bank]={0}", sf.BankID)) +
                 " AND CostCharge.[Deleted] = 0" + 
-                QueryHelper.GenerateSortCommand("Date", false, sf),
+                Utils.GetFilterSQL("Date", false, sf),
                 "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (dr.Read())
             {

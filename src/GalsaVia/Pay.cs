@@ -147,7 +147,7 @@ namespace GalsaVia
                 (sf.PersonID == null ? "" : string.Format(" And [Person].ID={0} ", sf.PersonID)) +
                 (sf.BankID == null ? "" : string.Format(" And Pay.BankID={0} ", sf.BankID)) +
                 (sf.PersonGroupID == null ? "" : string.Format(" And PersonGroup.ID={0} ", sf.PersonGroupID)) +
-                Utils.GetSorting("Pay.QDate,Pay.ID,[Person].PersonFirstName,[Person].PersonLastName,PersonGroup.PGName", false, sf),
+                Utils.GetFilterSQL("Pay.QDate,Pay.ID,[Person].PersonFirstName,[Person].PersonLastName,PersonGroup.PGName", false, sf),
                 "QDate", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (reader.Read())

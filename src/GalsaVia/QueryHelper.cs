@@ -8,11 +8,5 @@ namespace GalsaVia
         {
             return sf.GetAdOrderCommand(alias + ".ID", asc);
         }
-
-        // the place of the date filter (the {0} of Utils.GetDateCmd), then " ORDER BY …"
-        public static string GenerateSortCommand(string defaultSort, bool asc, SearchFilter sf)
-        {
-            return " {0}" + sf.GetAdOrderCommand(defaultSort, asc);
-        }
     }
 }

@@ -74,7 +74,7 @@ namespace GalsaVia
             List<Reminder> list = new List<Reminder>();
             Utils.OpenConnection();
             OleDbDataReader reader = Utils.GetDateCmd("select * from [Reminders] where [Deleted]=false" +
-                (!sf.PersonID.HasValue ? "" : string.Format(" and [PersonID]={0}", sf.PersonID)) + Utils.GetSqlSortEx("", false, sf),
+                (!sf.PersonID.HasValue ? "" : string.Format(" and [PersonID]={0}", sf.PersonID)) + Utils.GetFilterSQL("", false, sf),
                 "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (reader.Read())
             {

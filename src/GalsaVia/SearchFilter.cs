@@ -30,7 +30,7 @@ namespace GalsaVia
         public string PenaltyRewardType { get; set; }
         public string GroupName { get; set; }
 
-        // " ORDER BY ..." from the chosen sorts, or the given default when none is chosen.
+        // " ORDER BY ..." from the chosen sorts, or the given default when none is chosen; "" when neither names one.
         public string GetAdOrderCommand(string defaultSort, bool asc)
         {
             string order = "";
@@ -38,9 +38,9 @@ namespace GalsaVia
                 order = Sort1 + (SortAsc1 ? "" : " DESC");
             if (!string.IsNullOrEmpty(Sort2) && Sort2 != Sort1)
                 order += (order == "" ? "" : ", ") + Sort2 + (SortAsc2 ? "" : " DESC");
-            if (order == "")
+            if (order == "" && !string.IsNullOrEmpty(defaultSort))
                 order = defaultSort + (asc ? "" : " DESC");
-            return " ORDER BY " + order;
+            return order == "" ? "" : " ORDER BY " + order;
         }
     }
 }

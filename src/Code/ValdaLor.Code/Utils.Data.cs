@@ -8,7 +8,7 @@ namespace ValdaLor.Code
         // The sort of a list: the filter's chosen sorts, else the given default.
         public static string GetOrderBy(string defaultSort, bool asc, SearchFilter sf)
         {
-            return sf.GetAdOrderCommand(defaultSort, asc).Substring(" ORDER BY ".Length);
+            return sf.GetAdOrderCommand(defaultSort, asc).Replace(" ORDER BY ", "");
         }
 
         // Whether a row with field = value exists in table, on the open connection.

@@ -7,15 +7,6 @@ namespace ValdaLor.Code
         // The date field the charge report filters its months by.
         public const string KEY_PARM_DATE_FROM = "[Date]";
 
-        // The place of the date filter ({0}, for GetDateCmd), then the order of the rows;
-        // no order when neither the filter nor the caller names one.
-        public static string GetSqlSortEx(string defaultSort, bool asc, SearchFilter sf)
-        {
-            if (string.IsNullOrEmpty(sf.Sort1) && string.IsNullOrEmpty(sf.Sort2) && string.IsNullOrEmpty(defaultSort))
-                return " {0}";
-            return " {0}" + sf.GetAdOrderCommand(defaultSort, asc);
-        }
-
         // The whole filter of a table's list: every row, the place of the date filter ({0}, for GetDateCmd),
         // then the order of the rows (the table's ID when the filter names none).
         public static string GetQuery(string table, bool asc, SearchFilter sf)

@@ -5,18 +5,11 @@ namespace ValdaLor.Code
 {
     public partial class Utils
     {
-        // The place of the date filter ({0}, for GetDateCmd), then the order of the rows
-        // (the filter's sorts, else the given default).
-        public static string GetSorting(string defaultSort, bool asc, SearchFilter sf)
-        {
-            return " {0}" + sf.GetAdOrderCommand(defaultSort, asc);
-        }
-
         // The end of a table's list query after its conditions: the place of the date filter ({0}, for GetDateCmd),
         // then the order of the rows (the table's ID when the filter names none).
         public static string GetWhere(string table, bool asc, SearchFilter sf)
         {
-            return GetSorting(table + ".ID", asc, sf);
+            return GetFilterSQL(table + ".ID", asc, sf);
         }
 
         // The largest ID of a table, on the open connection (DBNull when it is empty).

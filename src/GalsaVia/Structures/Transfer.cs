@@ -155,7 +155,7 @@ namespace GalsaVia
                 (sf.BankID.HasValue ? string.Format(" and bank1.[ID]={0}", sf.BankID) : "") +
                 (sf.BankID2.HasValue ? string.Format(" and bank2.[ID]={0}", sf.BankID2) : "") +
                 Schema.AND_CLAUSE +
-                Schema.GetWhere("Date", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
+                Utils.GetFilterSQL("Date", false, sf), "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
 
             while (Reader.Read())
             {

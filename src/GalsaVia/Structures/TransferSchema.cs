@@ -15,11 +15,5 @@ namespace GalsaVia
         public const string AND_CLAUSE = " ";
         public const string TRUE_VALUE = "True";
         public const string INNER_JOIN_CLAUSE = "INNER JOIN";
-
-        // the place of the date filter, then the order of the rows
-        public static string GetWhere(string defaultSort, bool asc, SearchFilter sf)
-        {
-            return "{0}" + sf.GetAdOrderCommand(defaultSort, asc);
-        }
     }
 }
