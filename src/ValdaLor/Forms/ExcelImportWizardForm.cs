@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using OfficeOpenXml;
 using ValdaLor.Code;
@@ -20,6 +21,7 @@ namespace ValdaLor.Forms
         private readonly TextBox txtFile = new TextBox();
         private readonly CheckBox chkUpdate = new CheckBox();
         private readonly ListView lvResult = new ListView();
+        private readonly ListView lvSample = new ListView();
 
         public ExcelImportWizardForm(ExcelData data) : this(data, true)
         {
@@ -29,14 +31,21 @@ namespace ValdaLor.Forms
         {
             this.data = data;
             Text = "ورود اطلاعات از فایل اکسل";
-            ClientSize = new Size(640, 420);
+            ClientSize = new Size(640, 540);
             var btnBrowse = new Button { Text = "انتخاب فایل...", Bounds = new Rectangle(10, 10, 110, 26) };
             var btnImport = new Button { Text = "ورود اطلاعات", Bounds = new Rectangle(10, 44, 110, 26) };
             txtFile.Bounds = new Rectangle(130, 12, 500, 24);
             chkUpdate.Text = "ویرایش موارد موجود";
             chkUpdate.Checked = updateExisting;
             chkUpdate.Bounds = new Rectangle(130, 46, 250, 24);
-            lvResult.Bounds = new Rectangle(10, 80, 620, 330);
+            // the layout the sheet must have: its titles, then example rows
+            lvSample.Bounds = new Rectangle(10, 80, 620, 110);
+            lvSample.View = View.Details;
+            for (int c = 0; c < data.Sample.GetLength(1); c++)
+                lvSample.Columns.Add(data.Sample[0, c], 100);
+            for (int r = 1; r < data.Sample.GetLength(0); r++)
+                lvSample.Items.Add(new ListViewItem(Enumerable.Range(0, data.Sample.GetLength(1)).Select(c => data.Sample[r, c]).ToArray()));
+            lvResult.Bounds = new Rectangle(10, 200, 620, 330);
             lvResult.View = View.Details;
             lvResult.Columns.Add("ردیف", 60);
             lvResult.Columns.Add("نتیجه", 120);
@@ -58,7 +67,7 @@ namespace ValdaLor.Forms
                     MessageBoxFa.Show(ex.Message, "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 }
             };
-            Controls.AddRange(new Control[] { btnBrowse, btnImport, txtFile, chkUpdate, lvResult });
+            Controls.AddRange(new Control[] { btnBrowse, btnImport, txtFile, chkUpdate, lvSample, lvResult });
         }
 
         public List<ExcelRow> Import(string path, bool updateExisting)
