@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
@@ -27,6 +28,36 @@ namespace GalsaVia.Tests
         {
             if (Db.DbSoft.State == System.Data.ConnectionState.Open)
                 Db.DbSoft.Close();
+        }
+    }
+
+    // An import as the user makes it: the sheet written to an .xlsx, the program's own import opened,
+    // and the file read in through its wizard.
+    public static class ExcelSheet
+    {
+        public static System.Collections.Generic.List<ExcelRow> Import(string name, object[][] rows, Action openImport)
+        {
+            string path = Path.Combine(Spec.CurrentDirectory, name + ".xlsx");
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(path)))
+            {
+                var sheet = package.Workbook.Worksheets.Add(name);
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+            System.Collections.Generic.List<ExcelRow> result = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var wizard = System.Windows.Forms.Application.OpenForms.OfType<ValdaLor.Forms.ExcelImportWizardForm>().Single();
+                result = wizard.Import(path, false);
+                wizard.Close();
+            };
+            timer.Start();
+            openImport();
+            return result;
         }
     }
 

@@ -128,33 +128,13 @@ namespace GalsaVia.Tests
         {
             Person p = NewPerson("اکسل پرداخت", "8101");
             NewBank("ملت اکسل");
-            string path = Path.Combine(Spec.CurrentDirectory, "pays.xlsx");
-            using (var package = new ExcelPackage(new FileInfo(path)))
-            {
-                ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Pays");
-                object[][] rows = {
-                    new object[] { "کد", "تاریخ", "مقدار", "نوع", "بانک", "توضیحات" },
-                    new object[] { "8101", "1402/01/15", "250000", "نقد", "", "نقدی" },
-                    new object[] { "8101", "1402/02/01", "1000000", "چک", "ملت اکسل", "" },
-                    new object[] { "9999", "1402/02/01", "1000", "نقد", "", "" },
-                    new object[] { "8101", "1402/02/01", "1000", "حواله", "", "" } };
-                for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < rows[r].Length; c++)
-                        sheet.Cells[r + 1, c + 1].Value = rows[r][c];
-                package.Save();
-            }
-
-            List<ValdaLor.Code.ExcelRow> result = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                var wizard = Application.OpenForms.OfType<ExcelImportWizardForm>().Single();
-                result = wizard.Import(path, false);
-                wizard.Close();
-            };
-            timer.Start();
-            Pay.ImportExcel();
+            object[][] rows = {
+                new object[] { "کد", "تاریخ", "مقدار", "نوع", "بانک", "توضیحات" },
+                new object[] { "8101", "1402/01/15", "250000", "نقد", "", "نقدی" },
+                new object[] { "8101", "1402/02/01", "1000000", "چک", "ملت اکسل", "" },
+                new object[] { "9999", "1402/02/01", "1000", "نقد", "", "" },
+                new object[] { "8101", "1402/02/01", "1000", "حواله", "", "" } };
+            var result = ExcelSheet.Import("pays", rows, Pay.ImportExcel);
 
             Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Fail, AddDBResult.Fail }, result.Select(r => r.AddResult).ToArray());
             List<Pay> saved = Pay.GetList(new SearchFilter { PersonID = p.ID, Sort1 = "Pay.CPrice", SortAsc1 = true });

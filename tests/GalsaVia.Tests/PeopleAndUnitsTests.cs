@@ -120,32 +120,12 @@ namespace GalsaVia.Tests
             Person tenant = NewPerson("مستاجر اکسلی", PersonTypes.Resident);
             tenant.Code = "7002";
             Person.Update(tenant);
-            string path = Path.Combine(Spec.CurrentDirectory, "homes.xlsx");
-            using (var package = new ExcelPackage(new FileInfo(path)))
-            {
-                ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Homes");
-                object[][] rows = {
-                    new object[] { "نام واحد", "بلوک", "طبقه", "شماره واحد", "کد مستاجر", "تاریخ اجاره", "کد مالک", "وضعیت", "تعداد افراد", "مساحت" },
-                    new object[] { "واحد اکسل ۱", "ج", "1", "1", "7002", "1402/01/15", "7001", "مشغول", "2", "70.5" },
-                    new object[] { "واحد اکسل ۲", "ج", "1", "2", "9999", "", "7001", "خالی", "1", "60" },
-                    new object[] { "", "ج", "1", "3", "7002", "", "7001", "خالی", "1", "60" } };
-                for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < rows[r].Length; c++)
-                        sheet.Cells[r + 1, c + 1].Value = rows[r][c];
-                package.Save();
-            }
-
-            System.Collections.Generic.List<ValdaLor.Code.ExcelRow> result = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                var wizard = Application.OpenForms.OfType<ExcelImportWizardForm>().Single();
-                result = wizard.Import(path, false);
-                wizard.Close();
-            };
-            timer.Start();
-            Home.ImportExcel();
+            object[][] rows = {
+                new object[] { "نام واحد", "بلوک", "طبقه", "شماره واحد", "کد مستاجر", "تاریخ اجاره", "کد مالک", "وضعیت", "تعداد افراد", "مساحت" },
+                new object[] { "واحد اکسل ۱", "ج", "1", "1", "7002", "1402/01/15", "7001", "مشغول", "2", "70.5" },
+                new object[] { "واحد اکسل ۲", "ج", "1", "2", "9999", "", "7001", "خالی", "1", "60" },
+                new object[] { "", "ج", "1", "3", "7002", "", "7001", "خالی", "1", "60" } };
+            var result = ExcelSheet.Import("homes", rows, Home.ImportExcel);
 
             Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Fail, AddDBResult.Fail }, result.Select(r => r.AddResult).ToArray());
             Home saved = Home.GetList().Single(h => h.Name == "واحد اکسل ۱");
