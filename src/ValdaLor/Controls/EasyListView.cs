@@ -271,6 +271,19 @@ namespace ValdaLor.Controls
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        // Mono leaves a header laid out while the list was hidden (ListForm hides it to fit the columns)
+        // covered by the rows; hiding and showing the header again brings it back.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && HeaderStyle != ColumnHeaderStyle.None)
+            {
+                ColumnHeaderStyle style = HeaderStyle;
+                HeaderStyle = ColumnHeaderStyle.None;
+                HeaderStyle = style;
+            }
+        }
+
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {
             var col = e.Header as OLVColumn;
