@@ -274,7 +274,7 @@ namespace GalsaVia.Management
             // 
             // colType
             // 
-            this.colType.AspectName = "PenaltyRewardType";
+            this.colType.AspectName = "Type";
             this.colType.Text = "نوع";
             this.colType.Width = 120;
             // 
@@ -286,36 +286,36 @@ namespace GalsaVia.Management
             // 
             // colPerson
             // 
-            this.colPerson.AspectName = "PersonName";
+            this.colPerson.AspectName = "PersonInfo.Name";
             this.colPerson.Text = "شخص";
             this.colPerson.Width = 120;
             // 
             // colHome
             // 
-            this.colHome.AspectName = "HomeName";
+            this.colHome.AspectName = "HomeInfo.Name";
             this.colHome.Text = "واحد";
             this.colHome.Width = 120;
             // 
             // colBlock
             // 
-            this.colBlock.AspectName = "HomeBlock";
+            this.colBlock.AspectName = "HomeInfo.Block";
             this.colBlock.Text = "بلوک";
             // 
             // colNumber
             // 
-            this.colNumber.AspectName = "HomeNumber";
+            this.colNumber.AspectName = "HomeInfo.No";
             this.colNumber.Text = "شماره";
             // 
             // colTitle
             // 
-            this.colTitle.AspectName = "Title";
+            this.colTitle.AspectName = "Name";
             this.colTitle.Text = "عنوان";
             this.colTitle.Width = 80;
             // 
             // colAmount
             // 
-            this.colAmount.AspectName = "Amount";
-            this.colAmount.Tag = "Money";
+            this.colAmount.AspectName = "Price";
+            this.colAmount.Tag = "Price";
             this.colAmount.Text = "مبلغ";
             this.colAmount.Width = 100;
             // 
@@ -327,13 +327,13 @@ namespace GalsaVia.Management
             // 
             // colDescription
             // 
-            this.colDescription.AspectName = "Description";
+            this.colDescription.AspectName = "Desc";
             this.colDescription.Text = "توضیحات";
             this.colDescription.Width = 200;
             // 
             // colPersonType
             // 
-            this.colPersonType.AspectName = "PersonType";
+            this.colPersonType.AspectName = "PersonInfo.Type";
             this.colPersonType.Text = "نوع شخص";
             this.colPersonType.Width = 100;
             // 

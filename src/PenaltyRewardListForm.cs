@@ -29,9 +29,9 @@ namespace GalsaVia.Management
 
 
             cbPersonType.Items.Add("همه");
-            cbPersonType.Items.Add(SystemTable.PersonHostGroup);
-            cbPersonType.Items.Add(SystemTable.PersonGuestGroup);
-            cbPersonType.Items.Add(SystemTable.PersonAnswererGroup);
+            cbPersonType.Items.Add(PersonTypes.Resident);
+            cbPersonType.Items.Add(PersonTypes.ResidentOwner);
+            cbPersonType.Items.Add(PersonTypes.Other);
             cbPersonType.Items.Add("مالک");
             cbPersonType.Items.Add("مستاجر");
 
@@ -48,17 +48,17 @@ namespace GalsaVia.Management
             if (HomeBlocks.Count > 0)
             {
                 trimcbBlock.Enabled = true;
-                GalsaVia.Code.FormUtils.FillBlockHomeControl(HomeBlocks, ref trimcbBlock);
+                GalsaVia.Helpers.FormHelper.FillStringCompletionToolStripComboBox(HomeBlocks, ref trimcbBlock);
             }
             else
                 trimcbBlock.Enabled = false;
 
 
             PersonList = Person.GetList();
-            GalsaVia.Code.FormUtils.FillComboBoxWithConnection(ref cbPerson, PersonList);
+            GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref cbPerson, PersonList);
 
             HomeList = Home.GetList();
-            GalsaVia.Code.FormUtils.FillComboBox<Home>(HomeList, ref cbHome);
+            GalsaVia.Helpers.FormHelper.FillCompletionToolStripComboBox<Home>(HomeList, ref cbHome);
         }
 
         protected override void ControlsEnable(bool en)
@@ -92,7 +92,7 @@ namespace GalsaVia.Management
             _List = PenaltyReward.GetList(filter);
 
             listView1.SetObjects(_List);
-            statusCount.Text = ((double)_List.Count).ToNumberString(false);
+            statusCount.Text = Utils.ToNumberString((double)_List.Count, false);
             DeselectAll();
         }
 
@@ -146,7 +146,7 @@ namespace GalsaVia.Management
             if (!btnDelete.Enabled)
                 return;
            
-            if (GalsaVia.Code.FormUtils.DeleteSelected(listView1.SelectedObjects, GetMessage, PenaltyReward.Delete))
+            if (GalsaVia.Helpers.FormHelper.DeleteItems(listView1.SelectedObjects, GetMessage, PenaltyReward.Delete))
             { FillMethod(); }
 
              

@@ -500,9 +500,11 @@ namespace GalsaVia
             switch (personType)
             {
                 case "All":
+                case "همه":
                 case PersonTypes.All:
                     return "";
                 case "Tenants":
+                case Strings.Tenant:
                 case "UsageType='T'":
                 case PersonTypes.Resident:
                     return string.Format("({0}='{1}' OR {0}='{2}')", c, PersonTypes.Resident, PersonTypes.ResidentOwner);

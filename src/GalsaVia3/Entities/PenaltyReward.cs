@@ -49,7 +49,7 @@ namespace GalsaVia
                 + (!sf.HomeID.HasValue ? "" : string.Format(" PenaltyReward.HomeID={0} AND", sf.HomeID))
                 + (!sf.PersonID.HasValue ? "" : string.Format(" PenaltyReward.PersonID={0} AND", sf.PersonID))
                 + (string.IsNullOrEmpty(sf.PersonType) || Person.GetPersonTypeQueryFilter(sf.PersonType)=="" ? "" : (Person.GetPersonTypeQueryFilter(sf.PersonType) + " AND"))
-                + " PenaltyReward.Deleted=False ORDER BY "
+                + " PenaltyReward.Deleted=False {0} ORDER BY "
                 + Utils.GetOrderBy("Date", false, sf)
                 , "Date", sf.DateFrom, sf.DateTo).ExecuteReader();
             while (dr.Read()) { lst.Add(Load(dr)); }
@@ -202,10 +202,10 @@ namespace GalsaVia
         public const string PenaltyT = "جریمه";
         public const string SocietyT = "تشویقی";
 
-        // the penalty with its unit and person, under the names Load reads
+        // the penalty with its unit and person, under the names Load reads (PersonType: the person's type, which the person-type filter names)
         const string SELECT_SQL = "SELECT PenaltyReward.*, HomeInfo.ID AS [HomeInfo.ID], HomeInfo.Name AS [HomeInfo.Name]," +
             " HomeInfo.Block AS [HomeInfo.Block], HomeInfo.Floor AS [HomeInfo.Floor], HomeInfo.No AS [HomeInfo.No]," +
-            " PersonInfo.ID AS [PersonInfo.ID], PersonInfo.Name AS [PersonInfo.Name], PersonInfo.Type AS [PersonInfo.Type]," +
+            " PersonInfo.ID AS [PersonInfo.ID], PersonInfo.Name AS [PersonInfo.Name], PersonInfo.Type AS [PersonInfo.Type], PersonInfo.Type AS PersonType," +
             " PersonInfo.Name AS PersonName, PenaltyReward.UserID AS [UserInfo.ID] FROM (PenaltyReward" +
             " LEFT JOIN houses HomeInfo ON PenaltyReward.HomeID=HomeInfo.ID) LEFT JOIN Person PersonInfo ON PenaltyReward.PersonID=PersonInfo.ID";
 
