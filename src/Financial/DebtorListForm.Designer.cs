@@ -74,7 +74,7 @@ namespace GalsaVia.Financial
             // 
             // toolStrip1
             // 
-            this.toolStrip1.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStrip1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(24, 24);
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnAdd,
@@ -85,22 +85,22 @@ namespace GalsaVia.Financial
             this.toolStripSeparator1,
             this.btnExcel});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
-            this.toolStrip1.Name = "";
+            this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.toolStrip1.Size = new System.Drawing.Size(920, 69);
             this.toolStrip1.TabIndex = 0;
-            this.toolStrip1.Text = "";
+            this.toolStrip1.Text = "toolStrip1";
             // 
             // btnAdd
             // 
             this.btnAdd.Image = global::GalsaVia.Properties.Resources.FolderAdd_48;
             this.btnAdd.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnAdd.Name = "";
+            this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(52, 66);
-            this.btnAdd.Text = "";
+            this.btnAdd.Text = "جدید";
             this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnAdd.ToolTipText = "";
+            this.btnAdd.ToolTipText = "ثبت بدهی جدید (Ctrl+N)";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnGroupAdd
@@ -108,11 +108,11 @@ namespace GalsaVia.Financial
             this.btnGroupAdd.Image = global::GalsaVia.Properties.Resources.FolderAdd_48;
             this.btnGroupAdd.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnGroupAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnGroupAdd.Name = "";
+            this.btnGroupAdd.Name = "btnGroupAdd";
             this.btnGroupAdd.Size = new System.Drawing.Size(69, 66);
-            this.btnGroupAdd.Text = "";
+            this.btnGroupAdd.Text = "ثبت گروهی";
             this.btnGroupAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnGroupAdd.ToolTipText = "";
+            this.btnGroupAdd.ToolTipText = "ثبت بدهی برای گروهی از اشخاص (Ctrl+G)";
             this.btnGroupAdd.Click += new System.EventHandler(this.btnGroupAdd_Click);
             // 
             // btnEdit
@@ -121,11 +121,11 @@ namespace GalsaVia.Financial
             this.btnEdit.Image = global::GalsaVia.Properties.Resources.FolderEdit_48;
             this.btnEdit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnEdit.Name = "";
+            this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(52, 66);
-            this.btnEdit.Text = "";
+            this.btnEdit.Text = "ویرایش";
             this.btnEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnEdit.ToolTipText = "";
+            this.btnEdit.ToolTipText = "ویرایش بدهی انتخاب شده (Ctrl+E)";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
@@ -134,11 +134,11 @@ namespace GalsaVia.Financial
             this.btnDelete.Image = global::GalsaVia.Properties.Resources.FolderDelete_48;
             this.btnDelete.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnDelete.Name = "";
+            this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(52, 66);
-            this.btnDelete.Text = "";
+            this.btnDelete.Text = "حذف";
             this.btnDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnDelete.ToolTipText = "";
+            this.btnDelete.ToolTipText = "حذف بدهی انتخاب شده (Ctrl+D)";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnCopy
@@ -147,17 +147,17 @@ namespace GalsaVia.Financial
             this.btnCopy.Image = global::GalsaVia.Properties.Resources.FolderCopy_48;
             this.btnCopy.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnCopy.Name = "";
+            this.btnCopy.Name = "btnCopy";
             this.btnCopy.Size = new System.Drawing.Size(52, 66);
-            this.btnCopy.Text = "";
+            this.btnCopy.Text = "کپی";
             this.btnCopy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnCopy.ToolTipText = "";
+            this.btnCopy.ToolTipText = "ثبت بدهی جدید از روی بدهی انتخاب شده (Ctrl+C)";
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Margin = new System.Windows.Forms.Padding(5, 0, 5, 0);
-            this.toolStripSeparator1.Name = "";
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 69);
             // 
             // btnExcel
@@ -165,16 +165,16 @@ namespace GalsaVia.Financial
             this.btnExcel.Image = global::GalsaVia.Properties.Resources.FolderExcel_48;
             this.btnExcel.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnExcel.Name = "";
+            this.btnExcel.Name = "btnExcel";
             this.btnExcel.Size = new System.Drawing.Size(77, 66);
-            this.btnExcel.Text = "";
+            this.btnExcel.Text = "ورود از اکسل";
             this.btnExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnExcel.ToolTipText = "";
+            this.btnExcel.ToolTipText = "ورود بدهی ها از فایل اکسل (Ctrl+X)";
             this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
             // 
             // toolStrip2
             // 
-            this.toolStrip2.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStrip2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStrip2.ImageScalingSize = new System.Drawing.Size(24, 24);
             this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.lblPersonGroup,
@@ -182,75 +182,75 @@ namespace GalsaVia.Financial
             this.lblPerson,
             this.cmbPerson});
             this.toolStrip2.Location = new System.Drawing.Point(0, 69);
-            this.toolStrip2.Name = "";
+            this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.toolStrip2.Size = new System.Drawing.Size(920, 25);
             this.toolStrip2.TabIndex = 0;
             // 
             // lblPersonGroup
             // 
-            this.lblPersonGroup.Font = new System.Drawing.Font("", 9F);
-            this.lblPersonGroup.Name = "";
+            this.lblPersonGroup.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.lblPersonGroup.Name = "lblPersonGroup";
             this.lblPersonGroup.Size = new System.Drawing.Size(71, 22);
-            this.lblPersonGroup.Text = "";
+            this.lblPersonGroup.Text = "گروه اشخاص";
             // 
             // cmbPersonGroup
             // 
             this.cmbPersonGroup.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            this.cmbPersonGroup.Font = new System.Drawing.Font("", 9F);
+            this.cmbPersonGroup.Font = new System.Drawing.Font("Tahoma", 9F);
             this.cmbPersonGroup.HighlightMatches = false;
             this.cmbPersonGroup.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.cmbPersonGroup.Name = "";
+            this.cmbPersonGroup.Name = "cmbPersonGroup";
             this.cmbPersonGroup.Size = new System.Drawing.Size(170, 25);
             this.cmbPersonGroup.SelectedIndexChanged += new System.EventHandler(this.cmbPersonGroup_SelectedIndexChanged);
             // 
             // lblPerson
             // 
-            this.lblPerson.Font = new System.Drawing.Font("", 9F);
-            this.lblPerson.Name = "";
+            this.lblPerson.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.lblPerson.Name = "lblPerson";
             this.lblPerson.Size = new System.Drawing.Size(63, 22);
-            this.lblPerson.Text = "";
+            this.lblPerson.Text = "شخص";
             // 
             // cmbPerson
             // 
-            this.cmbPerson.Font = new System.Drawing.Font("", 9F);
-            this.cmbPerson.Name = "";
+            this.cmbPerson.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.cmbPerson.Name = "cmbPerson";
             this.cmbPerson.Size = new System.Drawing.Size(150, 22);
             // 
             // olvColumn1
             // 
-            this.olvColumn1.AspectName = "";
-            this.olvColumn1.Text = "";
+            this.olvColumn1.AspectName = "PersonInfo.Code";
+            this.olvColumn1.Text = "کد شخص";
             // 
             // olvColumn2
             // 
-            this.olvColumn2.AspectName = "";
-            this.olvColumn2.Text = "";
+            this.olvColumn2.AspectName = "PersonInfo.Name";
+            this.olvColumn2.Text = "نام شخص";
             this.olvColumn2.Width = 132;
             // 
             // olvColumn3
             // 
-            this.olvColumn3.AspectName = "";
-            this.olvColumn3.Text = "";
+            this.olvColumn3.AspectName = "PersonGroupInfo.Name";
+            this.olvColumn3.Text = "گروه";
             this.olvColumn3.Width = 113;
             // 
             // olvColumn4
             // 
-            this.olvColumn4.AspectName = "";
-            this.olvColumn4.Tag = "";
-            this.olvColumn4.Text = "";
+            this.olvColumn4.AspectName = "Price";
+            this.olvColumn4.Tag = "Price";
+            this.olvColumn4.Text = "مبلغ";
             this.olvColumn4.Width = 118;
             // 
             // olvColumn5
             // 
-            this.olvColumn5.AspectName = "";
-            this.olvColumn5.Text = "";
+            this.olvColumn5.AspectName = "Desc";
+            this.olvColumn5.Text = "توضیحات";
             this.olvColumn5.Width = 240;
             // 
             // olvColumn6
             // 
-            this.olvColumn6.AspectName = "";
-            this.olvColumn6.Text = "";
+            this.olvColumn6.AspectName = "Date";
+            this.olvColumn6.Text = "تاریخ";
             this.olvColumn6.Width = 100;
             // 
             // DebtorListForm
@@ -260,10 +260,10 @@ namespace GalsaVia.Financial
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(925, 379);
             this.DisplayDate = true;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("")));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.Name = "";
-            this.Text = "";
+            this.Name = "DebtorListForm";
+            this.Text = "بدهکاران";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.List_KeyDown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -10,6 +10,8 @@ using System.Drawing.Printing;
 using ValdaLor.Classes;
 using ValdaLor.Code.Utility;
 using ValdaLor.Forms.ViewerForms;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Financial
 {
@@ -56,10 +58,10 @@ namespace GalsaVia.Financial
 
             list = Debtor.GetList(filter);
             listView1.SetObjects(list);
-            statusCount.Text = CountGenerator.Generate(list.Count.ToString());
+            statusCount.Text = PersianFormatter.ToPersianDigits(list.Count.ToString());
 
             var sum = list.Sum(x => x.Price);
-            statusSum.Text = sum == 0 ? "" : "" + ValdaLor.Code.Utils.ToNumberString(sum, true) + "" + CurrencyLabel.Currency;
+            statusSum.Text = sum == 0 ? "" : "جمع مبالغ: " + ValdaLor.Code.Utils.ToNumberString(sum, true) + " " + CurrencyLabel.Currency;
 
             DeselectAll();
         }
@@ -115,7 +117,7 @@ namespace GalsaVia.Financial
             if (!btnDelete.Enabled)
                 return;
 
-            if (Utils.EasyDelete(listView1.SelectedObjects, GetWarning, Debtor.Delete))
+            if (FormHelper.DeleteItems(listView1.SelectedObjects, GetWarning, Debtor.Delete))
                 FillMethod();
         }
 

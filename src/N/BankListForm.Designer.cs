@@ -107,9 +107,9 @@ namespace GalsaVia.Framework
             this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(52, 66);
-            this.btnAdd.Text = "";
+            this.btnAdd.Text = "جدید";
             this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnAdd.ToolTipText = "   ";
+            this.btnAdd.ToolTipText = "ثبت بانک جدید (Ctrl+N)";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnEdit
@@ -120,9 +120,9 @@ namespace GalsaVia.Framework
             this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(52, 66);
-            this.btnEdit.Text = "";
+            this.btnEdit.Text = "ویرایش";
             this.btnEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnEdit.ToolTipText = "   ";
+            this.btnEdit.ToolTipText = "ویرایش بانک انتخاب شده (Ctrl+E)";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
@@ -133,9 +133,9 @@ namespace GalsaVia.Framework
             this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(52, 66);
-            this.btnDelete.Text = "";
+            this.btnDelete.Text = "حذف";
             this.btnDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnDelete.ToolTipText = "   ";
+            this.btnDelete.ToolTipText = "حذف بانک انتخاب شده (Ctrl+D)";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnDaneshAmuz
@@ -146,9 +146,9 @@ namespace GalsaVia.Framework
             this.btnDaneshAmuz.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDaneshAmuz.Name = "btnDaneshAmuz";
             this.btnDaneshAmuz.Size = new System.Drawing.Size(60, 66);
-            this.btnDaneshAmuz.Text = "  ";
+            this.btnDaneshAmuz.Text = "گردش حساب";
             this.btnDaneshAmuz.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnDaneshAmuz.ToolTipText = "      ";
+            this.btnDaneshAmuz.ToolTipText = "گردش حساب بانک انتخاب شده (Ctrl+R)";
             this.btnDaneshAmuz.Click += new System.EventHandler(this.KardexMojoodi_Click);
             // 
             // btnCancel
@@ -159,9 +159,9 @@ namespace GalsaVia.Framework
             this.btnCancel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(86, 66);
-            this.btnCancel.Text = "";
+            this.btnCancel.Text = "فعال/غیرفعال";
             this.btnCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnCancel.ToolTipText = "   ";
+            this.btnCancel.ToolTipText = "فعال یا غیرفعال کردن بانک (Ctrl+Y)";
             this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
             // 
             // toolStripSeparator3
@@ -178,9 +178,9 @@ namespace GalsaVia.Framework
             this.btnManage.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnManage.Name = "btnManage";
             this.btnManage.Size = new System.Drawing.Size(101, 66);
-            this.btnManage.Text = " ";
+            this.btnManage.Text = "بانک پیش فرض";
             this.btnManage.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnManage.ToolTipText = "   ";
+            this.btnManage.ToolTipText = "پیش فرض کردن بانک انتخاب شده (Ctrl+M)";
             this.btnManage.Click += new System.EventHandler(this.BtnAsli_OnClick);
             // 
             // btnCopy
@@ -191,53 +191,53 @@ namespace GalsaVia.Framework
             this.btnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCopy.Name = "btnCopy";
             this.btnCopy.Size = new System.Drawing.Size(52, 66);
-            this.btnCopy.Text = "";
+            this.btnCopy.Text = "کپی";
             this.btnCopy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnCopy.ToolTipText = "   ";
+            this.btnCopy.ToolTipText = "ثبت بانک جدید از روی بانک انتخاب شده (Ctrl+C)";
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             // 
             // UserName
             // 
             this.UserName.AspectName = "Name";
-            this.UserName.Text = "";
+            this.UserName.Text = "نام بانک";
             this.UserName.Width = 150;
             // 
             // BankName
             // 
-            this.BankName.AspectName = "Address";
-            this.BankName.Tag = "";
-            this.BankName.Text = " ";
+            this.BankName.AspectName = "FirstAmount";
+            this.BankName.Tag = "Price";
+            this.BankName.Text = "موجودی اولیه";
             this.BankName.Width = 150;
             // 
             // Family
             // 
-            this.Family.AspectName = "AccNum";
-            this.Family.Tag = "";
-            this.Family.Text = "  ";
+            this.Family.AspectName = "Amount";
+            this.Family.Tag = "Price";
+            this.Family.Text = "موجودی";
             this.Family.Width = 150;
             // 
             // Mali
             // 
-            this.Mali.AspectName = "BranchNum";
-            this.Mali.Text = "  ";
+            this.Mali.AspectName = "No";
+            this.Mali.Text = "شماره حساب";
             this.Mali.Width = 150;
             // 
             // Address
             // 
-            this.Address.AspectName = "Sayyad";
-            this.Address.Text = "   ";
+            this.Address.AspectName = "Cart";
+            this.Address.Text = "شماره کارت";
             this.Address.Width = 150;
             // 
             // olvColumn1
             // 
-            this.olvColumn1.AspectName = "";
-            this.olvColumn1.Text = "";
+            this.olvColumn1.AspectName = "Shaba";
+            this.olvColumn1.Text = "شماره شبا";
             this.olvColumn1.Width = 180;
             // 
             // Tozihat
             // 
-            this.Tozihat.AspectName = "Description";
-            this.Tozihat.Text = "";
+            this.Tozihat.AspectName = "Desc";
+            this.Tozihat.Text = "توضیحات";
             this.Tozihat.Width = 250;
             // 
             // imageList1
@@ -255,7 +255,7 @@ namespace GalsaVia.Framework
             // 
             this.IDColumn.AspectName = "ID";
             this.IDColumn.IsVisible = false;
-            this.IDColumn.Text = " ";
+            this.IDColumn.Text = "کد";
             // 
             // BankListForm
             // 
@@ -265,7 +265,7 @@ namespace GalsaVia.Framework
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "BankListForm";
-            this.Text = "";
+            this.Text = "بانکها";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BankListForm_KeyDown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

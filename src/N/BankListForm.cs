@@ -6,6 +6,8 @@ using GalsaVia.Properties;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Framework
 {
@@ -48,9 +50,9 @@ namespace GalsaVia.Framework
         {
             DataSource = Bank.GetListWithAmount();
             listView1.SetObjects(DataSource);
-            statusCount.Text = DataSource.Count.ToString().WinStr();
+            statusCount.Text = PersianFormatter.ToPersianDigits(DataSource.Count.ToString());
             var sum = DataSource.Sum(x => x.Amount);
-            statusSum.Text += string.Format(@" "+sum.ToNumberString(true) + @" " + CurrencyLabel.Currency);
+            statusSum.Text += string.Format(@" "+Utils.ToNumberString(sum, true) + @" " + CurrencyLabel.Currency);
             DeselectAll();
         }
 
@@ -82,7 +84,7 @@ namespace GalsaVia.Framework
         protected override void btnDelete_Click(object sender, EventArgs e)
         {
             if (!btnDelete.Enabled) return;
-            if (listView1.SelectedObjects.EasyDelete(
+            if (FormHelper.DeleteItems(listView1.SelectedObjects,
                 //نمایش پیغام حذف یک رکورد یا هر رکورد
                 x =>
                 {
@@ -91,19 +93,19 @@ namespace GalsaVia.Framework
                     { return ""; }
 
                     string str;
-                    if ((state & BankDeleteState.Baghimandeh) > 0)
+                    if ((state & BankDeleteState.Default) > 0)
                     {
-                        str = @"";
+                        str = @"صندوق پیش فرض قابل حذف نیست.";
                     }
                     else
                     {
-                        str = @"";
-                                str += (state & BankDeleteState.ShomarehBank) > 0 ? @"" : "";
-                                str += (state & BankDeleteState.ShomarehBranch) > 0 ? @"" : "";
-                                str += (state & BankDeleteState.ShomarehHesab) > 0 ? @"" : "";
-                                str += (state & BankDeleteState.Tarikhche) > 0 ? @"" : "";
-                                str += (state & BankDeleteState.Karbar) > 0 ? @"" : "";
-                                str += (state & BankDeleteState.DarkhastPardakht) > 0 ? @"" : "";
+                        str = @"این بانک در این اسناد به کار رفته و قابل حذف نیست: ";
+                                str += (state & BankDeleteState.HasPay) > 0 ? @"پرداخت ، " : "";
+                                str += (state & BankDeleteState.HasReceive) > 0 ? @"دریافت ، " : "";
+                                str += (state & BankDeleteState.HasCost) > 0 ? @"هزینه ، " : "";
+                                str += (state & BankDeleteState.HasTransfer) > 0 ? @"انتقال وجه ، " : "";
+                                str += (state & BankDeleteState.HasIncome) > 0 ? @"درآمد ، " : "";
+                                str += (state & BankDeleteState.HasFactor) > 0 ? @"فاکتور ، " : "";
                                 str = str.Substring(0, str.Length - 3);
                                 str += @".";
                     }
@@ -141,7 +143,7 @@ namespace GalsaVia.Framework
             var r = (Bank)listView1.SelectedObjects[0];
             if (!r.Status)
             {
-                MessageBoxFa.Show(@"", @"", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                MessageBoxFa.Show(@"این حساب غیرفعال است.", @"خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
             }
 
