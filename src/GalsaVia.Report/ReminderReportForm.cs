@@ -5,6 +5,8 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 using ValdaLor.Helpers;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -33,7 +35,7 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             persons = Person.GetList();
-            persons.Fill(ref cmbPerson);
+            FormHelper.FillCompletionToolStripComboBox(persons, ref cmbPerson);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -46,11 +48,11 @@ namespace GalsaVia.Report
             string str = "фильтр: ";
             if (faDateFrom.Value != null)
             {
-                str += " от " + Fun.ToDisplayString(Fun.DateToString(faDateFrom.Value.Value));
+                str += " от " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
             if (faDateTo.Value != null)
             {
-                str += " до " + Fun.ToDisplayString(Fun.DateToString(faDateTo.Value.Value));
+                str += " до " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
             return str;
         }
@@ -82,10 +84,10 @@ namespace GalsaVia.Report
                 var pos = new[]
                           {
                               i.ToString(), 
-                              item.RegTime.To32DateTimeString(), 
+                              PersianFormatter.LocalizeDateTime(item.RegTime), 
                               item.ID.ToString(),
-                              item.Date.DateToString(), 
-                              item.EditTime.DateTimeToString32(), 
+                              PersianFormatter.ToPersianDate(item.Date), 
+                              PersianFormatter.LocalizeDateTime(item.EditTime), 
                               item.Desc,
                               item.Number + "روز", 
                               item.Status ? "فعال" : "تکمیل شده",
@@ -103,7 +105,7 @@ namespace GalsaVia.Report
                 }
                 DataExcel.Add(data);
             }
-            webBrowser1.DocumentText = ReportSmart.GetHtmlTable(GetFilterString(), HeadersExcel, DataExcel, null, PaperSize.A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetFilterString(), HeadersExcel, DataExcel, null, A4);
         }
     }
 }

@@ -407,13 +407,13 @@ namespace GalsaVia
 
         public static SortItem[] SortItems = new[]
         {
-            new SortItem("ID", "", false),
-            new SortItem("Date", "̃", false),
-            new SortItem("Name", "", true),
-            new SortItem("Type", "", true),
-            new SortItem("PersonName", "", true),
-            new SortItem("RegTime", "̃", true),
-            new SortItem("EditTime", "̃", true),
+            new SortItem("ID", "کد", false),
+            new SortItem("Date", "تاریخ", false),
+            new SortItem("Name", "عنوان", true),
+            new SortItem("Type", "نوع", true),
+            new SortItem("PersonName", "شخص", true),
+            new SortItem("RegTime", "زمان ثبت", true),
+            new SortItem("EditTime", "زمان ویرایش", true),
         };
 
     }

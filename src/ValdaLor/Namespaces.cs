@@ -9,3 +9,7 @@ namespace otsthTp1p1UUnKxfFk9 { }
 namespace ValdaLor.Data { }
 namespace ValdaLor.Parmission { }
 namespace ValdaLor.Graphic { }
+namespace ValdaLor.Helpers { }
+namespace ValdaLor.Code.Utility { }
+namespace ValdaLor.Forms.ViewerForms { }
+namespace ValdaLor.DateTimeCode { }

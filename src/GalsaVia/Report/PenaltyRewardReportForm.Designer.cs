@@ -86,7 +86,7 @@ namespace GalsaVia.Report
             this.cmbType.Font = new System.Drawing.Font("Tahoma", 9F);
             this.cmbType.Items.AddRange(new object[] {
             "همه",
-            "پاداش",
+            "تشویقی",
             "جریمه"});
             this.cmbType.Name = "cmbType";
             this.cmbType.Size = new System.Drawing.Size(150, 25);

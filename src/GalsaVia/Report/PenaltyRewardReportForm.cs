@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.DateTimeCode;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -34,16 +36,16 @@ namespace GalsaVia.Report
             if(blocks.Count>0)
             {
                 cmbBlock.Enabled=true;
-                blocks.FillCompletion(ref cmbBlock);
+                FormHelper.FillStringCompletionToolStripComboBox(blocks, ref cmbBlock);
             }
             else
             {
                 cmbBlock.Enabled=false;
             }
             persons = Person.GetList();
-            Extensions.FillMultiColumn(ref cmbPerson,persons);
+            FormHelper.FillPersonToolStripComboBox(ref cmbPerson,persons);
             homes = Home.GetList();
-            homes.FillCompletion(ref cmbHome);
+            FormHelper.FillCompletionToolStripComboBox(homes, ref cmbHome);
         }
         protected override void btnReport_Click(object sender,EventArgs e)
         {
@@ -71,9 +73,9 @@ namespace GalsaVia.Report
                 person=",شخص:"+persons[cmbPerson.SelectedIndex].Name;
             var title=" گزارش "+type+block+home+person;
             if(faDateFrom.Value.HasValue)
-                title+=" از تاریخ "+ValdaLor.DateTimeCode.DateTime.FormatDate(ValdaLor.DateTimeCode.DateTime.ToPersian(faDateFrom.Value.Value));
+                title+=" از تاریخ "+PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             if(faDateTo.Value.HasValue)
-                title+=" تا تاریخ "+ValdaLor.DateTimeCode.DateTime.FormatDate(ValdaLor.DateTimeCode.DateTime.ToPersian(faDateTo.Value.Value));
+                title+=" تا تاریخ "+PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             return title;
         }
         void GenerateReport()
@@ -101,7 +103,7 @@ namespace GalsaVia.Report
                 var items=new string[]
                 {
                     i.ToString(),
-                    report.RegTime.ToPersianDate(),
+                    PersianFormatter.ToPersianDate(report.RegTime),
                     report.ID.ToString(),
                     report.Name,
                     report.Type,
@@ -111,9 +113,9 @@ namespace GalsaVia.Report
                     report.HomeInfo.Block,
                     report.HomeInfo.Floor,
                     report.HomeInfo.No,
-                    report.Date.ToPersian(),
+                    PersianFormatter.ToPersianDate(report.Date),
                     report.Desc,
-                    report.Price.ToNumberString(true),
+                    Utils.ToNumberString(report.Price, true),
                 };
                 var j=0;
                 var data=new string[HeadersExcel.Count];
@@ -126,7 +128,7 @@ namespace GalsaVia.Report
                     }
                 }
                 this.DataExcel.Add(data);
-                if(report.Type=="پاداش")
+                if(report.Type=="تشویقی")
                     total-=report.Price;
                 else
                     total+=report.Price;
@@ -134,17 +136,17 @@ namespace GalsaVia.Report
             if(chkListItems.GetItemChecked(chkListItems.Items.Count-1)&&this.Count>1&&i>1)
             {
                 if(total>0)
-                    totals[1]=((total).ToNumberStringList(true)+"*");
+                    totals[1]=(Utils.ToNumberStringList(total, true)+"*");
                 else if(total<0)
-                    totals[1]=(((total*(-1))).ToNumberStringList(true)+"#");
+                    totals[1]=(Utils.ToNumberStringList((total*(-1)), true)+"#");
                 else
-                    totals[1]=((total).ToNumberStringList(true));
+                    totals[1]=(Utils.ToNumberStringList(total, true));
             }
             else
             {
                 totals=null;
             }
-            webBrowser1.DocumentText=HtmlHelper.ToHtmlWithStyle(GetReportTitle(),this.HeadersExcel,this.DataExcel,totals,this.A4);
+            webBrowser1.DocumentText=HtmlReport.CreateReport(GetReportTitle(),this.HeadersExcel,this.DataExcel,totals,this.A4);
         }
     }
 }
