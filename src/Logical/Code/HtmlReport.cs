@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace ValdaLor.Code
 {
@@ -14,65 +15,65 @@ namespace ValdaLor.Code
     {
         public static string FormatText(Font font, string text, string color)
         {
-            string html = "" + font.FontFamily.Name;
-            html = html + "" + font.Size.ToString() + "";
-            html = html + "" + color + "";
+            string html = "<span style=\"font-family:" + font.FontFamily.Name;
+            html = html + "; font-size:" + font.Size.ToString() + "pt";
+            html = html + "; color:" + color + "\">";
             if (font.Bold)
             {
-                html += "";
+                html += "<b>";
             }
             if (font.Italic)
             {
-                html += "";
+                html += "<i>";
             }
             html += text;
             if (font.Italic)
             {
-                html += "";
+                html += "</i>";
             }
             if (font.Bold)
             {
-                html += "";
+                html += "</b>";
             }
-            html += "";
+            html += "</span>";
             return html;
         }
 
         public static string FormatText(Font font, string text)
         {
-            string html = "" + font.FontFamily.Name;
-            html = html + "" + font.Size.ToString() + "";
+            string html = "<span style=\"font-family:" + font.FontFamily.Name;
+            html = html + "; font-size:" + font.Size.ToString() + "pt\">";
             if (font.Bold)
             {
-                html += "";
+                html += "<b>";
             }
             if (font.Italic)
             {
-                html += "";
+                html += "<i>";
             }
             html += text;
             if (font.Italic)
             {
-                html += "";
+                html += "</i>";
             }
             if (font.Bold)
             {
-                html += "";
+                html += "</b>";
             }
-            html += "";
+            html += "</span>";
             return html;
         }
 
         public static string GetFontStyle(Font font)
         {
-            string style = "" + font.FontFamily.Name + "" + font.Size.ToString() + "";
+            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt;";
             if (font.Bold)
             {
-                style += "";
+                style += "font-weight:bold;";
             }
             if (font.Italic)
             {
-                style += "";
+                style += "font-style:italic;";
             }
             style += "";
             return style;
@@ -80,35 +81,35 @@ namespace ValdaLor.Code
 
         public static string GetFontStyle(Font font, int width, int height, int margin)
         {
-            string style = "" + font.FontFamily.Name + "" + font.Size.ToString() + "";
+            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt;";
             if (font.Bold)
             {
-                style += "";
+                style += "font-weight:bold;";
             }
             if (font.Italic)
             {
-                style += "";
+                style += "font-style:italic;";
             }
             if (width != 0)
             {
-                style = style + "" + width.ToString() + "";
+                style = style + "width:" + width.ToString() + "px;";
             }
-            style = style + "" + height.ToString() + "";
-            style = style + "" + margin.ToString() + "";
+            style = style + "height:" + height.ToString() + "px;";
+            style = style + "margin:" + margin.ToString() + "px;";
             style += "";
             return style;
         }
 
         public static string GetFontStyle(Font font, int lineHeight)
         {
-            string style = "" + font.FontFamily.Name + "" + font.Size.ToString() + "" + lineHeight.ToString() + "" + lineHeight.ToString() + "";
+            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt; line-height:" + lineHeight.ToString() + "px; height:" + lineHeight.ToString() + "px;";
             if (font.Bold)
             {
-                style += "";
+                style += "font-weight:bold;";
             }
             if (font.Italic)
             {
-                style += "";
+                style += "font-style:italic;";
             }
             style += "";
             return style;
@@ -313,10 +314,10 @@ namespace ValdaLor.Code
             fonts[2] = display.Fonts[2];
             fonts[3] = display.Fonts[3];
             fonts[4] = display.Fonts[4];
-            string tableWidth = "";
-            pageSize = "";
+            string tableWidth = "35%";
+            pageSize = "A4";
             string logoSize = display.LogoSizeA4;
-            string headerClass = "";
+            string headerClass = "portrait";
             if (!isA4)
             {
                 fonts[0] = display.Fonts[5];
@@ -324,47 +325,47 @@ namespace ValdaLor.Code
                 fonts[2] = display.Fonts[7];
                 fonts[3] = display.Fonts[8];
                 fonts[4] = display.Fonts[9];
-                tableWidth = "";
-                pageSize = "";
+                tableWidth = "35%";
+                pageSize = "A5";
                 logoSize = display.LogoSizeA5;
-                headerClass = "";
+                headerClass = "landscape";
             }
             string titleBlock = GetTitleBlock(fonts, logoSize);
             StringBuilder html = new StringBuilder();
-            html.Append("");
-            html.Append("");
-            html.Append("" + display.BackColorEven + "");
-            html.Append("" + display.BackColorOdd + "");
-            html.Append("" + display.Line + "");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("" + display.BackColorHeader + "");
-            html.Append("" + display.BackColorHeader + "");
-            html.Append("" + display.BackColorTitle + "");
-            html.Append("" + display.BackColorTitle + "");
-            html.Append("");
-            html.Append("" + display.BackColorHeader + "");
-            html.Append("" + display.BackColorTitle + "");
-            html.Append("" + display.BackColorOdd + "");
-            html.Append("");
-            string dateColor = "";
+            html.Append("<html dir=\"rtl\"><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"><style type=\"text/css\">");
+            html.Append("body {margin: 0;}");
+            html.Append("tr {background-color:" + display.BackColorEven + ";}");
+            html.Append("tr:nth-child(odd) {background-color:" + display.BackColorOdd + ";}");
+            html.Append("td, th {border: 1px " + display.Line + " black;}");
+            html.Append("table {border-collapse: collapse;}");
+            html.Append("@media print {");
+            html.Append("thead {display: table-header-group;}");
+            html.Append("tbody {display: table-row-group;}}");
+            html.Append("th {background-color:" + display.BackColorHeader + ";}");
+            html.Append(".trHead {background-color:" + display.BackColorHeader + ";}");
+            html.Append(".trTitle {background-color:" + display.BackColorTitle + ";}");
+            html.Append("caption {background-color:" + display.BackColorTitle + ";}");
+            html.Append("@media print {");
+            html.Append("th {background-color:" + display.BackColorHeader + " !important;}");
+            html.Append(".trTitle {background-color:" + display.BackColorTitle + " !important;}");
+            html.Append("tr:nth-child(odd) {background-color:" + display.BackColorOdd + " !important;}}");
+            html.Append("</style></head><body>");
+            string dateColor = "color:red;";
             if (display.PrintDateColor == 1)
             {
                 dateColor = "";
             }
-            html.Append("");
-            html.Append("");
-            html.Append("" + headerClass + "" + tableWidth + "" + Spec.SoftwareNameFaReport + "");
-            html.Append("" + titleBlock + "");
-            html.Append("" + headerClass + "" + tableWidth + "" + dateColor + "");
+            html.Append("<table width=\"100%\"><thead><tr><td>");
+            html.Append("<table width=\"100%\"><tr>");
+            html.Append("<td nowrap=\"nowrap\" class=\"" + headerClass + "\" width=\"" + tableWidth + "\">" + Spec.SoftwareNameFaReport + "</td>");
+            html.Append("<td align=\"center\">" + titleBlock + "</td>");
+            html.Append("<td nowrap=\"nowrap\" align=\"left\" class=\"" + headerClass + "\" width=\"" + tableWidth + "\" style=\"" + dateColor + "\">");
             if (display.PrintDate == 2)
             {
-                html.Append("" + TextTools.ToLocal(TextTools.ToLocalDate(DateTime.Today)) + "" + TextTools.ToLocal(DateTime.Now.ToString("")));
+                html.Append("&nbsp;" + PersianFormatter.LocalizeDigits(PersianFormatter.LocalizeDate(DateTime.Today)) + " " + PersianFormatter.LocalizeDigits(DateTime.Now.ToString("HH:mm")));
             }
-            html.Append("");
-            html.Append("");
+            html.Append("</td></tr></table></td></tr>");
+            html.Append("</thead><tbody>");
             return html.ToString();
         }
 
@@ -422,11 +423,11 @@ namespace ValdaLor.Code
             html.Append("" + headerClass + "" + infoWidth + "");
             if (display.FactorNumber == 2)
             {
-                html.Append(TextTools.ToLocal(numberTitle) + "" + TextTools.ToLocal(number) + "");
+                html.Append(PersianFormatter.LocalizeDigits(numberTitle) + "" + PersianFormatter.LocalizeDigits(number) + "");
             }
             if (display.FactorDate == 2)
             {
-                html.Append(TextTools.ToLocal(dateTitle) + "" + TextTools.ToLocal(date));
+                html.Append(PersianFormatter.LocalizeDigits(dateTitle) + "" + PersianFormatter.LocalizeDigits(date));
             }
             html.Append("");
             html.Append("");
@@ -438,12 +439,12 @@ namespace ValdaLor.Code
             StringBuilder html = new StringBuilder();
             if (!AppSettings.Instance.HideFooter)
             {
-                html.Append("" + pageSize + "");
-                html.Append("");
-                html.Append("" + Spec.CurrentDirectory + "");
-                html.Append("" + Spec.SoftwareNameFa + "");
-                html.Append("");
-                html.Append("");
+                html.Append("<tr><td style=\"border-top: solid 1pt; font-size: 8pt;\"><style>@page {size: " + pageSize + ";}</style>");
+                html.Append("<table width=\"100%\"><tr>");
+                html.Append("<td><img style='height:16px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /></td>");
+                html.Append("<td align=\"left\">" + Spec.SoftwareNameFa + "</td>");
+                html.Append("</tr></table>");
+                html.Append("</td></tr>");
                 html.Append("");
                 html.Append("");
                 html.Append("");
@@ -493,87 +494,87 @@ namespace ValdaLor.Code
                 switch (display.Logo)
                 {
                     case 1:
-                        html = html + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
+                        html = html + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "<br/>";
                         if (display.Tel == 2)
                         {
-                            html = html + FormatText(fonts[1], TextTools.ToLocal(display.TelText)) + "";
+                            html = html + FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText)) + "<br/>";
                         }
                         if (display.Address == 2)
                         {
-                            html = html + FormatText(fonts[2], display.AddressText) + "";
+                            html = html + FormatText(fonts[2], display.AddressText) + "<br/>";
                         }
                         break;
                     case 2:
-                        html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
-                        html = html + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
+                        html = html + "<img style='height:" + logoSize + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /><br/>";
+                        html = html + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "<br/>";
                         if (display.Tel == 2)
                         {
-                            html = html + FormatText(fonts[1], TextTools.ToLocal(display.TelText)) + "";
+                            html = html + FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText)) + "<br/>";
                         }
                         if (display.Address == 2)
                         {
-                            html = html + FormatText(fonts[2], display.AddressText) + "";
+                            html = html + FormatText(fonts[2], display.AddressText) + "<br/>";
                         }
                         break;
                     case 3:
-                        html = html + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
-                        html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
+                        html = html + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "<br/>";
+                        html = html + "<img style='height:" + logoSize + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /><br/>";
                         if (display.Tel == 2)
                         {
-                            html = html + FormatText(fonts[1], TextTools.ToLocal(display.TelText)) + "";
+                            html = html + FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText)) + "<br/>";
                         }
                         if (display.Address == 2)
                         {
-                            html = html + FormatText(fonts[2], display.AddressText) + "";
+                            html = html + FormatText(fonts[2], display.AddressText) + "<br/>";
                         }
                         break;
                     case 4:
-                        html += "";
-                        html = html + "" + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
-                        html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
-                        html += "";
+                        html += "<table width=\"99%\" align=\"center\"><tr>";
+                        html = html + "<td align=\"center\">" + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "</td>";
+                        html = html + "<td align=\"center\"><img style='height:" + logoSize + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /></td>";
+                        html += "</tr>";
                         if (display.Tel == 2 || display.Address == 2)
                         {
-                            html += "";
+                            html += "<tr><td align=\"center\" colspan=\"2\">";
                             if (display.Tel == 2)
                             {
-                                html += FormatText(fonts[1], TextTools.ToLocal(display.TelText));
+                                html += FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText));
                             }
                             if (display.Tel == 2 && display.Address == 2)
                             {
-                                html += "";
+                                html += "&nbsp;&nbsp; - &nbsp;&nbsp;";
                             }
                             if (display.Address == 2)
                             {
                                 html += FormatText(fonts[2], display.AddressText);
                             }
-                            html += "";
+                            html += "</td></tr>";
                         }
-                        html += "";
+                        html += "</table>";
                         break;
                     case 5:
-                        html += "";
-                        html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
-                        html = html + "" + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
-                        html += "";
+                        html += "<table width=\"99%\" align=\"center\"><tr>";
+                        html = html + "<td align=\"center\"><img style='height:" + logoSize + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /></td>";
+                        html = html + "<td align=\"center\">" + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "</td>";
+                        html += "</tr>";
                         if (display.Tel == 2 || display.Address == 2)
                         {
-                            html += "";
+                            html += "<tr><td align=\"center\" colspan=\"2\">";
                             if (display.Tel == 2)
                             {
-                                html += FormatText(fonts[1], TextTools.ToLocal(display.TelText));
+                                html += FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText));
                             }
                             if (display.Tel == 2 && display.Address == 2)
                             {
-                                html += "";
+                                html += "&nbsp;&nbsp; - &nbsp;&nbsp;";
                             }
                             if (display.Address == 2)
                             {
                                 html += FormatText(fonts[2], display.AddressText);
                             }
-                            html += "";
+                            html += "</td></tr>";
                         }
-                        html += "";
+                        html += "</table>";
                         break;
                 }
             }
@@ -581,15 +582,15 @@ namespace ValdaLor.Code
             {
                 if (display.Logo != 1)
                 {
-                    html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
+                    html = html + "<img style='height:" + logoSize + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /><br/>";
                 }
                 if (display.Tel == 2)
                 {
-                    html = html + FormatText(fonts[1], TextTools.ToLocal(display.TelText)) + "";
+                    html = html + FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText)) + "<br/>";
                 }
                 if (display.Address == 2)
                 {
-                    html = html + FormatText(fonts[2], display.AddressText) + "";
+                    html = html + FormatText(fonts[2], display.AddressText) + "<br/>";
                 }
             }
             return html;
@@ -604,26 +605,26 @@ namespace ValdaLor.Code
                 switch (display.Logo)
                 {
                     case 1:
-                        html = html + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
+                        html = html + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "";
                         break;
                     case 2:
                         html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
-                        html += FormatText(fonts[0], TextTools.ToLocal(display.NameText));
+                        html += FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText));
                         break;
                     case 3:
-                        html = html + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
+                        html = html + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "";
                         html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
                         break;
                     case 4:
                         html += "";
-                        html = html + "" + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
+                        html = html + "" + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "";
                         html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
                         html += "";
                         break;
                     case 5:
                         html += "";
                         html = html + "" + logoSize + "" + Spec.CurrentDirectory + "";
-                        html = html + "" + FormatText(fonts[0], TextTools.ToLocal(display.NameText)) + "";
+                        html = html + "" + FormatText(fonts[0], PersianFormatter.LocalizeDigits(display.NameText)) + "";
                         html += "";
                         break;
                 }
@@ -653,45 +654,45 @@ namespace ValdaLor.Code
             StringBuilder html = new StringBuilder();
             html.Append(GetReportHeader(isA4, out fonts, out pageSize));
             int columnCount = columns.Count;
-            html.Append("" + GetFontStyle(fonts[4]) + "");
-            html.Append("");
-            html.Append("" + columnCount.ToString() + "" + FormatText(fonts[3], TextTools.ToLocal(title)) + "");
-            html.Append("");
+            html.Append("<tr><td><table width=\"100%\" cellpadding=\"2\" style=\"" + GetFontStyle(fonts[4]) + "\">");
+            html.Append("<thead>");
+            html.Append("<tr class=\"trTitle\"><td align=\"center\" colspan=\"" + columnCount.ToString() + "\">" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(title)) + "</td></tr>");
+            html.Append("<tr>");
             int signColumns;
             foreach (string column in columns)
             {
-                html.Append("" + FormatText(fonts[3], TextTools.ToLocal(column)) + "");
+                html.Append("<th>" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(column)) + "</th>");
             }
-            html.Append("");
-            html.Append("");
+            html.Append("</tr>");
+            html.Append("</thead><tbody>");
             if (groupHeader != null)
             {
                 int cells = groupHeader.Length - 1;
                 if (columnCount - cells > 0)
                 {
-                    html.Append("" + (columnCount - cells).ToString() + "" + FormatText(fonts[3], TextTools.ToLocal(groupHeader[0])) + "");
+                    html.Append("<tr class=\"trHead\"><td colspan=\"" + (columnCount - cells).ToString() + "\">" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(groupHeader[0])) + "</td>");
                     for (int i = 1; i < groupHeader.Length; i++)
                     {
-                        html.Append("" + FormatText(fonts[3], TextTools.ToLocal(groupHeader[i])) + "");
+                        html.Append("<td>" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(groupHeader[i])) + "</td>");
                     }
-                    html.Append("");
+                    html.Append("</tr>");
                 }
             }
             foreach (string[] row in rows)
             {
-                html.Append("");
+                html.Append("<tr>");
                 for (int i = 0; i < rows[0].Length; i++)
                 {
-                    if (row[i] != null && row[i].Contains(""))
+                    if (row[i] != null && row[i].Contains("<"))
                     {
-                        html.Append("" + row[i] + "");
+                        html.Append("<td>" + row[i] + "</td>");
                     }
                     else
                     {
-                        html.Append("" + TextTools.ToLocal(row[i]) + "");
+                        html.Append("<td>" + PersianFormatter.LocalizeDigits(row[i]) + "</td>");
                     }
                 }
-                html.Append("");
+                html.Append("</tr>");
             }
             if (totals != null)
             {
@@ -705,15 +706,15 @@ namespace ValdaLor.Code
                 }
                 if (columnCount - cells > 0)
                 {
-                    html.Append("" + (columnCount - cells).ToString() + "" + FormatText(fonts[3], TextTools.ToLocal(totals[0])) + "");
+                    html.Append("<tr class=\"trHead\"><td colspan=\"" + (columnCount - cells).ToString() + "\">" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(totals[0])) + "</td>");
                     for (int i = 1; i < totals.Length; i++)
                     {
                         if (totals[i] != "")
                         {
-                            html.Append("" + FormatText(fonts[3], TextTools.ToLocal(totals[i])) + "");
+                            html.Append("<td>" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(totals[i])) + "</td>");
                         }
                     }
-                    html.Append("");
+                    html.Append("</tr>");
                 }
             }
             if (secondTotals != null)
@@ -721,12 +722,12 @@ namespace ValdaLor.Code
                 int cells = secondTotals.Length - 1;
                 if (columnCount - cells > 0)
                 {
-                    html.Append("" + (columnCount - cells).ToString() + "" + FormatText(fonts[3], TextTools.ToLocal(secondTotals[0])) + "");
+                    html.Append("<tr class=\"trHead\"><td colspan=\"" + (columnCount - cells).ToString() + "\">" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(secondTotals[0])) + "</td>");
                     for (int i = 1; i < secondTotals.Length; i++)
                     {
-                        html.Append("" + FormatText(fonts[3], TextTools.ToLocal(secondTotals[i])) + "");
+                        html.Append("<td>" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(secondTotals[i])) + "</td>");
                     }
-                    html.Append("");
+                    html.Append("</tr>");
                 }
             }
             if (thirdTotals != null)
@@ -734,68 +735,68 @@ namespace ValdaLor.Code
                 int cells = thirdTotals.Length - 1;
                 if (columnCount - cells > 0)
                 {
-                    html.Append("" + (columnCount - cells).ToString() + "" + FormatText(fonts[3], TextTools.ToLocal(thirdTotals[0])) + "");
+                    html.Append("<tr class=\"trHead\"><td colspan=\"" + (columnCount - cells).ToString() + "\">" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(thirdTotals[0])) + "</td>");
                     for (int i = 1; i < thirdTotals.Length; i++)
                     {
-                        html.Append("" + FormatText(fonts[3], TextTools.ToLocal(thirdTotals[i])) + "");
+                        html.Append("<td>" + FormatText(fonts[3], PersianFormatter.LocalizeDigits(thirdTotals[i])) + "</td>");
                     }
-                    html.Append("");
+                    html.Append("</tr>");
                 }
             }
             signColumns = columns.Count;
             if (display.SignDescList[4].DescEnable && display.SignDescList[4].Desc != "")
             {
-                html.Append("" + signColumns.ToString() + "" + TextTools.ToHtmlText(display.SignDescList[4].Desc.Replace("", "")) + "");
+                html.Append("<tr><td colspan=\"" + signColumns.ToString() + "\">" + PersianFormatter.ToHtmlText(display.SignDescList[4].Desc.Replace("\r\n", "\n")) + "</td></tr>");
             }
             if (display.SignDescList[4].SignEnable)
             {
                 string signImage = "";
                 if (display.SignDescList[4].SignDigitalEnable)
                 {
-                    signImage = "" + Spec.CurrentDirectory + "";
+                    signImage = "<br/><img src='file://" + Spec.CurrentDirectory + "\\Image\\sign.png' />";
                 }
                 if (display.SignDescList[4].SignCount == 1)
                 {
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign1) + "" + signImage + "");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign1) + signImage + "</td></tr>");
                 }
                 else if (display.SignDescList[4].SignCount == 2)
                 {
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign1) + "" + signImage + "");
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign2) + "");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign1) + signImage + "</td></tr>");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign2) + "</td></tr>");
                 }
                 else if (display.SignDescList[4].SignCount == 3)
                 {
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign1) + "" + signImage + "");
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign2) + "");
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign3) + "");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign1) + signImage + "</td></tr>");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign2) + "</td></tr>");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign3) + "</td></tr>");
                 }
                 else if (display.SignDescList[4].SignCount == 4)
                 {
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign1) + "" + signImage + "");
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign2) + "");
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign3) + "");
-                    html.Append("" + signColumns.ToString() + "" + FormatText(fonts[3], display.SignDescList[4].Sign4) + "");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign1) + signImage + "</td></tr>");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign2) + "</td></tr>");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign3) + "</td></tr>");
+                    html.Append("<tr><td align=\"center\" colspan=\"" + signColumns.ToString() + "\">" + FormatText(fonts[3], display.SignDescList[4].Sign4) + "</td></tr>");
                 }
             }
-            html.Append("");
+            html.Append("</tbody></table></td></tr>");
             display.Read();
             if (display.Tel == 3 || display.Address == 3)
             {
                 string contact = "";
                 if (display.Tel == 3)
                 {
-                    contact = contact + FormatText(fonts[1], TextTools.ToLocal(display.TelText)) + "";
+                    contact = contact + FormatText(fonts[1], PersianFormatter.LocalizeDigits(display.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
                 }
                 if (display.Address == 3)
                 {
-                    contact = contact + FormatText(fonts[2], display.AddressText) + "";
+                    contact = contact + FormatText(fonts[2], display.AddressText) + "&nbsp;&nbsp;&nbsp;&nbsp;";
                 }
-                html.Append("");
-                html.Append("" + contact + "");
-                html.Append("");
+                html.Append("<tr><td>&nbsp;</td></tr>");
+                html.Append("<tr><td align=\"left\">" + contact + "</td></tr>");
+                html.Append("<tr><td style=\"border-top: solid 1pt;\">&nbsp;</td></tr>");
             }
             html.Append(GetFooter(pageSize));
-            html.Append("");
+            html.Append("</tbody></table></body></html>");
             return html.ToString();
         }
 

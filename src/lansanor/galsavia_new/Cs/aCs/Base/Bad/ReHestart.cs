@@ -262,6 +262,12 @@ namespace wKdtDsCq8ZTpLPrlrjV
             return LocalizeDigits(value.ToString()) + "%";
         }
 
+        // A text as HTML: its markup characters escaped, its lines broken with <br/>.
+        public static string ToHtmlText(string text)
+        {
+            return System.Net.WebUtility.HtmlEncode(text).Replace("\n", "<br/>");
+        }
+
         public static string ToPersianDigits(string num)
         {
             if (string.IsNullOrEmpty(num)) return "";
