@@ -350,10 +350,10 @@ namespace ValdaLor.Code
             html.Append(".trTitle {background-color:" + display.BackColorTitle + " !important;}");
             html.Append("tr:nth-child(odd) {background-color:" + display.BackColorOdd + " !important;}}");
             html.Append("</style></head><body>");
-            string dateColor = "color:red;";
+            string dateColor = "";
             if (display.PrintDateColor == 1)
             {
-                dateColor = "";
+                dateColor = "color:red;";
             }
             html.Append("<table width=\"100%\"><thead><tr><td>");
             html.Append("<table width=\"100%\"><tr>");
