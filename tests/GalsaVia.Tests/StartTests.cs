@@ -18,6 +18,7 @@ namespace GalsaVia.Tests
             Assert.Equal(1, (int)Db.SelectCount("SELECT COUNT(*) FROM tblConnectionStrings"));
             Db.DbSoft.Close();
             Assert.Equal(1, Utils.DisplayData.Name);
+            Assert.Equal(64, Spec.AboutLogo.Width);
         }
     }
 }
