@@ -11,16 +11,13 @@ using ValdaLor.Controls;
 using ValdaLor.MdiTabStrip;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
     public class ControlsTests : DatabaseTest
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static void Raise(Control control, string method, object args)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new[] { args });

@@ -31,6 +31,53 @@ namespace GalsaVia.Tests
         }
     }
 
+    // What the tests share: people made through the program, and windows driven as a user drives them.
+    public static class TestData
+    {
+        public static Person NewPerson(string last, string type = PersonTypes.Owner, string code = "", int group = 1,
+            double preDebt = 0, string mobile = "")
+        {
+            var p = new Person(0, code, "علی", last, "", "") { Type = type, GroupInfo = new PersonGroup(group, ""),
+                Status = true, PreDebt = preDebt, Mobile = mobile };
+            Person.Insert(p);
+            return p;
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) System.Windows.Forms.Application.DoEvents();
+        }
+
+        // Runs action and, while it waits on a modal window, hands that window to onDialog.
+        public static void WithDialog(Action action, Action<System.Windows.Forms.Form> onDialog)
+        {
+            var before = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                    .FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                onDialog(dialog);
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+        }
+
+        // A private field of a window or control, declared on its type or a base type.
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(name);
+        }
+    }
+
     // An import as the user makes it: the sheet written to an .xlsx, the program's own import opened,
     // and the file read in through its wizard.
     public static class ExcelSheet
@@ -47,16 +94,11 @@ namespace GalsaVia.Tests
                 package.Save();
             }
             System.Collections.Generic.List<ExcelRow> result = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            TestData.WithDialog(openImport, wizard =>
             {
-                timer.Stop();
-                var wizard = System.Windows.Forms.Application.OpenForms.OfType<ValdaLor.Forms.ExcelImportWizardForm>().Single();
-                result = wizard.Import(path, false);
+                result = ((ValdaLor.Forms.ExcelImportWizardForm)wizard).Import(path, false);
                 wizard.Close();
-            };
-            timer.Start();
-            openImport();
+            });
             return result;
         }
     }

@@ -10,6 +10,8 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     // ListForm and ReportForm, the bases of the list and report windows, over people.
@@ -82,36 +84,6 @@ namespace GalsaVia.Tests
             }
         }
 
-        private static Person NewPerson(string last, double debt, string mobile)
-        {
-            var p = new Person(0, "", "رضا", last, "", "") { Type = PersonTypes.Owner, GroupInfo = new PersonGroup(1, ""),
-                Status = true, PreDebt = debt, Mobile = mobile };
-            Person.Insert(p);
-            return p;
-        }
-
-        private static void Pump()
-        {
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-        }
-
-        // Runs action and, while it waits on a modal window, hands that window to onDialog.
-        private static void WithDialog(Action action, Action<Form> onDialog)
-        {
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                onDialog(dialog);
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-        }
-
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -120,8 +92,8 @@ namespace GalsaVia.Tests
         [Fact]
         public void ListIsFilledFilteredSelectedAndSortedBySavedSettings()
         {
-            Person a = NewPerson("زمانی لیست", 2500000, "09120000001");
-            Person b = NewPerson("بهرامی لیست", 0, "09120000002");
+            Person a = NewPerson("زمانی لیست", preDebt: 2500000, mobile: "09120000001");
+            Person b = NewPerson("بهرامی لیست", preDebt: 0, mobile: "09120000002");
             int all = Person.GetList().Count;
 
             using (var form = new PeopleList())
@@ -182,7 +154,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void ReportKeepsItsSavedFieldsAndExportsThemToExcel()
         {
-            Person p = NewPerson("گزارشی اکسل", 700000, "09120000003");
+            Person p = NewPerson("گزارشی اکسل", preDebt: 700000, mobile: "09120000003");
             using (var form = new PeopleReport())
             {
                 form.Show();

@@ -8,18 +8,13 @@ using ValdaLor.Code;
 using ValdaLor.Forms;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
     public class PaymentsTests : DatabaseTest
     {
-        private static Person NewPerson(string last, string code = "")
-        {
-            var p = new Person(0, code, "حسن", last, "", "") { Type = PersonTypes.Owner, GroupInfo = new PersonGroup(1, ""), Status = true };
-            Person.Insert(p);
-            return p;
-        }
-
         private static int NewBank(string name)
         {
             return Bank.Insert(new Bank(-1, name) { No = "", Cart = "", Shaba = "", Desc = "" });
@@ -58,7 +53,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void ReceiveIsSavedAgainstAPersonAndABankAndListedByDatePersonAndBank()
         {
-            Person a = NewPerson("دریافتی", "8201");
+            Person a = NewPerson("دریافتی", code: "8201");
             Person b = NewPerson("گروهی");
             int bankID = NewBank("ملی دریافت");
             var r = new Receive(0, "") { PersonInfo = a, Date = new DateTime(2032, 6, 15), Price = 300000, Type = 2, BankInfo = new Bank(bankID, ""), Desc = "شارژ" };
@@ -126,7 +121,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void ExcelSheetOfPaysIsImportedAndBadRowsReported()
         {
-            Person p = NewPerson("اکسل پرداخت", "8101");
+            Person p = NewPerson("اکسل پرداخت", code: "8101");
             NewBank("ملت اکسل");
             object[][] rows = {
                 new object[] { "کد", "تاریخ", "مقدار", "نوع", "بانک", "توضیحات" },

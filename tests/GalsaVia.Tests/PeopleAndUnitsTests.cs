@@ -8,18 +8,13 @@ using ValdaLor.Code;
 using ValdaLor.Forms;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
     public class PeopleAndUnitsTests : DatabaseTest
     {
-        private static Person NewPerson(string last, string type)
-        {
-            var p = new Person(0, "", "علی", last, "", "") { Type = type, GroupInfo = new PersonGroup(1, ""), Status = true };
-            Person.Insert(p);
-            return p;
-        }
-
         [Fact]
         public void PersonIsSavedFoundEditedAndDeleted()
         {

@@ -5,22 +5,17 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     [Collection("Database")]
     public class RecordsTests : DatabaseTest
     {
-        private static Person NewPerson(string last)
-        {
-            var p = new Person(0, "", "مریم", last, "", "") { Type = PersonTypes.Resident, GroupInfo = new PersonGroup(1, ""), Status = true };
-            Person.Insert(p);
-            return p;
-        }
-
         [Fact]
         public void ReminderIsSavedListedByPersonAndDatesEditedAndDeleted()
         {
-            Person p = NewPerson("یادآور");
+            Person p = NewPerson("یادآور", PersonTypes.Resident);
             var day = new DateTime(2024, 3, 10);
             var r = new Reminder(0, "تمدید اجاره") { Date = day, Number = 1, PersonInfo = p, Type = "Rent" };
             r.ID = Reminder.Insert(r);
@@ -132,7 +127,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void ChargeReportGivesWhatEachUnitOwesInTheChosenMonths()
         {
-            Person tenant = NewPerson("گزارشی");
+            Person tenant = NewPerson("گزارشی", PersonTypes.Resident);
             int homeID = Home.Insert(new Home(0, "واحد ۲۱") { OwnerInfo = new Person(0, ""), TenantInfo = tenant, Block = "د", Floor = "2", No = "21", State = HomeStates.Full, Desc = "" });
             Charge farvardin = NewCharge("شارژ فروردین ۱۴۰۳", 1403, 1, new DateTime(2024, 4, 19));
             Charge ordibehesht = NewCharge("شارژ اردیبهشت ۱۴۰۳", 1403, 2, new DateTime(2024, 5, 20));

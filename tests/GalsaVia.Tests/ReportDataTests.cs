@@ -5,6 +5,8 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     // The data behind the reports: profit and loss, the building's summary, the months, debtors and
@@ -19,13 +21,6 @@ namespace GalsaVia.Tests
             int id = Convert.ToInt32(Db.SelectCount("SELECT MAX(ID) FROM " + table));
             Db.DbSoft.Close();
             return id;
-        }
-
-        private static Person NewPerson(string last, int group = 1, double preDebt = 0)
-        {
-            var p = new Person(0, "", "حسن", last, "", "") { Type = PersonTypes.Resident, GroupInfo = new PersonGroup(group, ""), Status = true, PreDebt = preDebt };
-            Person.Insert(p);
-            return p;
         }
 
         // A unit with its tenant, and a charge of the given month that bills the unit the given lines.
@@ -59,7 +54,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void BriefSumsTheChargesPerUnitAndPerPerson()
         {
-            Person tenant = NewPerson("خلاصه‌ای");
+            Person tenant = NewPerson("خلاصه‌ای", PersonTypes.Resident);
             Home home = ChargedHome("واحد خلاصه", tenant, 1402, 4, "2023/07/01", 120000, 30000);
 
             Brief unit = Brief.GetListGold("Sum", false, null, null).Single(b => b.ID == home.ID);
@@ -89,8 +84,8 @@ namespace GalsaVia.Tests
         public void DebtorsAndCreditorsAreSummedPerPersonAndFilteredByState()
         {
             int group = PersonGroup.Insert(new PersonGroup(0, "حساب‌ها"));
-            Person a = NewPerson("بستانکاری", group, 40000);
-            Person b = NewPerson("بدهکاری", group);
+            Person a = NewPerson("بستانکاری", PersonTypes.Resident, group: group, preDebt: 40000);
+            Person b = NewPerson("بدهکاری", PersonTypes.Resident, group: group);
             Add("Receive", "PersonID, [Date], Price, BankID", a.ID + ", #2023/06/01#, 500000, 0");
             Add("Pay", "Person, QDate, CPrice, BankID", a.ID + ", #2023/06/02#, 200000, 0");
             Add("Debtors", "PersonID, [Date], Price", a.ID + ", #2023/06/03#, 70000");
@@ -111,7 +106,7 @@ namespace GalsaVia.Tests
         public void FinanceListsAPersonsOperationsWithTheBankBalanceBeforeThem()
         {
             int bank = Add("Bank", "[Name], FirstAmount", "'بانک مالی', 1000000");
-            Person p = NewPerson("مالی");
+            Person p = NewPerson("مالی", PersonTypes.Resident);
             Add("Receive", "PersonID, [Date], Price, [Type], BankID", p.ID + ", #2023/05/01#, 400000, 2, " + bank);
             Add("Receive", "PersonID, [Date], Price, [Type], BankID", p.ID + ", #2023/06/10#, 250000, 2, " + bank);
             Add("Pay", "Person, QDate, CPrice, TypeP, BankID", p.ID + ", #2023/06/15#, 50000, 2, " + bank);
@@ -134,7 +129,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void FinanceChartSumsPerMonthWithinTheDates()
         {
-            Person p = NewPerson("نموداری");
+            Person p = NewPerson("نموداری", PersonTypes.Resident);
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/07/25#, 100000, 0");
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/08/05#, 50000, 0");
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/08/25#, 70000, 0");
@@ -156,7 +151,7 @@ namespace GalsaVia.Tests
         [Fact]
         public void PersonLedgerRunsTheBalanceFromThePreviousDebt()
         {
-            Person p = NewPerson("دفتری", 1, 100000);
+            Person p = NewPerson("دفتری", PersonTypes.Resident, preDebt: 100000);
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/05/01#, 30000, 0");
             ChargedHome("واحد دفتر", p, 1402, 3, "2023/06/01", 50000, 30000);
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/06/10#, 50000, 0");
@@ -178,7 +173,7 @@ namespace GalsaVia.Tests
         public void BankLedgerRunsTheBalanceFromTheFirstAmount()
         {
             int bank = Add("Bank", "[Name], FirstAmount", "'بانک دفتر', 500000");
-            Person p = NewPerson("بانکی");
+            Person p = NewPerson("بانکی", PersonTypes.Resident);
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/05/01#, 100000, " + bank);
             Add("Receive", "PersonID, [Date], Price, BankID", p.ID + ", #2023/06/05#, 200000, " + bank);
             Add("Pay", "Person, QDate, CPrice, BankID", p.ID + ", #2023/06/07#, 50000, " + bank);

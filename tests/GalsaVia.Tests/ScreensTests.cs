@@ -10,51 +10,14 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Xunit;
 
+using static GalsaVia.Tests.TestData;
+
 namespace GalsaVia.Tests
 {
     // The list screens and the add forms they open, driven through their own buttons.
     [Collection("Database")]
     public class ScreensTests : DatabaseTest
     {
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        private static void Pump()
-        {
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-        }
-
-        // Clicks the button and fills the modal window it opens with fill.
-        private static void WithDialog(ToolStripButton button, Action<Form> fill)
-        {
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                fill(dialog);
-            };
-            timer.Start();
-            button.PerformClick();
-            timer.Stop();
-        }
-
-        private static Person NewPerson(string last, string type)
-        {
-            var p = new Person(0, "", "سارا", last, "", "") { Type = type, GroupInfo = new PersonGroup(1, ""), Status = true };
-            Person.Insert(p);
-            return p;
-        }
-
         private static int IndexOfPerson(EasyMultiColumnComboBox combo, Person p)
         {
             return combo.Items.Cast<EasyMultiColumnComboBox.Row>().ToList().FindIndex(r => r.Value == p.ID.ToString());
@@ -73,7 +36,7 @@ namespace GalsaVia.Tests
             {
                 list.Show();
                 Pump();
-                WithDialog(Field<ToolStripButton>(list, "btnAdd"), dialog =>
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
                 {
                     Field<TextBox>(dialog, "_txtName").Text = "پارک در ورودی";
                     var homes = Field<EasyCompletionComboBox>(dialog, "_cmbHome");
