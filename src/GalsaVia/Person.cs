@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-
 using System.Linq;
 using System.Windows.Forms;
 using GalsaVia.Data;
@@ -11,38 +10,6 @@ using ValdaLor.Code;
 
 namespace GalsaVia
 {
-    //Table Fields (table Person)
-    //1  ID
-    //2  Code
-    //3  PersonFirstName
-    //4  PersonLastName
-    //5  Father
-    //6  ShSh
-    //7  NationalCode
-    //8  Sex
-    //9  Tel
-    //10 Mobile
-    //11 Fax
-    //12 Email
-    //13 PostalCode
-    //14 Address
-    //15 Desc
-    //16 PersonGroupID
-    //17 Type
-    //18 Status
-    //19 PreDebt
-    //20 Birthday
-    //21 Marital
-    //22 FileNo
-    //23 Insurance
-    //24 Blood
-    //25 RFID
-    //26 ClubRegDate
-    //27 Validate
-    //28 RegTime
-    //29 EditTime
-    //30 UserID
-
     /// <summary>
     /// شخص (مالک، مستاجر، عضو ...)
     /// </summary>
@@ -320,8 +287,7 @@ namespace GalsaVia
 
         public static bool CheckDuplicate(int id, string firstName, string lastName)
         {
-            return Exists("SELECT COUNT(*) FROM [Person] WHERE PersonFirstName=? AND PersonLastName=? AND ID<>?",
-                (firstName ?? "").Trim(), (lastName ?? "").Trim(), id);
+            return DBUtils.CheckRowExist("[Person]", "PersonFirstName", (firstName ?? "").Trim(), "PersonLastName", (lastName ?? "").Trim(), "ID", id);
         }
 
         public static bool CheckDuplicateMobile(int id, string firstName, string lastName, string mobile)
@@ -334,17 +300,17 @@ namespace GalsaVia
 
         public static bool CheckDuplicateNational(int id, string nationalCode)
         {
-            return Exists("SELECT COUNT(*) FROM [Person] WHERE NationalCode=? AND ID<>?", (nationalCode ?? "").Trim(), id);
+            return DBUtils.CheckRowExist("[Person]", "NationalCode", (nationalCode ?? "").Trim(), "ID", id);
         }
 
         public static bool CheckDuplicateCode(int id, string code)
         {
-            return Exists("SELECT COUNT(*) FROM [Person] WHERE Code=? AND ID<>?", (code ?? "").Trim(), id);
+            return DBUtils.CheckRowExist("[Person]", "Code", (code ?? "").Trim(), "ID", id);
         }
 
         public static bool CheckDuplicateRFID(int id, string rfid)
         {
-            return Exists("SELECT COUNT(*) FROM [Person] WHERE RFID=? AND ID<>?", (rfid ?? "").Trim(), id);
+            return DBUtils.CheckRowExist("[Person]", "RFID", (rfid ?? "").Trim(), "ID", id);
         }
 
         /// <summary>
