@@ -99,6 +99,8 @@ namespace GalsaVia.Tests
             var listed = Bank.GetListWithAmount();
             Assert.Equal(740, listed.Single(x => x.ID == a.ID).Amount);
             Assert.Equal(507, Bank.GetWithAmount(c.ID).Amount);
+            Assert.Equal(507, Bank.Get(c.ID).Amount);
+            Assert.Equal(740, Bank.GetList().Single(x => x.ID == a.ID).Amount);
 
             Transfer.Delete(t.ID);
             Assert.Equal(1040, Bank.GetAmount(a.ID));

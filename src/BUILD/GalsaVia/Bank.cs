@@ -200,7 +200,7 @@ using GalsaVia.Data;
         public static Bank Get(int id) {
             Bank bank = null;
             Utils.OpenConnection();
-            var dr = new OleDbCommand(string.Format("SELECT {0} FROM {1} WHERE id={2}", "*", "Bank", id), Db.DbSoft).ExecuteReader();
+            var dr = new OleDbCommand(string.Format("SELECT {0} FROM {1} WHERE b.id={2}", "b.*, v.saldo+b.FirstAmount AS Amount", "Bank b INNER JOIN v_BankLog v ON v.id=b.id", id), Db.DbSoft).ExecuteReader();
             if (dr.Read()) {
                 bank = LoadItem(dr);
             }
@@ -212,7 +212,7 @@ using GalsaVia.Data;
         public static Bank GetDefault() {
             Bank bank = null;
             Utils.OpenConnection();
-            var dr = new OleDbCommand("SELECT TOP 1 * FROM Bank WHERE [Default]=1", Db.DbSoft).ExecuteReader();
+            var dr = new OleDbCommand("SELECT TOP 1 b.*, v.saldo+b.FirstAmount AS Amount FROM Bank b INNER JOIN v_BankLog v ON v.id=b.id WHERE b.[Default]=1", Db.DbSoft).ExecuteReader();
             if (dr.Read()) {
                 bank = LoadItem(dr);
             }
