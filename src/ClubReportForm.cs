@@ -3,6 +3,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Collections.Generic;
 using System;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -34,9 +35,9 @@ namespace GalsaVia.Report
             string rowfilter = "";
 
             if (faDateFrom.Value.HasValue)
-                rowfilter += "AND RegTime>='" + faDateFrom.Value.Value.J24().ToPersianDigits();
+                rowfilter += "AND RegTime>='" + PersianFormatter.ToPersianDigits(PersianFormatter.LocalizeDateTime(faDateFrom.Value.Value));
             if (faDateTo.Value.HasValue)
-                rowfilter += "AND RegTime<='" + faDateTo.Value.Value.J24().ToPersianDigits();
+                rowfilter += "AND RegTime<='" + PersianFormatter.ToPersianDigits(PersianFormatter.LocalizeDateTime(faDateTo.Value.Value));
 
             return rowfilter;
         }
@@ -99,7 +100,7 @@ namespace GalsaVia.Report
                 DataExcel.Add(str);
             }
 
-            webBrowser1.DocumentText = Classes.Websites.ReportPage(RowFilter(), HeadersExcel, DataExcel, null, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(RowFilter(), HeadersExcel, DataExcel, null, A4);
         }
 
         protected override void Dispose(bool disposing)

@@ -3,6 +3,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Collections.Generic;
 using System;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -52,7 +53,7 @@ namespace GalsaVia.Report
                 { 
                     row.ToString(),
 
-                    inc.RegTime.ToJ24Time(),
+                    PersianFormatter.LocalizeDateTime(inc.RegTime),
                     inc.ID.ToString(),
                     inc.Name,
                     inc.For,
@@ -75,7 +76,7 @@ namespace GalsaVia.Report
                 DataExcel.Add(str);
             }
 
-            webBrowser1.DocumentText = Classes.Websites.ReportPage("گزارش", HeadersExcel, DataExcel, null, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport("گزارش", HeadersExcel, DataExcel, null, A4);
         }
 
         private void IncomeTypeChargeHaveSpecs()
@@ -104,7 +105,7 @@ namespace GalsaVia.Report
                 { 
                     row.ToString(),
 
-                    inc.RegTime.ToJ24Time(),
+                    PersianFormatter.LocalizeDateTime(inc.RegTime),
                     inc.ID.ToString(),
                     inc.Name,
                     inc.For,
@@ -130,7 +131,7 @@ namespace GalsaVia.Report
                 DataExcel.Add(str);
             }
 
-            webBrowser1.DocumentText = Classes.Websites.ReportPage("گزارش", HeadersExcel, DataExcel, null, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport("گزارش", HeadersExcel, DataExcel, null, A4);
         }
 
         protected override void Dispose(bool disposing)

@@ -3,6 +3,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Collections.Generic;
 using System;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -51,7 +52,7 @@ namespace GalsaVia.Report
                 { 
                     row.ToString(),
 
-                    cost.RegTime.ToJ24Time(),
+                    PersianFormatter.LocalizeDateTime(cost.RegTime),
                     cost.ID.ToString(),
                     cost.Name,
                     cost.For,
@@ -74,7 +75,7 @@ namespace GalsaVia.Report
                 DataExcel.Add(str);
             }
 
-            webBrowser1.DocumentText = Classes.Websites.ReportPage("گزارش", HeadersExcel, DataExcel, null, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport("گزارش", HeadersExcel, DataExcel, null, A4);
         }
 
         private void CostTypeChargeHaveSpecs()
@@ -103,7 +104,7 @@ namespace GalsaVia.Report
                 { 
                     row.ToString(),
 
-                    cost.RegTime.ToJ24Time(),
+                    PersianFormatter.LocalizeDateTime(cost.RegTime),
                     cost.ID.ToString(),
                     cost.Name,
                     cost.For,
@@ -129,7 +130,7 @@ namespace GalsaVia.Report
                 DataExcel.Add(str);
             }
 
-            webBrowser1.DocumentText = Classes.Websites.ReportPage("گزارش", HeadersExcel, DataExcel, null, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport("گزارش", HeadersExcel, DataExcel, null, A4);
         }
 
         protected override void Dispose(bool disposing)

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Charting
 {
@@ -164,7 +165,7 @@ namespace GalsaVia.Charting
                 {
                     row.ToString(),
                     cd.text,
-                    cd.amount.ToNumberString(true),
+                    Utils.ToNumberString(cd.amount, true),
                 };
                 int j = 0;
                 string[] vv = new string[HeadersExcel.Count];
@@ -181,7 +182,7 @@ namespace GalsaVia.Charting
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1 && row > 1)
             {
-                values[1] = sum.ToNumberString(true);
+                values[1] = Utils.ToNumberString(sum, true);
             }
             else
             {

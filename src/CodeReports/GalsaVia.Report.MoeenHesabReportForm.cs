@@ -6,7 +6,8 @@ using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using GalsaVia.Entity;
+using GalsaVia;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -64,11 +65,11 @@ namespace GalsaVia.Report
 			string text2 = "<font size=+1>حسابھای "  + text;
 			if (this.faDateFrom.Value.HasValue)
 			{
-				text2 = text2 + "<br><br>از تاریخ:  " + this.faDateFrom.Value.Value.ToDisplayString().ToPersianDigits();
+				text2 = text2 + "<br><br>از تاریخ:  " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(this.faDateFrom.Value.Value));
 			}
 			if (this.faDateTo.Value.HasValue)
 			{
-				text2 = text2 + "     تا تاریخ:  " + this.faDateTo.Value.Value.ToDisplayString().ToPersianDigits();
+				text2 = text2 + "     تا تاریخ:  " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(this.faDateTo.Value.Value));
 			}
 			return text2;
 		}
@@ -140,7 +141,7 @@ namespace GalsaVia.Report
 				{
 					num4.ToString(),
 					moeenHesab2.Name,
-					moeenHesab2.Date.ToDisplayString(),
+					PersianFormatter.ToPersianDate(moeenHesab2.Date),
 					moeenHesab2.DocNo,
 					string.Concat(new string[]
 					{

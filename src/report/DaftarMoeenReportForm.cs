@@ -8,6 +8,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -69,9 +70,9 @@ namespace GalsaVia.Report
             string hesabFilter = cmbHesab.SelectedIndex < 0 ? "" : Strings.AccountName + ": " + _Persons[cmbHesab.SelectedIndex].Name;
             string filter = Strings.Filters + ": " + groupFilter + hesabFilter;
             if (faDateFrom.Value != null)
-                filter += Environment.NewLine + Strings.FromDate + ": " + FaDateTime.ToDisplayString(FaDateTime.ToStandardNumberString(faDateFrom.Value.Value));
+                filter += Environment.NewLine + Strings.FromDate + ": " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             if (faDateTo.Value != null)
-                filter += Environment.NewLine + Strings.ToDate + ": " + FaDateTime.ToDisplayString(FaDateTime.ToStandardNumberString(faDateTo.Value.Value));
+                filter += Environment.NewLine + Strings.ToDate + ": " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
 
             return filter;
         }

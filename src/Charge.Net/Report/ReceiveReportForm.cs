@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -106,9 +107,9 @@ namespace GalsaVia.Report
             string strBanks = cboBanks.SelectedIndex < 0 ? "" : "   بانک: " + bankList[cboBanks.SelectedIndex].Name;
             string strfilter = "فیلتر اعمال شده:" + strPersonGroup + strPerson + strBanks;
             if (faDateFrom.Value.HasValue)
-                strfilter += "    از تاریخ " + ((DateTime)faDateFrom.Value).ConvertRTLDate();
+                strfilter += "    از تاریخ " + PersianFormatter.ToPersianDate(((DateTime)faDateFrom.Value));
             if (faDateTo.Value.HasValue)
-                strfilter += "    تا تاریخ " + ((DateTime)faDateTo.Value).ConvertRTLDate();
+                strfilter += "    تا تاریخ " + PersianFormatter.ToPersianDate(((DateTime)faDateTo.Value));
             return strfilter;
         }
 
@@ -135,9 +136,9 @@ namespace GalsaVia.Report
             {
                 tedad++;
                 string[] rowData = { tedad.ToString(),
-                                 receive.RegTime.ConvertRTLDate(),
+                                 PersianFormatter.ToPersianDate(receive.RegTime),
                                  receive.ID.ToString(),
-                                 receive.Date.ConvertRTLDate(),
+                                 PersianFormatter.ToPersianDate(receive.Date),
                                  receive.PersonGroupInfo.Name,
                                  receive.PersonInfo.Code,
                                  receive.PersonInfo.Name,
@@ -152,10 +153,10 @@ namespace GalsaVia.Report
                                  receive.PersonInfo.PostalCode,
                                  receive.PersonInfo.Address,
                                  receive.PersonInfo.Desc,
-                                 receive.Type.ToReceiveTypeString(),
+                                 Utils.GetPayText(receive.Type),
                                  receive.BankInfo.Name,
                                  receive.Desc,
-                                 receive.Price.ToNumberString(true) 
+                                 Utils.ToNumberString(receive.Price, true) 
                                 };
                 var rowDataExcel = new string[HeadersExcel.Count];
                 int index = 0;
@@ -171,10 +172,10 @@ namespace GalsaVia.Report
                 doubleFooter += receive.Price;
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1 && tedad > 1)
-                strFooterList[1] = doubleFooter.ToNumberString(true);
+                strFooterList[1] = Utils.ToNumberString(doubleFooter, true);
             else
                 strFooterList = null;
-            webBrowser1.DocumentText = HtmlHelper.GetHtmlTable(GetAsistiveLabelText(), HeadersExcel, DataExcel, strFooterList, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetAsistiveLabelText(), HeadersExcel, DataExcel, strFooterList, A4);
         }
 
         private string GetAsistiveLabelText2()
@@ -183,9 +184,9 @@ namespace GalsaVia.Report
             string strPerson = cboPersons.SelectedIndex < 0 ? "" : "   شخص: " + personList[cboPersons.SelectedIndex].Name;
             string strfilter = "فیلتر اعمال شده:" + strPersonGroup + strPerson;
             if (faDateFrom.Value.HasValue)
-                strfilter += "    از تاریخ " + ((DateTime)faDateFrom.Value).ConvertRTLDate();
+                strfilter += "    از تاریخ " + PersianFormatter.ToPersianDate(((DateTime)faDateFrom.Value));
             if (faDateTo.Value.HasValue)
-                strfilter += "    تا تاریخ " + ((DateTime)faDateTo.Value).ConvertRTLDate();
+                strfilter += "    تا تاریخ " + PersianFormatter.ToPersianDate(((DateTime)faDateTo.Value));
             return strfilter;
         }
 
@@ -211,7 +212,7 @@ namespace GalsaVia.Report
                 tedad++;
                 string[] rowData = { tedad.ToString(),
                                  person.Name,
-                                 person.SumPrice.ToNumberString(true) 
+                                 Utils.ToNumberString(person.SumPrice, true) 
                                 };
                 var rowDataExcel = new string[HeadersExcel.Count];
                 int index = 0;
@@ -227,10 +228,10 @@ namespace GalsaVia.Report
                 doubleFooter += person.SumPrice;
             }
             if (tedad > 1)
-                strFooterList[1] = doubleFooter.ToNumberString(true);
+                strFooterList[1] = Utils.ToNumberString(doubleFooter, true);
             else
                 strFooterList = null;
-            webBrowser1.DocumentText = HtmlHelper.GetHtmlTable(GetAsistiveLabelText2(), HeadersExcel, DataExcel, strFooterList, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetAsistiveLabelText2(), HeadersExcel, DataExcel, strFooterList, A4);
         }
 
         private string GetAsistiveLabelText3()
@@ -238,9 +239,9 @@ namespace GalsaVia.Report
             string strBanks = cboBanks.SelectedIndex < 0 ? "" : "   بانک: " + bankList[cboBanks.SelectedIndex].Name;
             string strfilter = "فیلتر اعمال شده:" + strBanks;
             if (faDateFrom.Value.HasValue)
-                strfilter += "    از تاریخ " + ((DateTime)faDateFrom.Value).ConvertRTLDate();
+                strfilter += "    از تاریخ " + PersianFormatter.ToPersianDate(((DateTime)faDateFrom.Value));
             if (faDateTo.Value.HasValue)
-                strfilter += "    تا تاریخ " + ((DateTime)faDateTo.Value).ConvertRTLDate();
+                strfilter += "    تا تاریخ " + PersianFormatter.ToPersianDate(((DateTime)faDateTo.Value));
             return strfilter;
         }
 
@@ -266,7 +267,7 @@ namespace GalsaVia.Report
                 tedad++;
                 string[] rowData = { tedad.ToString(),
                                  bank.Name,
-                                 bank.SumPrice.ToNumberString(true) 
+                                 Utils.ToNumberString(bank.SumPrice, true) 
                                 };
                 var rowDataExcel = new string[HeadersExcel.Count];
                 int index = 0;
@@ -282,10 +283,10 @@ namespace GalsaVia.Report
                 doubleFooter += bank.SumPrice;
             }
             if (tedad > 1)
-                strFooterList[1] = doubleFooter.ToNumberString(true);
+                strFooterList[1] = Utils.ToNumberString(doubleFooter, true);
             else
                 strFooterList = null;
-            webBrowser1.DocumentText = HtmlHelper.GetHtmlTable(GetAsistiveLabelText3(), HeadersExcel, DataExcel, strFooterList, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetAsistiveLabelText3(), HeadersExcel, DataExcel, strFooterList, A4);
         }
 
         protected override void Dispose(bool disposing)

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using ValdaLor.Forms;
 using ValdaLor.Controls;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {

@@ -10,6 +10,7 @@ namespace GalsaVia.Report {
     using ValdaLor.Code;
     using ValdaLor.Controls.Design;
     using ValdaLor.Forms;
+    using wKdtDsCq8ZTpLPrlrjV;
     public class BankReportForm : ValdaLor.Forms.ReportForm {
         ToolStripSeparator toolStripSeparator1;
         ValdaLor.Controls.ToolStripCheckBox tschkChart;
@@ -76,7 +77,7 @@ namespace GalsaVia.Report {
             var i = 0;
             foreach(var item in qry) {
                 i++;
-                var row = new string[] { i.ToString(), Utils.DosDatetime2TehranDateTimeString(item.RegTime), item.Name, Utils.ToNumberString(item.FirstAmount, true), item.No, item.Cart, item.Shaba, item.Desc, Utils.ToNumberString(item.Amount, true) };
+                var row = new string[] { i.ToString(), PersianFormatter.LocalizeDateTime(item.RegTime), item.Name, Utils.ToNumberString(item.FirstAmount, true), item.No, item.Cart, item.Shaba, item.Desc, Utils.ToNumberString(item.Amount, true) };
                 var j = 0;
 
                 var rr = new string[HeadersExcel.Count];
@@ -107,13 +108,13 @@ namespace GalsaVia.Report {
             var title = "گزارش بانکها";
 
             if(this.tschkPrint.Checked) {
-                title += " تاریخ " + Utils.ToPersianDateTimeString(DateTime.Today) + " ";
+                title += " تاریخ " + PersianFormatter.LocalizeDate(DateTime.Today) + " ";
             }
 
             if(ShowChartCheckbox && this.tschkChart.Checked) {
-                webBrowser1.DocumentText = Excel2HTML.GetChartAndTableHTML(title, HeadersExcel, DataExcel, TotalRow, A4, ls, ValdaLor.Classes.Chart.ChartModel.Pie, 5);
+                webBrowser1.DocumentText = GalsaVia.Print.TReports.TableReport(title, HeadersExcel, DataExcel, TotalRow, A4, ls, ValdaLor.Classes.Chart.ChartModel.Pie, 5);
             } else {
-                webBrowser1.DocumentText = Excel2HTML.GetTableHTML(title, HeadersExcel, DataExcel, TotalRow, A4);
+                webBrowser1.DocumentText = HtmlReport.CreateReport(title, HeadersExcel, DataExcel, TotalRow, A4);
             }
         }
 

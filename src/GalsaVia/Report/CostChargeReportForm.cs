@@ -10,6 +10,7 @@ using ValdaLor.Forms;
 using ValdaLor.Helpers;
 using ValdaLor.Reporting;
 using ValdaLor.TableModels;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -204,7 +205,7 @@ namespace GalsaVia.Report
                     ControlHelper.ToTypeString(item.Type),
                     item.BankInfo.Name,
                     item.Desc,
-                    item.Price.ToNumberString(true)
+                    Utils.ToNumberString(item.Price, true)
                 };
 
                 var counter2 = 0;
@@ -224,7 +225,7 @@ namespace GalsaVia.Report
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1 && counter > 1)
             {
-                rowTotal[1] = sum.ToNumberString(true);
+                rowTotal[1] = Utils.ToNumberString(sum, true);
             }
             else
             {
@@ -300,7 +301,7 @@ namespace GalsaVia.Report
                 {
                     counter.ToString(),
                     item.Name,
-                    item.SumPrice.ToNumberString(true)
+                    Utils.ToNumberString(item.SumPrice, true)
                 };
 
                 var counter2 = 0;
@@ -319,7 +320,7 @@ namespace GalsaVia.Report
             }
             if (counter > 1)
             {
-                rowTotal[1] = sum.ToNumberString(true);
+                rowTotal[1] = Utils.ToNumberString(sum, true);
             }
             else
             {
@@ -398,7 +399,7 @@ namespace GalsaVia.Report
                 {
                     counter.ToString(),
                     item.Name,
-                    item.SumPrice.ToNumberString(true)
+                    Utils.ToNumberString(item.SumPrice, true)
                 };
 
                 var counter2 = 0;
@@ -417,7 +418,7 @@ namespace GalsaVia.Report
             }
             if (counter > 1)
             {
-                rowTotal[1] = sum.ToNumberString(true);
+                rowTotal[1] = Utils.ToNumberString(sum, true);
             }
             else
             {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ValdaLor.Code.Controls;
 using ValdaLor.Databases;
 using ValdaLor.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -78,12 +79,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value.HasValue)
             {
-                result += " از تاریخ: " + faDateFrom.Value.Value.SolarDate().ToPersianDigits();
+                result += " از تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value.HasValue)
             {
-                result += " تا تاریخ: " + faDateTo.Value.Value.SolarDate().ToPersianDigits();
+                result += " تا تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return result;
@@ -114,9 +115,9 @@ namespace GalsaVia.Report
             {
                 RowNumber++;
                 string[] Row = {RowNumber.ToString(),
-                                item.RegTime.SolarTime(),
+                                PersianFormatter.LocalizeDateTime(item.RegTime),
                                 item.ID.ToString(),
-                                item.Date.SolarDate(),
+                                PersianFormatter.ToPersianDate(item.Date),
                                 item.PersonGroupInfo.Name,
                                 item.PersonInfo.Code,
                                 item.PersonInfo.Name,
@@ -132,7 +133,7 @@ namespace GalsaVia.Report
                                 item.PersonInfo.Address,
                                 item.PersonInfo.Desc,
                                 item.Desc,
-                                item.Price.ToNumberString(true),
+                                Utils.ToNumberString(item.Price, true),
 			                    };
                 int ji = 0;
                 string[] currentRow = new string[HeadersExcel.Count];
@@ -150,14 +151,14 @@ namespace GalsaVia.Report
 
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1 && RowNumber > 1)
             {
-                Footer[1] = SumPrice.ToNumberString(true);
+                Footer[1] = Utils.ToNumberString(SumPrice, true);
             }
             else
             {
                 Footer = null;
             }
 
-            webBrowser1.DocumentText = ExcelMatrixGenerator.GetHtml(GetReportRange(), HeadersExcel, DataExcel, Footer, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetReportRange(), HeadersExcel, DataExcel, Footer, A4);
         }
 
         private string GetReportSumRange()
@@ -169,12 +170,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value.HasValue)
             {
-                result += " از تاریخ: " + faDateFrom.Value.Value.SolarDate().ToPersianDigits();
+                result += " از تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value.HasValue)
             {
-                result += " تا تاریخ: " + faDateTo.Value.Value.SolarDate().ToPersianDigits();
+                result += " تا تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return result;
@@ -205,7 +206,7 @@ namespace GalsaVia.Report
                 RowNumber++;
                 string[] Row = {RowNumber.ToString(),
 			                    item.Name,
-			                    item.SumPrice.ToNumberString(true),
+			                    Utils.ToNumberString(item.SumPrice, true),
 			                   };
                 int ji = 0;
                 string[] currentRow = new string[HeadersExcel.Count];
@@ -223,14 +224,14 @@ namespace GalsaVia.Report
 
             if (RowNumber > 1)
             {
-                Footer[1] = SumPrice.ToNumberString(true);
+                Footer[1] = Utils.ToNumberString(SumPrice, true);
             }
             else
             {
                 Footer = null;
             }
 
-            webBrowser1.DocumentText = ExcelMatrixGenerator.GetHtml(GetReportSumRange(), HeadersExcel, DataExcel, Footer, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetReportSumRange(), HeadersExcel, DataExcel, Footer, A4);
         }
     }
 }

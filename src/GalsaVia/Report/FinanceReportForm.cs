@@ -9,10 +9,11 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using ValdaLor.Swap;
 using WinFormEx;
-using static GalsaVia.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using static ValdaLor.Classes.Constants;
 using System.Collections.Generic;
 using System.Linq;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -150,11 +151,11 @@ namespace GalsaVia.Report
             string Title = titles[cmbState.SelectedIndex] + personGroup + person + IsActive + MaskTozihat;
             if (faDateFrom.Value.HasValue)
             {
-                Title = Title + " - از تاریخ " + faDateFrom.Value.Value.ToPersian();
+                Title = Title + " - از تاریخ " + PersianFormatter.ToPersianDate(faDateFrom.Value.Value);
             }
             if (faDateTo.Value.HasValue)
             {
-                Title = Title + " تا تاریخ " + faDateTo.Value.Value.ToPersian();
+                Title = Title + " تا تاریخ " + PersianFormatter.ToPersianDate(faDateTo.Value.Value);
             }
             return Title;
         }
@@ -232,14 +233,14 @@ namespace GalsaVia.Report
                     item.Email,
                     item.Address,
                     item.Desc,
-                    item.PreDebt.ToMonetaryString(),
-                    item.SumReceive.ToNumberString(),
-                    item.SumPay.ToNumberString(),
-                    item.SumDebtor.ToNumberString(),
-                    item.SumCreditor.ToNumberString(),
-                    item.SumCharge.ToMonetaryString(),
+                    Utils.ToNumberString(item.PreDebt, true),
+                    Utils.ToNumberString(item.SumReceive),
+                    Utils.ToNumberString(item.SumPay),
+                    Utils.ToNumberString(item.SumDebtor),
+                    Utils.ToNumberString(item.SumCreditor),
+                    Utils.ToNumberString(item.SumCharge, true),
                     item.State,
-                    Math.Abs(item.SumAll).ToNumberString()
+                    Utils.ToNumberString(Math.Abs(item.SumAll))
                 };
                 SumPreDebt += item.PreDebt;
                 SumReceiveAll += item.SumReceive;
@@ -267,7 +268,7 @@ namespace GalsaVia.Report
                 newMessageText = newMessageText.Replace(@"{نام}", item.FirstName);
                 newMessageText = newMessageText.Replace(@"{فامیل}", item.LastName);
                 newMessageText = newMessageText.Replace(@"{وضعیت}", item.State);
-                newMessageText = newMessageText.Replace(@"{مبلغ}", Math.Abs(item.SumAll).ToNumberString());
+                newMessageText = newMessageText.Replace(@"{مبلغ}", Utils.ToNumberString(Math.Abs(item.SumAll)));
                 newSMSMessages.Add(new SMSMessage(item.Name, item.Mobile, newMessageText));
             }
             string State = "مانده حساب";
@@ -284,27 +285,27 @@ namespace GalsaVia.Report
 
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("مانده اولیه {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumPreDebt.ToMonetaryString());
+                footer.Add(Utils.ToNumberString(SumPreDebt, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع واریزی از {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumReceiveAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumReceiveAll));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع پرداختی به {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumPayAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumPayAll));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع بدهکاری {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumDebtorAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumDebtorAll));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع بستانکاری {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumCreditorAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumCreditorAll));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع فاکتورهای صادره {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumChargeAll.ToMonetaryString());
+                footer.Add(Utils.ToNumberString(SumChargeAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf("وضعیت")))
             {
@@ -312,7 +313,7 @@ namespace GalsaVia.Report
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع نهایی {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumAll));
             }
             if (footer.Count < 2 || Count <= 1 || Counter <= 1)
             {

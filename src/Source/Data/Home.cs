@@ -13,6 +13,13 @@ namespace GalsaVia
 {
     public class Home : IEntity
     {
+        // A unit's state as its State column keeps it: occupied or empty (the Excel import's two values).
+        public enum HomeStates
+        {
+            [System.ComponentModel.Description("مشغول")] P,
+            [System.ComponentModel.Description("خالی")] N
+        }
+
         public int ID { get; set; }
 
         public string Name { get; set; }

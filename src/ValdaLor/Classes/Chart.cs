@@ -6,6 +6,9 @@ namespace ValdaLor.Classes
 {
     public partial class Chart
     {
+        // How a chart is drawn: the builder names it to the page's chart script (Pie3D is a pie in 3D).
+        public enum ChartModel { Pie, Pie3D, Column, Line, Bar, Area, Scatter }
+
         // The points summed per period: 1 day, 2 month (yyyymm), 3 season (yyyys), 4 year; only those
         // from..to (whole days), in date order. Each sum keeps the first date of its period.
         public static List<ChartData> GetChartData(int type, List<ChartData> data, DateTime? from, DateTime? to)

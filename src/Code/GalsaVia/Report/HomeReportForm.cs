@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using ValdaLor.Controls;
 using System.ComponentModel;
 using System.Drawing;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report;
 
@@ -54,7 +56,7 @@ public class HomeReportForm : ReportForm
     private void HomeReportForm_Load(object sender, EventArgs e)
     {
         cmbInterval.SelectedIndex = 7;
-        FillCheckedList(base.Text, Home.SortItems, 1, chksb: true, 2, chkasc: true);
+        FillCheckedList(base.Text, Home.SortItems, 1, true, 2, true);
         LoadDataList();
     }
 
@@ -64,16 +66,16 @@ public class HomeReportForm : ReportForm
         if (Blocks.Count > 0)
         {
             cmbBlock.Enabled = true;
-            ControlUtils.FillList(Blocks, ref cmbBlock);
+            FormHelper.FillStringCompletionToolStripComboBox(Blocks, ref cmbBlock);
         }
         else
         {
             cmbBlock.Enabled = false;
         }
         Tenants = Person.GetList("UsageType='T'");
-        ControlUtils.FillList(ref cmbTenant, Tenants);
+        FormHelper.FillPersonToolStripComboBox(ref cmbTenant, Tenants);
         Owners = Person.GetList("UsageType<>'T'");
-        ControlUtils.FillList(ref cmbOwner, Owners);
+        FormHelper.FillPersonToolStripComboBox(ref cmbOwner, Owners);
     }
 
     protected override void btnReport_Click(object sender, EventArgs e)
@@ -114,11 +116,11 @@ public class HomeReportForm : ReportForm
         }
         if (faDateFrom.Value.HasValue)
         {
-            DateFilter = DateFilter + " از " + faDateFrom.Value.Value.ToPersianDate().ToPersianDigits();
+            DateFilter = DateFilter + " از " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
         }
         if (faDateTo.Value.HasValue)
         {
-            DateFilter = DateFilter + " تا " + faDateTo.Value.Value.ToPersianDate().ToPersianDigits();
+            DateFilter = DateFilter + " تا " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
         }
         return DateFilter;
     }
@@ -156,7 +158,7 @@ public class HomeReportForm : ReportForm
             string[] row = new string[21]
             {
                 I.ToString(),
-                item.RegTime.ToPersianDateTime(),
+                PersianFormatter.LocalizeDateTime(item.RegTime),
                 item.ID.ToString(),
                 item.Name,
                 item.Block,
@@ -165,17 +167,17 @@ public class HomeReportForm : ReportForm
                 item.State,
                 item.Tel,
                 item.TenantInfo.Name,
-                item.RentDate.HasValue ? item.RentDate.Value.ToPersianDate() : "",
-                item.DischargeDate.HasValue ? item.DischargeDate.Value.ToPersianDate() : "",
+                item.RentDate.HasValue ? PersianFormatter.ToPersianDate(item.RentDate.Value) : "",
+                item.DischargeDate.HasValue ? PersianFormatter.ToPersianDate(item.DischargeDate.Value) : "",
                 item.OwnerInfo.Name,
-                item.OwnDate.HasValue ? item.OwnDate.Value.ToPersianDate() : "",
+                item.OwnDate.HasValue ? PersianFormatter.ToPersianDate(item.OwnDate.Value) : "",
                 item.StoreroomNo,
                 item.ParkingNo,
                 item.Desc,
                 item.PersonCount.ToString(),
                 item.Area.ToString(),
                 item.Parkings.ToString(),
-                item.FixedCharge.ToNumberString(convertpersian: true)
+                Utils.ToNumberString(item.FixedCharge, true)
             };
             int j2 = 0;
             string[] rowx = new string[base.HeadersExcel.Count];
@@ -211,14 +213,14 @@ public class HomeReportForm : ReportForm
         }
         if (base.chkListItems.GetItemChecked(base.chkListItems.Items.Count - 1))
         {
-            footersvalue[4] = FixCharge.ToNumberString(convertpersian: true);
+            footersvalue[4] = Utils.ToNumberString(FixCharge, true);
             j++;
         }
         if (j == 0 || base.Count <= 1 || I <= 1)
         {
             footersvalue = null;
         }
-        webBrowser1.DocumentText = Webpage.GetPrint(GetFilterDescription(), base.HeadersExcel, base.DataExcel, footersvalue, base.A4);
+        webBrowser1.DocumentText = HtmlReport.CreateReport(GetFilterDescription(), base.HeadersExcel, base.DataExcel, footersvalue, base.A4);
     }
 
     protected override void Dispose(bool disposing)

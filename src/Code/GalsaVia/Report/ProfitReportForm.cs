@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using GalsaVia;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report;
 
@@ -20,7 +21,7 @@ public class ProfitReportForm : ReportForm
     {
         InitializeComponent();
         TwoLevelSorting = false;
-        FillCheckedList(base.Text, Profit.SortItems, 0, chksb: true, 1, chkasc: true);
+        FillCheckedList(base.Text, Profit.SortItems, 0, true, 1, true);
         Init(this);
     }
 
@@ -40,11 +41,11 @@ public class ProfitReportForm : ReportForm
         string DateFilter = "گزارش سود و زیان";
         if (faDateFrom.Value.HasValue)
         {
-            DateFilter = DateFilter + " از " + faDateFrom.Value.Value.ToPersianDate().ToPersianDigits();
+            DateFilter = DateFilter + " از " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
         }
         if (faDateTo.Value.HasValue)
         {
-            DateFilter = DateFilter + " تا " + faDateTo.Value.Value.ToPersianDate().ToPersianDigits();
+            DateFilter = DateFilter + " تا " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
         }
         return DateFilter;
     }
@@ -93,7 +94,7 @@ public class ProfitReportForm : ReportForm
                 {
                     I.ToString(),
                     item.Name,
-                    Math.Abs(item.SumPrice).ToNumberString(convertpersian: true)
+                    Utils.ToNumberString(Math.Abs(item.SumPrice), true)
                 };
                 int j = 0;
                 string[] rowx = new string[base.HeadersExcel.Count];
@@ -110,8 +111,8 @@ public class ProfitReportForm : ReportForm
                 SumPrice += item.SumPrice;
             }
 
-            footersvalue[1] = SumPrice.ToNumberString(convertpersian: true);
-            webBrowser1.DocumentText = Webpage.GetPrint(GetFilterDescription(), base.HeadersExcel, base.DataExcel, footersvalue, base.A4);
+            footersvalue[1] = Utils.ToNumberString(SumPrice, true);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetFilterDescription(), base.HeadersExcel, base.DataExcel, footersvalue, base.A4);
         }
     }
 

@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using ValdaLor.Code;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Report
 {
@@ -36,7 +39,7 @@ namespace GalsaVia.Report
             _users = new List<User>();
             _users.Add(new User(-1, Language.Translate("All")));
             _users.AddRange(User.GetList());
-            ControlHelper.FillWithItems(_users, ref comboUsers);
+            FormHelper.FillCompletionToolStripComboBox(_users, ref comboUsers);
             comboUsers.SelectedIndex = 0;
         }
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -54,11 +57,11 @@ namespace GalsaVia.Report
             string des = Language.Translate("Filtration") + ": " + Filter1;
             if (faDateFrom.Value.HasValue)
             {
-                des += "; " + Language.Translate("From") + ": " + Date.ToStr(faDateFrom.Value.Value);
+                des += "; " + Language.Translate("From") + ": " + PersianFormatter.LocalizeDateTime(faDateFrom.Value.Value);
             }
             if (faDateTo.Value.HasValue)
             {
-                des += "; " + Language.Translate("To") + ": " + Date.ToStr(faDateTo.Value.Value);
+                des += "; " + Language.Translate("To") + ": " + PersianFormatter.LocalizeDateTime(faDateTo.Value.Value);
             }
             return des;
         }
@@ -80,7 +83,7 @@ namespace GalsaVia.Report
                 myID++;
                 string[] Arr = new string[] { 
 					myID.ToString(), 
-					Date.ToStr(item.DateAndTime), 
+					PersianFormatter.LocalizeDateTime(item.DateAndTime), 
                     item.Name, 
 					item.UserName,
                     item.Desc
@@ -99,7 +102,7 @@ namespace GalsaVia.Report
                 DataExcel.Add(a);
             }
 
-            webBrowser1.DocumentText = HtmlHelper.DrawHtmlTable(
+            webBrowser1.DocumentText = HtmlReport.CreateReport(
                 GetDescription(),
                 HeadersExcel,
                 DataExcel,

@@ -8,6 +8,8 @@ using ValdaLor.Controls;
 using ValdaLor.Extentions;
 using ValdaLor.Forms;
 using AlvafenLibrary.Enums;
+using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -47,9 +49,9 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             this._incomeTypeList = IncomeTypeCharge.GetList();
-            UIHelper.FillCombo(_incomeTypeList, ref this.cboIncomeType);
+            FormHelper.FillCompletionToolStripComboBox(_incomeTypeList, ref this.cboIncomeType);
             this._bankList = Bank.GetList();
-            UIHelper.FillCombo(_bankList, ref this.cboBank);
+            FormHelper.FillCompletionToolStripComboBox(_bankList, ref this.cboBank);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -106,11 +108,11 @@ namespace GalsaVia.Report
             string header = "درآمدهای دریافتی: " + filter + incomet + bnak;
             if (faDateFrom.Value.HasValue)
             {
-                header += "، از تاریخ: " + faDateFrom.Value.Value.DateToString().ToPersianDigits();
+                header += "، از تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
             if (faDateTo.Value.HasValue)
             {
-                header += "، تا تاریخ: " + faDateTo.Value.Value.DateToString().ToPersianDigits();
+                header += "، تا تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
             return header;
         }
@@ -143,17 +145,17 @@ namespace GalsaVia.Report
                 string[] item = new[]
                       {
                          i.ToString(),
-                         r.RegTime.GetPersianDateHourTime(),
+                         PersianFormatter.LocalizeDateTime(r.RegTime),
                          r.ID.ToString(),
                          r.IncomeTypeInfo.Name,
-                         r.Date.DateToString(),
+                         PersianFormatter.ToPersianDate(r.Date),
                          r.ConsiderInCharge?"بلی" : "خیر",
                          r.IsReceived?"بلی":"",
-                         !r.ReceivedDate.HasValue ? "" : r.ReceivedDate.Value.DateToString(),
-                         r.Type.GetDisplayName(),
+                         !r.ReceivedDate.HasValue ? "" : PersianFormatter.ToPersianDate(r.ReceivedDate.Value),
+                         Utils.GetPayText(r.Type),
                          r.BankInfo.Name,
                          r.Desc,
-                         r.Price.ToNumberString(true)
+                         Utils.ToNumberString(r.Price, true)
                      };
                 int n = 0;
                 string[] row = new string[this.HeadersExcel.Count];
@@ -170,13 +172,13 @@ namespace GalsaVia.Report
             }
             if (this.chkListItems.GetItemChecked(this.chkListItems.Items.Count - 1) && this.Count > 1 && i > 1)
             {
-                Footers[1] = totalPrice.ToNumberString(true);
+                Footers[1] = Utils.ToNumberString(totalPrice, true);
             }
             else
             {
                 Footers = null;
             }
-            this.webBrowser1.DocumentText = HtmlHelper.TableHtmlDirection(this.GetExcelHeader(), this.HeadersExcel, this.DataExcel, Footers, this.A4);
+            this.webBrowser1.DocumentText = HtmlReport.CreateReport(this.GetExcelHeader(), this.HeadersExcel, this.DataExcel, Footers, this.A4);
         }
 
         string GetExcelHeaderIncomeSumShow()
@@ -194,11 +196,11 @@ namespace GalsaVia.Report
             filter += "، نوع درآمد: " + incomet;
             if (faDateFrom.Value.HasValue)
             {
-                filter += "، از تاریخ: " + faDateFrom.Value.Value.DateToString().ToPersianDigits();
+                filter += "، از تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
             if (faDateTo.Value.HasValue)
             {
-                filter += "، تا تاریخ: " + faDateTo.Value.Value.DateToString().ToPersianDigits();
+                filter += "، تا تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
             return filter;
         }
@@ -231,7 +233,7 @@ namespace GalsaVia.Report
                       {
                          i.ToString(),
                          r.Name,
-                         r.SumPrice.ToNumberString(true)
+                         Utils.ToNumberString(r.SumPrice, true)
                      };
                 int n = 0;
                 string[] row = new string[this.HeadersExcel.Count];
@@ -248,13 +250,13 @@ namespace GalsaVia.Report
             }
             if (i > 1)
             {
-                Footers[1] = totalPrice.ToNumberString(true);
+                Footers[1] = Utils.ToNumberString(totalPrice, true);
             }
             else
             {
                 Footers = null;
             }
-            this.webBrowser1.DocumentText = HtmlHelper.TableHtmlDirection(this.GetExcelHeaderIncomeSumShow(), this.HeadersExcel, this.DataExcel, Footers, this.A4);
+            this.webBrowser1.DocumentText = HtmlReport.CreateReport(this.GetExcelHeaderIncomeSumShow(), this.HeadersExcel, this.DataExcel, Footers, this.A4);
         }
 
         string GetExcelHeaderBankSumShow()
@@ -268,11 +270,11 @@ namespace GalsaVia.Report
             filter += bnak;
             if (faDateFrom.Value.HasValue)
             {
-                filter += "، از تاریخ: " + faDateFrom.Value.Value.DateToString().ToPersianDigits();
+                filter += "، از تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
             if (faDateTo.Value.HasValue)
             {
-                filter += "، تا تاریخ: " + faDateTo.Value.Value.DateToString().ToPersianDigits();
+                filter += "، تا تاریخ: " + PersianFormatter.ToPersianDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
             return filter;
         }
@@ -305,7 +307,7 @@ namespace GalsaVia.Report
                       {
                          i.ToString(),
                          r.Name,
-                         r.SumPrice.ToNumberString(true)
+                         Utils.ToNumberString(r.SumPrice, true)
                      };
                 int n = 0;
                 string[] row = new string[this.HeadersExcel.Count];
@@ -322,13 +324,13 @@ namespace GalsaVia.Report
             }
             if (i > 1)
             {
-                Footers[1] = totalPrice.ToNumberString(true);
+                Footers[1] = Utils.ToNumberString(totalPrice, true);
             }
             else
             {
                 Footers = null;
             }
-            this.webBrowser1.DocumentText = HtmlHelper.TableHtmlDirection(this.GetExcelHeaderBankSumShow(), this.HeadersExcel, this.DataExcel, Footers, this.A4);
+            this.webBrowser1.DocumentText = HtmlReport.CreateReport(this.GetExcelHeaderBankSumShow(), this.HeadersExcel, this.DataExcel, Footers, this.A4);
         }
 
         protected override void Dispose(bool disposing)

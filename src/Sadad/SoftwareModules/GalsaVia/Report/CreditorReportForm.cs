@@ -8,6 +8,8 @@ namespace GalsaVia.Report
     using ValdaLor.Code;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
+    using wKdtDsCq8ZTpLPrlrjV;
+    using GalsaVia.Helpers;
 
     public class CreditorReportForm : ReportForm
     {
@@ -37,15 +39,15 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             this._Groups = PersonGroup.GetList();
-            this._Groups.ExtractListF<PersonGroup>(ref this.cPersonGroup);
+            FormHelper.FillCompletionToolStripComboBox(this._Groups, ref this.cPersonGroup);
             this._Persons = Person.GetList(((this.cPersonGroup.SelectedIndex >= 0) ? new int?(this._Groups[this.cPersonGroup.SelectedIndex].ID) : null), "", null);
-            this._Persons.LinqListF(ref this.cPerson);
+            FormHelper.FillPersonToolStripComboBox(ref this.cPerson, this._Persons);
         }
 
         private void cPersonGroup_SelectedIndexChanged(object a, EventArgs b)
         {
             this._Persons = Person.GetList(((this.cPersonGroup.SelectedIndex >= 0) ? new int?(this._Groups[this.cPersonGroup.SelectedIndex].ID) : null), "", null);
-            this._Persons.LinqListF(ref this.cPerson);
+            FormHelper.FillPersonToolStripComboBox(ref this.cPerson, this._Persons);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -69,13 +71,13 @@ namespace GalsaVia.Report
                 case 0:
                     this.cPersonGroup.Enabled = this.cPerson.Enabled = true;
                     base.TwoLevelSorting = true;
-                    base.FillCheckedList(Gym.Resources.Strings.All, Creditor.SortItems, 2, false, 0, false);
+                    base.FillCheckedList(Language.Translate("All"), Creditor.SortItems, 2, false, 0, false);
                     return;
 
                 case 1:
                     this.cPersonGroup.Enabled = this.cPerson.Enabled = true;
                     base.TwoLevelSorting = false;
-                    base.FillCheckedList(Gym.Resources.Strings.All, Creditor.SortItemsPersonSum, 0, true, 1, true);
+                    base.FillCheckedList(Language.Translate("All"), Creditor.SortItemsPersonSum, 0, true, 1, true);
                     break;
 
                 default:
@@ -90,11 +92,11 @@ namespace GalsaVia.Report
             string str3 = "فیلتر جستجوی:" + str + str2;
             if (base.faDateFrom.Value.HasValue)
             {
-                str3 = str3 + " تاریخ از: " + base.faDateFrom.Value.Value.ToPersian();
+                str3 = str3 + " تاریخ از: " + PersianFormatter.ToPersianDate(base.faDateFrom.Value.Value);
             }
             if (base.faDateTo.Value.HasValue)
             {
-                str3 = str3 + " تاریخ تا: " + base.faDateTo.Value.Value.ToPersian();
+                str3 = str3 + " تاریخ تا: " + PersianFormatter.ToPersianDate(base.faDateTo.Value.Value);
             }
             return str3;
         }
@@ -124,7 +126,7 @@ namespace GalsaVia.Report
                     {
                         Creditor item = enumerator.Current;
                         num2++;
-                        string[] strArray2 = new string[] { num2.ToString(), item.RegTime.ToPersian(), item.ID.ToString(), item.Date.ToPersian(), item.PersonGroupInfo.Name, item.PersonInfo.Code, item.PersonInfo.Name, item.PersonInfo.Father, item.PersonInfo.Sex, item.PersonInfo.NationalCode, item.PersonInfo.ShSh, item.PersonInfo.Mobile, item.PersonInfo.Tel, item.PersonInfo.Fax, item.PersonInfo.Email, item.PersonInfo.PostalCode, item.PersonInfo.Address, item.PersonInfo.Desc, item.Desc, item.Price.ToNumberString(true) };
+                        string[] strArray2 = new string[] { num2.ToString(), PersianFormatter.ToPersianDate(item.RegTime), item.ID.ToString(), PersianFormatter.ToPersianDate(item.Date), item.PersonGroupInfo.Name, item.PersonInfo.Code, item.PersonInfo.Name, item.PersonInfo.Father, item.PersonInfo.Sex, item.PersonInfo.NationalCode, item.PersonInfo.ShSh, item.PersonInfo.Mobile, item.PersonInfo.Tel, item.PersonInfo.Fax, item.PersonInfo.Email, item.PersonInfo.PostalCode, item.PersonInfo.Address, item.PersonInfo.Desc, item.Desc, Utils.ToNumberString(item.Price, true) };
                         int index = 0;
                         string[] strArray3 = new string[base.HeadersExcel.Count];
                         for (int i = 0; i < base.chkListItems.Items.Count; i++)
@@ -141,13 +143,13 @@ namespace GalsaVia.Report
                 }
                 if ((base.chkListItems.GetItemChecked(base.chkListItems.Items.Count - 1) && (base.Count > 1)) && (num2 > 1))
                 {
-                    strArray[1] = num.ToNumberString(true);
+                    strArray[1] = Utils.ToNumberString(num, true);
                 }
                 else
                 {
                     strArray = null;
                 }
-                this.webBrowser1.DocumentText = ReportManagement.CreateReport(this.GetFilterDesc(), base.HeadersExcel, base.DataExcel, strArray, base.A4);
+                this.webBrowser1.DocumentText = HtmlReport.CreateReport(this.GetFilterDesc(), base.HeadersExcel, base.DataExcel, strArray, base.A4);
             }
         }
 
@@ -158,11 +160,11 @@ namespace GalsaVia.Report
             string str3 = "فیلتر جستجوی:" + str + str2;
             if (base.faDateFrom.Value.HasValue)
             {
-                str3 = str3 + " تاریخ از: " + base.faDateFrom.Value.Value.ToPersian();
+                str3 = str3 + " تاریخ از: " + PersianFormatter.ToPersianDate(base.faDateFrom.Value.Value);
             }
             if (base.faDateTo.Value.HasValue)
             {
-                str3 = str3 + " تاریخ تا: " + base.faDateTo.Value.Value.ToPersian();
+                str3 = str3 + " تاریخ تا: " + PersianFormatter.ToPersianDate(base.faDateTo.Value.Value);
             }
             return str3;
         }
@@ -188,7 +190,7 @@ namespace GalsaVia.Report
                 foreach (Person person in list)
                 {
                     num2++;
-                    string[] strArray2 = new string[] { num2.ToString(), person.Name, person.SumPrice.ToNumberString(true) };
+                    string[] strArray2 = new string[] { num2.ToString(), person.Name, Utils.ToNumberString(person.SumPrice, true) };
                     int index = 0;
                     string[] strArray3 = new string[base.HeadersExcel.Count];
                     for (int i = 0; i < base.chkListItems.Items.Count; i++)
@@ -204,13 +206,13 @@ namespace GalsaVia.Report
                 }
                 if (num2 > 1)
                 {
-                    strArray[1] = num.ToNumberString(true);
+                    strArray[1] = Utils.ToNumberString(num, true);
                 }
                 else
                 {
                     strArray = null;
                 }
-                this.webBrowser1.DocumentText = ReportManagement.CreateReport(this.GetFilterDesc2(), base.HeadersExcel, base.DataExcel, strArray, base.A4);
+                this.webBrowser1.DocumentText = HtmlReport.CreateReport(this.GetFilterDesc2(), base.HeadersExcel, base.DataExcel, strArray, base.A4);
             }
         }
 

@@ -37,8 +37,8 @@ namespace GalsaVia.Report
         private System.Windows.Forms.ToolStripButton pdfButton;
         private System.Windows.Forms.ToolStripLabel periodLabel;
         private System.Windows.Forms.ToolStripComboBox periodComboBox;
-        private ValdaLor.ToolStripEasyDateTime fromDatePicker;
-        private ValdaLor.ToolStripEasyDateTime toDatePicker;
+        private ValdaLor.Forms.ToolStripEasyDateTime fromDatePicker;
+        private ValdaLor.Forms.ToolStripEasyDateTime toDatePicker;
         private System.Windows.Forms.ToolStripButton togglePanelButton;
 
         public BackupReportForm()
@@ -237,9 +237,9 @@ namespace GalsaVia.Report
             this.userLabel = new System.Windows.Forms.ToolStripLabel();
             this.userComboBox = new ValdaLor.Controls.EasyCompletionToolStripComboBox();
             this.fromDateLabel = new System.Windows.Forms.ToolStripLabel();
-            this.fromDatePicker = new ValdaLor.ToolStripEasyDateTime();
+            this.fromDatePicker = new ValdaLor.Forms.ToolStripEasyDateTime();
             this.toDateLabel = new System.Windows.Forms.ToolStripLabel();
-            this.toDatePicker = new ValdaLor.ToolStripEasyDateTime();
+            this.toDatePicker = new ValdaLor.Forms.ToolStripEasyDateTime();
             this.periodLabel = new System.Windows.Forms.ToolStripLabel();
             this.periodComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.mainToolStrip.SuspendLayout();
