@@ -37,6 +37,8 @@ namespace GalsaVia.Charting
             this.label1 = new System.Windows.Forms.ToolStripLabel();
             this.cboStyle = new System.Windows.Forms.ToolStripComboBox();
             this.cboPerson = new ValdaLor.Controls.EasyMultiColumnToolStripComboBox();
+            this.lblReportTitle = new System.Windows.Forms.ToolStripLabel();
+            this.lblReportTitle.Text = "جمع کل";
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -303,5 +305,6 @@ namespace GalsaVia.Charting
         private System.Windows.Forms.ToolStripLabel label5;
         private ValdaLor.Controls.EasyCompletionToolStripComboBox cboIncomeType;
         private ValdaLor.Controls.EasyMultiColumnToolStripComboBox cboPerson;
+        private System.Windows.Forms.ToolStripLabel lblReportTitle;
     }
 }

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using GalsaVia.Helpers;
 using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Charting
@@ -54,24 +55,24 @@ namespace GalsaVia.Charting
         protected override void FillFilters()
         {
             _Groups = PersonGroup.GetList();
-            _Groups.CBofillcombo(ref cboGroup);
+            FormHelper.FillCompletionToolStripComboBox(_Groups, ref cboGroup);
             _People = Person.GetList(cboGroup.SelectedIndex >= 0 ? _Groups[cboGroup.SelectedIndex].ID : (int?)null);
-            ControlExtensions.FillPeople(ref cboPerson, _People);
+            FormHelper.FillPersonToolStripComboBox(ref cboPerson, _People);
             _Banks = Bank.GetList();
-            _Banks.CBofillcombo(ref cboBank);
+            FormHelper.FillCompletionToolStripComboBox(_Banks, ref cboBank);
             _CostTypeCharges = CostTypeCharge.GetList();
-            _CostTypeCharges.CBofillcombo(ref cboCostType);
+            FormHelper.FillCompletionToolStripComboBox(_CostTypeCharges, ref cboCostType);
             if (cboBranch.Items.Count > 3)
             {
                 _IncomeTypeCharges = IncomeTypeCharge.GetList();
-                _IncomeTypeCharges.CBofillcombo(ref cboIncomeType);
+                FormHelper.FillCompletionToolStripComboBox(_IncomeTypeCharges, ref cboIncomeType);
             }
         }
 
         private void cboGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             _People = Person.GetList(cboGroup.SelectedIndex >= 0 ? _Groups[cboGroup.SelectedIndex].ID : (int?)null);
-            ControlExtensions.FillPeople(ref cboPerson, _People);
+            FormHelper.FillPersonToolStripComboBox(ref cboPerson, _People);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -128,11 +129,11 @@ namespace GalsaVia.Charting
             string t1 = GalsaVia.UI.Localizing.ChargingOfficeForm.Chart + " " + titles[cboBranch.SelectedIndex] + g + n + b + c + d;
             if (faDateFrom.Value.HasValue)
             {
-                t1 += " ازتاریخ " + Methods.ToStringPersianFullDate(Methods.ToStringPersianDate(faDateFrom.Value.Value));
+                t1 += " ازتاریخ " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
             if (faDateTo.Value.HasValue)
             {
-                t1 += " تا تاریخ " + Methods.ToStringPersianFullDate(Methods.ToStringPersianDate(faDateTo.Value.Value));
+                t1 += " تا تاریخ " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
             string[] values = { lblReportTitle.Text, "" };
             double sum = 0;
@@ -213,13 +214,13 @@ namespace GalsaVia.Charting
                     return;
                 }
                 webBrowser1.Refresh();
-                webBrowser1.DocumentText = Code.Chart.ToHtml(t1.Replace("ازتاریخ", ""), HeadersExcel,
+                webBrowser1.DocumentText = GalsaVia.Print.TReports.ChartReport(t1.Replace("ازتاریخ", ""), HeadersExcel,
                     l, A4, this.CharingModel, cboStyle.SelectedIndex + 1);
             }
             else
             {
                 webBrowser1.Refresh();
-                webBrowser1.DocumentText = Code.Report.ToHtml(t1, HeadersExcel, DataExcel, values, A4);
+                webBrowser1.DocumentText = HtmlReport.CreateReport(t1, HeadersExcel, DataExcel, values, A4);
             }
         }
 

@@ -8,6 +8,7 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using GalsaVia;
 using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -32,7 +33,7 @@ namespace GalsaVia.Report
 			InitializeComponent();
 			this.personID = personID;
 			this.btnCollapse.Visible = false;
-			FillCheckedList(this.Text, GalsaVia.Entity.MoeenHesab.SortItems, 1, false, 0, true);
+			FillCheckedList(this.Text, MoeenHesab.SortItems, 1, false, 0, true);
 			base.Init(this);
 		}
 		private void EasyComboBoxCustomer_Load(object sender, EventArgs e)
@@ -46,14 +47,14 @@ namespace GalsaVia.Report
 			this.cmbInterval.SelectedIndex = 7;
 			if (this.personID >= 0)
 			{
-				this.cmbBank.SelectedIndex = Utils.ItemIndexOfID<ValdaLor.Classes.IEntity>(this.personID, this.banks.ToArray());
+				this.cmbBank.SelectedIndex = FormHelper.IndexOfId(this.personID, this.banks.ToArray());
 				this.ShowReport();
 			}
 		}
 		protected override void FillFilters()
 		{
-			this.banks = GalsaVia.Entity.Bank.GetList();
-			Utils.FillByList<Bank>(this.banks, ref this.cmbBank);
+			this.banks = Bank.GetList();
+			FormHelper.FillCompletionToolStripComboBox<Bank>(this.banks, ref this.cmbBank);
 		}
 		protected override void btnReport_Click(object sender, EventArgs e)
 		{
@@ -88,9 +89,9 @@ namespace GalsaVia.Report
 				""
 			};
 			int num = 0;
-			List<List<ValdaLor.Code.Export.TCell>> list = new List<List<ValdaLor.Code.Export.TCell>>();
-			list.Add(new List<ValdaLor.Code.Export.TCell>());
-			list[num++].Add(new ValdaLor.Code.Export.TCell(this.BuildTitle(), ValdaLor.Code.Export.ExcelBox.Align.TopCenter, this.HeadersExcel.Count));
+			List<List<HtmlReport.TextCell>> list = new List<List<HtmlReport.TextCell>>();
+			list.Add(new List<HtmlReport.TextCell>());
+			list[num++].Add(new HtmlReport.TextCell(this.BuildTitle(), HtmlReport.Align.TopCenter, this.HeadersExcel.Count));
 			MoeenHesab moeenHesab = new MoeenHesab(0, "مانده اول دوره")
 			{
 				State = "بدهکار"
@@ -106,15 +107,15 @@ namespace GalsaVia.Report
 			}
 			
 			bool flag = this.tscmbType.Enabled && this.tscmbType.SelectedIndex == 1;
-			List<MoeenHesab> list2 = GalsaVia.Entity.MoeenHesab.GetList(personID, flag, ref moeenHesab, this.faDateFrom.Value, this.faDateTo.Value);
+			List<MoeenHesab> list2 = MoeenHesab.GetList(personID, flag, ref moeenHesab, this.faDateFrom.Value, this.faDateTo.Value);
 			double num2 = 0.0;
 			double num3 = 0.0;
 			if (flag)
 			{
-				list.Add(new List<ValdaLor.Code.Export.TCell>());
-				list[num].Add(new ValdaLor.Code.Export.TCell(moeenHesab.Name, ValdaLor.Code.Export.ExcelBox.Align.Right, this.HeadersExcel.Count - 2));
-				list[num].Add(new ValdaLor.Code.Export.TCell(moeenHesab.State, ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
-				list[num++].Add(new ValdaLor.Code.Export.TCell(Utils.ToNumberString(Math.Abs(moeenHesab.Remain), true), ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
+				list.Add(new List<HtmlReport.TextCell>());
+				list[num].Add(new HtmlReport.TextCell(moeenHesab.Name, HtmlReport.Align.Right, this.HeadersExcel.Count - 2));
+				list[num].Add(new HtmlReport.TextCell(moeenHesab.State, HtmlReport.Align.Right, 1));
+				list[num++].Add(new HtmlReport.TextCell(Utils.ToNumberString(Math.Abs(moeenHesab.Remain), true), HtmlReport.Align.Right, 1));
 				if (list2.Count == 0)
 				{
 					if (moeenHesab.Remain > 0.0)
@@ -127,10 +128,10 @@ namespace GalsaVia.Report
 					}
 				}
 			}
-			list.Add(new List<ValdaLor.Code.Export.TCell>());
+			list.Add(new List<HtmlReport.TextCell>());
 			foreach (string header in this.HeadersExcel)
 			{
-				list[num].Add(new ValdaLor.Code.Export.TCell(header, ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
+				list[num].Add(new HtmlReport.TextCell(header, HtmlReport.Align.Right, 1));
 			}
 			int num4 = 0;
 			foreach (MoeenHesab moeenHesab2 in list2)
@@ -157,14 +158,14 @@ namespace GalsaVia.Report
 				};
 				num2 += moeenHesab2.Debtor;
 				num3 += moeenHesab2.Creditor;
-				list.Add(new List<ValdaLor.Code.Export.TCell>());
+				list.Add(new List<HtmlReport.TextCell>());
 				int num5 = 0;
 				string[] array3 = new string[HeadersExcel.Count];
 				for (int i = 0; i < this.chkListItems.Items.Count; i++)
 				{
 					if (this.chkListItems.GetItemChecked(i))
 					{
-						list[num].Add(new ValdaLor.Code.Export.TCell(array2[i], ValdaLor.Code.Export.ExcelBox.Align.Center, 1));
+						list[num].Add(new HtmlReport.TextCell(array2[i], HtmlReport.Align.Center, 1));
 						array3[num5] = array2[i];
 						num5++;
 					}
@@ -177,13 +178,13 @@ namespace GalsaVia.Report
 			array[3] = ((list2.Count > 0) ? list2[list2.Count - 1].State : ((num6 > 0.0) ? "بدهکار" : ((num6 < 0.0) ? "بستانکار" : "بدهکار")));
 			array[4] = ((list2.Count > 0) ? Utils.ToNumberString(Math.Abs(list2[list2.Count - 1].Remain), true) : Utils.ToNumberString(Math.Abs(num6), true));
 			num++;
-			list.Add(new List<ValdaLor.Code.Export.TCell>());
-			list[num].Add(new ValdaLor.Code.Export.TCell(array[0], ValdaLor.Code.Export.ExcelBox.Align.Right, this.HeadersExcel.Count - 4));
-			list[num].Add(new ValdaLor.Code.Export.TCell(array[1], ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
-			list[num].Add(new ValdaLor.Code.Export.TCell(array[2], ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
-			list[num].Add(new ValdaLor.Code.Export.TCell(array[3], ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
-			list[num].Add(new ValdaLor.Code.Export.TCell(array[4], ValdaLor.Code.Export.ExcelBox.Align.Right, 1));
-			this.webBrowser1.DocumentText = ExportReport.ExportHtmlTable(list, this.Paper, 1);
+			list.Add(new List<HtmlReport.TextCell>());
+			list[num].Add(new HtmlReport.TextCell(array[0], HtmlReport.Align.Right, this.HeadersExcel.Count - 4));
+			list[num].Add(new HtmlReport.TextCell(array[1], HtmlReport.Align.Right, 1));
+			list[num].Add(new HtmlReport.TextCell(array[2], HtmlReport.Align.Right, 1));
+			list[num].Add(new HtmlReport.TextCell(array[3], HtmlReport.Align.Right, 1));
+			list[num].Add(new HtmlReport.TextCell(array[4], HtmlReport.Align.Right, 1));
+			this.webBrowser1.DocumentText = HtmlReport.Generate(list, this.Paper, 1);
 		}
 
 		private void cmbBank_TextChanged(object sender, EventArgs e)

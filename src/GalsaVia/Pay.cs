@@ -470,29 +470,30 @@ namespace GalsaVia
             return true;
         }
 
+        // The pay report's columns, in the order of its rows.
         public static SortItem[] SortItems = new SortItem[]
         {
-            new SortItem("Pay.ID","کد",false),
-            new SortItem("Pay.QDate","تاریخ",false),
-            new SortItem("PersonGroup.PGName","گروه فرد",true),
-            new SortItem("PersonName","نام فرد",true),
-            new SortItem("Pay.CPrice","مبلغ",false),
-            new SortItem("Bank.Name","بانک",true),
-            new SortItem("Pay.Desc","توضیحات",false),
             new SortItem("Pay.RegTime","زمان ثبت",false),
-            new SortItem("Pay.EditTime","زمان ویرایش",false),
-            new SortItem("Users.Username","کاربر ثبت کننده",false),
+            new SortItem("Pay.ID","کد",false),
+            new SortItem("Pay.QDate","تاریخ",true),
+            new SortItem("PersonGroup.PGName","گروه فرد",true),
             new SortItem("Person.Code","کد فرد",false),
-            new SortItem("Person.PersonLastName","نام خانوادگی",false),
+            new SortItem("PersonName","نام فرد",true),
             new SortItem("Person.Father","نام پدر",false),
+            new SortItem("Person.Sex","جنسیت",false),
+            new SortItem("Person.NationalCode","کد ملی",false),
             new SortItem("Person.ShSh","شماره شناسنامه",false),
-            new SortItem("Person.Tel","تلفن",false),
             new SortItem("Person.Mobile","موبایل",false),
+            new SortItem("Person.Tel","تلفن",false),
+            new SortItem("Person.Fax","فکس",false),
             new SortItem("Person.Email","ایمیل",false),
-            new SortItem("Person.PostalCode","کد پستی",true),
-            new SortItem("Person.PersonFirstName","نام",true),
-            new SortItem("Person.Address","آدرس",true),
-            new SortItem("Pay.TypeP","نوع پرداخت",true)
+            new SortItem("Person.PostalCode","کد پستی",false),
+            new SortItem("Person.Address","آدرس",false),
+            new SortItem("Person.[Desc]","توضیحات شخص",false),
+            new SortItem("Pay.TypeP","نوع پرداخت",true),
+            new SortItem("Bank.Name","بانک",true),
+            new SortItem("Pay.[Desc]","توضیحات",true),
+            new SortItem("Pay.CPrice","مبلغ",true)
         };
         public static SortItem[] SortItemsPersonSum = new SortItem[]
         {

@@ -9,6 +9,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -43,7 +44,7 @@ namespace GalsaVia.Report
             cmbInterval.SelectedIndex = 7;
             if (_PersonID > 0)
             {
-                cmbHesab.SelectedIndex = STCtl.FindID(_PersonID, _Persons.ToArray());
+                cmbHesab.SelectedIndex = FormHelper.IndexOfId(_PersonID, _Persons.ToArray());
                 LoadReport();
             }
 
@@ -54,9 +55,9 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             _PersonGroups = PersonGroup.GetList();
-            STCtl.FillComboControl(_PersonGroups, ref cmbGroup);
+            FormHelper.FillCompletionToolStripComboBox(_PersonGroups, ref cmbGroup);
             _Persons = Person.GetList();
-            STCtl.FillComboControl(ref cmbHesab, _Persons);
+            FormHelper.FillPersonToolStripComboBox(ref cmbHesab, _Persons);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -84,8 +85,8 @@ namespace GalsaVia.Report
 
             string[] sum = new[] { Strings.TotalTitle, "", "", "", "" };
             int t = 0;
-            List<List<HtmlGenerator.TextCell>> l = new List<List<HtmlGenerator.TextCell>> { new List<HtmlGenerator.TextCell>() };
-            l[t++].Add(new HtmlGenerator.TextCell(FilterString(), HtmlGenerator.Align.Right, Count));
+            List<List<HtmlReport.TextCell>> l = new List<List<HtmlReport.TextCell>> { new List<HtmlReport.TextCell>() };
+            l[t++].Add(new HtmlReport.TextCell(FilterString(), HtmlReport.Align.Right, Count));
             Moeen openMoe = new Moeen(0, Strings.OpeningBalance) { State = Strings.InitialDebt };
             List<Moeen> list = Moeen.GetList(cmbHesab.SelectedIndex < 0 ? (int?)null :
                 _Persons[cmbHesab.SelectedIndex].ID, cmbGroup.SelectedIndex < 0 ? (int?)null : _PersonGroups[cmbGroup.SelectedIndex].ID,
@@ -94,10 +95,10 @@ namespace GalsaVia.Report
             double totalCredit = 0;
             if (cmbHesabTyp.Enabled && cmbHesabTyp.SelectedIndex == 1)
             {
-                l.Add(new List<HtmlGenerator.TextCell>());
-                l[t].Add(new HtmlGenerator.TextCell(openMoe.Name, HtmlGenerator.Align.Center, Count - 2));
-                l[t].Add(new HtmlGenerator.TextCell(openMoe.State, HtmlGenerator.Align.Center));
-                l[t++].Add(new HtmlGenerator.TextCell(Utils.ToNumberString(Math.Abs(openMoe.Remain), true)));
+                l.Add(new List<HtmlReport.TextCell>());
+                l[t].Add(new HtmlReport.TextCell(openMoe.Name, HtmlReport.Align.Center, Count - 2));
+                l[t].Add(new HtmlReport.TextCell(openMoe.State, HtmlReport.Align.Center));
+                l[t++].Add(new HtmlReport.TextCell(Utils.ToNumberString(Math.Abs(openMoe.Remain), true)));
                 if (list.Count == 0)
                 {
                     if (openMoe.Remain > 0)
@@ -106,27 +107,27 @@ namespace GalsaVia.Report
                         totalDebit += openMoe.Remain * -1;
                 }
             }
-            l.Add(new List<HtmlGenerator.TextCell>());
+            l.Add(new List<HtmlReport.TextCell>());
             foreach (string headerExcel in HeadersExcel)
-                l[t].Add(new HtmlGenerator.TextCell(headerExcel));
+                l[t].Add(new HtmlReport.TextCell(headerExcel));
             int c = 0;
             foreach (Moeen mo in list)
             {
                 t++;
                 c++;
-                string[] s = { c.ToString(), mo.Name, FaDateTime.ToStandardNumberString(mo.Date), mo.DocNo, mo.Desc + (string.IsNullOrEmpty(mo.ExtraDesc) ? "" : " -- " + mo.ExtraDesc + " -- "),
+                string[] s = { c.ToString(), mo.Name, PersianFormatter.ToPersianDate(mo.Date), mo.DocNo, mo.Desc + (string.IsNullOrEmpty(mo.ExtraDesc) ? "" : " -- " + mo.ExtraDesc + " -- "),
                                  Utils.ToNumberString(mo.Debtor, true), Utils.ToNumberString(mo.Creditor, true), mo.State, Utils.ToNumberString(Math.Abs(mo.Remain), true) };
                 totalDebit += mo.Debtor;
                 totalCredit += mo.Creditor;
 
                 #region Quff
-                l.Add(new List<HtmlGenerator.TextCell>());
+                l.Add(new List<HtmlReport.TextCell>());
                 int d = 0;
                 string[] data = new string[HeadersExcel.Count];
                 for (int i = 0; i < chkListItems.Items.Count; i++)
                     if (chkListItems.GetItemChecked(i))
                     {
-                        l[t].Add(new HtmlGenerator.TextCell(s[i], HtmlGenerator.Align.Left, 1));
+                        l[t].Add(new HtmlReport.TextCell(s[i], HtmlReport.Align.Left, 1));
                         data[d] = s[i];
                         d++;
                     }
@@ -140,14 +141,14 @@ namespace GalsaVia.Report
             sum[3] = list.Count > 0 ? list[list.Count - 1].State : balance > 0 ? Strings.Creditor : (balance < 0 ? Strings.Debtor : Strings.Balance);
             sum[4] = list.Count > 0 ? Utils.ToNumberString(Math.Abs(list[list.Count - 1].Remain), true) : Utils.ToNumberString(Math.Abs(balance), true);
             t++;
-            l.Add(new List<HtmlGenerator.TextCell>());
-            l[t].Add(new HtmlGenerator.TextCell(sum[0], HtmlGenerator.Align.Center, HeadersExcel.Count - 4));
-            l[t].Add(new HtmlGenerator.TextCell(sum[1]));
-            l[t].Add(new HtmlGenerator.TextCell(sum[2]));
-            l[t].Add(new HtmlGenerator.TextCell(sum[3]));
-            l[t].Add(new HtmlGenerator.TextCell(sum[4]));
+            l.Add(new List<HtmlReport.TextCell>());
+            l[t].Add(new HtmlReport.TextCell(sum[0], HtmlReport.Align.Center, HeadersExcel.Count - 4));
+            l[t].Add(new HtmlReport.TextCell(sum[1]));
+            l[t].Add(new HtmlReport.TextCell(sum[2]));
+            l[t].Add(new HtmlReport.TextCell(sum[3]));
+            l[t].Add(new HtmlReport.TextCell(sum[4]));
 
-            webBrowser1.DocumentText = HtmlGenerator.Generate(l, Paper, 1);
+            webBrowser1.DocumentText = HtmlReport.Generate(l, Paper, 1);
         }
 
         private void cmbHesab_TextChanged(object sender, EventArgs e)

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using ValdaLor.Forms;
 using ValdaLor.Controls;
 using wKdtDsCq8ZTpLPrlrjV;
+using ValdaLor.Code;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -29,19 +31,19 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             PersonGroups = PersonGroup.GetList();
-            Dynamic.Fill<PersonGroup>(PersonGroups, ref ccbxPersonGroup);
+            FormHelper.FillCompletionToolStripComboBox(PersonGroups, ref ccbxPersonGroup);
             
 			Persons = Person.GetList(ccbxPersonGroup.SelectedIndex >= 0 ? PersonGroups[ccbxPersonGroup.SelectedIndex].ID : (int?)null, "", null);
-            Dynamic.Fill(ref mccbxPerson, Persons);
+            FormHelper.FillPersonToolStripComboBox(ref mccbxPerson, Persons);
 
             Banks = Bank.GetList();
-            Dynamic.Fill<Bank>(Banks, ref ccbxBank);
+            FormHelper.FillCompletionToolStripComboBox(Banks, ref ccbxBank);
         }
         
         private void ccbxPersonGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
 			Persons = Person.GetList(ccbxPersonGroup.SelectedIndex >= 0 ? PersonGroups[ccbxPersonGroup.SelectedIndex].ID : (int?)null, "", null);
-            Dynamic.Fill(ref mccbxPerson, Persons);
+            FormHelper.FillPersonToolStripComboBox(ref mccbxPerson, Persons);
         }
 
 		protected override void btnReport_Click(object sender, EventArgs e)
@@ -96,9 +98,9 @@ namespace GalsaVia.Report
             string fs4 = "تاریخ پرداخت\r\nفیلتر عبارت است از" + fs + fs2 + fs3;
             
             if (faDateFrom.Value != null)
-                fs4 += "  تاریخ پرداخت از " + Unit.RtlText(Unit.DateToStr(faDateFrom.Value.Value));
+                fs4 += "  تاریخ پرداخت از " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             if (faDateTo.Value != null)
-                fs4 += "  تاریخ پرداخت تا " + Unit.RtlText(Unit.DateToStr(faDateTo.Value.Value));
+                fs4 += "  تاریخ پرداخت تا " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             
             return fs4;
             #endregion
@@ -133,9 +135,9 @@ namespace GalsaVia.Report
                 i++;
                 string[] it = { 
                     i.ToString(),
-                    Dynamic.GetDispTime(item.RegTime),
+                    PersianFormatter.LocalizeDateTime(item.RegTime),
                     item.ID.ToString(),
-                    Unit.DateToStr(item.Date),
+                    PersianFormatter.ToPersianDate(item.Date),
                     item.PersonGroupInfo.Name,
                     item.PersonInfo.Code,
                     item.PersonInfo.Name,
@@ -150,7 +152,7 @@ namespace GalsaVia.Report
                     item.PersonInfo.PostalCode,
                     item.PersonInfo.Address,
                     item.PersonInfo.Desc,
-                    Dynamic.GetPayType(item.Type),
+                    Utils.GetPayText(item.Type),
                     item.BankInfo.Name,
                     item.Desc,
                     ValdaLor.Code.Utils.ToNumberString(item.Price, true) ,
@@ -176,7 +178,7 @@ namespace GalsaVia.Report
             else
                 FootersExcel = null;
             
-            webBrowser1.DocumentText = ReportHtml.GetHtmlExcel(GetFilter(), HeadersExcel, DataExcel, FootersExcel, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetFilter(), HeadersExcel, DataExcel, FootersExcel, A4);
         }
         
         private string GetFilterPersonSum()
@@ -187,9 +189,9 @@ namespace GalsaVia.Report
             string fs3 = "تاریخ پرداخت\r\nفیلتر عبارت است از" + fs + fs2;
             
             if (faDateFrom.Value != null)
-                fs3 += "  تاریخ پرداخت از " + Unit.RtlText(Unit.DateToStr(faDateFrom.Value.Value));
+                fs3 += "  تاریخ پرداخت از " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             if (faDateTo.Value != null)
-                fs3 += "  تاریخ پرداخت تا " + Unit.RtlText(Unit.DateToStr(faDateTo.Value.Value));
+                fs3 += "  تاریخ پرداخت تا " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             
             return fs3;
             #endregion
@@ -244,7 +246,7 @@ namespace GalsaVia.Report
             else
                 FootersExcel = null;
             
-            webBrowser1.DocumentText = ReportHtml.GetHtmlExcel(GetFilterPersonSum(), HeadersExcel, DataExcel, FootersExcel, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetFilterPersonSum(), HeadersExcel, DataExcel, FootersExcel, A4);
         }
 
         private string GetFilterBankSum()
@@ -254,9 +256,9 @@ namespace GalsaVia.Report
             string fs3 = "تاریخ پرداخت\r\nفیلتر عبارت است از" + fs2;
             
             if (faDateFrom.Value != null)
-                fs3 += "  تاریخ پرداخت از " + Unit.RtlText(Unit.DateToStr(faDateFrom.Value.Value));
+                fs3 += "  تاریخ پرداخت از " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             if (faDateTo.Value != null)
-                fs3 += "  تاریخ پرداخت تا " + Unit.RtlText(Unit.DateToStr(faDateTo.Value.Value));
+                fs3 += "  تاریخ پرداخت تا " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             
             return fs3;
             #endregion
@@ -311,7 +313,7 @@ namespace GalsaVia.Report
             else
                 FootersExcel = null;
             
-            webBrowser1.DocumentText = ReportHtml.GetHtmlExcel(GetFilterBankSum(), HeadersExcel, DataExcel, FootersExcel, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetFilterBankSum(), HeadersExcel, DataExcel, FootersExcel, A4);
         }
     }
 }

@@ -11,6 +11,7 @@ using ValdaLor.Helpers;
 using ValdaLor.Reporting;
 using ValdaLor.TableModels;
 using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -58,10 +59,10 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             CostTypeCharges = CostTypeCharge.GetList();
-            CostTypeCharges.BindCombo<CostTypeCharge>(ref cmbCostChargeType);
+            FormHelper.FillCompletionToolStripComboBox(CostTypeCharges, ref cmbCostChargeType);
 
             Banks = Bank.GetList();
-            Banks.BindCombo<Bank>(ref cmbOperatorBank);
+            FormHelper.FillCompletionToolStripComboBox(Banks, ref cmbOperatorBank);
         }
 
         /// <summary>
@@ -147,12 +148,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateFrom.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateTo.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return title;
@@ -195,14 +196,14 @@ namespace GalsaVia.Report
                 var allValues = new string[]
                 {
                     counter.ToString(),
-                    ControlHelper.ToDateTimeString(item.RegTime),
+                    PersianFormatter.LocalizeDateTime(item.RegTime),
                     item.ID.ToString(),
                     item.CostTypeInfo.Name,
-                    PersianDate.ToDateString(item.Date),
+                    PersianFormatter.ToPersianDate(item.Date),
                     ((item.ConsiderInCharge) ? "نعم" : "لا"),
                     ((item.IsPaid) ? "پرداخت شده" : ""),
-                    ((item.PayDate == null) ? "" : PersianDate.ToDateString(item.PayDate.Value)),
-                    ControlHelper.ToTypeString(item.Type),
+                    ((item.PayDate == null) ? "" : PersianFormatter.ToPersianDate(item.PayDate.Value)),
+                    Utils.GetPayText(item.Type),
                     item.BankInfo.Name,
                     item.Desc,
                     Utils.ToNumberString(item.Price, true)
@@ -231,7 +232,7 @@ namespace GalsaVia.Report
             {
                 rowTotal = null;
             }
-            webBrowser1.DocumentText = HtmlReport.Create(GetTitleDate(), HeadersExcel, DataExcel, rowTotal, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetTitleDate(), HeadersExcel, DataExcel, rowTotal, A4);
         }
         /// <summary>
         /// گرفتن عنوان مجموع هزینه در نوع
@@ -254,12 +255,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateFrom.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateTo.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return title;
@@ -327,7 +328,7 @@ namespace GalsaVia.Report
                 rowTotal = null;
             }
 
-            webBrowser1.DocumentText = HtmlReport.Create(GetTitleTypeSum(), HeadersExcel, DataExcel, rowTotal, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetTitleTypeSum(), HeadersExcel, DataExcel, rowTotal, A4);
         }
 
         /// <summary>
@@ -345,12 +346,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateFrom.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateTo.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return title;
@@ -424,7 +425,7 @@ namespace GalsaVia.Report
             {
                 rowTotal = null;
             }
-            webBrowser1.DocumentText = HtmlReport.Create(GetTitleBank(), HeadersExcel, DataExcel, rowTotal, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetTitleBank(), HeadersExcel, DataExcel, rowTotal, A4);
         }
 
         protected override void Dispose(bool disposing)

@@ -14,6 +14,7 @@ using static ValdaLor.Classes.Constants;
 using System.Collections.Generic;
 using System.Linq;
 using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -104,9 +105,9 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             _persons = Person.GetList();
-            ControlUtils.FillPersonCombo(ref cmbFullName, _persons);
+            FormHelper.FillPersonToolStripComboBox(ref cmbFullName, _persons);
             _banks = Bank.GetList();
-            ControlUtils.FillCombo<Bank>(_banks, ref cmbBank);
+            FormHelper.FillCompletionToolStripComboBox<Bank>(_banks, ref cmbBank);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -126,9 +127,9 @@ namespace GalsaVia.Report
             var bank = cmbBank.SelectedIndex < 0 ? "" : $" - {Culture.Values[368]}: {_banks[cmbBank.SelectedIndex].Name}";
             var reportCaption = $"{Culture.Values[205]}{name}{bank}";
             if (faDateFrom.Value != null)
-                reportCaption += $" {Culture.Values[328]}: " + DateHelper.FixDirection(DateHelper.ConvertToPersianDate(faDateFrom.Value.Value));
+                reportCaption += $" {Culture.Values[328]}: " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             if (faDateTo.Value != null)
-                reportCaption += $" {Culture.Values[361]}: " + DateHelper.FixDirection(DateHelper.ConvertToPersianDate(faDateTo.Value.Value));
+                reportCaption += $" {Culture.Values[361]}: " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             return reportCaption;
         }
         #endregion
@@ -141,8 +142,8 @@ namespace GalsaVia.Report
 
             cmbJob.Enabled = cmbBank.SelectedIndex >= 0;
             var row = 0;
-            var rows = new List<List<HtmlCell>> { new List<HtmlCell>() };
-            rows[row++].Add(new HtmlCell(GetReportCaption(), CellStyle.Title, chkListItems.CheckedItems.Count));
+            var rows = new List<List<HtmlReport.TextCell>> { new List<HtmlReport.TextCell>() };
+            rows[row++].Add(new HtmlReport.TextCell(GetReportCaption(), HtmlReport.CellStyle.Title, chkListItems.CheckedItems.Count));
 
             var remain = 0d;
             var showRemain = cmbJob.Enabled && cmbJob.SelectedIndex == 0;
@@ -161,15 +162,15 @@ namespace GalsaVia.Report
 
             if (showRemain)
             {
-                rows.Add(new List<HtmlCell>());
-                rows[row].Add(new HtmlCell(Culture.Values[121], CellStyle.Header, Count - 1));
-                rows[row++].Add(new HtmlCell(Utils.ToNumberString(Math.Abs(remain), true), CellStyle.Header, 1));
+                rows.Add(new List<HtmlReport.TextCell>());
+                rows[row].Add(new HtmlReport.TextCell(Culture.Values[121], HtmlReport.CellStyle.Header, Count - 1));
+                rows[row++].Add(new HtmlReport.TextCell(Utils.ToNumberString(Math.Abs(remain), true), HtmlReport.CellStyle.Header, 1));
             }
 
-            rows.Add(new List<HtmlCell>());
+            rows.Add(new List<HtmlReport.TextCell>());
             foreach (var header in HeadersExcel)
             {
-                rows[row].Add(new HtmlCell(header, CellStyle.Header, 1));
+                rows[row].Add(new HtmlReport.TextCell(header, HtmlReport.CellStyle.Header, 1));
             }
 
             var total = remain;
@@ -180,18 +181,18 @@ namespace GalsaVia.Report
                 number++;
                 var values = new[]
                 {
-                    number.ToString(), ControlUtils.ToTimeString(finance.RegTime), finance.Code, finance.OperationType,
-                    DateHelper.ConvertToPersianDate(finance.Date), finance.Brief, finance.PayType, finance.Name,
+                    number.ToString(), PersianFormatter.LocalizeDateTime(finance.RegTime), finance.Code, finance.OperationType,
+                    PersianFormatter.ToPersianDate(finance.Date), finance.Brief, finance.PayType, finance.Name,
                     finance.Desc, Utils.ToNumberString(finance.Price, true)
                 };
-                rows.Add(new List<HtmlCell>());
+                rows.Add(new List<HtmlReport.TextCell>());
                 var column = 0;
                 var excelRow = new string[HeadersExcel.Count];
                 for (var i = 0; i < chkListItems.Items.Count; i++)
                 {
                     if (!chkListItems.GetItemChecked(i))
                         continue;
-                    rows[row].Add(new HtmlCell(values[i], CellStyle.Normal, 1));
+                    rows[row].Add(new HtmlReport.TextCell(values[i], HtmlReport.CellStyle.Normal, 1));
                     excelRow[column++] = values[i];
                 }
                 DataExcel.Add(excelRow);
@@ -201,12 +202,12 @@ namespace GalsaVia.Report
             row++;
             if (filter.BankID.HasValue && chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1)
             {
-                rows.Add(new List<HtmlCell>());
-                rows[row].Add(new HtmlCell(Culture.Values[122], CellStyle.Header, HeadersExcel.Count - 1));
-                rows[row].Add(new HtmlCell(Utils.ToNumberString(total, true), CellStyle.Header, 1));
+                rows.Add(new List<HtmlReport.TextCell>());
+                rows[row].Add(new HtmlReport.TextCell(Culture.Values[122], HtmlReport.CellStyle.Header, HeadersExcel.Count - 1));
+                rows[row].Add(new HtmlReport.TextCell(Utils.ToNumberString(total, true), HtmlReport.CellStyle.Header, 1));
             }
 
-            webBrowser1.DocumentText = HtmlTable.Generate(rows, Paper, 1);
+            webBrowser1.DocumentText = HtmlReport.Generate(rows, Paper, 1);
         }
 
         private void cmbBank_SelectedIndexChanged(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -75,14 +76,14 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             PersonGroups = PersonGroup.GetList();
-            PersonGroups.FillComboWithList(ref PersonGroupFormComboBox);
+            FormHelper.FillCompletionToolStripComboBox(PersonGroups, ref PersonGroupFormComboBox);
             Persons = Person.GetList(PersonGroupFormComboBox.SelectedIndex < 0 ? (int?)null : PersonGroups[PersonGroupFormComboBox.SelectedIndex].ID);
-            Extensions.FillPersonCombo(ref PersonFormComboBox, Persons);
+            FormHelper.FillPersonToolStripComboBox(ref PersonFormComboBox, Persons);
             BlockName = Home.GetBlocks();
             if (BlockName.Count > 0)
             {
                 cmbBlock.Enabled = true;
-                BlockName.FillCombo(ref cmbBlock);
+                FormHelper.FillStringCompletionToolStripComboBox(BlockName, ref cmbBlock);
             }
             else
             {
@@ -93,7 +94,7 @@ namespace GalsaVia.Report
         private void PersonGroupName_SelectedIndexChanged(object sender, EventArgs e)
         {
             Persons = Person.GetList(PersonGroupFormComboBox.SelectedIndex < 0 ? (int?)null : PersonGroups[PersonGroupFormComboBox.SelectedIndex].ID);
-            Extensions.FillPersonCombo(ref PersonFormComboBox, Persons);
+            FormHelper.FillPersonToolStripComboBox(ref PersonFormComboBox, Persons);
         }
 
         private void cmbProvince_SelectedIndexChanged(object sender, EventArgs e)
@@ -234,13 +235,13 @@ namespace GalsaVia.Report
                     item.Address,
                     item.Desc,
                     Utils.ToNumberString(item.PreDebt, true),
-                    Utils.ToNumberString(item.SumReceive),
-                    Utils.ToNumberString(item.SumPay),
-                    Utils.ToNumberString(item.SumDebtor),
-                    Utils.ToNumberString(item.SumCreditor),
+                    Utils.ToNumberString(item.SumReceive, true),
+                    Utils.ToNumberString(item.SumPay, true),
+                    Utils.ToNumberString(item.SumDebtor, true),
+                    Utils.ToNumberString(item.SumCreditor, true),
                     Utils.ToNumberString(item.SumCharge, true),
                     item.State,
-                    Utils.ToNumberString(Math.Abs(item.SumAll))
+                    Utils.ToNumberString(Math.Abs(item.SumAll), true)
                 };
                 SumPreDebt += item.PreDebt;
                 SumReceiveAll += item.SumReceive;
@@ -268,7 +269,7 @@ namespace GalsaVia.Report
                 newMessageText = newMessageText.Replace(@"{نام}", item.FirstName);
                 newMessageText = newMessageText.Replace(@"{فامیل}", item.LastName);
                 newMessageText = newMessageText.Replace(@"{وضعیت}", item.State);
-                newMessageText = newMessageText.Replace(@"{مبلغ}", Utils.ToNumberString(Math.Abs(item.SumAll)));
+                newMessageText = newMessageText.Replace(@"{مبلغ}", Utils.ToNumberString(Math.Abs(item.SumAll), true));
                 newSMSMessages.Add(new SMSMessage(item.Name, item.Mobile, newMessageText));
             }
             string State = "مانده حساب";
@@ -289,19 +290,19 @@ namespace GalsaVia.Report
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع واریزی از {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(Utils.ToNumberString(SumReceiveAll));
+                footer.Add(Utils.ToNumberString(SumReceiveAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع پرداختی به {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(Utils.ToNumberString(SumPayAll));
+                footer.Add(Utils.ToNumberString(SumPayAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع بدهکاری {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(Utils.ToNumberString(SumDebtorAll));
+                footer.Add(Utils.ToNumberString(SumDebtorAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع بستانکاری {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(Utils.ToNumberString(SumCreditorAll));
+                footer.Add(Utils.ToNumberString(SumCreditorAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع فاکتورهای صادره {0}", CurrencyLabel.Currency))))
             {
@@ -313,13 +314,13 @@ namespace GalsaVia.Report
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع نهایی {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(Utils.ToNumberString(SumAll));
+                footer.Add(Utils.ToNumberString(SumAll, true));
             }
             if (footer.Count < 2 || Count <= 1 || Counter <= 1)
             {
                 footer = null;
             }
-            webBrowser1.DocumentText = HtmlReport.Create(CreateTitle(), HeadersExcel, DataExcel, footer?.ToArray(), A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(CreateTitle(), HeadersExcel, DataExcel, footer?.ToArray(), A4);
         }
 
         protected override void btnSMS_Click(object sender, EventArgs e)

@@ -800,6 +800,59 @@ namespace ValdaLor.Code
             return html.ToString();
         }
 
+        // A page of cells laid out row by row (the ledgers): each cell its text, its alignment and the columns it spans.
+        public enum Align { Right, Center, Left, TopCenter }
+
+        // A cell's look: the report's title, a header or total, or a plain cell.
+        public enum CellStyle { Normal, Header, Title }
+
+        public class TextCell
+        {
+            public string Text;
+            public Align Alignment;
+            public CellStyle Style;
+            public int ColSpan;
+
+            public TextCell(string text) : this(text, Align.Center, 1) { }
+            public TextCell(string text, Align alignment) : this(text, alignment, 1) { }
+            public TextCell(string text, CellStyle style, int colSpan) : this(text, style == CellStyle.Normal ? Align.Right : Align.Center, colSpan)
+            {
+                Style = style;
+            }
+            public TextCell(string text, Align alignment, int colSpan)
+            {
+                Text = text;
+                Alignment = alignment;
+                ColSpan = colSpan;
+            }
+        }
+
+        public static string Generate(List<List<TextCell>> rows, PrintTypes paper, int border)
+        {
+            string pageSize;
+            Font[] fonts;
+            StringBuilder html = new StringBuilder();
+            html.Append(GetReportHeader(paper != PrintTypes.A5, out fonts, out pageSize));
+            html.Append("<tr><td><table width=\"100%\" border=\"" + border + "\" cellpadding=\"2\" style=\"" + GetFontStyle(fonts[4]) + "\">");
+            foreach (List<TextCell> row in rows)
+            {
+                html.Append(row.Count > 0 && row[0].Style == CellStyle.Title ? "<tr class=\"trTitle\">" : row.Count > 0 && row[0].Style == CellStyle.Header ? "<tr class=\"trHead\">" : "<tr>");
+                foreach (TextCell cell in row)
+                {
+                    string align = cell.Alignment == Align.Right ? "right" : cell.Alignment == Align.Left ? "left" : "center";
+                    string text = cell.Text ?? "";
+                    html.Append("<td align=\"" + align + "\"" + (cell.Alignment == Align.TopCenter ? " valign=\"top\"" : "") +
+                        (cell.ColSpan > 1 ? " colspan=\"" + cell.ColSpan + "\"" : "") + ">" +
+                        (text.Contains("<") ? text : PersianFormatter.ToHtmlText(PersianFormatter.LocalizeDigits(text))) + "</td>");
+                }
+                html.Append("</tr>");
+            }
+            html.Append("</table></td></tr>");
+            html.Append(GetFooter(pageSize));
+            html.Append("</tbody></table></body></html>");
+            return html.ToString();
+        }
+
         /// <summary>
         /// نام مشتری همراه با تلفن، موبایل و آدرس برای چاپ
         /// </summary>

@@ -414,14 +414,25 @@ namespace GalsaVia
         /// </summary>
         public new static SortItem[] SortItems =  new SortItem[]
         {
-            new SortItem("Code", "کد شخصی", false),
-            new SortItem("Name", "نام", false),
+            new SortItem("Creditor.RegTime", "تاریخ ثبت", false),
+            new SortItem("Creditor.ID", "شماره", false),
+            new SortItem("Creditor.[Date]", "تاریخ", true),
             new SortItem("PersonGroupTitle", "گروه", false),
-            new SortItem("PersonTitle", "نام شخص", false),
-            new SortItem("Price", "مبلغ", false),
-            new SortItem("Desc", "توضیحات", false),
-            new SortItem("Date", "تاریخ", false),
-            new SortItem("ID", "شماره", false)
+            new SortItem("Person.Code", "کد شخص", false),
+            new SortItem("PersonTitle", "نام شخص", true),
+            new SortItem("Person.Father", "نام پدر", false),
+            new SortItem("Person.Sex", "جنسیت", false),
+            new SortItem("Person.NationalCode", "کد ملی", false),
+            new SortItem("Person.ShSh", "شماره شناسنامه", false),
+            new SortItem("Person.Mobile", "موبایل", false),
+            new SortItem("Person.Tel", "تلفن", false),
+            new SortItem("Person.Fax", "فکس", false),
+            new SortItem("Person.Email", "ایمیل", false),
+            new SortItem("Person.PostalCode", "کد پستی", false),
+            new SortItem("Person.Address", "آدرس", false),
+            new SortItem("Person.[Desc]", "توضیحات شخص", false),
+            new SortItem("Creditor.[Desc]", "شرح", true),
+            new SortItem("Creditor.Price", "مبلغ", true),
         };
 
         public static SortItem[] SortItemsPersonSum = new SortItem[]

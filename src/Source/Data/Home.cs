@@ -14,6 +14,19 @@ namespace GalsaVia
     public class Home : IEntity
     {
         // A unit's state as its State column keeps it: occupied or empty (the Excel import's two values).
+        public static class StateName
+        {
+            public const string Busy = "مشغول";
+            public const string Free = "خالی";
+        }
+
+        public static class Strings
+        {
+            public const string Name = "نام واحد";
+            public const string State = "وضعیت";
+            public const string Blocks = "بلوک";
+        }
+
         public enum HomeStates
         {
             [System.ComponentModel.Description("مشغول")] P,

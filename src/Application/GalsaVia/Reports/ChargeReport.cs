@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ValdaLor;
 using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -62,17 +63,17 @@ namespace GalsaVia.Report
             if (blocks.Count > 0)
             {
                 cmbHomeBlock.Enabled = true;
-                Code.Utils.FillCombo(blocks, ref cmbHomeBlock);
+                FormHelper.FillStringCompletionToolStripComboBox(blocks, ref cmbHomeBlock);
             }
             else
                 cmbHomeBlock.Enabled = false;
 
 
             homes = Home.GetList();
-            Code.Utils.FillCombo<Home>(homes, ref cmbHome);
+            FormHelper.FillCompletionToolStripComboBox<Home>(homes, ref cmbHome);
 
             people = Person.GetList();
-            Code.Utils.FillCombo(ref cmbPerson, people);
+            FormHelper.FillPersonToolStripComboBox(ref cmbPerson, people);
         }
 
         protected override void btnReport_Click(object sender, EventArgs e)
@@ -141,7 +142,7 @@ namespace GalsaVia.Report
                 PersonID = cmbPerson.SelectedIndex >= 0 ? (int?)people[cmbPerson.SelectedIndex].ID : null,
                 PersonType = cmbPersonType.SelectedIndex <= 0 ? null : cmbPersonType.Text,
                 HomeID = cmbHome.SelectedIndex >= 0 ? (int?)homes[cmbHome.SelectedIndex].ID : null,
-                HomeState = cmbHomeState.SelectedIndex <= 0 ? null : cmbHomeState.SelectedIndex == 1 ? "Busy" : "Free",
+                HomeState = cmbHomeState.SelectedIndex <= 0 ? null : cmbHomeState.SelectedIndex == 1 ? Home.StateName.Busy : Home.StateName.Free,
                 HomeBlock = cmbHomeBlock.SelectedIndex < 0 ? null : cmbHomeBlock.Text.Trim(),
                 DateFrom = yearMonths[cmbYearMonth.SelectedIndex].Date,
                 DateTo = yearMonths[cmbYearMonthTo.SelectedIndex].Date
@@ -165,8 +166,8 @@ namespace GalsaVia.Report
                                     r.HomeState,
                                     r.PersonName,
                                     r.PersonType,
-                                    r.Price>0 ? ValdaLor.Code.Utils.ToNumberString(r.Price,true) + FaSettings.Currency : 
-                                    r.Price<0 ? ValdaLor.Code.Utils.ToNumberString(r.Price*-1,true) + FaSettings.Currency : ValdaLor.Code.Utils.ToNumberString(r.Price,true) };
+                                    r.Price>0 ? ValdaLor.Code.Utils.ToNumberString(r.Price,true) + ValdaLor.Controls.CurrencyLabel.Currency : 
+                                    r.Price<0 ? ValdaLor.Code.Utils.ToNumberString(r.Price*-1,true) + ValdaLor.Controls.CurrencyLabel.Currency : ValdaLor.Code.Utils.ToNumberString(r.Price,true) };
 
                 int i = 0;
                 string[] RowValue = new string[HeadersExcel.Count];
@@ -184,12 +185,12 @@ namespace GalsaVia.Report
             }
 
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1 && Counter > 1)
-                Sum[1] = Price > 0 ? ValdaLor.Code.Utils.ToNumberString(Price, true) + FaSettings.Currency :
-                            Price < 0 ? ValdaLor.Code.Utils.ToNumberString(Price * -1.0, true) + FaSettings.Currency : ValdaLor.Code.Utils.ToNumberString(Price, true);
+                Sum[1] = Price > 0 ? ValdaLor.Code.Utils.ToNumberString(Price, true) + ValdaLor.Controls.CurrencyLabel.Currency :
+                            Price < 0 ? ValdaLor.Code.Utils.ToNumberString(Price * -1.0, true) + ValdaLor.Controls.CurrencyLabel.Currency : ValdaLor.Code.Utils.ToNumberString(Price, true);
             else
                 Sum = null;
 
-            webBrowser1.DocumentText = Report.ReportGenerator.CreateReport(GetFilterString(), HeadersExcel, DataExcel, Sum, A4);
+            webBrowser1.DocumentText = ValdaLor.Code.HtmlReport.CreateReport(GetFilterString(), HeadersExcel, DataExcel, Sum, A4);
         }
     }
 }

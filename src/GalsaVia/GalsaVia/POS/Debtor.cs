@@ -346,21 +346,27 @@ namespace GalsaVia
             } }, false).ShowDialog();
         }
 
+        // The debtor report's columns, in the order of its rows.
         public static SortItem[] SortItems = new SortItem[]{ 
-new SortItem("PersonId", "کد شخصی"),
-new SortItem("Price", "مبلغ"),
-new SortItem("Info", "--اطلاعات شخص--", false),
-new SortItem("PersonCode", "کد"),
-new SortItem("PersonName", "نام"),
-new SortItem("PersonFamily", "نام خانوادگی"),
-new SortItem("Date", "تاریخ", true),
-new SortItem("PersonFather", "نام پدر"),
-new SortItem("PersonSex", "جنسیت"),
-new SortItem("PersonShsh", "کد ملی"),
-new SortItem("Desc", "شرح", false),
-new SortItem("PersonGroupName", "گروه"),
-new SortItem("RegTime", "تاریخ ثبت", false),
-new SortItem("EditTime", "تاریخ ویرایش", false),
+            new SortItem("D.RegTime", "تاریخ ثبت", false),
+            new SortItem("D.ID", "شماره", false),
+            new SortItem("D.[Date]", "تاریخ", true),
+            new SortItem("G.PGName", "گروه", false),
+            new SortItem("P.Code", "کد شخص", false),
+            new SortItem("P.[Name]", "نام شخص", true),
+            new SortItem("P.Father", "نام پدر", false),
+            new SortItem("P.Sex", "جنسیت", false),
+            new SortItem("P.NationalCode", "کد ملی", false),
+            new SortItem("P.ShSh", "شماره شناسنامه", false),
+            new SortItem("P.Mobile", "موبایل", false),
+            new SortItem("P.Tel", "تلفن", false),
+            new SortItem("P.Fax", "فکس", false),
+            new SortItem("P.Email", "ایمیل", false),
+            new SortItem("P.PostalCode", "کد پستی", false),
+            new SortItem("P.Address", "آدرس", false),
+            new SortItem("P.[Desc]", "توضیحات شخص", false),
+            new SortItem("D.[Desc]", "شرح", true),
+            new SortItem("D.Price", "مبلغ", true),
             };
         public static SortItem[] SortItemsPersonSum = new SortItem[]{ 
             new SortItem("Date", "تاریخ", true),

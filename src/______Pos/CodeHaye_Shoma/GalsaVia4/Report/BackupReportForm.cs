@@ -120,11 +120,11 @@ namespace GalsaVia.Report
             string title = Protection.StringDecoder.Decode(985509143 ^ 984964241);
             if (fromDatePicker.Value.HasValue)
             {
-                title += Protection.StringDecoder.Decode(unchecked(-(-1307812228)) ^ 1308315706) + Tools.DateTools.ToDisplayString(Tools.DateTools.ToLocalDate(fromDatePicker.Value.Value));
+                title += Protection.StringDecoder.Decode(unchecked(-(-1307812228)) ^ 1308315706) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(fromDatePicker.Value.Value));
             }
             if (toDatePicker.Value.HasValue)
             {
-                title += Protection.StringDecoder.Decode(1486995159 ^ 1487490831) + Tools.DateTools.ToDisplayString(Tools.DateTools.ToLocalDate(toDatePicker.Value.Value));
+                title += Protection.StringDecoder.Decode(1486995159 ^ 1487490831) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(toDatePicker.Value.Value));
                 toDate = toDate.Value.AddDays(1);
             }
             int? userId;
@@ -137,7 +137,7 @@ namespace GalsaVia.Report
             foreach (ValdaLor.Classes.Log log in logs)
             {
                 rowNumber++;
-                string[] values = { rowNumber.ToString(), Tools.DateTools.ToDateTimeString(log.DateAndTime), log.Name, log.UserName, log.Desc };
+                string[] values = { rowNumber.ToString(), wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDateTime(log.DateAndTime), log.Name, log.UserName, log.Desc };
                 int column = 0;
                 string[] row = new string[columnHeaders.Count];
                 for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
@@ -151,7 +151,7 @@ namespace GalsaVia.Report
                 rows.Add(row);
             }
             reportBrowser.Refresh();
-            reportBrowser.DocumentText = Reporting.HtmlReportBuilder.Build(title, columnHeaders, rows, null, wideLayout, null);
+            reportBrowser.DocumentText = HtmlReport.CreateReport(title, columnHeaders, rows, null, wideLayout, null);
         }
 
         private void excelButton_Click(object sender, EventArgs e)
