@@ -795,7 +795,7 @@ namespace ValdaLor.Code
         {
             for (int i = 0; i < clb.Items.Count; i++)
             {
-                clb.Items[i] = clb.Items[i].ToString().Replace("ریال", " " + CurrencyLabel.Currency + " ");
+                clb.Items[i] = clb.Items[i].ToString().Replace("ریال", CurrencyLabel.Currency);
             }
         }
 

@@ -110,7 +110,7 @@ namespace GalsaVia
                 personFilter = personFilter + "P.PersonGroupID = " + sf.PersonGroupID.ToString();
             }
 
-            if (!string.IsNullOrEmpty(sf.PersonType) && sf.PersonType != "All")
+            if (!string.IsNullOrEmpty(sf.PersonType) && Person.GetPersonTypeQueryFilter(sf.PersonType) != "")
             {
                 personFilter += (personFilter == "") ? " WHERE " : " AND ";
                 personFilter += Person.GetPersonTypeQueryFilter(sf.PersonType);
@@ -182,28 +182,29 @@ namespace GalsaVia
             return obj;
         }
 
+        // The debtor/creditor report's columns, in the order of its rows; the sums named as its totals row looks them up.
         public static SortItem[] SortItems =
                 {
-                    new SortItem("PersonID", "Row", false),
-                    new SortItem("GroupName", "Group", false),
-                    new SortItem("PersonCode", "Person Code", false),
-                    new SortItem("PersonType", "Person Type", false),
-                    new SortItem("Name", "Name", true),
-                    new SortItem("Sex", "Sex", false),
-                    new SortItem("Tel", "Tel", false),
-                    new SortItem("Mobile", "Mobile", false),
-                    new SortItem("Fax", "Fax", false),
-                    new SortItem("Email", "Email", false),
-                    new SortItem("Address", "Address", false),
-                    new SortItem("[Desc]", "Description", false),
-                    new SortItem("PreDebt", "Previous Debt", true),
-                    new SortItem("SumReceive", "Receive Sum", true),
-                    new SortItem("SumPay", "Pay Sum", true),
-                    new SortItem("SumDebtor", "Debtor Sum", true),
-                    new SortItem("SumCreditor", "Creditor Sum", true),
-                    new SortItem("SumFactor", "Factor Sum", true),
-                    new SortItem("SumService", "Service Sum", true),
-                    new SortItem("SumAll", "Total", true),
+                    new SortItem("PersonID", "کد", false),
+                    new SortItem("GroupName", "گروه", true),
+                    new SortItem("PersonCode", "کد شخص", false),
+                    new SortItem("PersonType", "نوع شخص", false),
+                    new SortItem("Name", "نام", true),
+                    new SortItem("Sex", "جنسیت", false),
+                    new SortItem("Tel", "تلفن", false),
+                    new SortItem("Mobile", "موبایل", true),
+                    new SortItem("Fax", "فکس", false),
+                    new SortItem("Email", "ایمیل", false),
+                    new SortItem("Address", "آدرس", false),
+                    new SortItem("[Desc]", "توضیحات", false),
+                    new SortItem("PreDebt", "مانده اولیه " + ValdaLor.Controls.CurrencyLabel.Currency, true),
+                    new SortItem("SumReceive", "جمع واریزی از " + ValdaLor.Controls.CurrencyLabel.Currency, true),
+                    new SortItem("SumPay", "جمع پرداختی به " + ValdaLor.Controls.CurrencyLabel.Currency, true),
+                    new SortItem("SumDebtor", "جمع بدهکاری " + ValdaLor.Controls.CurrencyLabel.Currency, true),
+                    new SortItem("SumCreditor", "جمع بستانکاری " + ValdaLor.Controls.CurrencyLabel.Currency, true),
+                    new SortItem("SumCharge", "جمع فاکتورهای صادره " + ValdaLor.Controls.CurrencyLabel.Currency, true),
+                    new SortItem("[State]", "وضعیت", true),
+                    new SortItem("SumAll", "جمع نهایی " + ValdaLor.Controls.CurrencyLabel.Currency, true),
         };
 
         static string Club_Filter = "[partSearchDebtorCreditor]";
