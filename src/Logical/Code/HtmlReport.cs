@@ -843,7 +843,7 @@ namespace ValdaLor.Code
                     string text = cell.Text ?? "";
                     html.Append("<td align=\"" + align + "\"" + (cell.Alignment == Align.TopCenter ? " valign=\"top\"" : "") +
                         (cell.ColSpan > 1 ? " colspan=\"" + cell.ColSpan + "\"" : "") + ">" +
-                        (text.Contains("<") ? text : PersianFormatter.ToHtmlText(PersianFormatter.LocalizeDigits(text))) + "</td>");
+                        (text.Contains("<") ? text : PersianFormatter.LocalizeDigits(text).Replace("&", "&amp;").Replace(">", "&gt;").Replace("\r\n", "<br/>").Replace("\n", "<br/>")) + "</td>");
                 }
                 html.Append("</tr>");
             }

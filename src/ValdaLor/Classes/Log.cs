@@ -11,7 +11,8 @@ namespace ValdaLor.Classes
         public static SortItem[] SortItems = new SortItem[] {
             new SortItem("l.RegTime", "زمان", true),
             new SortItem("l.[Name]", "عنوان", true),
-            new SortItem("u.UserName", "کاربر", true) };
+            new SortItem("u.UserName", "کاربر", true),
+            new SortItem("l.[Desc]", "توضیحات", true) };
 
         public int ID { get; set; }
         public string Name { get; set; }

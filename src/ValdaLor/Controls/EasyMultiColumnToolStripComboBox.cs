@@ -9,6 +9,8 @@ namespace ValdaLor.Controls
     {
         public EasyMultiColumnToolStripComboBox() : base(new EasyMultiColumnComboBox())
         {
+            // the item's TextChanged follows its combo's, as the framework's host does (Mono's host does not pass it on)
+            ComboBox.TextChanged += (s, e) => OnTextChanged(e);
         }
 
         public EasyMultiColumnComboBox ComboBox
