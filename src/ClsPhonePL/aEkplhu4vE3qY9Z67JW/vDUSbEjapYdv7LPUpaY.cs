@@ -37,7 +37,7 @@ namespace GalsaVia.Activation
 
 		private ActivationType activationType;
 
-		private VyK6pmHdsvSljY7XZ5F lockManager;
+		private License lockManager;
 
 		private OleDbConnection connection;
 
@@ -343,7 +343,7 @@ namespace GalsaVia.Activation
 			Utils.RestartApp();
 		}
 
-		private string systemId = VyK6pmHdsvSljY7XZ5F.ONsHzNmNoN();
+		private string systemId = License.GetKey();
 
 		private Stack<int> pageHistory = new Stack<int>();
 
@@ -373,7 +373,7 @@ namespace GalsaVia.Activation
 
 		private string htmlHeader = Resources.VkJPlCpc1GoAS6jDE7h;
 
-		public ActivationForm(ActivationType type, VyK6pmHdsvSljY7XZ5F manager, OleDbConnection localConnection)
+		public ActivationForm(ActivationType type, License manager, OleDbConnection localConnection)
 		{
 			InitializeComponent();
 			activationType = type;
@@ -407,7 +407,7 @@ namespace GalsaVia.Activation
 			case ActivationType.Activation:
 				try
 				{
-					machineInfo = VyK6pmHdsvSljY7XZ5F.nVOqVqXXSM();
+					machineInfo = License.GetID();
 					return;
 				}
 				catch
@@ -686,7 +686,7 @@ namespace GalsaVia.Activation
 			}
 			if (mobileTextBox.Text != "")
 			{
-				string text2 = gnCamcCHmCcrXJpotu2.W7xCMLnQHS(mobileTextBox.Text);
+				string text2 = PersianFormatter.ToEnglishDigits(mobileTextBox.Text);
 				if (!Regex.IsMatch(text2, Resources.VkJPlRPdGBU43ax4QY7) && !Regex.IsMatch(text2, Resources.VkJPlXtkJVhxhc3xGFS) && !Regex.IsMatch(text2, Resources.VkJPlqaKyfIAR76s9Hw))
 				{
 					MessageBoxFa.Show(text, Resources.VkJPlPrdOEvDqIyoITT, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -758,7 +758,7 @@ namespace GalsaVia.Activation
 		{
 			try
 			{
-				string text = VyK6pmHdsvSljY7XZ5F.z2lqvebQM8(systemId + Resources.VkJPlUb0oNJtVkkFJcP + customerCode + Resources.VkJPlHM3zduBKiqlrsP + Spec.PayID, Resources.VkJPldKBBMYuqieqzLG);
+				string text = License.Encrypt(systemId + Resources.VkJPlUb0oNJtVkkFJcP + customerCode + Resources.VkJPlHM3zduBKiqlrsP + Spec.PayID, Resources.VkJPldKBBMYuqieqzLG);
 				Process.Start(Resources.VkJPleNodbS5G2wUsJox + text);
 			}
 			catch
@@ -793,20 +793,20 @@ namespace GalsaVia.Activation
 			string title2 = Resources.VkJPlf9KbqVM2XChEjw;
 			string title3 = Resources.VkJPldKBBMYuqieqzLG;
 			string title4 = Resources.VkJPlaNE5baXpF9E8dI;
-			switch (lockManager.lkYq4BkkQb(activationCodeTextBox.Text, codeCustomerCodeTextBox.Text))
+			switch (lockManager.action(activationCodeTextBox.Text, codeCustomerCodeTextBox.Text))
 			{
-			case vUSCFEHsm8rjRauN08V.l5HxXLHmbyxGoGd6hWb.g0zFrZeOabt4GACzl3x:
-			case vUSCFEHsm8rjRauN08V.l5HxXLHmbyxGoGd6hWb.fnELcO97XMfA8kZo1hZ:
-			case vUSCFEHsm8rjRauN08V.l5HxXLHmbyxGoGd6hWb.B813eoN2TFK88Zpnpui:
+			case License.AL.NullKey:
+			case License.AL.WrongKey:
+			case License.AL.WrongSplitKey:
 				MessageBoxFa.Show(title, Resources.VkJPlQFU2Vrq5ltyp0E, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
 				break;
-			case vUSCFEHsm8rjRauN08V.l5HxXLHmbyxGoGd6hWb.gDm4n9ezHtCYFTK8wfm:
+			case License.AL.Used:
 				MessageBoxFa.Show(title2, Resources.VkJPlcFLr9J4VNtCPse, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
 				break;
-			case vUSCFEHsm8rjRauN08V.l5HxXLHmbyxGoGd6hWb.qS3oYzkSOJ5FKA7rZrE:
+			case License.AL.Extended:
 				MessageBoxFa.Show(title4, Resources.VkJPllPBcSBmUeVB2V1, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
 				break;
-			case vUSCFEHsm8rjRauN08V.l5HxXLHmbyxGoGd6hWb.ZgeBok7d0BCaCFQuqlG:
+			case License.AL.Activated:
 				customerCode = codeCustomerCodeTextBox.Text;
 				activationCode = activationCodeTextBox.Text;
 				SaveActivation(customerCode, activationCode, Resources.VkJPlZG3HZS6VYhP4I4);

@@ -196,4 +196,6 @@ INSERT INTO ProgramVer (Counter, Ver) VALUES (1, '3.1.0.0');
 INSERT INTO Info (SoftCode, Title, [Value], Version) VALUES (1, 'Version', '3.1.0.0', '3.1.0.0'), (2, 'Type', NULL, NULL), (3, 'OAuthUsername', NULL, NULL), (4, 'CurentYear', NULL, NULL), (5, 'YearState', NULL, NULL);
 INSERT INTO Pass (KeyPass, Pass) VALUES ('EasyPass', '10110119');
 INSERT INTO EF (ID, uCode, aCode, Sys, Synced) VALUES (1, '', '', '', 0), (2, '', '', '', 0), (3, '', '', '', 0);
+-- The licence's rows (License.check): the clock check's date (1), the customer code (4) and key (5) the activation saves, the activation balance (6, 0 encrypted); a new database holds no key.
+INSERT INTO F_HELPDATA (ID, qadate, ts) VALUES (1, '', ''), (2, '', ''), (3, '', ''), (4, '', ''), (5, '', ''), (6, '', 'Crb04RcdzUk07coS4GEadg==');
 INSERT INTO tblDisplayItems (ID, [Name], Logo, Tel, Address) VALUES (1, 1, 1, 0, 0), (2, 0, 0, 1, 0), (3, 0, 0, 0, 1), (4, 0, 0, 0, 0);

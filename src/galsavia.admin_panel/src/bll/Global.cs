@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GalsaVia.bll;
+using GalsaVia.Activation;
 using ValdaLor.Controls;
 using ValdaLor.EasyLock;
 using Microsoft.Win32;

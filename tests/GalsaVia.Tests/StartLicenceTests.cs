@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using cW7JxhHWntxAGgyYVPh;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+using static GalsaVia.Tests.TestData;
+
+namespace GalsaVia.Tests
+{
+    // The start as Program runs it: the licence check, the clock check's date, the login.
+    [Collection("Database")]
+    public class StartLicenceTests : DatabaseTest
+    {
+        [Fact]
+        public void LicenceCheckRefusesAFreshDatabaseAtTheActivationFormAndAWrongCode()
+        {
+            var licence = new VyK6pmHdsvSljY7XZ5F(Spec.EncPass);
+            bool passed = true;
+            Form shown = null;
+            string refusal = null;
+            WithDialog(() => passed = licence.xdnqUrjRqw(Db.DbSoftLocal), form =>
+            {
+                shown = form;
+                // the user goes to the activation-code page and enters his customer code and a code that is no key
+                Field<ValdaLor.Controls.EasyWizard>(form, "wizard").SwitchPage(5, true);
+                Pump();
+                Field<TextBox>(form, "codeCustomerCodeTextBox").Text = "1234567";
+                Field<TextBox>(form, "activationCodeTextBox").Text = new string('A', 64);
+                WithDialog(() => Field<Button>(form, "activateWithCodeButton").PerformClick(), box =>
+                {
+                    refusal = box.Text;
+                    box.Close();
+                });
+                form.Close();
+            });
+            Assert.IsType<GalsaVia.Activation.ActivationForm>(shown);
+            Assert.Equal("کد فعال سازی نادرست", refusal);
+            Assert.False(passed);
+            Assert.False(licence.oMrqcbPuQo);
+        }
+
+        [Fact]
+        public void ClockCheckStoresTodayAndReadsItBack()
+        {
+            Assert.Null(VyK6pmHdsvSljY7XZ5F.rDBqElmLjU(Db.DbSoftLocal));
+            VyK6pmHdsvSljY7XZ5F.XZHqbaGkrs(Db.DbSoftLocal);
+            Assert.Equal(DateTime.Today, VyK6pmHdsvSljY7XZ5F.rDBqElmLjU(Db.DbSoftLocal));
+            // License.endstart writes the date over every row's qadate: the rows are put back as a new database has them
+            Utils.OpenConnection();
+            Db.Execute("UPDATE F_HELPDATA SET qadate = ''");
+            Db.DbSoft.Close();
+        }
+
+        [Fact]
+        public void LoginAcceptsTheAdminsPasswordAndRefusesAWrongOne()
+        {
+            var login = new LoginForm();
+            login.Show();
+            Pump();
+            User.CurrentUser = new User();
+            Field<TextBox>(login, "txtPassword").Text = "wrong";
+            Field<Button>(login, "btnOK").PerformClick();
+            Assert.Equal("رمز عبور اشتباه است", Field<Label>(login, "lblError").Text);
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            Assert.Equal(0, User.CurrentUser.ID);
+
+            Field<TextBox>(login, "txtPassword").Text = "";
+            Field<Button>(login, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("admin", User.CurrentUser.Name);
+        }
+    }
+}
