@@ -31,8 +31,8 @@ namespace ValdaLor.Classes
         public const string DeleteUserAccessList = "DELETE FROM UserAccess WHERE UserID={0}";
 
         public const char Split = ',';
-        public const string OtherUserTables = "Pay,Receive,Bank";
-        public const string OtherUserIDFields = "پرداخت,دریافت,بانک";
+        public const string OtherUserTables = "Pay,Receive";
+        public const string OtherUserIDFields = "پرداخت,دریافت";
         public const string CheckExistsRecord = "SELECT COUNT(*) FROM {0} WHERE UserID={1}";
         public const string CanNotDelete = "این کاربر در بخش {0} اطلاعات ثبت کرده است و قابل حذف نیست";
         public const string ValueIsNotCorrect = "کاربر اصلی برنامه قابل حذف نیست";
