@@ -162,7 +162,7 @@ namespace GalsaVia.Backup
 					return;
 				}
 				ProgressWithResultsForm progressForm = new ProgressWithResultsForm();
-				string fileName = DB.CreateBackupFile(DB.BackupType.BeforeRestore, "Restore");
+				string fileName = DBUtils.GetBackupName(BackupTypes.PreA, "Restore");
 				try
 				{
 					Utils.OpenConnection();
@@ -187,7 +187,7 @@ namespace GalsaVia.Backup
 						connectionString = "Provider=" + ValdaLor.Code.Spec.sProvider + ";Password=;User ID=Admin;Data Source=" + text2 + ";Mode=Share Deny None;Extended Properties=\"\";Jet OLEDB:System database=\"\";Jet OLEDB:Registry Path=\"\";Jet OLEDB:Database Password=" + ValdaLor.Code.Spec.DBPassClient;
 					}
 					OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
-					List<string> tables = DB.GetTables(oleDbConnection);
+					List<string> tables = DBUtils.GetMSSQLDBs(oleDbConnection);
 					progressForm.ProgressMax = tables.Count + 2;
 					progressForm.Show();
 					Utils.OpenConnection();
@@ -264,7 +264,7 @@ namespace GalsaVia.Backup
 					MessageBoxFa.Show("عمليات بازگردانی پايگاه اطلاعاتي با موفقيت به اتمام رسيد.\r\nجهت بازگشائي تغييرات، نرم افزار مجدد اجرا خواهد شد", "اتمام");
 					try
 					{
-						DB.CreateBackup();
+						DBUtils.GetBackupName(BackupTypes.Done);
 					}
 					catch
 					{
@@ -310,7 +310,7 @@ namespace GalsaVia.Backup
 					string version2 = oleDbDataReader2["IntId"].ToString();
 					oleDbDataReader2.Close();
 					Db.DbSoft.Close();
-					DB.CreateBackup(DB.BackupType.BeforeRestore);
+					DBUtils.GetBackupName(BackupTypes.PreA);
 					text = Path.Combine(this.txtPath.Text, ValdaLor.Code.Spec.DBName + ".mdb");
 					string destFileName = Path.Combine(ValdaLor.Code.Spec.CurrentDirectory, ValdaLor.Code.Spec.DBName + ".mdb");
 					File.Copy(text, destFileName, true);

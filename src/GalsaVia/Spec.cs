@@ -24,6 +24,8 @@ namespace ValdaLor.Code
         public static string PayID;
         public static string EncPass;
         public static string DBPass;
+        // The OLE DB provider the connection strings name (the Jet engine, stood in for by stubs/OleDb).
+        public static string sProvider = "Microsoft.Jet.OLEDB.4.0";
         public static bool IsPublic;
 
         public static Constants.Softwares Software;

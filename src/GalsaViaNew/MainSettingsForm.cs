@@ -45,7 +45,7 @@ namespace ValdaLor.Forms
 
         private void MainSettingsForm_Load(object sender, EventArgs e)
         {
-            if (!Program.LimitedPC)
+            if (!GalsaVia.Program.LimitedPC)
             {
                 this.profileUC.Init(this);
                 this.displayUC.Init(this);
@@ -99,22 +99,22 @@ namespace ValdaLor.Forms
         {
             if (Info.NumberLanguage == 1)
             {
-                return WinUtils.EnNumberToFa(a).Replace('/', '.');
+                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(a).Replace('/', '.');
             }
             else
             {
-                return WinUtils.FaNumberToEn(a).Replace('.', '/');
+                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToEnglishDigits(a).Replace('.', '/');
             }
         }
         private string TextChanger(string a)
         {
             if (Info.NumberLanguage == 1)
             {
-                return WinUtils.EnNumberToFa(a);
+                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(a);
             }
             else
             {
-                return WinUtils.FaNumberToEn(a);
+                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToEnglishDigits(a);
             }
         }
         private string DateChanger(DateTime a)
@@ -125,7 +125,7 @@ namespace ValdaLor.Forms
             }
             else
             {
-                return WinUtils.EnDateToFa(a);
+                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(a);
             }
         }
 
@@ -201,12 +201,12 @@ namespace ValdaLor.Forms
             }
             builder.Append("</div>\r\n");
             builder.Append("<div class=divInvoice>\r\n");
-            builder.Append("<table width=\"99%\" cellSpacing=0 cellPadding=2 style=\"border-collapse:collapse; " + HtmlUtils.FontStyle(fonts[4]) + "\">\r\n");
-            builder.Append("<tr><td colspan=" + colSpan.ToString() + " bgcolor=\"" + lineColor + "\">" + HtmlUtils.FontText(fonts[3], TextChanger(invoiceTitle)) + "</td></tr>\r\n");
+            builder.Append("<table width=\"99%\" cellSpacing=0 cellPadding=2 style=\"border-collapse:collapse; " + HtmlReport.GetFontStyle(fonts[4]) + "\">\r\n");
+            builder.Append("<tr><td colspan=" + colSpan.ToString() + " bgcolor=\"" + lineColor + "\">" + HtmlReport.FormatText(fonts[3], TextChanger(invoiceTitle)) + "</td></tr>\r\n");
             builder.Append("<tr>");
             foreach (string info in defaultInfo)
             {
-                builder.Append("<td class=line style=\"border-bottom:solid " + lineWidth + "px black\">" + HtmlUtils.FontText(fonts[3], TextChanger(info)) + "</td>");
+                builder.Append("<td class=line style=\"border-bottom:solid " + lineWidth + "px black\">" + HtmlReport.FormatText(fonts[3], TextChanger(info)) + "</td>");
             }
             builder.Append("</tr>\r\n");
             for (int i = 0; i < test.GetLength(0); i++)
@@ -239,7 +239,7 @@ namespace ValdaLor.Forms
                 if (colSpan - ccc > 0)
                 {
                     builder.Append("<tr><td colspan=" + (colSpan - ccc).ToString() + " style=\"border-top:solid " + lineWidth + "px black\">" +
-                        HtmlUtils.FontText(fonts[3], TextChanger(summary[0])) + "</td>");
+                        HtmlReport.FormatText(fonts[3], TextChanger(summary[0])) + "</td>");
                     for (int i = 1; i < summary.Length; i++)
                     {
                         if (summary[i] != "")
@@ -255,7 +255,7 @@ namespace ValdaLor.Forms
                                 double d = double.Parse(summary[i]);
                                 s = DigitChanger(Utils.ToNumberString(d, true, Info));
                             }
-                            builder.Append("<td align=center style=\"border-top:solid " + lineWidth + "px black\">" + HtmlUtils.FontText(fonts[3], TextChanger(s)) + "</td>");
+                            builder.Append("<td align=center style=\"border-top:solid " + lineWidth + "px black\">" + HtmlReport.FormatText(fonts[3], TextChanger(s)) + "</td>");
                         }
                     }
                     builder.Append("</tr>\r\n");
@@ -267,17 +267,17 @@ namespace ValdaLor.Forms
                 string contactInfo = "";
                 if (Info.Tel == 3)
                 {
-                    contactInfo += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText)) + "        ";
+                    contactInfo += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText)) + "        ";
                 }
                 if (Info.Address == 3)
                 {
-                    contactInfo += HtmlUtils.FontText(fonts[2], Info.AddressText) + "               ";
+                    contactInfo += HtmlReport.FormatText(fonts[2], Info.AddressText) + "               ";
                 }
                 builder.Append("<hr/>");
                 builder.Append("<div class=divPay style=\"font-weight:bold;\">" + contactInfo + "</div>");
                 builder.Append("\r\n");
             }
-            builder.Append(HtmlUtils.MirrorScript(vMirror));
+            builder.Append(HtmlReport.MirrorScript(vMirror));
             builder.Append("\r\n</body>\r\n</HTML>");
             return builder.ToString();
         }
@@ -290,31 +290,31 @@ namespace ValdaLor.Forms
                 switch (Info.Logo)
                 {
                     case 1:
-                        ret += HtmlUtils.FontText(fonts[0], TextChanger(Info.NameText)) + "<br/>";
+                        ret += HtmlReport.FormatText(fonts[0], TextChanger(Info.NameText)) + "<br/>";
                         if (Info.Tel == 2)
-                            ret += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
+                            ret += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
                         if (Info.Address == 2)
-                            ret += HtmlUtils.FontText(fonts[2], Info.AddressText) + "<br/>";
+                            ret += HtmlReport.FormatText(fonts[2], Info.AddressText) + "<br/>";
                         break;
                     case 2:
                         ret += "<img style='height:" + size + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /><br/>";
-                        ret += HtmlUtils.FontText(fonts[0], TextChanger(Info.NameText)) + "<br/>";
+                        ret += HtmlReport.FormatText(fonts[0], TextChanger(Info.NameText)) + "<br/>";
                         if (Info.Tel == 2)
-                            ret += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
+                            ret += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
                         if (Info.Address == 2)
-                            ret += HtmlUtils.FontText(fonts[2], Info.AddressText) + "<br/>";
+                            ret += HtmlReport.FormatText(fonts[2], Info.AddressText) + "<br/>";
                         break;
                     case 3:
-                        ret += HtmlUtils.FontText(fonts[0], TextChanger(Info.NameText)) + "<br/>";
+                        ret += HtmlReport.FormatText(fonts[0], TextChanger(Info.NameText)) + "<br/>";
                         ret += "<img style='height:" + size + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /><br/>";
                         if (Info.Tel == 2)
-                            ret += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
+                            ret += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
                         if (Info.Address == 2)
-                            ret += HtmlUtils.FontText(fonts[2], Info.AddressText) + "<br/>";
+                            ret += HtmlReport.FormatText(fonts[2], Info.AddressText) + "<br/>";
                         break;
                     case 4:
                         ret += "<TABLE width=99% align=center>\r\n<TBODY><TR>";
-                        ret += "<TD align=center>" + HtmlUtils.FontText(fonts[0], TextChanger(Info.NameText)) + "</TD>\r\n";
+                        ret += "<TD align=center>" + HtmlReport.FormatText(fonts[0], TextChanger(Info.NameText)) + "</TD>\r\n";
                         ret += "<TD align=center><img style='height:" + size + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /></TD>";
                         ret += "</TR>\r\n";
                         if (Info.Tel == 2 || Info.Address == 2)
@@ -322,7 +322,7 @@ namespace ValdaLor.Forms
                             ret += "<TR><TD align=center colspan=2>";
                             if (Info.Tel == 2)
                             {
-                                ret += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText));
+                                ret += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText));
                             }
                             if (Info.Tel == 2 && Info.Address == 2)
                             {
@@ -330,7 +330,7 @@ namespace ValdaLor.Forms
                             }
                             if (Info.Address == 2)
                             {
-                                ret += HtmlUtils.FontText(fonts[2], Info.AddressText);
+                                ret += HtmlReport.FormatText(fonts[2], Info.AddressText);
                             }
                             ret += "</TD></TR>";
                         }
@@ -339,14 +339,14 @@ namespace ValdaLor.Forms
                     case 5:
                         ret += "<TABLE width=99% align=center>\r\n<TBODY><TR>";
                         ret += "<TD align=center><img style='height:" + size + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /></TD>\r\n";
-                        ret += "<TD align=center>" + HtmlUtils.FontText(fonts[0], TextChanger(Info.NameText)) + "</TD>";
+                        ret += "<TD align=center>" + HtmlReport.FormatText(fonts[0], TextChanger(Info.NameText)) + "</TD>";
                         ret += "</TR>\r\n";
                         if (Info.Tel == 2 || Info.Address == 2)
                         {
                             ret += "<TR><TD align=center colspan=2>";
                             if (Info.Tel == 2)
                             {
-                                ret += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText));
+                                ret += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText));
                             }
                             if (Info.Tel == 2 && Info.Address == 2)
                             {
@@ -354,7 +354,7 @@ namespace ValdaLor.Forms
                             }
                             if (Info.Address == 2)
                             {
-                                ret += HtmlUtils.FontText(fonts[2], Info.AddressText);
+                                ret += HtmlReport.FormatText(fonts[2], Info.AddressText);
                             }
                             ret += "</TD></TR>";
                         }
@@ -369,9 +369,9 @@ namespace ValdaLor.Forms
             if (Info.Logo != 1)
                 ret += "<img style='height:" + size + "px' src='file://" + Spec.CurrentDirectory + "\\Image\\logo.png' /><br/>";
             if (Info.Tel == 2)
-                ret += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
+                ret += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText)) + "<br/>";
             if (Info.Address == 2)
-                ret += HtmlUtils.FontText(fonts[2], Info.AddressText) + "<br/>";
+                ret += HtmlReport.FormatText(fonts[2], Info.AddressText) + "<br/>";
             return ret;
         }
 
@@ -409,12 +409,12 @@ namespace ValdaLor.Forms
             builder.Append("<div style=\"direction:rtl; margin:0px;\">\r\n");
             builder.Append("<div align=center>" + logo + "</div>\r\n");
             builder.Append("</div>\r\n");
-            builder.Append("<table class=tbPort width=\"" + tableWidth.ToString() + "\" align=center cellpadding=0 cellspacing=0 style=\"direction:rtl; " + HtmlUtils.TableStyle(fonts[4], tableWidth) + "\">\r\n");
-            builder.Append("<tr><td colspan=" + rowCount.ToString() + " bgcolor=\"" + lineColor + "\">" + HtmlUtils.FontText(fonts[3], TextChanger(invoiceTitle)) + "</td></tr>\r\n");
+            builder.Append("<table class=tbPort width=\"" + tableWidth.ToString() + "\" align=center cellpadding=0 cellspacing=0 style=\"direction:rtl; " + HtmlReport.TableStyle(fonts[4], tableWidth) + "\">\r\n");
+            builder.Append("<tr><td colspan=" + rowCount.ToString() + " bgcolor=\"" + lineColor + "\">" + HtmlReport.FormatText(fonts[3], TextChanger(invoiceTitle)) + "</td></tr>\r\n");
             builder.Append("<tr>");
             foreach (string info in defaultInfo)
             {
-                builder.Append("<td class=line style=\"border-bottom:solid " + lineWidth + "px black\">" + HtmlUtils.FontText(fonts[3], TextChanger(info)) + "</td>");
+                builder.Append("<td class=line style=\"border-bottom:solid " + lineWidth + "px black\">" + HtmlReport.FormatText(fonts[3], TextChanger(info)) + "</td>");
             }
             builder.Append("</tr>\r\n");
             for (int i = 0; i < test.GetLength(0); i++)
@@ -433,7 +433,7 @@ namespace ValdaLor.Forms
                         double d = double.Parse(test[i, j], System.Globalization.CultureInfo.InvariantCulture);
                         s = DigitChanger(Utils.ToNumberString(d, true, Info));
                     }
-                    builder.Append("<td align=center style=\"" + cellStyle + "\">" + HtmlUtils.FontText(fonts[4], TextChanger(s)) + "</td>");
+                    builder.Append("<td align=center style=\"" + cellStyle + "\">" + HtmlReport.FormatText(fonts[4], TextChanger(s)) + "</td>");
                 }
                 builder.Append("</tr>\r\n");
             }
@@ -447,7 +447,7 @@ namespace ValdaLor.Forms
                 if (rowCount - ccc > 0)
                 {
                     builder.Append("<tr><td colspan=" + (rowCount - ccc).ToString() + " style=\"border-top:solid " + lineWidth + "px black\">" +
-                        HtmlUtils.FontText(fonts[3], TextChanger(summary[0])) + "</td>");
+                        HtmlReport.FormatText(fonts[3], TextChanger(summary[0])) + "</td>");
                     for (int i = 1; i < summary.Length; i++)
                     {
                         if (summary[i] != "")
@@ -463,7 +463,7 @@ namespace ValdaLor.Forms
                                 double d = double.Parse(summary[i]);
                                 s = DigitChanger(Utils.ToNumberString(d, true, Info));
                             }
-                            builder.Append("<td align=center style=\"border-top:solid " + lineWidth + "px black\">" + HtmlUtils.FontText(fonts[3], TextChanger(s)) + "</td>");
+                            builder.Append("<td align=center style=\"border-top:solid " + lineWidth + "px black\">" + HtmlReport.FormatText(fonts[3], TextChanger(s)) + "</td>");
                         }
                     }
                     builder.Append("</tr>\r\n");
@@ -475,11 +475,11 @@ namespace ValdaLor.Forms
                 string contactInfo = "";
                 if (Info.Tel == 3)
                 {
-                    contactInfo += HtmlUtils.FontText(fonts[1], TextChanger(Info.TelText)) + "        ";
+                    contactInfo += HtmlReport.FormatText(fonts[1], TextChanger(Info.TelText)) + "        ";
                 }
                 if (Info.Address == 3)
                 {
-                    contactInfo += HtmlUtils.FontText(fonts[2], Info.AddressText) + "               ";
+                    contactInfo += HtmlReport.FormatText(fonts[2], Info.AddressText) + "               ";
                 }
                 builder.Append("<hr/>");
                 builder.Append("<div style=\"direction:rtl; font-weight:bold;\">" + contactInfo + "</div>");
@@ -514,7 +514,7 @@ namespace ValdaLor.Forms
 
         private void MainSettingsForm_FormClosed_1(object sender, FormClosedEventArgs e)
         {
-            Program.MForm.SetBackground();
+            GalsaVia.Program.MainWindow.SetBackground();
         }
 
         protected override void Dispose(bool disposing)

@@ -912,13 +912,13 @@ namespace GalsaVia.Data
 		public static string GetBackupName(BackupTypes bt, string Append)
 		{
 			string BackupPath = Spec.CurrentDirectory;
-			if (BackupPath.EndsWith("\\"))
+			if (BackupPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				BackupPath += "Backup\\";
+				BackupPath += "Backup" + Path.DirectorySeparatorChar;
 			}
 			else
 			{
-				BackupPath += "\\Backup\\";
+				BackupPath += Path.DirectorySeparatorChar + "Backup" + Path.DirectorySeparatorChar;
 			}
 			return GetBackupName(BackupPath, bt, Append);
 		}
@@ -971,9 +971,9 @@ namespace GalsaVia.Data
 			};
 			string saving_file_name = DateTime.Now.ToString("yyyyMMddHHmmss") + BackupNamePrefix[(int)bt] + Append;
 			string final_save_path = BackupPathHard;
-			if (!final_save_path.EndsWith("\\"))
+			if (!final_save_path.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				final_save_path += "\\";
+				final_save_path += Path.DirectorySeparatorChar;
 			}
 			string original_db_path = "";
 			string backup_db_path = "";

@@ -34,11 +34,11 @@ namespace GalsaVia.Backup {
 
         private void btnReset_SaveFactor_Click(object sender, EventArgs e) {
             if (MessageBoxFa.Show("آیا از این کار مطمئنید ؟", "خطر...!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes) {
-                DbContext.Operation = DbContext.OperationType._005_Reset_Others;
+                DBUtils.Operation = DBUtils.OperationType._005_Reset_Others;
                 ClearOthers();
                 MessageBoxFa.Show("پایگاه داده با موفقیت بازنشانی شد.", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 try {
-                    DbContext.RunBackup();
+                    DBUtils.RunBackup();
                 } catch {
 
                 }
@@ -48,11 +48,11 @@ namespace GalsaVia.Backup {
 
         private void btnReset_LastInvoicNo_Click(object sender, EventArgs e) {
             if (MessageBoxFa.Show("آیا از این کار مطمئنید ؟", "خطر...!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes) {
-                DbContext.Operation = DbContext.OperationType._007_Reset_Users;
+                DBUtils.Operation = DBUtils.OperationType._007_Reset_Users;
                 Users_Reset();
                 MessageBoxFa.Show("پایگاه داده با موفقیت بازنشانی شد.", "");
                 try {
-                    DbContext.RunBackup();
+                    DBUtils.RunBackup();
                 } catch {
 
                 }
@@ -62,11 +62,11 @@ namespace GalsaVia.Backup {
 
         private void btnReset_Users_Click(object sender, EventArgs e) {
             if (MessageBoxFa.Show("آیا از این کار مطمئنید ؟", "خطر...!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes) {
-                DbContext.Operation = DbContext.OperationType._006_Reset_SaveFactor;
+                DBUtils.Operation = DBUtils.OperationType._006_Reset_SaveFactor;
                 SaveFactor_Reset();
                 MessageBoxFa.Show("پایگاه داده با موفقیت بازنشانی شد.", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 try {
-                    DbContext.RunBackup();
+                    DBUtils.RunBackup();
                 } catch {
 
                 }

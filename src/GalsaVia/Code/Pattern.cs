@@ -103,7 +103,7 @@ namespace ValdaLor.Code
 
         public static void SaveDB()
         {
-            string sep = ("@@@");
+            string sep = Utils.SepCols[0];
             Utils.OpenConnection();
             string value = "";
             foreach (Pattern pat in Spec.FactorPatternsList)

@@ -32,8 +32,8 @@ namespace ValdaLor.SettingsUC
 		/// </summary>
 		public void Init()
 		{
-			chkUse.Checked = Params.sets.NetworkEnabled;
-			txts.Text = Params.sets.ServerComputer;
+			chkUse.Checked = DBUtils.ServerMode;
+			txts.Text = DBUtils.ServerPath;
 
 			if (Spec.IsServer)
 			{
@@ -55,10 +55,10 @@ namespace ValdaLor.SettingsUC
 		/// </summary>
 		private void btnSave_Click(object sender, EventArgs e)
 		{
-			Params.sets.NetworkEnabled = chkUse.Checked;
-			Params.sets.ServerComputer = txts.Text.Trim();
+			DBUtils.ServerMode = chkUse.Checked;
+			DBUtils.ServerPath = txts.Text.Trim();
 			Utils.OpenConnectionLocal();
-			DBUtils.ExExecNonQueryCmd("update AppSets set ServerComputer='" + txts.Text.Trim().Replace("'", "''") + "',NetworkEnabled=" + chkUse.Checked.ToString());
+			DBUtils.ExExecLocalNonQueryCmd("update AppSets set ServerComputer='" + txts.Text.Trim().Replace("'", "''") + "',NetworkEnabled=" + chkUse.Checked.ToString());
 
 			Db.DbSoftLocal.Close();
 

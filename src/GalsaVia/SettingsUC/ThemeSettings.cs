@@ -26,7 +26,7 @@ namespace ValdaLor.SettingsUC
         {
             parentForm = parent;
             dInfo = parentForm.Info;
-            lblSample.Text = "المطور : سالم الراشد     -     " + DateTime.Today.ToShortHexString() + " - " + DateTime.Today.ToShortHijriDateString();
+            lblSample.Text = "المطور : سالم الراشد     -     " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(DateTime.Today) + " - " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetLongQamariDate(DateTime.Today);
             cboFont.SelectedIndex = ValdaLor.Code.Utils.DisplayData.SoftwareFontIndex;
             ReleaseBackroundImage();
             try

@@ -100,6 +100,18 @@ namespace ValdaLor.Code
             return style;
         }
 
+        // The style of a table of the given width in pixels written in the font.
+        public static string TableStyle(Font font, int width)
+        {
+            return GetFontStyle(font) + "width:" + width.ToString() + "px;";
+        }
+
+        // A script that turns the page's images round (-1) or leaves them as they are (1): the logo of a left-to-right page faces the other way.
+        public static string MirrorScript(string mirror)
+        {
+            return "<script>var imgs = document.getElementsByTagName('img'); for (var i = 0; i < imgs.length; i++) imgs[i].style.transform = 'scaleX(" + mirror + ")';</script>";
+        }
+
         public static string GetFontStyle(Font font, int lineHeight)
         {
             string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt; line-height:" + lineHeight.ToString() + "px; height:" + lineHeight.ToString() + "px;";

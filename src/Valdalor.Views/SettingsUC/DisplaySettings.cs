@@ -207,13 +207,13 @@ namespace ValdaLor.SettingsUC
 
             Utils.DisplayData.FormatMoney = cmbMoney.SelectedIndex - 10;
             Utils.DisplayData.FormatValue = cmbValue.SelectedIndex - 10;
-            Utils.CConnection.Execute("UPDATE Settings SET FormatMoney = " + (cmbMoney.SelectedIndex - 10) + ", FormatValue = " + (cmbValue.SelectedIndex - 10) + "");
+            Db.Execute("UPDATE Settings SET FormatMoney = " + (cmbMoney.SelectedIndex - 10) + ", FormatValue = " + (cmbValue.SelectedIndex - 10) + "");
 
             Utils.DisplayData.Currency = CurrencyLabel.Currency = cmbCurrency.Text;
-            Utils.CConnection.Execute("UPDATE Settings SET Currency = N'" + CurrencyLabel.Currency.Replace("'", "''") + "'");
+            Db.Execute("UPDATE Settings SET Currency = N'" + CurrencyLabel.Currency.Replace("'", "''") + "'");
 
             string Line = Utils.DisplayData.Line = GetLineHtml();
-            Utils.CConnection.Execute("UPDATE Settings SET [Line] = N'" + Line + "'");
+            Db.Execute("UPDATE Settings SET [Line] = N'" + Line + "'");
 
             string[] BackColors = GetColorsHtml();
             Utils.DisplayData.BackColorTitle = BackColors[0];
@@ -225,19 +225,19 @@ namespace ValdaLor.SettingsUC
                 Line += "~#" + item;
             }
 
-            Utils.CConnection.Execute("UPDATE Settings SET BackColor = N'" + Line + "'");
+            Db.Execute("UPDATE Settings SET BackColor = N'" + Line + "'");
 
             string Search = "" + GetSearchValue(cmbSearch.SelectedIndex) + "";
-            Utils.CConnection.Execute("UPDATE Settings SET SearchCount = " + Search + "");
+            Db.Execute("UPDATE Settings SET SearchCount = " + Search + "");
 
             string TaxName = txtTax.Text.Trim();
             if (TaxName == "")
             {
                 TaxName = "مالیات";
             }
-            Utils.CConnection.Execute("UPDATE Settings SET TaxText = N'" + TaxName.Replace("'", "''") + "'");
+            Db.Execute("UPDATE Settings SET TaxText = N'" + TaxName.Replace("'", "''") + "'");
 
-            Utils.CConnection.Close();
+            Db.DbSoft.Close();
             Utils.DisplayData.SaveValues();
             MessageBoxFa.Show("کدگذاری نمایشی قالب های چاپ با موفقیت انجام شد"
                   , "پیام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);

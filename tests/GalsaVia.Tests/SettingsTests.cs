@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalsaVia.Backup;
+using GalsaVia.Stubs;
+using Ionic.Zip;
+using ValdaLor.Code;
+using ValdaLor.Forms;
+using Xunit;
+
+using static GalsaVia.Tests.TestData;
+
+namespace GalsaVia.Tests
+{
+    // Settings, backup, restore, reset and optimise, driven through their windows.
+    [Collection("Database")]
+    public partial class SettingsTests : DatabaseTest
+    {
+        // Runs action, answering every modal window it opens (message boxes included) with onDialog; returns their texts.
+        private static string[] Answering(Action action, Action<Form> onDialog)
+        {
+            var seen = new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>());
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Visible && f.Modal).ToArray())
+                {
+                    seen.Add(dialog);
+                    texts.Add(dialog.Text + ": " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                    onDialog(dialog);
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+            return texts.ToArray();
+        }
+
+        private static void PressOk(Form dialog)
+        {
+            dialog.DialogResult = DialogResult.OK;
+        }
+
+        private static void PressYes(Form dialog)
+        {
+            dialog.DialogResult = DialogResult.Yes;
+        }
+
+        // A window opened first that refuses Application.Exit: a reset or restore asks the program to restart (Utils.RestartApp),
+        // and this keeps the test run alive while recording that it asked.
+        private sealed class RestartGuard : Form
+        {
+            public bool RestartAsked;
+
+            public RestartGuard()
+            {
+                ShowInTaskbar = false;
+                FormClosing += (s, e) =>
+                {
+                    if (e.CloseReason == CloseReason.ApplicationExitCall)
+                    {
+                        RestartAsked = true;
+                        e.Cancel = true;
+                    }
+                };
+                Show();
+            }
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            try { return Db.SelectCount(sql); } finally { Db.DbSoft.Close(); }
+        }
+
+        private static void Execute(string sql)
+        {
+            Utils.OpenConnection();
+            try { Db.Execute(sql); } finally { Db.DbSoft.Close(); }
+        }
+
+        private static string NewFolder(string name)
+        {
+            string path = Path.Combine(Spec.CurrentDirectory, name + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        private static string MakeBackup(string folder)
+        {
+            string file = null;
+            using (var form = new BackupForm())
+            {
+                Field<TextBox>(form, "txtPath").Text = folder;
+                form.Show();
+                Answering(Field<Button>(form, "btnBackup").PerformClick, PressOk);
+                file = form.BackupFile;
+            }
+            return file;
+        }
+
+        private static string DBFile
+        {
+            get { return Path.Combine(Spec.CurrentDirectory, Spec.DBName + ".mdb"); }
+        }
+
+        // Runs action on the shared test database and puts the database (and what the program read from it) back afterwards.
+        private static void KeepingDatabase(Action action)
+        {
+            string copy = DBFile + ".keep";
+            File.Copy(DBFile, copy, true);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                if (Db.DbSoft.State == System.Data.ConnectionState.Open)
+                    Db.DbSoft.Close();
+                File.Copy(copy, DBFile, true);
+                File.Delete(copy);
+                Utils.InitValues();
+            }
+        }
+
+        [Fact]
+        public void BackupZipRestoredBringsTheDataBackAndKeepsTheLicence()
+        {
+            Person kept = NewPerson("پیش از پشتیبان");
+            string zip = MakeBackup(NewFolder("backup"));
+            Person lost = NewPerson("پس از پشتیبان");
+            Execute("UPDATE Info SET IntId = 'K-1' WHERE SoftCode = 1");
+            Execute("UPDATE Info SET IntId = 'K-4', LisanceName = 'مجتمع آفتاب' WHERE SoftCode = 4");
+
+            string folder = NewFolder("restore");
+            using (var file = ZipFile.Read(zip))
+            {
+                Assert.Contains(file.Entries, e => e.FileName == Spec.DBName + ".mdb");
+                file.ExtractAll(folder);
+            }
+            using (var guard = new RestartGuard())
+            using (var form = new RestoreForm())
+            {
+                Field<TextBox>(form, "txtPath").Text = folder;
+                form.Show();
+                Answering(Field<Button>(form, "btnRestore").PerformClick, PressOk);
+                Assert.True(guard.RestartAsked);
+            }
+            Utils.InitValues();
+
+            Assert.Equal(new object[] { 1, 0, "K-1", "مجتمع آفتاب" }, new object[] {
+                Scalar("SELECT COUNT(*) FROM Person WHERE ID = " + kept.ID), Scalar("SELECT COUNT(*) FROM Person WHERE ID = " + lost.ID),
+                Scalar("SELECT IntId FROM Info WHERE SoftCode = 1"), Scalar("SELECT LisanceName FROM Info WHERE SoftCode = 4") });
+        }
+
+        [Fact]
+        public void AutomaticBackupSetInItsWindowIsMadeWhenTheStartChecksTheBackup()
+        {
+            KeepingDatabase(() =>
+            {
+                string folder = NewFolder("auto");
+                using (var form = new AutoBackupForm())
+                {
+                    Field<CheckBox>(form, "chkAuto").Checked = true;
+                    Field<NumericUpDown>(form, "numDays").Value = 7;
+                    Field<TextBox>(form, "txtPath").Text = folder;
+                    form.Show();
+                    Answering(Field<Button>(form, "btnSave").PerformClick, PressOk);
+                }
+                Utils.ReadDisplayInfo();
+
+                DialogResult result = DialogResult.None;
+                using (var check = new CheckBackupForm())
+                    Answering(() => result = check.ShowDialog(), d => d.DialogResult = DialogResult.Cancel);
+
+                Assert.Equal(DialogResult.OK, result);
+                string backup = Assert.Single(Directory.GetDirectories(folder));
+                Assert.True(File.Exists(Path.Combine(backup, Spec.DBName + ".mdb")));
+                Assert.Equal(DateTime.Today, (DateTime)Scalar("SELECT LastBackup FROM Vars"));
+            });
+        }
+
+        [Fact]
+        public void WebBackupSendsTheZippedDatabaseToTheFtpServerItIsSetTo()
+        {
+            KeepingDatabase(() =>
+            {
+                string root = NewFolder("ftp");
+                using (var ftp = new LocalFtpServer(root, "galsa", "secret"))
+                using (var form = new WebBackupForm())
+                {
+                    Field<RadioButton>(form, "rdoFtp").Checked = true;
+                    Field<TextBox>(form, "txtFtpServer").Text = "127.0.0.1:" + ftp.Port;
+                    Field<TextBox>(form, "txtFtpUser").Text = "galsa";
+                    Field<TextBox>(form, "txtFtpPass").Text = "secret";
+                    form.Show();
+                    string[] said = Answering(Field<Button>(form, "btnSend").PerformClick, d => { if (!(d is WebBackupLoadingForm)) PressOk(d); });
+                    Assert.Contains(said, t => t.Contains("موفقیت"));
+                }
+                string sent = Assert.Single(Directory.GetFiles(root));
+                using (var file = ZipFile.Read(sent))
+                    Assert.Contains(file.Entries, e => e.FileName == Spec.DBName + ".mdb");
+            });
+        }
+
+        [Fact]
+        public void ResetOfUsersDeletesThePeopleAndRestarts()
+        {
+            KeepingDatabase(() =>
+            {
+                NewPerson("بازنشانی");
+                using (var guard = new RestartGuard())
+                using (var form = new DatabaseResetForm())
+                {
+                    form.Show();
+                    Answering(Field<Button>(form, "btnReset_LastInvoicNo").PerformClick, PressYes);
+                    Assert.True(guard.RestartAsked);
+                }
+                Assert.Equal(new object[] { 0, 1, 1 }, new object[] { Scalar("SELECT COUNT(*) FROM Person"),
+                    Scalar("SELECT COUNT(*) FROM PersonGroup"), Scalar("SELECT COUNT(*) FROM Bank") });
+            });
+        }
+
+        [Fact]
+        public void OptimiseCompactsTheDatabaseFile()
+        {
+            KeepingDatabase(() =>
+            {
+                Utils.OpenConnection();
+                for (int i = 0; i < 300; i++)
+                    Db.Execute("INSERT INTO LogUsers ([Desc]) VALUES ('" + new string('x', 4000) + "')");
+                Db.Execute("DELETE FROM LogUsers WHERE LEN([Desc]) = 4000");
+                Db.DbSoft.Close();
+                long before = new FileInfo(DBFile).Length;
+
+                using (var form = new DatabaseOptimiseForm())
+                {
+                    form.Show();
+                    Answering(Field<Button>(form, "btnOptimise").PerformClick, PressOk);
+                }
+                Assert.True(new FileInfo(DBFile).Length < before - 1000000);
+            });
+        }
+    }
+}
