@@ -106,6 +106,7 @@ namespace GalsaVia.Backup
             lblDays.Text = "هر چند روز یک بار (0: هر بار اجرا)";
             numDays.Location = new Point(17, 55);
             numDays.Maximum = 365;
+            numDays.RightToLeft = RightToLeft.No;
             numDays.Name = "numDays";
             numDays.Size = new Size(100, 21);
             lblPath.AutoSize = true;

@@ -131,14 +131,14 @@ namespace GalsaVia.Backup
             txtFtpPass = new TextBox { Name = "txtFtpPass", RightToLeft = RightToLeft.No, UseSystemPasswordChar = true };
             grpMail = new GroupBox { Name = "grpMail", Text = "ایمیل", Location = new Point(12, 160), Size = new Size(360, 230) };
             txtMailServer = new TextBox { Name = "txtMailServer", RightToLeft = RightToLeft.No };
-            numPort = new NumericUpDown { Name = "numPort", Maximum = 65535 };
+            numPort = new NumericUpDown { Name = "numPort", Maximum = 65535, RightToLeft = RightToLeft.No };
             chkSsl = new CheckBox { Name = "chkSsl", Text = "اتصال امن (SSL)" };
             txtMailUser = new TextBox { Name = "txtMailUser", RightToLeft = RightToLeft.No };
             txtMailPass = new TextBox { Name = "txtMailPass", RightToLeft = RightToLeft.No, UseSystemPasswordChar = true };
             txtSender = new TextBox { Name = "txtSender", RightToLeft = RightToLeft.No };
             txtReceiver = new TextBox { Name = "txtReceiver", RightToLeft = RightToLeft.No };
             chkAuto = new CheckBox { Name = "chkAuto", Text = "ارسال خودکار هر چند روز یک بار:", AutoSize = true, Location = new Point(170, 402) };
-            numDays = new NumericUpDown { Name = "numDays", Maximum = 365, Location = new Point(27, 400), Size = new Size(100, 21) };
+            numDays = new NumericUpDown { Name = "numDays", Maximum = 365, RightToLeft = RightToLeft.No, Location = new Point(27, 400), Size = new Size(100, 21) };
             btnSave = new Button { Name = "btnSave", Text = "ذخیره", Location = new Point(166, 435), Size = new Size(100, 25) };
             btnSend = new Button { Name = "btnSend", Text = "ارسال نسخه پشتیبان", Location = new Point(12, 435), Size = new Size(148, 25) };
             btnClose = new Button { Name = "btnClose", Text = "بازگشت", Location = new Point(272, 435), Size = new Size(100, 25), DialogResult = DialogResult.Cancel };

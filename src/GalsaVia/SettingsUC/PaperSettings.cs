@@ -12,8 +12,8 @@ namespace ValdaLor.SettingsUC
     public abstract class PaperSettings : UserControl
     {
         private MainSettingsForm settingsForm;
-        protected readonly NumericUpDown numLogo = new NumericUpDown { Minimum = 10, Maximum = 300 };
-        protected readonly NumericUpDown numWidth = new NumericUpDown { Minimum = 100, Maximum = 1000, Visible = false };
+        protected readonly NumericUpDown numLogo = new NumericUpDown { Minimum = 10, Maximum = 300, RightToLeft = RightToLeft.No };
+        protected readonly NumericUpDown numWidth = new NumericUpDown { Minimum = 100, Maximum = 1000, Visible = false, RightToLeft = RightToLeft.No };
         private readonly Label lblWidth = new Label { Text = "عرض فیش (پیکسل):", AutoSize = true, Visible = false };
         private readonly Button btnOk = new Button { Text = "ذخیره", Size = new Size(100, 30) };
         private readonly WebBrowser wbPreview = new WebBrowser();
@@ -23,11 +23,13 @@ namespace ValdaLor.SettingsUC
         {
             this.page = page;
             var grp = new GroupBox { Text = "تنظیمات چاپ", Dock = DockStyle.Right, Width = 300 };
-            grp.Controls.Add(new Label { Text = "ارتفاع لوگو (پیکسل):", Location = new Point(160, 33), AutoSize = true });
+            grp.Controls.Add(new Label { Text = "ارتفاع لوگو (پیکسل):", Location = new Point(150, 33), AutoSize = true });
             numLogo.Location = new Point(20, 30);
+            numLogo.Width = 110;
             grp.Controls.Add(numLogo);
-            lblWidth.Location = new Point(160, 68);
+            lblWidth.Location = new Point(150, 68);
             numWidth.Location = new Point(20, 65);
+            numWidth.Width = 110;
             grp.Controls.Add(lblWidth);
             grp.Controls.Add(numWidth);
             btnOk.Location = new Point(20, 110);

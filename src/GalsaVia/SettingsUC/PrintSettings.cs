@@ -18,7 +18,8 @@ namespace ValdaLor.SettingsUC
 
         public PrintSettings()
         {
-            var grp = new GroupBox { Text = "موارد چاپ شونده در صورتحساب", Location = new Point(10, 10), Size = new Size(300, 260), Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            Size = new Size(930, 489);
+            var grp = new GroupBox { Text = "موارد چاپ شونده در صورتحساب", Location = new Point(620, 10), Size = new Size(300, 260), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             CheckBox[] checks = { chkNumber, chkDate, chkTel, chkMobile, chkAddress };
             for (int i = 0; i < checks.Length; i++)
             {

@@ -22,7 +22,8 @@ namespace ValdaLor.SettingsUC
 
         public ProfileSettings()
         {
-            var grp = new GroupBox { Text = "مشخصات سربرگ", Location = new Point(10, 10), Size = new Size(460, 250), Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            Size = new Size(930, 489);
+            var grp = new GroupBox { Text = "مشخصات سربرگ", Location = new Point(460, 10), Size = new Size(460, 250), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             AddRow(grp, 0, "نام مجموعه:", txtName, cmbName);
             AddRow(grp, 1, "تلفن:", txtTel, cmbTel);
             AddRow(grp, 2, "آدرس:", txtAddress, cmbAddress);
