@@ -10,6 +10,8 @@ using ValdaLor.Forms;
 using ValdaLor.Helpers;
 using ValdaLor.Reporting;
 using ValdaLor.TableModels;
+using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -57,10 +59,10 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             CostTypeCharges = CostTypeCharge.GetList();
-            CostTypeCharges.BindCombo<CostTypeCharge>(ref cmbCostChargeType);
+            FormHelper.FillCompletionToolStripComboBox(CostTypeCharges, ref cmbCostChargeType);
 
             Banks = Bank.GetList();
-            Banks.BindCombo<Bank>(ref cmbOperatorBank);
+            FormHelper.FillCompletionToolStripComboBox(Banks, ref cmbOperatorBank);
         }
 
         /// <summary>
@@ -146,12 +148,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateFrom.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateTo.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return title;
@@ -194,17 +196,17 @@ namespace GalsaVia.Report
                 var allValues = new string[]
                 {
                     counter.ToString(),
-                    ControlHelper.ToDateTimeString(item.RegTime),
+                    PersianFormatter.LocalizeDateTime(item.RegTime),
                     item.ID.ToString(),
                     item.CostTypeInfo.Name,
-                    PersianDate.ToDateString(item.Date),
+                    PersianFormatter.ToPersianDate(item.Date),
                     ((item.ConsiderInCharge) ? "نعم" : "لا"),
                     ((item.IsPaid) ? "پرداخت شده" : ""),
-                    ((item.PayDate == null) ? "" : PersianDate.ToDateString(item.PayDate.Value)),
-                    ControlHelper.ToTypeString(item.Type),
+                    ((item.PayDate == null) ? "" : PersianFormatter.ToPersianDate(item.PayDate.Value)),
+                    Utils.GetPayText(item.Type),
                     item.BankInfo.Name,
                     item.Desc,
-                    item.Price.ToNumberString(true)
+                    Utils.ToNumberString(item.Price, true)
                 };
 
                 var counter2 = 0;
@@ -224,13 +226,13 @@ namespace GalsaVia.Report
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.Count - 1) && Count > 1 && counter > 1)
             {
-                rowTotal[1] = sum.ToNumberString(true);
+                rowTotal[1] = Utils.ToNumberString(sum, true);
             }
             else
             {
                 rowTotal = null;
             }
-            webBrowser1.DocumentText = HtmlReport.Create(GetTitleDate(), HeadersExcel, DataExcel, rowTotal, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetTitleDate(), HeadersExcel, DataExcel, rowTotal, A4);
         }
         /// <summary>
         /// گرفتن عنوان مجموع هزینه در نوع
@@ -253,12 +255,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateFrom.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateTo.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return title;
@@ -300,7 +302,7 @@ namespace GalsaVia.Report
                 {
                     counter.ToString(),
                     item.Name,
-                    item.SumPrice.ToNumberString(true)
+                    Utils.ToNumberString(item.SumPrice, true)
                 };
 
                 var counter2 = 0;
@@ -319,14 +321,14 @@ namespace GalsaVia.Report
             }
             if (counter > 1)
             {
-                rowTotal[1] = sum.ToNumberString(true);
+                rowTotal[1] = Utils.ToNumberString(sum, true);
             }
             else
             {
                 rowTotal = null;
             }
 
-            webBrowser1.DocumentText = HtmlReport.Create(GetTitleTypeSum(), HeadersExcel, DataExcel, rowTotal, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetTitleTypeSum(), HeadersExcel, DataExcel, rowTotal, A4);
         }
 
         /// <summary>
@@ -344,12 +346,12 @@ namespace GalsaVia.Report
 
             if (faDateFrom.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateFrom.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateFrom.Value.Value));
             }
 
             if (faDateTo.Value != null)
             {
-                title += " " + PersianDate.ToTitleText(PersianDate.ToDateString(faDateTo.Value.Value));
+                title += " " + PersianFormatter.LocalizeDigits(PersianFormatter.ToPersianDate(faDateTo.Value.Value));
             }
 
             return title;
@@ -398,7 +400,7 @@ namespace GalsaVia.Report
                 {
                     counter.ToString(),
                     item.Name,
-                    item.SumPrice.ToNumberString(true)
+                    Utils.ToNumberString(item.SumPrice, true)
                 };
 
                 var counter2 = 0;
@@ -417,13 +419,13 @@ namespace GalsaVia.Report
             }
             if (counter > 1)
             {
-                rowTotal[1] = sum.ToNumberString(true);
+                rowTotal[1] = Utils.ToNumberString(sum, true);
             }
             else
             {
                 rowTotal = null;
             }
-            webBrowser1.DocumentText = HtmlReport.Create(GetTitleBank(), HeadersExcel, DataExcel, rowTotal, A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(GetTitleBank(), HeadersExcel, DataExcel, rowTotal, A4);
         }
 
         protected override void Dispose(bool disposing)
