@@ -248,8 +248,7 @@ namespace GalsaVia.Tests
             Assert.Equal(15, month.Single(x => x.Type == IncomeCharge.TableName).Price);
             Assert.Equal("قبض", CostIncome.GetDesc(new ChargeDetail { ChargeType = CostCharge.TableName, CostInfo = new CostCharge(cost, "") }));
 
-            Sql("INSERT INTO tblChargeType (ID, [Type], A, B, C, D, SumPrice, InsertDate) VALUES (" + ct.ID + ", 'نفر', 0, 1, 0, 0, 90, #" + day.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "#)");
-            ChargeType type = ChargeType.GetList(1390, 7).Single();
+            ChargeType type = ChargeType.GetList(1390, 7).Single(x => x.Type == CostCharge.TableName);
             Assert.Equal(ct.ID, type.ID);
             Assert.Equal(1, type.B);
         }

@@ -246,7 +246,7 @@ namespace GalsaVia
                 + (homeID.HasValue ? "HomeID = " + homeID.ToString() + " AND " : "")
                 + (ownerID.HasValue ? "OwnerID = " + ownerID.ToString() + " AND " : "")
                 + (tenantID.HasValue ? "TenantID = " + tenantID.ToString() + " AND " : "") +
-                " ORDER BY " + sort + (asc ? "" : " DESC"), "RegTime", from, to).ExecuteReader();
+                "1=1 {0} ORDER BY " + sort + (asc ? "" : " DESC"), "RegTime", from, to).ExecuteReader();
 
             while (reader.Read())
                 list.Add(GetFromReader(reader));

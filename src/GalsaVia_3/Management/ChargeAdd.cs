@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GalsaVia.Management
@@ -148,7 +149,7 @@ namespace GalsaVia.Management
             if (id == 0)
                 txtName.Text = cbMonth.Text + " ماه " + cbYear.Text;
             DateTime? dtCurDate, dtEndDate;
-            MethusFa.GetPersianMontStart(int.Parse(cbYear.Text), cbMonth.SelectedIndex + 1, out dtCurDate, out dtEndDate);
+            wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange(int.Parse(cbYear.Text), cbMonth.SelectedIndex + 1, out dtCurDate, out dtEndDate);
             this.dateStart.Value = dtEndDate;
         }
         private void btnClose_Click(object sender, EventArgs e)
@@ -192,7 +193,7 @@ namespace GalsaVia.Management
                 pf.ProgressMax = chargeDetails.Length;
                 int chargeID = Charge.Insert(c);
                 DateTime? d1, d2;
-                MethusFa.GetPersianMontStart((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
+                wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
                 CostCharge.DeleteFixedCharge(d1.Value, d2.Value);
                 int costID = 0;
                 if (chkCost.Checked)
@@ -266,7 +267,7 @@ namespace GalsaVia.Management
 
         private bool CheckIncludedCharge(ChargeType i, Home home)
         {
-            if (i.Type == "جریمه" || i.Type == "پاداش")
+            if (i.Type == "جریمه" || i.Type == PenaltyReward.SocietyT)
                 if (i.Included == home.ID.ToString())
                     return true;
             if (i.Included == GalsaVia.Resource.Don)
@@ -302,7 +303,7 @@ namespace GalsaVia.Management
                         p *= price / i.SumFormula;
                         break;
                     case "جریمه":
-                    case "پاداش":
+                    case PenaltyReward.SocietyT:
                         p = price;
                         break;
                 }
@@ -358,7 +359,7 @@ namespace GalsaVia.Management
                     cd.Price *= -1;
                     p *= -1;
                     break;
-                case "پاداش":
+                case PenaltyReward.SocietyT:
                     cd.PenaltyRewardInfo = new PenaltyReward(ci.ID, ci.Name);
                     ci.For = (ci.PersonID == home.TenantInfo.ID ?
                         "مستاجر" :
@@ -395,7 +396,7 @@ namespace GalsaVia.Management
             if (this.chkCost.Checked)
             {
                 DateTime? d1, d2;
-                MethusFa.GetPersianMontStart((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
+                wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
                 costIncomes.Add(new CostIncome(-1, GalsaVia.Resource.OtherFees)
                 {
                     Type = "هزینه",

@@ -97,7 +97,7 @@ namespace GalsaVia
                     item.SumFormula = GetCurrentSumPrice(item);
                     continue;
                 }
-                if (chargeType == "خسارت تاخیر" || chargeType == "فروش مشترک")
+                if (chargeType == "خسارت تاخیر" || chargeType == "فروش مشترک" || chargeType == "هزینه" || chargeType == "درآمد")
                     item.SumFormula = item.SumPrice;
             }
             Db.DbSoft.Close();

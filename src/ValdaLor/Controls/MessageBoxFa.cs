@@ -32,7 +32,10 @@ namespace ValdaLor.Controls
                 : icon == MessageBoxFaIcon.Question ? MessageBoxIcon.Question
                 : icon == MessageBoxFaIcon.Warning ? MessageBoxIcon.Warning
                 : icon == MessageBoxFaIcon.Error ? MessageBoxIcon.Error : MessageBoxIcon.None;
-            DialogResult r = MessageBox.Show(text, caption, (MessageBoxButtons)(int)buttons, mbIcon,
+            MessageBoxButtons mbButtons = buttons == MessageBoxFaButtons.OKCancel ? MessageBoxButtons.OKCancel
+                : buttons == MessageBoxFaButtons.YesNo ? MessageBoxButtons.YesNo
+                : buttons == MessageBoxFaButtons.YesNoCancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.OK;
+            DialogResult r = MessageBox.Show(text, caption, mbButtons, mbIcon,
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             switch (r)
             {

@@ -309,6 +309,8 @@ namespace GalsaVia
 
         DBUtils.ExExecNonQueryCmd("DELETE FROM CBSD WHERE ChargeID=" + id.ToString());
         DBUtils.ExExecNonQueryCmd("DELETE FROM CW WHERE ChargeID=" + id.ToString());
+        DBUtils.ExExecNonQueryCmd("DELETE FROM ChargeDetails WHERE ChargeID=" + id.ToString());
+        DBUtils.ExExecNonQueryCmd("DELETE FROM Charge WHERE ID=" + id.ToString());
         DateTime? fd = DateTime.Today, fed = DateTime.Today;
         PersianFormatter.GetPersianMonthRange(cg.Year, cg.Month, out fd, out fed);
         OleDbCommand cmdFn = new OleDbCommand("UPDATE FixedCost SET Deleted=NO WHERE RefreshDate=false AND FormulaDate BETWEEN @FromDate AND @ToDate", Db.DbSoft);
