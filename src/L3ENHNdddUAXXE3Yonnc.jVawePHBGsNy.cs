@@ -8,7 +8,7 @@ using GalsaVia.Traffic;
 using ValdaLor.Code.Classes;
 using ValdaLor.Code.Database;
 using ValdaLor.Code.SSP;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 

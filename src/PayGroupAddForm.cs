@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using ValdaLor;
 using ValdaLor.Classes;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 
@@ -77,7 +77,7 @@ namespace GalsaVia.Financial
 
             Banks = Bank.GetList();
 
-            ComboUtils.Fill(Banks, ref cmbBank);
+            GalsaVia.Helpers.FormHelper.FillComboBox(Banks, ref cmbBank);
 
             if (cmbBank.Items.Count > 0)
                 cmbBank.SelectedIndex = 0;

@@ -197,7 +197,7 @@ namespace ValdaLor.Classes
                 return;
             }
 
-            if (Utils.DisplayData.Currency != "IRR" && Utils.DisplayData.Currency != "یریال")
+            if (Utils.DisplayData.Currency != "IRR" && Utils.DisplayData.Currency != "ریال")
             {
                 ProgRecieved("Only IRR(Rial) currency can be supported in terminal");
                 return;
@@ -963,7 +963,7 @@ namespace ValdaLor.Classes
         }
         public static bool CheckDuplicate(int id, string name)
         {
-            return DB.CheckDuplicate("Pos", "PosName", name.Trim(), "PosID", id);
+            return DBUtils.CheckRowExist("Pos", "PosName", name.Trim(), "PosID", id);
         }
         private static Pos Read(OleDbDataReader Reader)
         {

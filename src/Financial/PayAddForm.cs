@@ -8,7 +8,7 @@ using ValdaLor.Forms;
 using ValdaLor.Bases;
 using ValdaLor.Controls;
 using ValdaLor.Classes;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Code;
 
 namespace GalsaVia.Financial
@@ -59,10 +59,10 @@ namespace GalsaVia.Financial
                 this.Close();
                 return;
             }
-            ControlHelper.SetItems(ref _cmbPerson, _listPerson);
+            FormHelper.FillPersonComboBox(ref _cmbPerson, _listPerson);
 
             _listBank = Bank.GetList();
-            ControlHelper.SetItems<Bank>(_listBank, ref _cmbBank);
+            FormHelper.FillComboBox<Bank>(_listBank, ref _cmbBank);
 
             if (_cmbBank.Items.Count > 0)
                 _cmbBank.SelectedIndex = 0;
@@ -79,11 +79,11 @@ namespace GalsaVia.Financial
 
         private void ViewInfo(Pay a)
         {
-            _cmbPerson.SelectedIndex = ControlHelper.FindByID(a.PersonInfo.ID, _listPerson.ToArray());
+            _cmbPerson.SelectedIndex = FormHelper.IndexOfId(a.PersonInfo.ID, _listPerson.ToArray());
             _pMoney.Text = a.Price.ToString();
             _edtPayDate.Value = a.Date;
             _pDesc.Text = a.Desc;
-            _cmbBank.SelectedIndex = ControlHelper.FindByID(a.BankInfo.ID, _listBank.ToArray());
+            _cmbBank.SelectedIndex = FormHelper.IndexOfId(a.BankInfo.ID, _listBank.ToArray());
         }
         private void _btnCancel_Click(object sender, EventArgs e)
         {
@@ -128,7 +128,7 @@ namespace GalsaVia.Financial
             if (form.ShowDialog() == DialogResult.OK)
             {
                 _listPerson = Person.GetList();
-                ControlHelper.SetItems(ref _cmbPerson, _listPerson);
+                FormHelper.FillPersonComboBox(ref _cmbPerson, _listPerson);
                 _cmbPerson.SelectedIndex = (_cmbPerson.Items.Count - 1); // انتخاب آخرین آیتم
             }
         }

@@ -37,17 +37,17 @@ namespace GalsaVia.Financial
 		protected override void FillFilters()
 		{
 			cboPersonGroupList = PersonGroup.GetList();
-			cboPersonGroupList.FillComboBox(ref cboPersonGroup);
+			GalsaVia.Helpers.FormHelper.FillCompletionToolStripComboBox(cboPersonGroupList, ref cboPersonGroup);
 			cboPersonList = Person.GetList(cboPersonGroup.SelectedIndex >= 0 ? (int?)cboPersonGroupList[cboPersonGroup.SelectedIndex].ID : null);
-			Extensions.FillComboBox(ref this.cboPerson, cboPersonList);
+			GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref this.cboPerson, cboPersonList);
 			cboBankList = Bank.GetList();
-			cboBankList.FillComboBox(ref cboBank);
+			GalsaVia.Helpers.FormHelper.FillCompletionToolStripComboBox(cboBankList, ref cboBank);
 		}
 
 		void cboPersonGroup_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			cboPersonList = Person.GetList(cboPersonGroup.SelectedIndex >= 0 ? (int?)cboPersonGroupList[cboPersonGroup.SelectedIndex].ID : null);
-			Extensions.FillComboBox(ref this.cboPerson, cboPersonList);
+			GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref this.cboPerson, cboPersonList);
 		}
 
 		protected override void FillMethod()
@@ -65,7 +65,7 @@ namespace GalsaVia.Financial
 			listView1.SetObjects(list);
 			statusCount.Text = Localization.Language["CountString"] + " " + list.Count.ToString();
 			var sum = list.Sum(x => x.Price);
-			statusSum.Text = Localization.Language["SumPriceString"] + " " + sum.ToNumberString(true) + " " + CurrencyLabel.Currency;
+			statusSum.Text = Localization.Language["SumPriceString"] + " " + Utils.ToNumberString(sum, true) + " " + CurrencyLabel.Currency;
 			DeselectAll();
 		}
 
@@ -140,7 +140,7 @@ namespace GalsaVia.Financial
 			if (!btnDelete.Enabled)
 				return;
 
-			if (listView1.SelectedObjects.ActionInLoop<int>(IsOpenToStr, x => Receive.Delete(x)))
+			if (GalsaVia.Helpers.FormHelper.DeleteItems(listView1.SelectedObjects, IsOpenToStr, x => Receive.Delete(x)))
 				FillMethod();
 		}
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ValdaLor.Controls;
 using ValdaLor.Classes;
 
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Code;
 using DateFa = ValdaLor.EasyDateTime;
 using Message = ValdaLor.Controls.MessageBoxFa;
@@ -65,9 +65,9 @@ namespace GalsaVia.Financial
 				return;
 			}
 
-            Comp.FillMultiColumnCombo(ref cmbPersons, personsList); 
+            GalsaVia.Helpers.FormHelper.FillPersonComboBox(ref cmbPersons, personsList); 
             banksList = Bank.GetList();
-            Comp.FillCombo(banksList, ref cmbBanks);
+            GalsaVia.Helpers.FormHelper.FillComboBox(banksList, ref cmbBanks);
             if (cmbBanks.Items.Count > 0) cmbBanks.SelectedIndex = 0;
 
             poss = Pos.GetList(true, true);
@@ -101,12 +101,12 @@ namespace GalsaVia.Financial
 			if (rcv == null)
 				return;
 
-            cmbPersons.SelectedIndex = Comp.GetIndexById(rcv.PersonInfo.ID, personsList.ToArray());
+            cmbPersons.SelectedIndex = GalsaVia.Helpers.FormHelper.IndexOfId(rcv.PersonInfo.ID, personsList.ToArray());
 
 			this.nmrMablagh.Text = rcv.Price.ToString();
 			this.dfDate.Value =  rcv.Date;
 			this.txtDesc.Text = rcv.Desc;
-            cmbBanks.SelectedIndex = Comp.GetIndexById(rcv.BankInfo.ID, banksList.ToArray());
+            cmbBanks.SelectedIndex = GalsaVia.Helpers.FormHelper.IndexOfId(rcv.BankInfo.ID, banksList.ToArray());
 		}
 
 		#endregion
@@ -131,7 +131,7 @@ namespace GalsaVia.Financial
                 receiveType = 1;
 
 
-			Receive rcv = new Receive(0)
+			Receive rcv = new Receive(0, "")
             {
                 PersonInfo = new Person(personsList[cmbPersons.SelectedIndex].ID, personsList[cmbPersons.SelectedIndex].Name),
                 Date = dfDate.Value.Value,
@@ -209,7 +209,7 @@ namespace GalsaVia.Financial
             if (new GalsaVia.Framework.PersonAddForm(0, groups).ShowDialog() == DialogResult.OK)
             {
                 personsList = Person.GetList();
-                Comp.FillMultiColumnCombo(ref cmbPersons, personsList);
+                GalsaVia.Helpers.FormHelper.FillPersonComboBox(ref cmbPersons, personsList);
 
                 cmbPersons.SelectedIndex = cmbPersons.Items.Count - 1;
             }

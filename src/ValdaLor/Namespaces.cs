@@ -13,3 +13,11 @@ namespace ValdaLor.Helpers { }
 namespace ValdaLor.Code.Utility { }
 namespace ValdaLor.Forms.ViewerForms { }
 namespace ValdaLor.DateTimeCode { }
+namespace ValdaLor.Bases { }
+namespace ValdaLor.SQL { }
+namespace ValdaLor.Modals { }
+namespace ValdaLor.Code.SSP { }
+namespace ValdaLor.Code.Classes { }
+namespace ValdaLor.Code.Database { }
+namespace GalsaVia.TerroristCheck { }
+namespace GalsaVia.Traffic { }

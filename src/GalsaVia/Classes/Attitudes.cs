@@ -194,6 +194,9 @@ namespace GalsaVia
         , HasFactor = FactorError
         , HasService = ServiceError
         , HasSharingPersonClass = PersonClassDetailError
+        , MultiTerminal_LessSerial = 16
+        , MultiTerminal_CanNotGetLevel = 32
+        , FishPrintingError = 64
     }
 
     public struct ReminderTypes

@@ -37,14 +37,14 @@ namespace GalsaVia.Financial
         protected override void FillFilters()
         {
             PersonGroupList = PersonGroup.GetList();
-            PersonGroupList.FillCombo(ref cmbPersonGroupFilter);
+            GalsaVia.Helpers.FormHelper.FillCompletionToolStripComboBox(PersonGroupList, ref cmbPersonGroupFilter);
             PersonList = Person.GetList(cmbPersonGroupFilter.SelectedIndex >= 0
                 ? PersonGroupList[cmbPersonGroupFilter.SelectedIndex].ID
                 : (int?)null);
-            Extensions.Fill(ref cmbPersonFilter, PersonList);
+            GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref cmbPersonFilter, PersonList);
 
             BankList = Bank.GetList();
-            BankList.FillCombo(ref cmbBank);
+            GalsaVia.Helpers.FormHelper.FillCompletionToolStripComboBox(BankList, ref cmbBank);
         }
 
         void cmbPersonGroupFilter_SelectedIndexChanged(object sender, EventArgs e)
@@ -52,7 +52,7 @@ namespace GalsaVia.Financial
             PersonList = Person.GetList(cmbPersonGroupFilter.SelectedIndex >= 0
                 ? PersonGroupList[cmbPersonGroupFilter.SelectedIndex].ID
                 : (int?)null);
-            Extensions.Fill(ref cmbPersonFilter, PersonList);
+            GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref cmbPersonFilter, PersonList);
         }
 
         protected override void FillMethod()
@@ -67,9 +67,9 @@ namespace GalsaVia.Financial
             };
             PayList = Pay.GetList(filter);
             listView1.SetObjects(PayList);
-            statusCount.Text = PayList.Count.ToString().Digit();
+            statusCount.Text = Utils.ToNumberString((double)PayList.Count, false);
             Double s = PayList.Sum(x => x.Price);
-            statusSum.Text = s == 0 ? "" : Language.Language.Sum + Utils.ToNumberString(s, true) +
+            statusSum.Text = s == 0 ? "" : Localization.Language["SumPriceString"] + Utils.ToNumberString(s, true) +
                              CurrencyLabel.Currency;
             DeselectAll();
         }
@@ -128,7 +128,7 @@ namespace GalsaVia.Financial
         {
             if (!btnDelete.Enabled) return;
 
-            if (listView1.SelectedObjects.Delete(DeleteName, Pay.Delete))
+            if (GalsaVia.Helpers.FormHelper.DeleteItems(listView1.SelectedObjects, DeleteName, Pay.Delete))
                 FillMethod();
         }
 

@@ -13,6 +13,17 @@ namespace ValdaLor.Classes
             return Utils.GetSoftwareFont(0);
         }
 
+        // Enables or disables a control from any thread (a card reader answers on its own).
+        public static void SetEnabled(this Control control, bool enabled)
+        {
+            if (control.IsDisposed)
+                return;
+            if (control.InvokeRequired)
+                control.BeginInvoke(new MethodInvoker(() => control.Enabled = enabled));
+            else
+                control.Enabled = enabled;
+        }
+
         public static void SetFormFont(Form form)
         {
             SetFont(form, Utils.DisplayData.SoftwareFont);

@@ -1,4 +1,7 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
+using ValdaLor.Controls;
 
 namespace ValdaLor.Forms
 {
@@ -10,6 +13,21 @@ namespace ValdaLor.Forms
             RightToLeft = RightToLeft.Yes;
             RightToLeftLayout = true;
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        // The card reader's answer (Pos.ResultReceived), shown over the button that sent the sale;
+        // the answer comes on the reader's thread, so it is shown on the window's.
+        public void ShowPosResult(EasyToolTip toolTip, string result, Control control)
+        {
+            if (IsDisposed)
+                return;
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => ShowPosResult(toolTip, result, control)));
+                return;
+            }
+            string text = string.IsNullOrEmpty(result) ? "پاسخی از دستگاه پوز دریافت نشد" : result;
+            toolTip.Show(text, control, new Point(control.Width / 2, control.Height / 2), 10000);
         }
     }
 }
