@@ -310,7 +310,7 @@ namespace GalsaVia
             {
                 @"Person.*", "ID=@ps", "Mobile", "CPrice", "QDate"
             };
-            string ps = string.Format(@"SELECT Pay.*, PersonGroup.PGName, Bank.Name As BankName, " +
+            string ps = string.Format(@"SELECT Pay.*, PersonGroup.PGName, Bank.Name As BankName, Person.Mobile, " +
                 @"(Person.PersonFirstName & SPACE(1) & Person.PersonLastName) As PersonName, " +
                 @"{0} As SexName FROM Pay, PersonGroup, [Person], Bank " +
                 @"WHERE Pay.PersonGroup = PersonGroup.ID And " +
