@@ -42,7 +42,7 @@ namespace GalsaVia.Framework
 				if (this.ID==1) {
 					comboDividedBy.Visible = false;
 				}
-				CostTypeCharge info=GalsaVia.Framework.CostTypeCharge.Get(this.ID);
+				CostTypeCharge info=GalsaVia.CostTypeCharge.Get(this.ID);
 				this.Initinfo(info);
 			}
 		}
@@ -109,10 +109,10 @@ namespace GalsaVia.Framework
 					break;
 			}
 			if (this.ID==0) {
-				info.ID=GalsaVia.Framework.CostTypeCharge.Insert(info);
+				info.ID=GalsaVia.CostTypeCharge.Insert(info);
 			} else {
 				info.ID=this.ID;
-				GalsaVia.Framework.CostTypeCharge.Update(info);
+				GalsaVia.CostTypeCharge.Update(info);
 				SpecHome.Delete("منازل ویژه",this.ID);
 			}
 			if (comboIncluded.Text=="منازل ویژه") {
@@ -137,7 +137,7 @@ namespace GalsaVia.Framework
 			if (comboDividedBy.Text!="فرمول محاسباتی") {
 				return;
 			}
-			txtForm.Text=GalsaVia.Framework.ChargeType.GetFormula(numCostChargeDgt.GetValue(),numCostChargeMetr.GetValue(),numCostChargeParking.GetValue(),numCostChargeConst.GetValue());
+			txtForm.Text=GalsaVia.ChargeType.GetFormula(numCostChargeDgt.GetValue(),numCostChargeMetr.GetValue(),numCostChargeParking.GetValue(),numCostChargeConst.GetValue());
 		}
 		void NumCostChargeTextChanged(object sender, EventArgs e)
 		{
@@ -168,7 +168,7 @@ namespace GalsaVia.Framework
 					e.ErrorString="نامی برای این عنوان وارد کنید";
 					e.ValidateOK=false;
 					return;
-				} else if(GalsaVia.Framework.CostTypeCharge.CheckDuplicate(this.ID,txtName.Text.Trim())) {
+				} else if(GalsaVia.CostTypeCharge.CheckDuplicate(this.ID,txtName.Text.Trim())) {
 					e.ErrorString="این عنوان قبلا استفاده شده است";
 					e.ValidateOK=false;
 					return;

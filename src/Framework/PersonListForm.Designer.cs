@@ -147,7 +147,7 @@ namespace GalsaVia.Framework
             // 
             // toolStripMain
             // 
-            this.toolStripMain.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripMain.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStripMain.ImageScalingSize = new System.Drawing.Size(24, 24);
             this.toolStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnAdd,
@@ -181,9 +181,9 @@ namespace GalsaVia.Framework
             this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(52, 66);
-            this.btnAdd.Text = "";
+            this.btnAdd.Text = "جدید";
             this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnAdd.ToolTipText = "";
+            this.btnAdd.ToolTipText = "ثبت شخص جدید (Ctrl+N)";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnEdit
@@ -194,9 +194,9 @@ namespace GalsaVia.Framework
             this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(52, 66);
-            this.btnEdit.Text = "";
+            this.btnEdit.Text = "ویرایش";
             this.btnEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnEdit.ToolTipText = "";
+            this.btnEdit.ToolTipText = "ویرایش شخص انتخاب شده (Ctrl+E)";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
@@ -207,9 +207,9 @@ namespace GalsaVia.Framework
             this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(52, 66);
-            this.btnDelete.Text = "";
+            this.btnDelete.Text = "حذف";
             this.btnDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnDelete.ToolTipText = "";
+            this.btnDelete.ToolTipText = "حذف شخص انتخاب شده (Ctrl+D)";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // tsbDisable
@@ -220,9 +220,9 @@ namespace GalsaVia.Framework
             this.tsbDisable.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDisable.Name = "tsbDisable";
             this.tsbDisable.Size = new System.Drawing.Size(86, 66);
-            this.tsbDisable.Text = "";
+            this.tsbDisable.Text = "فعال/غیرفعال";
             this.tsbDisable.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbDisable.ToolTipText = "";
+            this.tsbDisable.ToolTipText = "فعال یا غیرفعال کردن شخص (Ctrl+Y)";
             this.tsbDisable.Click += new System.EventHandler(this.tsbDisable_Click);
             // 
             // btnCopy
@@ -233,9 +233,9 @@ namespace GalsaVia.Framework
             this.btnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCopy.Name = "btnCopy";
             this.btnCopy.Size = new System.Drawing.Size(52, 66);
-            this.btnCopy.Text = "";
+            this.btnCopy.Text = "کپی";
             this.btnCopy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnCopy.ToolTipText = "";
+            this.btnCopy.ToolTipText = "ثبت شخص جدید از روی شخص انتخاب شده (Ctrl+C)";
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             // 
             // toolStripSeparator1
@@ -252,9 +252,9 @@ namespace GalsaVia.Framework
             this.btnPrintDocumentsCoach.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrintDocumentsCoach.Name = "btnPrintDocumentsCoach";
             this.btnPrintDocumentsCoach.Size = new System.Drawing.Size(115, 66);
-            this.btnPrintDocumentsCoach.Text = "";
+            this.btnPrintDocumentsCoach.Text = "چاپ مدارک A4";
             this.btnPrintDocumentsCoach.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnPrintDocumentsCoach.ToolTipText = "";
+            this.btnPrintDocumentsCoach.ToolTipText = "چاپ مدارک (Ctrl+P)";
             this.btnPrintDocumentsCoach.Visible = false;
             this.btnPrintDocumentsCoach.Click += new System.EventHandler(this.btnPrintDocumentsCoachA4_Click);
             // 
@@ -266,9 +266,9 @@ namespace GalsaVia.Framework
             this.btnPrintDocumentsCoachA5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrintDocumentsCoachA5.Name = "btnPrintDocumentsCoachA5";
             this.btnPrintDocumentsCoachA5.Size = new System.Drawing.Size(123, 66);
-            this.btnPrintDocumentsCoachA5.Text = "";
+            this.btnPrintDocumentsCoachA5.Text = "چاپ مدارک A5";
             this.btnPrintDocumentsCoachA5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnPrintDocumentsCoachA5.ToolTipText = "";
+            this.btnPrintDocumentsCoachA5.ToolTipText = "چاپ مدارک (Ctrl+Q)";
             this.btnPrintDocumentsCoachA5.Visible = false;
             this.btnPrintDocumentsCoachA5.Click += new System.EventHandler(this.btnPrintDocumentsCoachA5_Click);
             // 
@@ -286,9 +286,9 @@ namespace GalsaVia.Framework
             this.btnExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExcel.Name = "btnExcel";
             this.btnExcel.Size = new System.Drawing.Size(77, 66);
-            this.btnExcel.Text = "";
+            this.btnExcel.Text = "دریافت اکسل";
             this.btnExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnExcel.ToolTipText = "";
+            this.btnExcel.ToolTipText = "دریافت اشخاص از قالب اکسل (Ctrl+X)";
             this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
             // 
             // tsbDocumentsCoach
@@ -298,9 +298,9 @@ namespace GalsaVia.Framework
             this.tsbDocumentsCoach.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDocumentsCoach.Name = "tsbDocumentsCoach";
             this.tsbDocumentsCoach.Size = new System.Drawing.Size(114, 66);
-            this.tsbDocumentsCoach.Text = "";
+            this.tsbDocumentsCoach.Text = "کدگذاری";
             this.tsbDocumentsCoach.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbDocumentsCoach.ToolTipText = "";
+            this.tsbDocumentsCoach.ToolTipText = "کدگذاری اشخاص (Ctrl+I)";
             this.tsbDocumentsCoach.Click += new System.EventHandler(this.tsbStamp_Click);
             // 
             // btnReport
@@ -311,9 +311,9 @@ namespace GalsaVia.Framework
             this.btnReport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnReport.Name = "btnReport";
             this.btnReport.Size = new System.Drawing.Size(60, 66);
-            this.btnReport.Text = "";
+            this.btnReport.Text = "دفتر معین";
             this.btnReport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnReport.ToolTipText = "";
+            this.btnReport.ToolTipText = "دفتر معین شخص انتخاب شده (Ctrl+M)";
             this.btnReport.Click += new System.EventHandler(this.tsbReport_Click);
             // 
             // toolStripSeparator3
@@ -330,9 +330,9 @@ namespace GalsaVia.Framework
             this.btnSMS.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSMS.Name = "btnSMS";
             this.btnSMS.Size = new System.Drawing.Size(75, 66);
-            this.btnSMS.Text = "";
+            this.btnSMS.Text = "پیامک";
             this.btnSMS.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnSMS.ToolTipText = "";
+            this.btnSMS.ToolTipText = "ارسال پیامک ثبت نام";
             this.btnSMS.Visible = false;
             this.btnSMS.Click += new System.EventHandler(this.btnSMS_Click);
             // 
@@ -350,9 +350,9 @@ namespace GalsaVia.Framework
             this.tsbBirthday.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBirthday.Name = "tsbBirthday";
             this.tsbBirthday.Size = new System.Drawing.Size(111, 66);
-            this.tsbBirthday.Text = "";
+            this.tsbBirthday.Text = "یادآوری تولد";
             this.tsbBirthday.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbBirthday.ToolTipText = "";
+            this.tsbBirthday.ToolTipText = "یادآوری تولد اشخاص به سال جاری (Ctrl+B)";
             this.tsbBirthday.Click += new System.EventHandler(this.tsbBirthday_Click);
             // 
             // toolStripLabel2
@@ -367,7 +367,7 @@ namespace GalsaVia.Framework
             // 
             // toolStripFilter
             // 
-            this.toolStripFilter.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripFilter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStripFilter.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripLabel1,
             this.compPersonGroup,
@@ -383,12 +383,12 @@ namespace GalsaVia.Framework
             // 
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Size = new System.Drawing.Size(71, 22);
-            this.toolStripLabel1.Text = "";
+            this.toolStripLabel1.Text = "گروه:";
             // 
             // compPersonGroup
             // 
             this.compPersonGroup.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            this.compPersonGroup.Font = new System.Drawing.Font("", 9F);
+            this.compPersonGroup.Font = new System.Drawing.Font("Tahoma", 9F);
             this.compPersonGroup.HighlightMatches = false;
             this.compPersonGroup.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
             this.compPersonGroup.Name = "compPersonGroup";
@@ -399,169 +399,169 @@ namespace GalsaVia.Framework
             this.lblType.Margin = new System.Windows.Forms.Padding(0, 1, 5, 2);
             this.lblType.Name = "lblType";
             this.lblType.Size = new System.Drawing.Size(64, 22);
-            this.lblType.Text = "";
+            this.lblType.Text = "نوع شخص:";
             this.lblType.Visible = false;
             // 
             // tsbType
             // 
             this.tsbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tsbType.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            this.tsbType.Font = new System.Drawing.Font("", 9F);
+            this.tsbType.Font = new System.Drawing.Font("Tahoma", 9F);
             this.tsbType.Name = "tsbType";
             this.tsbType.Size = new System.Drawing.Size(150, 25);
             this.tsbType.Visible = false;
             // 
             // colID
             // 
-            this.colID.AspectName = "";
-            this.colID.Text = "";
+            this.colID.AspectName = "ID";
+            this.colID.Text = "شناسه";
             this.colID.Width = 40;
             // 
             // colName
             // 
-            this.colName.AspectName = "";
-            this.colName.Text = "";
+            this.colName.AspectName = "FirstName";
+            this.colName.Text = "نام";
             // 
             // colGroup
             // 
-            this.colGroup.AspectName = "";
-            this.colGroup.Text = "";
+            this.colGroup.AspectName = "GroupInfo.Name";
+            this.colGroup.Text = "گروه";
             this.colGroup.Width = 90;
             // 
             // colFamily
             // 
-            this.colFamily.AspectName = "";
-            this.colFamily.Text = "";
+            this.colFamily.AspectName = "LastName";
+            this.colFamily.Text = "نام خانوادگی";
             this.colFamily.Width = 100;
             // 
             // colNationalCode
             // 
-            this.colNationalCode.AspectName = "";
+            this.colNationalCode.AspectName = "NationalCode";
             this.colNationalCode.Tag = "";
-            this.colNationalCode.Text = "";
+            this.colNationalCode.Text = "کد ملی";
             this.colNationalCode.Width = 100;
             // 
             // colPhone
             // 
-            this.colPhone.AspectName = "";
-            this.colPhone.Text = "";
+            this.colPhone.AspectName = "Mobile";
+            this.colPhone.Text = "موبایل";
             // 
             // colAddress
             // 
-            this.colAddress.AspectName = "";
-            this.colAddress.Text = "";
+            this.colAddress.AspectName = "Address";
+            this.colAddress.Text = "آدرس";
             // 
             // colSex
             // 
-            this.colSex.AspectName = "";
-            this.colSex.Text = "";
+            this.colSex.AspectName = "Sex";
+            this.colSex.Text = "جنسیت";
             this.colSex.Width = 80;
             // 
             // colBalance
             // 
-            this.colBalance.AspectName = "";
+            this.colBalance.AspectName = "PreDebt";
             this.colBalance.Tag = "";
-            this.colBalance.Text = "";
+            this.colBalance.Text = "مانده اولیه";
             this.colBalance.Width = 120;
             // 
             // colICard
             // 
-            this.colICard.AspectName = "";
-            this.colICard.Text = "";
+            this.colICard.AspectName = "RFID";
+            this.colICard.Text = "شماره کارت";
             this.colICard.Width = 80;
             // 
             // colCellPhone
             // 
-            this.colCellPhone.AspectName = "";
-            this.colCellPhone.Text = "";
+            this.colCellPhone.AspectName = "Mobile";
+            this.colCellPhone.Text = "تلفن همراه";
             this.colCellPhone.Width = 80;
             // 
             // colEmail
             // 
-            this.colEmail.AspectName = "";
-            this.colEmail.Text = "";
+            this.colEmail.AspectName = "Email";
+            this.colEmail.Text = "ایمیل";
             // 
             // colZoneName
             // 
-            this.colZoneName.AspectName = "";
-            this.colZoneName.Text = "";
+            this.colZoneName.AspectName = "Father";
+            this.colZoneName.Text = "نام پدر";
             this.colZoneName.Width = 80;
             // 
             // colBirthday
             // 
-            this.colBirthday.AspectName = "";
-            this.colBirthday.Text = "";
+            this.colBirthday.AspectName = "Birthday";
+            this.colBirthday.Text = "تاریخ تولد";
             this.colBirthday.Width = 80;
             // 
             // colRegisterDate
             // 
-            this.colRegisterDate.AspectName = "";
-            this.colRegisterDate.Text = "";
+            this.colRegisterDate.AspectName = "ShSh";
+            this.colRegisterDate.Text = "شماره شناسنامه";
             this.colRegisterDate.Width = 80;
             // 
             // colJob
             // 
-            this.colJob.AspectName = "";
-            this.colJob.Text = "";
+            this.colJob.AspectName = "Tel";
+            this.colJob.Text = "تلفن";
             this.colJob.Width = 80;
             // 
             // colEducation
             // 
-            this.colEducation.AspectName = "";
-            this.colEducation.Text = "";
+            this.colEducation.AspectName = "Type";
+            this.colEducation.Text = "نوع شخص";
             this.colEducation.Width = 80;
             // 
             // colDescription
             // 
-            this.colDescription.AspectName = "";
-            this.colDescription.Text = "";
+            this.colDescription.AspectName = "Desc";
+            this.colDescription.Text = "توضیحات";
             // 
             // colCode
             // 
-            this.colCode.AspectName = "";
-            this.colCode.Text = "";
+            this.colCode.AspectName = "Code";
+            this.colCode.Text = "کد";
             this.colCode.Width = 90;
             // 
             // colGender
             // 
-            this.colGender.AspectName = "";
-            this.colGender.Text = "";
+            this.colGender.AspectName = "Blood";
+            this.colGender.Text = "گروه خونی";
             this.colGender.Width = 80;
             // 
             // colCustomerType
             // 
-            this.colCustomerType.AspectName = "";
-            this.colCustomerType.Text = "";
+            this.colCustomerType.AspectName = "Marital";
+            this.colCustomerType.Text = "وضعیت تاهل";
             this.colCustomerType.Width = 80;
             // 
             // colCompany
             // 
-            this.colCompany.AspectName = "";
-            this.colCompany.Text = "";
+            this.colCompany.AspectName = "FileNo";
+            this.colCompany.Text = "شماره پرونده";
             this.colCompany.Width = 100;
             // 
             // colPostalCode
             // 
-            this.colPostalCode.AspectName = "";
-            this.colPostalCode.Text = "";
+            this.colPostalCode.AspectName = "PostalCode";
+            this.colPostalCode.Text = "کد پستی";
             this.colPostalCode.Width = 80;
             // 
             // colFax
             // 
-            this.colFax.AspectName = "";
-            this.colFax.Text = "";
+            this.colFax.AspectName = "Fax";
+            this.colFax.Text = "فکس";
             this.colFax.Width = 100;
             // 
             // colWebsite
             // 
-            this.colWebsite.AspectName = "";
-            this.colWebsite.Text = "";
+            this.colWebsite.AspectName = "Status";
+            this.colWebsite.Text = "فعال";
             this.colWebsite.Width = 150;
             // 
             // colSecoundCell
             // 
-            this.colSecoundCell.AspectName = "";
-            this.colSecoundCell.Text = "";
+            this.colSecoundCell.AspectName = "Insurance";
+            this.colSecoundCell.Text = "بیمه";
             this.colSecoundCell.Width = 100;
             // 
             // PersonListForm
@@ -572,7 +572,7 @@ namespace GalsaVia.Framework
             this.ClientSize = new System.Drawing.Size(1113, 379);
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "PersonListForm";
-            this.Text = "";
+            this.Text = "لیست اشخاص";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tsrBottomToolBar_KeyDown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -8,6 +8,7 @@ using GalsaVia.Report;
 
 using ValdaLor.BasicTypes;
 using ValdaLor.Classes;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Data;
@@ -45,7 +46,7 @@ namespace GalsaVia.Framework
             InitializeComponent();
 
             personGroupList = PersonGroup.GetList();
-            personGroupList.Fill(ref compPersonGroup);
+            GalsaVia.Helpers.FormHelper.FillCompletionToolStripComboBox(personGroupList, ref compPersonGroup);
 
             var listViewAgent = new TypedObjectListView<Person>(listView1);
             listViewAgent.GenerateAspectGetters();
@@ -72,7 +73,7 @@ namespace GalsaVia.Framework
 
                 btnPrintDocumentsCoach.Visible = btnPrintDocumentsCoachA5.Visible = toolStripSeparator2.Visible = toolStripSeparator4.Visible = btnSMS.Visible = true;
 
-                if (_type == Enums.PersonType.Coach)
+                if (_type == PersonTypes.Coach)
                 {
                     Text = _Message.abstractForm_resources.GetString("st222");
                     tsbType.Items.Add(_Message.abstractForm_resources.GetString("st223"));
@@ -116,7 +117,7 @@ namespace GalsaVia.Framework
 
                 btnPrintDocumentsCoach.Visible = btnPrintDocumentsCoachA5.Visible = toolStripSeparator2.Visible = toolStripSeparator4.Visible = btnSMS.Visible = true;
 
-                if (_type == Enums.PersonType.Coach)
+                if (_type == PersonTypes.Coach)
                 {
                     Text = _Message.abstractForm_resources.GetString("st175");
                     tsbType.Items.Add(_Message.abstractForm_resources.GetString("st164"));
@@ -231,7 +232,7 @@ namespace GalsaVia.Framework
             personList = Person.GetList(groupID, tsbType.Text);
             listView1.SetObjects(personList);
 
-            statusCount.Text = personList.Count.ToString().ToPersianDigits();
+            statusCount.Text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(personList.Count.ToString());
 
             if (Spec.Software != Softwares.Queue && Spec.Software != Softwares.Club && Spec.Software != Softwares.Fitness)
             {
@@ -310,7 +311,7 @@ namespace GalsaVia.Framework
         {
             if (!btnDelete.Enabled) return;
 
-            if (DataFramework.DeleteList<int>(listView1.SelectedObjects, (id) =>
+            if (GalsaVia.Helpers.FormHelper.DeleteItems(listView1.SelectedObjects, (id) =>
             {
                 var state = Person.CanDelete(id);
                 if (state == PersonDeleteState.CanDelete)
@@ -336,7 +337,7 @@ namespace GalsaVia.Framework
                     rec += (PersonDeleteState.HasHome & state) > 0 ? PersonDeleteState.HasHome + "، " : "";
                     rec += (PersonDeleteState.HasReserve & state) > 0 ? PersonDeleteState.HasReserve + "، " : "";
                     rec += (PersonDeleteState.HasAttendance & state) > 0 ? PersonDeleteState.HasAttendance + "، " : "";
-                    rec = rec.Substring(0, rec.Length - 3);
+                    rec = rec.Substring(0, rec.Length - 2);
                     rec += " " + _Message.general_resources.GetString("st16");
                 }
 
@@ -366,7 +367,7 @@ namespace GalsaVia.Framework
             if (person.Status == true && Person.HasHome(person.ID))
             {
                 MessageBoxFa.Show(_Message.abstractForm_resources.GetString("st213"),
-                        Spec.CompanyName, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                        Spec.SoftwareNameFa, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
             }
             else
             {
@@ -385,7 +386,7 @@ namespace GalsaVia.Framework
 
         private void tsbStamp_Click(object sender, EventArgs e)
         {
-            if (new CreatePersonCodeForm(tsbDocumentsCoach.Text.Contains(_Message.general_resources.GetString("st33")) ? Enums.PersonType.Coach : Enums.PersonType.Person, _type).ShowDialog() == DialogResult.OK)
+            if (new CreatePersonCodeForm(tsbDocumentsCoach.Text.Contains(_Message.general_resources.GetString("st33")) ? PersonTypes.Coach : PersonTypes.Member, _type).ShowDialog() == DialogResult.OK)
             {
                 FillMethod();
             }
@@ -402,7 +403,7 @@ namespace GalsaVia.Framework
             }
 
             var fm = new DaftarMoeenReportForm(person.ID);
-            fm.MdiParent = Spec.MainForm;
+            fm.MdiParent = Program.MainWindow;
             fm.Show();
         }
 

@@ -44,7 +44,7 @@ namespace GalsaVia.Framework
 			this.blocks = new List<string>();
 			this.blocks.Add(CommonSections.Empty);
 			this.blocks.AddRange(Home.GetBlocks());
-			AddBy.LocalUnivrsalForm(this.blocks, ref this.cmbBlock);
+			GalsaVia.Helpers.FormHelper.FillStringComboBox(this.blocks, ref this.cmbBlock);
 			this.cmbBlock.SelectedIndex = 0;
 		}
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -58,7 +58,7 @@ namespace GalsaVia.Framework
 			{
 				return;
 			}
-			if (MessageBoxFa.Show(CommonSections.SaveQuestion, Resources.LSaving, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) != MBFDialogResult.Yes)
+			if (MessageBoxFa.Show(CommonSections.SaveQuestion, CommonSections.LSaving, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) != MBFDialogResult.Yes)
 			{
 				return;
 			}
@@ -69,7 +69,7 @@ namespace GalsaVia.Framework
 			{
 				num = Home.MaxHomes;
 			}
-			MessageBoxFa.Show(Resources.LRegionalSuccessfully + num.ToString() + Resources.L_Subscribers, Resources.LSaving, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+			MessageBoxFa.Show(CommonSections.LRegionalSuccessfully + num.ToString() + CommonSections.L_Subscribers, CommonSections.LSaving, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 			base.DialogResult = DialogResult.OK;
 			base.Close();
 		}
@@ -129,7 +129,7 @@ namespace GalsaVia.Framework
 				e.PerformDefault = false;
 				if (this.cmbMode.Text == CommonSections.ModeComplex && this.txtValue4.GetValue() == 0.0 && this.txtValue1.GetValue() == 0.0 && this.txtValue2.GetValue() == 0.0 && this.txtValue3.GetValue() == 0.0)
 				{
-					e.ErrorString = Resources.LRegionalUnivrsalChargeFormulaBeEntered;
+					e.ErrorString = CommonSections.LRegionalUnivrsalChargeFormulaBeEntered;
 					e.ValidateOK = false;
 					return;
 				}
@@ -139,7 +139,7 @@ namespace GalsaVia.Framework
 				e.PerformDefault = false;
 				if (this.cmbMode.Text != CommonSections.ModeComplex && this.txtMonthly.GetValue() == 0.0)
 				{
-					e.ErrorString = Resources.LValueGreaterZero;
+					e.ErrorString = CommonSections.LValueGreaterZero;
 					e.ValidateOK = false;
 					return;
 				}

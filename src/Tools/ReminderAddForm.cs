@@ -8,7 +8,7 @@ using System.Drawing;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 
@@ -57,7 +57,7 @@ public class ReminderAddForm : LocalForm
         dt_Date.Value = DateTime.Today;
         persons.Add(new Person(0, "---"));
         persons.AddRange(Person.GetList());
-        ComboUtils.Fill<Person>(persons, ref cmb_Person);
+        GalsaVia.Helpers.FormHelper.FillCompletionComboBox<Person>(persons, ref cmb_Person);
         cmb_Person.SelectedIndex = 0;
     }
 
@@ -75,7 +75,7 @@ public class ReminderAddForm : LocalForm
         if (info.PersonInfo != null && info.PersonInfo.ID >= 0)
         {
             IEntity[] entities = persons.ToArray();
-            cmb_Person.SelectedIndex = ComboUtils.IndexOf(info.PersonInfo.ID, entities);
+            cmb_Person.SelectedIndex = GalsaVia.Helpers.FormHelper.IndexOfId(info.PersonInfo.ID, entities);
         }
         else
         {

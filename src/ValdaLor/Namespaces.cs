@@ -13,3 +13,8 @@ namespace ValdaLor.Helpers { }
 namespace ValdaLor.Code.Utility { }
 namespace ValdaLor.Forms.ViewerForms { }
 namespace ValdaLor.DateTimeCode { }
+namespace ValdaLor.Reports { }
+namespace GalsaVia.Reports { }
+namespace GalsaVia.Code { }
+namespace ValdaLor.BasicTypes { }
+namespace ValdaLor.Helper { }

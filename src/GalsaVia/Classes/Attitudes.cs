@@ -99,6 +99,10 @@ namespace GalsaVia
         , IDError = 1
         , ChargeError = 2
         , SpecHomeError = 4
+        , AllowedtoDelete = OK
+        , HasConnectedToBills = ChargeError
+        , HasConnectedToObligate = SpecHomeError
+        , IsConnectedToContract = IDError
     }
 
     public struct HomeStates
@@ -157,6 +161,18 @@ namespace GalsaVia
         , ReminderError = 4096
         , SectionError = 8192
         , ScheduleError = 16384
+        , CanDelete = OK
+        , HasPayment = PayError
+        , HasAvalPayment = ReceiveError
+        , HasWorkReport = WorkError
+        , HasCoachPayment = CoachClassError
+        , ContainFree = ServiceError
+        , HasFactor = FactorError
+        , HasQueue = QueueError
+        , HasPersonBalance = ChargeError
+        , HasHome = HomeError
+        , HasReserve = ReminderError
+        , HasAttendance = SectionError
     }
 
     [Flags]

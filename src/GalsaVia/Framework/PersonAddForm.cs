@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Forms;
 using ValdaLor.Controls;
 using static ValdaLor.Classes.Constants;
@@ -163,7 +163,7 @@ namespace GalsaVia.Framework
 			}
 
 			this.groups = PersonGroup.GetList();
-			DisplayData.FillComboBox(groups, ref this.dgrGroup);
+			GalsaVia.Helpers.FormHelper.FillComboBox(groups, ref this.dgrGroup);
 
 			this.dgrAmountType.SelectedIndex = this.dgrBlood.SelectedIndex = 0;
 			this.dgrSex.SelectedIndex = 0;
@@ -183,7 +183,7 @@ namespace GalsaVia.Framework
 			{
 				this.dtpClubRegDate.Value = DateTime.Today;
 
-				this.dgrType.Items.Add(PersonTypes.Person);
+				this.dgrType.Items.Add(PersonTypes.Member);
 				this.dgrType.Items.Add(PersonTypes.Coach);
 
 				this.dgrType.Enabled = false;
@@ -208,7 +208,7 @@ namespace GalsaVia.Framework
 			{
 				this.dtpClubRegDate.Value = DateTime.Today;
 
-				this.dgrType.Items.Add(PersonTypes.Person);
+				this.dgrType.Items.Add(PersonTypes.Member);
 				this.dgrType.Items.Add(PersonTypes.Coach);
 
 				this.dgrType.Enabled = false;
@@ -254,10 +254,10 @@ namespace GalsaVia.Framework
 				|| Spec.Software == Softwares.Building)
 			{
 				this.tabAddUp.Controls.RemoveAt(2);
-				this.dgrType.Items.Add(PersonTypes.Person);
-				this.dgrType.Items.Add(PersonTypes.Operator);
-				this.dgrType.Items.Add(PersonTypes.Unit);
-				this.dgrType.Items.Add(PersonTypes.Unit_Debtor);
+				this.dgrType.Items.Add(PersonTypes.Resident);
+				this.dgrType.Items.Add(PersonTypes.Owner);
+				this.dgrType.Items.Add(PersonTypes.ResidentOwner);
+				this.dgrType.Items.Add(PersonTypes.Other);
 
 				this.lblFile.Visible = this.txtFile.Visible = false;
 				this.lblInsurance.Visible = this.txtInsurance.Visible = false;
@@ -288,7 +288,7 @@ namespace GalsaVia.Framework
 
 		private void DisplayPersonInfo(Person pvPerson)
 		{
-			this.dgrGroup.SelectedIndex = DisplayData.GetActualPos(pvPerson.GroupInfo.ID, groups.ToArray());
+			this.dgrGroup.SelectedIndex = GalsaVia.Helpers.FormHelper.IndexOfId(pvPerson.GroupInfo.ID, groups.ToArray());
 
 			if(this._PersonID > 0)
 				this.txtCode.Text = pvPerson.Code;
@@ -334,7 +334,7 @@ namespace GalsaVia.Framework
 			{
 				this.dtpValidate.Value = this._Validate = pvPerson.Validate;
 				if (_Validate.HasValue &&
-					Reminder.Get(this._Validate.Value, this._PersonID, ReminderTypes.PersonExpire) != null)
+					Reminder.Get(this._Validate.Value, this._PersonID, ReminderTypes.Validate) != null)
 				{
 					this.chkValidateReminder.Checked = true;
 				}
@@ -389,13 +389,15 @@ namespace GalsaVia.Framework
 
 			Person pvPerson = new Person(
 				-1,
+				txtCode.Text,
 				txtFirstName.Text,
 				txtLastName.Text,
-				txtMobile.Text,
-				txtNational.Text,
-				txtCode.Text
+				txtTicket.Text,
+				""
 				)
 			{
+				Mobile = txtMobile.Text,
+				NationalCode = txtNational.Text,
 				RFID = txtTicket.Text,
 				GroupInfo = new PersonGroup(
 					this.groups[this.dgrGroup.SelectedIndex].ID,
@@ -476,7 +478,7 @@ namespace GalsaVia.Framework
 			if(Spec.Software == Softwares.Club
 				|| Spec.Software == Softwares.Fitness)
 			{
-				Reminder.Delete(_Validate, _PersonID, ReminderTypes.PersonExpire);
+				Reminder.Delete(_Validate, _PersonID, ReminderTypes.Validate);
 				if(chkValidateReminder.Checked)
 				{
 					if(dtpValidate.Value.HasValue)
@@ -492,7 +494,7 @@ namespace GalsaVia.Framework
 								this._ID,
 								pvPerson.Name
 							),
-							Type = ReminderTypes.PersonExpire
+							Type = ReminderTypes.Validate
 						});
 					}
 				}
@@ -531,7 +533,7 @@ namespace GalsaVia.Framework
 			if (f.ShowDialog() == DialogResult.OK)
 			{
 				groups = PersonGroup.GetList();
-				DisplayData.FillComboBox(groups, ref this.dgrGroup);
+				GalsaVia.Helpers.FormHelper.FillComboBox(groups, ref this.dgrGroup);
 				this.dgrGroup.SelectedIndex = this.dgrGroup.Items.Count - 1;
 			}
 		}

@@ -35,6 +35,19 @@ namespace ValdaLor.Classes
             toolBar.AutoSize = true;
         }
 
+        // Shows the picture file on a tool bar item (a person's photo); no file, no picture.
+        public static void SetImage(this ToolStripItem item, string file)
+        {
+            Image old = item.Image;
+            item.Image = null;
+            if (!string.IsNullOrEmpty(file) && System.IO.File.Exists(file))
+            {
+                using (var stream = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file)))
+                    item.Image = new Bitmap(Image.FromStream(stream));
+            }
+            old?.Dispose();
+        }
+
         private static void SetFont(Control control, Font font)
         {
             control.Font = font;

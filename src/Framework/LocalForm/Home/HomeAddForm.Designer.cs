@@ -71,7 +71,7 @@ namespace GalsaVia.Framework
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(75, 23);
             this.btnOk.TabIndex = 3;
-            this.btnOk.Text = "";
+            this.btnOk.Text = "تایید";
             this.btnOk.UseVisualStyleBackColor = true;
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
@@ -83,7 +83,7 @@ namespace GalsaVia.Framework
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 2;
-            this.btnCancel.Text = "";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -136,7 +136,7 @@ namespace GalsaVia.Framework
             this.grpInfo.Size = new System.Drawing.Size(670, 348);
             this.grpInfo.TabIndex = 0;
             this.grpInfo.TabStop = false;
-            this.grpInfo.Text = "";
+            this.grpInfo.Text = "مشخصات واحد";
             // 
             // cmbOwner
             // 
@@ -194,7 +194,7 @@ namespace GalsaVia.Framework
             this.lblStoreroomNo.Name = "lblStoreroomNo";
             this.lblStoreroomNo.Size = new System.Drawing.Size(71, 13);
             this.lblStoreroomNo.TabIndex = 71;
-            this.lblStoreroomNo.Text = "";
+            this.lblStoreroomNo.Text = "شماره انباری:";
             // 
             // txtParkingNo
             // 
@@ -210,7 +210,7 @@ namespace GalsaVia.Framework
             this.lblParkingNo.Name = "lblParkingNo";
             this.lblParkingNo.Size = new System.Drawing.Size(78, 13);
             this.lblParkingNo.TabIndex = 69;
-            this.lblParkingNo.Text = "";
+            this.lblParkingNo.Text = "شماره پارکینگ:";
             // 
             // dtOwn
             // 
@@ -231,7 +231,7 @@ namespace GalsaVia.Framework
             this.lblOwnDate.Name = "lblOwnDate";
             this.lblOwnDate.Size = new System.Drawing.Size(56, 13);
             this.lblOwnDate.TabIndex = 67;
-            this.lblOwnDate.Text = "";
+            this.lblOwnDate.Text = "تاریخ تحویل:";
             // 
             // dtDischarge
             // 
@@ -264,7 +264,7 @@ namespace GalsaVia.Framework
             this.chkDischargeReminder.Name = "chkDischargeReminder";
             this.chkDischargeReminder.Size = new System.Drawing.Size(59, 17);
             this.chkDischargeReminder.TabIndex = 11;
-            this.chkDischargeReminder.Text = "";
+            this.chkDischargeReminder.Text = "یادآوری تخلیه";
             this.chkDischargeReminder.UseVisualStyleBackColor = true;
             // 
             // lblDischargeDate
@@ -274,7 +274,7 @@ namespace GalsaVia.Framework
             this.lblDischargeDate.Name = "lblDischargeDate";
             this.lblDischargeDate.Size = new System.Drawing.Size(59, 13);
             this.lblDischargeDate.TabIndex = 65;
-            this.lblDischargeDate.Text = "";
+            this.lblDischargeDate.Text = "تاریخ تخلیه:";
             // 
             // lblCurrency
             // 
@@ -305,7 +305,7 @@ namespace GalsaVia.Framework
             this.lblPersonCount.Name = "lblPersonCount";
             this.lblPersonCount.Size = new System.Drawing.Size(72, 13);
             this.lblPersonCount.TabIndex = 62;
-            this.lblPersonCount.Text = "";
+            this.lblPersonCount.Text = "تعداد افراد:";
             // 
             // txtTel
             // 
@@ -322,7 +322,7 @@ namespace GalsaVia.Framework
             this.lblTel.Name = "lblTel";
             this.lblTel.Size = new System.Drawing.Size(65, 13);
             this.lblTel.TabIndex = 60;
-            this.lblTel.Text = "";
+            this.lblTel.Text = "تلفن:";
             // 
             // txtParkings
             // 
@@ -345,7 +345,7 @@ namespace GalsaVia.Framework
             this.lblParkings.Name = "lblParkings";
             this.lblParkings.Size = new System.Drawing.Size(71, 13);
             this.lblParkings.TabIndex = 58;
-            this.lblParkings.Text = "";
+            this.lblParkings.Text = "تعداد پارکینگ:";
             // 
             // lblAreaUnit
             // 
@@ -354,7 +354,7 @@ namespace GalsaVia.Framework
             this.lblAreaUnit.Name = "lblAreaUnit";
             this.lblAreaUnit.Size = new System.Drawing.Size(42, 13);
             this.lblAreaUnit.TabIndex = 57;
-            this.lblAreaUnit.Text = "";
+            this.lblAreaUnit.Text = "متر مربع";
             // 
             // txtArea
             // 
@@ -376,7 +376,7 @@ namespace GalsaVia.Framework
             this.lblArea.Name = "lblArea";
             this.lblArea.Size = new System.Drawing.Size(33, 13);
             this.lblArea.TabIndex = 55;
-            this.lblArea.Text = "";
+            this.lblArea.Text = "مساحت:";
             // 
             // txtFixedCharge
             // 
@@ -409,7 +409,7 @@ namespace GalsaVia.Framework
             this.lblState.Name = "lblState";
             this.lblState.Size = new System.Drawing.Size(45, 13);
             this.lblState.TabIndex = 51;
-            this.lblState.Text = "";
+            this.lblState.Text = "وضعیت:";
             // 
             // lblFixedCharge
             // 
@@ -418,7 +418,7 @@ namespace GalsaVia.Framework
             this.lblFixedCharge.Name = "lblFixedCharge";
             this.lblFixedCharge.Size = new System.Drawing.Size(55, 13);
             this.lblFixedCharge.TabIndex = 52;
-            this.lblFixedCharge.Text = "";
+            this.lblFixedCharge.Text = "شارژ ثابت:";
             // 
             // lblOwner
             // 
@@ -427,7 +427,7 @@ namespace GalsaVia.Framework
             this.lblOwner.Name = "lblOwner";
             this.lblOwner.Size = new System.Drawing.Size(50, 13);
             this.lblOwner.TabIndex = 50;
-            this.lblOwner.Text = "";
+            this.lblOwner.Text = "مالک:";
             // 
             // lblTenant
             // 
@@ -436,7 +436,7 @@ namespace GalsaVia.Framework
             this.lblTenant.Name = "lblTenant";
             this.lblTenant.Size = new System.Drawing.Size(54, 13);
             this.lblTenant.TabIndex = 48;
-            this.lblTenant.Text = "";
+            this.lblTenant.Text = "مستاجر:";
             // 
             // txtNo
             // 
@@ -452,7 +452,7 @@ namespace GalsaVia.Framework
             this.lblNo.Name = "lblNo";
             this.lblNo.Size = new System.Drawing.Size(65, 13);
             this.lblNo.TabIndex = 40;
-            this.lblNo.Text = "";
+            this.lblNo.Text = "شماره واحد:";
             // 
             // txtFloor
             // 
@@ -468,7 +468,7 @@ namespace GalsaVia.Framework
             this.lblFloor.Name = "lblFloor";
             this.lblFloor.Size = new System.Drawing.Size(34, 13);
             this.lblFloor.TabIndex = 38;
-            this.lblFloor.Text = "";
+            this.lblFloor.Text = "طبقه:";
             // 
             // txtBlock
             // 
@@ -484,7 +484,7 @@ namespace GalsaVia.Framework
             this.lblBlock.Name = "lblBlock";
             this.lblBlock.Size = new System.Drawing.Size(33, 13);
             this.lblBlock.TabIndex = 36;
-            this.lblBlock.Text = "";
+            this.lblBlock.Text = "بلوک:";
             // 
             // lblRentDate
             // 
@@ -493,7 +493,7 @@ namespace GalsaVia.Framework
             this.lblRentDate.Name = "lblRentDate";
             this.lblRentDate.Size = new System.Drawing.Size(101, 13);
             this.lblRentDate.TabIndex = 35;
-            this.lblRentDate.Text = "";
+            this.lblRentDate.Text = "تاریخ اجاره:";
             // 
             // txtDesc
             // 
@@ -511,7 +511,7 @@ namespace GalsaVia.Framework
             this.lblDesc.Name = "lblDesc";
             this.lblDesc.Size = new System.Drawing.Size(51, 13);
             this.lblDesc.TabIndex = 17;
-            this.lblDesc.Text = "";
+            this.lblDesc.Text = "توضیحات:";
             // 
             // txtName
             // 
@@ -528,7 +528,7 @@ namespace GalsaVia.Framework
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(48, 13);
             this.lblName.TabIndex = 0;
-            this.lblName.Text = "";
+            this.lblName.Text = "نام واحد:";
             // 
             // validator
             // 
@@ -549,7 +549,7 @@ namespace GalsaVia.Framework
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "HomeAddForm";
-            this.Text = "";
+            this.Text = "ثبت واحد";
             this.Load += new System.EventHandler(this.HomeAddForm_Load);
             this.grpInfo.ResumeLayout(false);
             this.grpInfo.PerformLayout();

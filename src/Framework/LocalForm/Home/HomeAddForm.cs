@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using ValdaLor.Controls;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace GalsaVia.Framework
 {
@@ -44,7 +44,7 @@ namespace GalsaVia.Framework
             cmbState.Items.Add("اشغال شده");
             cmbState.SelectedIndex = 0;
 
-            Tenants = GalsaVia.Framework.Person.GetTenants();
+            Tenants = GalsaVia.Person.GetTenants();
             if (Tenants == null || Tenants.Count == 0)
             {
                 MessageBoxFa.Show("هیچ مستاجری در سیستم تعریف نشده است", "واحد مسکونی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);            
@@ -52,10 +52,10 @@ namespace GalsaVia.Framework
                 return;
             }
             //bind datasource
-            Utils.Utility.Bind(ref cmbTenant, Tenants);
+            GalsaVia.Helpers.FormHelper.FillPersonComboBox(ref cmbTenant, Tenants);
 
             //بارگزاری فهرست مالکین           
-            Owners = GalsaVia.Framework.Person.GetOwners();
+            Owners = GalsaVia.Person.GetOwners();
             if (Owners == null || Owners.Count == 0)
             {
                 MessageBoxFa.Show("هیچ مالکی در سیستم تعریف نشده است", "واحد مسکونی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);            
@@ -63,7 +63,7 @@ namespace GalsaVia.Framework
                 return;
             }
             //bind datasource
-            Utils.Utility.Bind(ref cmbOwner, Owners);
+            GalsaVia.Helpers.FormHelper.FillPersonComboBox(ref cmbOwner, Owners);
         }
 
         //بار گزاری اطلاعات در حالت ویرایش
@@ -83,9 +83,9 @@ namespace GalsaVia.Framework
             txtFloor.Text = info.Floor;
             txtNo.Text = info.No;
             //person combo
-            cmbTenant.SelectedIndex = Utils.Utility.ID2Index(info.TenantInfo.ID, Tenants.ToArray());
+            cmbTenant.SelectedIndex = GalsaVia.Helpers.FormHelper.IndexOfId(info.TenantInfo.ID, Tenants.ToArray());
             //owner combo
-            cmbOwner.SelectedIndex = Utils.Utility.ID2Index(info.OwnerInfo.ID, Owners.ToArray());
+            cmbOwner.SelectedIndex = GalsaVia.Helpers.FormHelper.IndexOfId(info.OwnerInfo.ID, Owners.ToArray());
             //تاریخ اجاره
             dtRent.Value = info.RentDate;
             //تعداد نفرات ساکن

@@ -62,7 +62,7 @@ namespace GalsaVia.Framework
       if (_Blocks.Count > 0)
       {
         cmbBlock.Enabled = true;
-        clsUtils.LoadCombo(_Blocks, ref cmbBlock);
+        GalsaVia.Helpers.FormHelper.FillStringCompletionToolStripComboBox(_Blocks, ref cmbBlock);
       }
       else
       {
@@ -70,10 +70,10 @@ namespace GalsaVia.Framework
       }
 
       _Tenants = Person.GetList("Tenants");
-      clsUtils.LoadCombo(ref cboDataList1, _Tenants);
+      GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref cboDataList1, _Tenants);
 
       _Owners = Person.GetList("Owners");
-      clsUtils.LoadCombo(ref cboDataListUnits, _Owners);
+      GalsaVia.Helpers.FormHelper.FillPersonToolStripComboBox(ref cboDataListUnits, _Owners);
 
     }
 
@@ -538,37 +538,37 @@ namespace GalsaVia.Framework
       // 
       // lvList
       // 
-      this.lvList.AspectName = "RowNumber";
-      this.lvList.Text = "#";
+      this.lvList.AspectName = "ID";
+      this.lvList.Text = "کد";
       // 
       // olvcFirstName
       // 
-      this.olvcFirstName.AspectName = "OwnerFirstName";
-      this.olvcFirstName.Text = "نام مالک";
+      this.olvcFirstName.AspectName = "Name";
+      this.olvcFirstName.Text = "نام واحد";
       this.olvcFirstName.Width = 80;
       // 
       // lvFamily
       // 
-      this.lvFamily.AspectName = "OwnerFamily";
-      this.lvFamily.Text = "نام خانوادگی مالک";
+      this.lvFamily.AspectName = "OwnerInfo.Name";
+      this.lvFamily.Text = "مالک";
       this.lvFamily.Width = 50;
       // 
       // lvMobile
       // 
-      this.lvMobile.AspectName = "OwnerMobile";
-      this.lvMobile.Text = "موبایل مالک";
+      this.lvMobile.AspectName = "OwnDate";
+      this.lvMobile.Text = "تاریخ تحویل";
       this.lvMobile.Width = 50;
       // 
       // lvPersonCode
       // 
-      this.lvPersonCode.AspectName = "OwnerCode";
-      this.lvPersonCode.Text = "کد مالک";
+      this.lvPersonCode.AspectName = "No";
+      this.lvPersonCode.Text = "شماره واحد";
       this.lvPersonCode.Width = 80;
       // 
       // lvAddress
       // 
-      this.lvAddress.AspectName = "OwnerAddress";
-      this.lvAddress.Text = "آدرس مالک";
+      this.lvAddress.AspectName = "State";
+      this.lvAddress.Text = "وضعیت";
       this.lvAddress.Width = 50;
       // 
       // lvState
@@ -579,8 +579,8 @@ namespace GalsaVia.Framework
       // 
       // lvUnit
       // 
-      this.lvUnit.AspectName = "Unit";
-      this.lvUnit.Text = "واحد";
+      this.lvUnit.AspectName = "Area";
+      this.lvUnit.Text = "مساحت";
       this.lvUnit.Width = 150;
       // 
       // lvBlock
@@ -591,51 +591,50 @@ namespace GalsaVia.Framework
       // 
       // olvcOwnerFamily
       // 
-      this.olvcOwnerFamily.AspectName = "OwnerFamily";
-      this.olvcOwnerFamily.Text = "نام خانوادگی مالک";
+      this.olvcOwnerFamily.AspectName = "TenantInfo.Name";
+      this.olvcOwnerFamily.Text = "مستاجر";
       this.olvcOwnerFamily.Width = 80;
       // 
       // lvOwnerFirstname
       // 
-      this.lvOwnerFirstname.AspectName = "TenantFirstName";
-      this.lvOwnerFirstname.Text = "نام ساکن";
+      this.lvOwnerFirstname.AspectName = "RentDate";
+      this.lvOwnerFirstname.Text = "تاریخ اجاره";
       this.lvOwnerFirstname.Width = 150;
       // 
       // olvOwnerMobile
       // 
-      this.olvOwnerMobile.AspectName = "TenantMobile";
-      this.olvOwnerMobile.Text = "موبایل ساکن";
+      this.olvOwnerMobile.AspectName = "PersonCount";
+      this.olvOwnerMobile.Text = "تعداد افراد";
       this.olvOwnerMobile.Width = 80;
       // 
       // olvOwnerAddress
       // 
-      this.olvOwnerAddress.AspectName = "TenantAddress";
-      this.olvOwnerAddress.Tag = "NumericCell";
-      this.olvOwnerAddress.Text = "آدرس ساکن";
+      this.olvOwnerAddress.AspectName = "Tel";
+      this.olvOwnerAddress.Text = "تلفن";
       this.olvOwnerAddress.Width = 100;
       // 
       // lvDesc
       // 
-      this.lvDesc.AspectName = "OwnerFamily";
-      this.lvDesc.Text = "نام خانوادگی مالک";
+      this.lvDesc.AspectName = "Desc";
+      this.lvDesc.Text = "توضیحات";
       this.lvDesc.Width = 80;
       // 
       // lvParking
       // 
-      this.lvParking.AspectName = "TenantFamily";
-      this.lvParking.Text = "نام خانوادگی ساکن";
+      this.lvParking.AspectName = "ParkingNo";
+      this.lvParking.Text = "شماره پارکینگ";
       this.lvParking.Width = 40;
       // 
       // lvParkingDesc
       // 
-      this.lvParkingDesc.AspectName = "TenantCode";
-      this.lvParkingDesc.Text = "کد ساکن";
+      this.lvParkingDesc.AspectName = "StoreroomNo";
+      this.lvParkingDesc.Text = "شماره انباری";
       this.lvParkingDesc.Width = 80;
       // 
       // lvFixedCharge
       // 
-      this.lvFixedCharge.AspectName = "TowerNo";
-      this.lvFixedCharge.Text = "شماره برج";
+      this.lvFixedCharge.AspectName = "DischargeDate";
+      this.lvFixedCharge.Text = "تاریخ تخلیه";
       this.lvFixedCharge.Width = 200;
       // 
       // lvRentCharge
@@ -646,8 +645,8 @@ namespace GalsaVia.Framework
       // 
       // olvcRowNumber
       // 
-      this.olvcRowNumber.AspectName = "RowNumber";
-      this.olvcRowNumber.Text = "ردیف";
+      this.olvcRowNumber.AspectName = "Parkings";
+      this.olvcRowNumber.Text = "تعداد پارکینگ";
       this.olvcRowNumber.Width = 100;
       // 
       // toolStrip1
