@@ -39,3 +39,8 @@ namespace ValdaLor.Code.Classes { }
 namespace ValdaLor.Code.Database { }
 namespace GalsaVia.TerroristCheck { }
 namespace GalsaVia.Traffic { }
+namespace ValdaLor.Reports { }
+namespace GalsaVia.Reports { }
+namespace GalsaVia.Code { }
+namespace ValdaLor.BasicTypes { }
+namespace ValdaLor.Helper { }
