@@ -31,3 +31,16 @@ namespace GalsaVia.Core { }
 namespace GalsaVia.CommonForms { }
 namespace GalsaVia.Definitions { }
 namespace GalsaVia.MdiChildForms.FinanceForm { }
+namespace ValdaLor.Bases { }
+namespace ValdaLor.SQL { }
+namespace ValdaLor.Modals { }
+namespace ValdaLor.Code.SSP { }
+namespace ValdaLor.Code.Classes { }
+namespace ValdaLor.Code.Database { }
+namespace GalsaVia.TerroristCheck { }
+namespace GalsaVia.Traffic { }
+namespace ValdaLor.Reports { }
+namespace GalsaVia.Reports { }
+namespace GalsaVia.Code { }
+namespace ValdaLor.BasicTypes { }
+namespace ValdaLor.Helper { }
