@@ -428,5 +428,50 @@ namespace GalsaVia.Tests
                 Assert.Contains("گزارش پشتیبان گیری", html);
             }
         }
+
+        [Fact]
+        public void ReportIsExportedToExcelAsItsPageShowsIt()
+        {
+            int a = NewBank("ملت اکسل"), b = NewBank("ملی اکسل");
+            Transfer.Insert(new Transfer { BankInfo1 = new Bank(a, ""), BankInfo2 = new Bank(b, ""), Date = new DateTime(2040, 3, 3), Price = 65000, Desc = "انتقال اکسل" });
+            string path = Path.Combine(Spec.CurrentDirectory, "transfers.xlsx");
+
+            using (var form = Open(new TransferReportForm()))
+            {
+                Pick(form, "cmbBank1", "banks", a);
+                Run(form, new DateTime(2040, 3, 1), new DateTime(2040, 3, 31));
+                // the save window: the file's name typed and Save pressed; then the message that the viewer to open the file
+                // with is not here, closed
+                var before = Application.OpenForms.Cast<Form>().ToArray();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+                    {
+                        var name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (name == null)
+                            dialog.Close();
+                        else if (name.Text != path)
+                        {
+                            name.Text = path;
+                            dialog.Controls.OfType<Button>().Single(c => c.Text == "Save").PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                Field<ToolStripButton>(form, "btnExcel").PerformClick();
+                timer.Stop();
+            }
+
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets["Report"];
+                var headers = Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[1, c].Text).ToList();
+                Assert.Equal(2, sheet.Dimension.End.Row);
+                Assert.Equal("انتقال اکسل", sheet.Cells[2, headers.IndexOf("شرح") + 1].Text);
+                Assert.Equal("ملی اکسل", sheet.Cells[2, headers.IndexOf("به بانک") + 1].Text);
+                Assert.Equal(65000.0, sheet.Cells[2, headers.IndexOf("مقدار") + 1].Value);
+            }
+        }
     }
 }
