@@ -18,7 +18,7 @@ namespace GalsaVia
         public static ValdaLor.Code.SortItem[] SortItems = new ValdaLor.Code.SortItem[]
         {
             new ValdaLor.Code.SortItem("FinDate","روزانه", true),
-            new ValdaLor.Code.SortItem("تاریخ","date", true),
+            new ValdaLor.Code.SortItem("amount","مبلغ", true),
         };
         public static List<ValdaLor.Classes.ChartData> GetList(DateTime? from, DateTime? to, int finType, int dateType, int? bankID, int? groupID, int? personID, int? typeID)
         {

@@ -473,5 +473,51 @@ namespace GalsaVia.Tests
                 Assert.Equal(65000.0, sheet.Cells[2, headers.IndexOf("مقدار") + 1].Value);
             }
         }
+
+        [Fact]
+        public void FinanceChartDrawsThePersonsReceiptsPerMonthAndListsThemAsATable()
+        {
+            Person p = NewPerson("نمودار گزارش");
+            foreach (var (day, price) in new[] { (new DateTime(2042, 4, 25), 100000d), (new DateTime(2042, 5, 25), 50000d), (new DateTime(2042, 6, 25), 70000d), (new DateTime(2042, 8, 25), 9d) })
+                Receive.Insert(new Receive(0, "") { PersonInfo = p, Date = day, Price = price, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+
+            using (var form = Open(new GalsaVia.Charting.FinanceChartForm()))
+            {
+                Pick(form, "cboPerson", "_People", p.ID);
+                string chart = Run(form, new DateTime(2042, 4, 1), new DateTime(2042, 7, 31));
+
+                Assert.Contains("var chartMode = 'Column'", chart);
+                Assert.Contains("<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearMonth(new DateTime(2042, 4, 25)))) + "</td><td>100000</td>", chart);
+                Assert.Contains("<td>50000</td>", chart);
+                Assert.Contains("<td>70000</td>", chart);
+                Assert.DoesNotContain("<td>9</td>", chart);
+
+                Field<ToolStripComboBox>(form, "cboKind").SelectedIndex = 1;
+                string table = Run(form);
+                Assert.Equal(3, Rows(form).Count);
+                Assert.Contains(Fa(220000), table);
+            }
+        }
+
+        [Fact]
+        public void BankReportListsEachBanksBalanceAndDrawsThemAsAPie()
+        {
+            int a = NewBank("بانک گزارش یک", 1000), b = NewBank("بانک گزارش دو");
+            Person p = NewPerson("بانک گزارش");
+            Receive.Insert(new Receive(0, "") { PersonInfo = p, Date = DateTime.Today, Price = 40000, Type = 2, BankInfo = new Bank(b, ""), Desc = "" });
+
+            using (var form = Open(new BankReportForm()))
+            {
+                string html = Run(form);
+                Assert.Contains("<td>بانک گزارش یک</td>", html);
+                Assert.Contains(Fa(1000), html);
+                Assert.Contains(Fa(40000), html);
+
+                Field<ValdaLor.Controls.ToolStripCheckBox>(form, "tschkChart").Checked = true;
+                string chart = Run(form);
+                Assert.Contains("var chartMode = 'Pie'", chart);
+                Assert.Contains("<tr><td>بانک گزارش دو</td><td>40000</td></tr>", chart);
+            }
+        }
     }
 }
