@@ -18,6 +18,7 @@ namespace System.Data.OleDb
         {
             SqliteFunction.RegisterFunction(typeof(JetSpace));
             SqliteFunction.RegisterFunction(typeof(JetFormat));
+            SqliteFunction.RegisterFunction(typeof(JetRoundUp));
         }
 
         // The value as bound: DateTime as 'yyyy-MM-dd HH:mm:ss', bool as 1/0, null as NULL.
@@ -291,6 +292,20 @@ namespace System.Data.OleDb
             if (limits.TryGetValue(0, out last))
                 t.Add(" LIMIT " + last);
             return string.Concat(t);
+        }
+    }
+
+    // TRoundUp(value, digits): the database's own module function (the bills list asks for the amounts that are not 0
+    // once rounded): value rounded away from zero to the given digits.
+    [SqliteFunction(Name = "TROUNDUP", Arguments = 2, FuncType = FunctionType.Scalar)]
+    internal class JetRoundUp : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            if (args[0] is DBNull)
+                return DBNull.Value;
+            double v = Convert.ToDouble(args[0], CultureInfo.InvariantCulture), f = Math.Pow(10, Convert.ToInt32(args[1]));
+            return Math.Sign(v) * Math.Ceiling(Math.Abs(v) * f - 1e-9) / f;
         }
     }
 

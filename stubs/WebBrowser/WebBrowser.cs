@@ -144,9 +144,34 @@ namespace System.Windows.Forms
             foreach (Cell c in line.Cells)
             {
                 float w = line.Row ? width * c.Span / Math.Max(spans, 1) : width;
-                h = Math.Max(h, g.MeasureString(c.Text.ToString(), LineFont(c), (int)Math.Max(w - 6, 10)).Height + 4);
+                Font f = LineFont(c);
+                h = Math.Max(h, Wrap(g, c.Text.ToString(), f, w - 6).Count * f.GetHeight(g) + 4);
+                if (f != Font) f.Dispose();
             }
             return h;
+        }
+
+        // The text's lines as they fit in width: its own lines, each broken between words.
+        private static List<string> Wrap(Graphics g, string text, Font font, float width)
+        {
+            var result = new List<string>();
+            foreach (string para in text.Split('\n'))
+            {
+                string current = "";
+                foreach (string word in para.Split(' '))
+                {
+                    string next = current == "" ? word : current + " " + word;
+                    if (current != "" && g.MeasureString(next, font).Width > width)
+                    {
+                        result.Add(current);
+                        current = word;
+                    }
+                    else
+                        current = next;
+                }
+                result.Add(current);
+            }
+            return result;
         }
 
         private float Measure(Graphics g, float width)
@@ -161,7 +186,6 @@ namespace System.Windows.Forms
         {
             float y = area.Top;
             int i = first;
-            var format = new StringFormat(StringFormatFlags.DirectionRightToLeft) { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Center };
             for (; i < lines.Count; i++)
             {
                 Line line = lines[i];
@@ -179,9 +203,19 @@ namespace System.Windows.Forms
                         g.FillRectangle(Brushes.Gainsboro, box);
                     if (line.Row)
                         g.DrawRectangle(Pens.Gray, box.X, box.Y, box.Width, box.Height);
-                    format.Alignment = line.Center ? StringAlignment.Center : StringAlignment.Near;
                     Font f = LineFont(c);
-                    g.DrawString(c.Text.ToString(), f, Brushes.Black, RectangleF.Inflate(box, -3, -1), format);
+                    List<string> texts = Wrap(g, c.Text.ToString(), f, w - 6);
+                    float lh = f.GetHeight(g), ty = y + (h - texts.Count * lh) / 2;
+                    foreach (string t in texts)
+                    {
+                        float tw = g.MeasureString(t, f).Width;
+                        // drawn at a point: Mono's printing leaves out text laid out in a rectangle, and places
+                        // text by points (1/72 inch) where shapes go by the page's 1/100 inch
+                        float tx = line.Center || c.Header ? box.X + (w - tw) / 2 : box.Right - 6 - tw;
+                        float k = paging && Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
+                        g.DrawString(t, f, Brushes.Black, tx * k, ty * k);
+                        ty += lh;
+                    }
                     if (f != Font) f.Dispose();
                     right -= w;
                 }

@@ -154,5 +154,32 @@ namespace GalsaVia.Tests
                 Assert.Empty(ChargeDetail.GetList(c.ID, null, null, null));
             }
         }
+
+        [Fact]
+        public void BillsListShowsWhatEachPersonOwesAndPrintsTheBillsToThePrinter()
+        {
+            PenaltyReward.Insert(new PenaltyReward(0, "سد معبر") { HomeInfo = full, PersonInfo = tenantA, Type = PenaltyReward.PenaltyT, Date = DateTime.Today, Price = 15000, Desc = "" });
+            RegisterCharge("قبض ها", f => FixedCharge(f, Resource.FixedPayment, "مالک", Resource.Don, "0"));
+            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "", "PDF");
+            int printed = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0;
+
+            using (var list = new ChargePrintListForm())
+            {
+                list.Show();
+                Pump();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                var bills = Enumerable.Range(0, view.Items.Count).Select(i => (ChargePrint)view.Items[i].Tag).ToList();
+                Assert.Equal(new[] { 50000d, 20000, 15000 }, bills.Select(b => b.Price).OrderByDescending(p => p));
+                Assert.Equal(new[] { ownerA.ID, ownerB.ID, tenantA.ID }, bills.Select(b => b.PersonInfo.ID).OrderBy(id => id == tenantA.ID).ThenBy(id => id));
+
+                Field<ToolStripButton>(list, "SaleTst").PerformClick();
+                for (int i = 0; i < 100 && !list.Enabled; i++) { Pump(); System.Threading.Thread.Sleep(50); }
+                Assert.True(list.Enabled);
+            }
+            // the cups-pdf queue writes a file a page
+            for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0) < printed + 3; i++)
+                System.Threading.Thread.Sleep(200);
+            Assert.Equal(printed + 3, Directory.GetFiles(pdfs, "*.pdf").Length);
+        }
     }
 }

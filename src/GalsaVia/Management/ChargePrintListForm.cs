@@ -119,7 +119,7 @@ namespace GalsaVia.Management
             if (YmNameCbx.SelectedIndex < 0) return;
             _Charge = Charge.Get(_YearMonths[YmNameCbx.SelectedIndex].ID);
             if (_Charge == null) { PrintTst.Enabled = SaleTst.Enabled = false; return; }
-            _BillTitle = "【" + TextConverter.ToLocalDigits(_Charge.Month.ToString()) + "月" + _Charge.Year.ToString();
+            _BillTitle = "【" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(_Charge.Month.ToString()) + "月" + _Charge.Year.ToString();
             int ymid = _YearMonths[YmNameCbx.SelectedIndex].ID;
             string[] bitymid = new string[] { "", "拆", "拆以外" };
             string wztype = WZTypeCbx.SelectedIndex < 0 ? "" : bitymid[WZTypeCbx.SelectedIndex];
@@ -196,7 +196,7 @@ namespace GalsaVia.Management
                 if (msg.Contains("{累计余额}"))
                 {
                     var cr = DebtorCreditor.GetList(cp.PersonInfo.ID, 0)[0];
-                    msg = msg.Replace("{累计余额}", AmountText.Format(cr.SumAll));
+                    msg = msg.Replace("{累计余额}", Utils.ToNumberString(cr.SumAll, true));
                 }
                 msgs.Add(new SMSMessage(cp.PersonInfo.Name, cp.PersonInfo.Mobile, msg));
             }
@@ -242,8 +242,8 @@ namespace GalsaVia.Management
             List<List<EntryItem>> lt = new List<List<EntryItem>>() { new List<EntryItem>() };
             var cp = listView1.SelectedObjects[i] as ChargePrint;
             PrintTypes pt = Utils.DisplayData.PaperSize == 1 ? PrintTypes.Normal : PrintTypes.Thermal;
-            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, TextConverter.ToDateString(_Charge.PaymentDeadline), cp.PriceText };
-            bool isOwner = cp.PersonInfo.Type == "业主";
+            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(_Charge.PaymentDeadline), cp.PriceText };
+            bool isOwner = cp.PersonInfo.Type == "مالک";
             int j = 0;
             lt.Add(new List<EntryItem>());
             string prt = _BillTitle;
@@ -313,15 +313,15 @@ namespace GalsaVia.Management
             if (sc.FactorAmountLetter == 2)
             {
                 lt.Add(new List<EntryItem>());
-                lt[j++].Add(new EntryItem((pt == PrintTypes.Thermal ? "" : "[") + TextConverter.ToWords(Math.Abs(cp.Price)) + "]" + CurrencyLabel.Currency, EntryStyle.Title, 6));
+                lt[j++].Add(new EntryItem((pt == PrintTypes.Thermal ? "" : "[") + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(Math.Abs(cp.Price)) + "]" + CurrencyLabel.Currency, EntryStyle.Title, 6));
             }
             //打印余额
             if (sc.FactorDebtor == 2)
             {
                 var cr = DebtorCreditor.GetList(cp.PersonInfo.ID, 0)[0];
                 string v, rmb;
-                if (cr.SumAll < 0) { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true); rmb = TextConverter.ToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency; }
-                else { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true) + (pt == PrintTypes.Thermal ? "" : "］"); rmb = TextConverter.ToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency + "］"; }
+                if (cr.SumAll < 0) { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true); rmb = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency; }
+                else { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true) + (pt == PrintTypes.Thermal ? "" : "］"); rmb = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency + "］"; }
                 if (sc.FactorDebtor == 2)
                 {
                     lt.Add(new List<EntryItem>());
@@ -349,7 +349,7 @@ namespace GalsaVia.Management
             }
             lt.Add(new List<EntryItem>());
             lt[j++].Add(new EntryItem("", EntryStyle.Footer, 6));
-            _HtmlBrowser.DocumentText = TablePrinter.GetTablePage(lt, pt, 1);
+            _HtmlBrowser.DocumentText = HtmlReport.GetTablePage(lt, pt, 1);
         }
         /// <summary>
         /// 打印页面
@@ -358,8 +358,8 @@ namespace GalsaVia.Management
         private void DoPrint(int i)
         {
             var cp = listView1.SelectedObjects[i] as ChargePrint;
-            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, TextConverter.ToDateString(_Charge.PaymentDeadline), cp.PriceText };
-            bool isOwner = cp.PersonInfo.Type == "业主";
+            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(_Charge.PaymentDeadline), cp.PriceText };
+            bool isOwner = cp.PersonInfo.Type == "مالک";
             if (TsgbFenShu.Checked)
             {
                 List<ChargeDetail> cds = isOwner ? ChargeDetail.GetList(_Charge.ID, cp.HomeInfo.ID, cp.HomeInfo.OwnerInfo.ID, null) : ChargeDetail.GetList(_Charge.ID, cp.HomeInfo.ID, null, cp.HomeInfo.TenantInfo.ID);
@@ -373,10 +373,10 @@ namespace GalsaVia.Management
                     };
                     ccs.Add(d);
                 }
-                _HtmlBrowser.DocumentText = BillPrinter.GetHtmlText(_BillTitle + cp.HomeInfo.Name, isOwner, data, _Charge.Desc, _IsReceiptBill, ccs);
+                _HtmlBrowser.DocumentText = HtmlReport.GetHtmlText(_BillTitle + cp.HomeInfo.Name, isOwner, data, _Charge.Desc, _IsReceiptBill, ccs);
                 return;
             }
-            _HtmlBrowser.DocumentText = BillPrinter.GetHtmlText(_BillTitle + cp.HomeInfo.Name, isOwner, data, _Charge.Desc, _IsReceiptBill, null);
+            _HtmlBrowser.DocumentText = HtmlReport.GetHtmlText(_BillTitle + cp.HomeInfo.Name, isOwner, data, _Charge.Desc, _IsReceiptBill, null);
         }
         /// <summary>
         /// 打印类型发生改变

@@ -11,7 +11,7 @@ namespace ValdaLor.Code
     /// <summary>
     /// ساخت متن HTML برای چاپ فهرست ها، گزارش ها، فاکتورها و فیش ها
     /// </summary>
-    internal class HtmlReport
+    internal partial class HtmlReport
     {
         public static string FormatText(Font font, string text, string color)
         {
