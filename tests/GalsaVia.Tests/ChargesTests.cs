@@ -181,5 +181,30 @@ namespace GalsaVia.Tests
                 System.Threading.Thread.Sleep(200);
             Assert.Equal(printed + 3, Directory.GetFiles(pdfs, "*.pdf").Length);
         }
+
+        [Fact]
+        public void NoticeAddedFromTheListShowsInItAndADuplicateTitleIsRefused()
+        {
+            Notice.Insert(new Notice(0, "قطعی آب") { Date = DateTime.Today, Content = "" });
+            using (var list = new NoticeListForm())
+            {
+                list.Show();
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "قطعی آب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.True(dialog.Visible);
+                    Field<TextBox>(dialog, "_txtName").Text = "جلسه مجمع";
+                    Field<TextBox>(dialog, "_txtContent").Text = "جمعه ساعت ۱۰ در لابی";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                Notice added = Enumerable.Range(0, view.Items.Count).Select(i => (Notice)view.Items[i].Tag).Single(n => n.Name == "جلسه مجمع");
+                Assert.Equal(new object[] { "جمعه ساعت ۱۰ در لابی", DateTime.Today }, new object[] { added.Content, added.Date });
+                Assert.Equal(2, view.Items.Count);
+            }
+        }
     }
 }
