@@ -38,6 +38,7 @@ namespace GalsaVia.Tests
             base.Dispose();
             Spec.CurrentDirectory = oldDirectory;
             Db.DbSoft.ConnectionString = Db.DbSoftLocal.ConnectionString = Db.ConnectionString;
+            Utils.DisplayData.Read();
         }
 
         private static Home NewHome(string name, string state, int persons, double area, double fixedCharge, Person tenant, Person owner)
@@ -205,6 +206,22 @@ namespace GalsaVia.Tests
                 Assert.Equal(new object[] { "جمعه ساعت ۱۰ در لابی", DateTime.Today }, new object[] { added.Content, added.Date });
                 Assert.Equal(2, view.Items.Count);
             }
+        }
+
+        [Fact]
+        public void PrintSettingsAreKeptForTheBills()
+        {
+            using (var form = new GalsaVia.Setting.PrintSettingForm())
+            {
+                form.Show();
+                Field<ComboBox>(form, "_cmbPaper").SelectedIndex = 1;
+                Field<CheckBox>(form, "_chkDeadline").Checked = false;
+                Field<CheckBox>(form, "_chkDebtor").Checked = true;
+                Field<Button>(form, "_btnOK").PerformClick();
+            }
+            var saved = new DisplayInfo();
+            saved.Read();
+            Assert.Equal(new[] { 1, 1, 2 }, new[] { saved.PaperSize, saved.FactorEndTime, saved.FactorDebtor });
         }
     }
 }
