@@ -19,8 +19,9 @@ namespace GalsaVia
         public const string BeResderFlats = "واحدهای مشغول و خالی";
         public const string BeOwnerFlats = "واحدهای مشغول";
         public const string BeEmptyFlats = "واحدهای خالی";
-        public const string Expense = "بدهکار";
-        public const string Income = "بستانکار";
+        // سهم منفی (بدهی) با Income و سهم مثبت (طلب) با Expense نمایش داده می شود
+        public const string Expense = "بستانکار";
+        public const string Income = "بدهکار";
         public const string OtherFees = "شارژ ثابت";
 
         public const string Error = "خطا";

@@ -88,6 +88,7 @@ namespace GalsaVia.Management
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSave.Location = new System.Drawing.Point(788, 448);
             this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "ذخیره";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 13;
             this.btnSave.UseVisualStyleBackColor = true;
@@ -99,6 +100,7 @@ namespace GalsaVia.Management
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnClose.Location = new System.Drawing.Point(869, 448);
             this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "بستن";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 14;
             this.btnClose.UseVisualStyleBackColor = true;
@@ -128,6 +130,7 @@ namespace GalsaVia.Management
             this.grpMain.Controls.Add(this.grpState);
             this.grpMain.Location = new System.Drawing.Point(12, 12);
             this.grpMain.Name = "grpMain";
+            this.grpMain.Text = "شارژ ماه";
             this.grpMain.Size = new System.Drawing.Size(932, 430);
             this.grpMain.TabIndex = 0;
             this.grpMain.TabStop = false;
@@ -159,6 +162,7 @@ namespace GalsaVia.Management
             this.lblDateEnd.AutoSize = true;
             this.lblDateEnd.Location = new System.Drawing.Point(849, 130);
             this.lblDateEnd.Name = "lblDateEnd";
+            this.lblDateEnd.Text = "مهلت پرداخت";
             this.lblDateEnd.Size = new System.Drawing.Size(76, 13);
             this.lblDateEnd.TabIndex = 79;
             // 
@@ -200,6 +204,7 @@ namespace GalsaVia.Management
             this.lblMonth.AutoSize = true;
             this.lblMonth.Location = new System.Drawing.Point(752, 38);
             this.lblMonth.Name = "lblMonth";
+            this.lblMonth.Text = "ماه";
             this.lblMonth.Size = new System.Drawing.Size(25, 13);
             this.lblMonth.TabIndex = 75;
             // 
@@ -208,6 +213,7 @@ namespace GalsaVia.Management
             this.lblYear.AutoSize = true;
             this.lblYear.Location = new System.Drawing.Point(849, 38);
             this.lblYear.Name = "lblYear";
+            this.lblYear.Text = "سال";
             this.lblYear.Size = new System.Drawing.Size(32, 13);
             this.lblYear.TabIndex = 74;
             // 
@@ -216,6 +222,7 @@ namespace GalsaVia.Management
             this.lblDateStart.AutoSize = true;
             this.lblDateStart.Location = new System.Drawing.Point(849, 103);
             this.lblDateStart.Name = "lblDateStart";
+            this.lblDateStart.Text = "تاریخ اعلام";
             this.lblDateStart.Size = new System.Drawing.Size(60, 13);
             this.lblDateStart.TabIndex = 73;
             // 
@@ -231,6 +238,7 @@ namespace GalsaVia.Management
             // 
             this.chkCost.Location = new System.Drawing.Point(518, 35);
             this.chkCost.Name = "chkCost";
+            this.chkCost.Text = "شارژ ثابت";
             this.chkCost.Size = new System.Drawing.Size(121, 48);
             this.chkCost.TabIndex = 4;
             this.chkCost.UseVisualStyleBackColor = true;
@@ -241,6 +249,7 @@ namespace GalsaVia.Management
             this.lblName.AutoSize = true;
             this.lblName.Location = new System.Drawing.Point(849, 65);
             this.lblName.Name = "lblName";
+            this.lblName.Text = "عنوان";
             this.lblName.Size = new System.Drawing.Size(62, 13);
             this.lblName.TabIndex = 72;
             // 
@@ -258,6 +267,7 @@ namespace GalsaVia.Management
             this.lblDesc.AutoSize = true;
             this.lblDesc.Location = new System.Drawing.Point(849, 157);
             this.lblDesc.Name = "lblDesc";
+            this.lblDesc.Text = "توضیحات";
             this.lblDesc.Size = new System.Drawing.Size(51, 13);
             this.lblDesc.TabIndex = 71;
             // 
@@ -314,6 +324,7 @@ namespace GalsaVia.Management
             this.lblIncluded.AutoSize = true;
             this.lblIncluded.Location = new System.Drawing.Point(193, 52);
             this.lblIncluded.Name = "lblIncluded";
+            this.lblIncluded.Text = "مشمول";
             this.lblIncluded.Size = new System.Drawing.Size(48, 13);
             this.lblIncluded.TabIndex = 66;
             // 
@@ -332,6 +343,7 @@ namespace GalsaVia.Management
             this.lblFor.AutoSize = true;
             this.lblFor.Location = new System.Drawing.Point(410, 52);
             this.lblFor.Name = "lblFor";
+            this.lblFor.Text = "پرداخت کننده";
             this.lblFor.Size = new System.Drawing.Size(32, 13);
             this.lblFor.TabIndex = 64;
             // 
@@ -340,6 +352,7 @@ namespace GalsaVia.Management
             this.lblPrice.AutoSize = true;
             this.lblPrice.Location = new System.Drawing.Point(193, 25);
             this.lblPrice.Name = "lblPrice";
+            this.lblPrice.Text = "مبلغ";
             this.lblPrice.Size = new System.Drawing.Size(31, 13);
             this.lblPrice.TabIndex = 61;
             // 
@@ -359,6 +372,7 @@ namespace GalsaVia.Management
             this.lblDividedby.AutoSize = true;
             this.lblDividedby.Location = new System.Drawing.Point(410, 25);
             this.lblDividedby.Name = "lblDividedby";
+            this.lblDividedby.Text = "نحوه تقسیم";
             this.lblDividedby.Size = new System.Drawing.Size(71, 13);
             this.lblDividedby.TabIndex = 58;
             // 
@@ -369,6 +383,7 @@ namespace GalsaVia.Management
             this.grpDetails.Controls.Add(this.listDetails);
             this.grpDetails.Location = new System.Drawing.Point(6, 230);
             this.grpDetails.Name = "grpDetails";
+            this.grpDetails.Text = "ریز شارژ واحد";
             this.grpDetails.Size = new System.Drawing.Size(540, 194);
             this.grpDetails.TabIndex = 11;
             this.grpDetails.TabStop = false;
@@ -399,30 +414,37 @@ namespace GalsaVia.Management
             // colDetailName
             // 
             this.colDetailName.Width = 70;
+            this.colDetailName.Text = "عنوان";
             // 
             // colDetailType
             // 
             this.colDetailType.Width = 50;
+            this.colDetailType.Text = "نوع";
             // 
             // colDetailPrice
             // 
             this.colDetailPrice.Width = 90;
+            this.colDetailPrice.Text = "سهم واحد";
             // 
             // colDetailFor
             // 
             this.colDetailFor.Width = 70;
+            this.colDetailFor.Text = "پرداخت کننده";
             // 
             // colDetailIncluded
             // 
             this.colDetailIncluded.Width = 70;
+            this.colDetailIncluded.Text = "مشمول";
             // 
             // colDetailDividedBy
             // 
             this.colDetailDividedBy.Width = 100;
+            this.colDetailDividedBy.Text = "نحوه تقسیم";
             // 
             // colDetailAllPrice
             // 
             this.colDetailAllPrice.Width = 85;
+            this.colDetailAllPrice.Text = "کل مبلغ";
             // 
             // grpHomes
             // 
@@ -431,6 +453,7 @@ namespace GalsaVia.Management
             this.grpHomes.Controls.Add(this.listHomes);
             this.grpHomes.Location = new System.Drawing.Point(552, 230);
             this.grpHomes.Name = "grpHomes";
+            this.grpHomes.Text = "سهم واحدها";
             this.grpHomes.Size = new System.Drawing.Size(374, 194);
             this.grpHomes.TabIndex = 10;
             this.grpHomes.TabStop = false;
@@ -460,14 +483,17 @@ namespace GalsaVia.Management
             // colHomeName
             // 
             this.colHomeName.Width = 110;
+            this.colHomeName.Text = "واحد";
             // 
             // colTenantSum
             // 
             this.colTenantSum.Width = 130;
+            this.colTenantSum.Text = "سهم مستاجر";
             // 
             // colOwnerSum
             // 
             this.colOwnerSum.Width = 120;
+            this.colOwnerSum.Text = "سهم مالک";
             // 
             // grpState
             // 
@@ -480,6 +506,7 @@ namespace GalsaVia.Management
             this.grpState.Controls.Add(this.lblOutput);
             this.grpState.Location = new System.Drawing.Point(6, 98);
             this.grpState.Name = "grpState";
+            this.grpState.Text = "واحدها";
             this.grpState.Size = new System.Drawing.Size(643, 126);
             this.grpState.TabIndex = 9;
             this.grpState.TabStop = false;
@@ -512,18 +539,22 @@ namespace GalsaVia.Management
             // colStateCount
             // 
             this.colStateCount.Width = 80;
+            this.colStateCount.Text = "تعداد";
             // 
             // colStatePersons
             // 
             this.colStatePersons.Width = 85;
+            this.colStatePersons.Text = "نفرات";
             // 
             // colStateArea
             // 
             this.colStateArea.Width = 70;
+            this.colStateArea.Text = "متراژ";
             // 
             // colStateParkings
             // 
             this.colStateParkings.Width = 90;
+            this.colStateParkings.Text = "پارکینگ";
             // 
             // txtCharge
             // 
@@ -543,6 +574,7 @@ namespace GalsaVia.Management
             this.lblCharge.AutoSize = true;
             this.lblCharge.Location = new System.Drawing.Point(525, 96);
             this.lblCharge.Name = "lblCharge";
+            this.lblCharge.Text = "شارژ ثابت";
             this.lblCharge.Size = new System.Drawing.Size(111, 13);
             this.lblCharge.TabIndex = 52;
             // 
@@ -564,6 +596,7 @@ namespace GalsaVia.Management
             this.lblIncome.AutoSize = true;
             this.lblIncome.Location = new System.Drawing.Point(525, 60);
             this.lblIncome.Name = "lblIncome";
+            this.lblIncome.Text = "درآمد";
             this.lblIncome.Size = new System.Drawing.Size(81, 13);
             this.lblIncome.TabIndex = 50;
             // 
@@ -585,6 +618,7 @@ namespace GalsaVia.Management
             this.lblOutput.AutoSize = true;
             this.lblOutput.Location = new System.Drawing.Point(525, 23);
             this.lblOutput.Name = "lblOutput";
+            this.lblOutput.Text = "هزینه";
             this.lblOutput.Size = new System.Drawing.Size(86, 13);
             this.lblOutput.TabIndex = 48;
             // 
@@ -597,6 +631,7 @@ namespace GalsaVia.Management
             this.btnCompute.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCompute.Location = new System.Drawing.Point(707, 448);
             this.btnCompute.Name = "btnCompute";
+            this.btnCompute.Text = "محاسبه";
             this.btnCompute.Size = new System.Drawing.Size(75, 23);
             this.btnCompute.TabIndex = 12;
             this.btnCompute.UseVisualStyleBackColor = true;
@@ -609,10 +644,12 @@ namespace GalsaVia.Management
             // colTenant
             // 
             this.colTenant.Width = 100;
+            this.colTenant.Text = "مستاجر";
             // 
             // colOwner
             // 
             this.colOwner.Width = 100;
+            this.colOwner.Text = "مالک";
             // 
             // ChargeAddForm
             // 
