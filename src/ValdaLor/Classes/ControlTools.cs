@@ -13,6 +13,17 @@ namespace ValdaLor.Classes
             return Utils.GetSoftwareFont(0);
         }
 
+        // Enables or disables a control from any thread (a card reader answers on its own).
+        public static void SetEnabled(this Control control, bool enabled)
+        {
+            if (control.IsDisposed)
+                return;
+            if (control.InvokeRequired)
+                control.BeginInvoke(new MethodInvoker(() => control.Enabled = enabled));
+            else
+                control.Enabled = enabled;
+        }
+
         public static void SetFormFont(Form form)
         {
             SetFont(form, Utils.DisplayData.SoftwareFont);
@@ -33,6 +44,19 @@ namespace ValdaLor.Classes
                 item.TextImageRelation = TextImageRelation.ImageBeforeText;
             }
             toolBar.AutoSize = true;
+        }
+
+        // Shows the picture file on a tool bar item (a person's photo); no file, no picture.
+        public static void SetImage(this ToolStripItem item, string file)
+        {
+            Image old = item.Image;
+            item.Image = null;
+            if (!string.IsNullOrEmpty(file) && System.IO.File.Exists(file))
+            {
+                using (var stream = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file)))
+                    item.Image = new Bitmap(Image.FromStream(stream));
+            }
+            old?.Dispose();
         }
 
         private static void SetFont(Control control, Font font)
