@@ -223,5 +223,21 @@ namespace GalsaVia.Tests
             saved.Read();
             Assert.Equal(new[] { 1, 1, 2 }, new[] { saved.PaperSize, saved.FactorEndTime, saved.FactorDebtor });
         }
+
+        [Fact]
+        public void ReceiptSlipShowsTheReceiptOnA4AndOnTheSlipPrinter()
+        {
+            int id = Receive.Insert(new Receive(0, "") { PersonInfo = tenantA, Date = DateTime.Today, Price = 125000, Type = 0, BankInfo = new Bank(0, ""), Desc = "شارژ آذر" });
+            foreach (var mode in new[] { PrintTypes.A4, PrintTypes.Thermal })
+                using (var slip = new GalsaVia.Financial.FinancialPrintForm(id, mode, FinanceTypes.Received))
+                {
+                    slip.Show();
+                    Pump();
+                    Control browser = Field<Control>(slip, "webBrowser1");
+                    string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(125000, true)), html);
+                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(125000), html);
+                }
+        }
     }
 }

@@ -195,6 +195,20 @@ CREATE VIEW tblChargeType AS
   FROM tblIncomeCharge ic JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
   UNION ALL SELECT pr.ID, pr.[Type], '', CAST(pr.HomeID AS TEXT), 0.0, 0.0, 0.0, 0.0, '', '', '', '', pr.Price, pr.[Date] FROM PenaltyReward pr WHERE pr.Deleted = 0;
 
+-- The slips (FinancialPrintForm): a payment, receipt, cost, income or transfer as the slip reads it (another edition's tables
+-- FinancialOf*, over this program's ones): Amount/NumberConversion its amount, Bank its account's name, StateLang 2 (an invoice),
+-- Weight and Karat empty (gold editions), PaymentTypeName how it was paid; the *Description views give its number.
+CREATE VIEW Accounts AS SELECT ID, [Name] FROM Bank;
+CREATE VIEW FinancialOfPay AS SELECT y.ID, ifnull(y.BankID, 0) AS AccountID, y.CPrice AS Amount, y.CPrice AS NumberConversion, ifnull(b.[Name], '') AS Bank, '' AS Weight, '' AS Karat, 2 AS StateLang, y.QDate AS [Date], ifnull(b.[Name], '') AS PaymentTypeName, p.[Name] AS FromAccountName FROM Pay y LEFT JOIN Bank b ON b.ID = ifnull(y.BankID, 0) LEFT JOIN Person p ON p.ID = y.Person;
+CREATE VIEW FinancialOfPayDescription AS SELECT ID AS PayID, CAST(ID AS TEXT) AS [Number], [Desc] AS Description FROM Pay;
+CREATE VIEW FinancialOfReceived AS SELECT r.ID, ifnull(r.BankID, 0) AS AccountID, r.Price AS Amount, r.Price AS NumberConversion, ifnull(b.[Name], '') AS Bank, '' AS Weight, '' AS Karat, 2 AS StateLang, r.[Date] AS [Date], ifnull(b.[Name], '') AS PaymentTypeName, p.[Name] AS FromAccountName FROM Receive r LEFT JOIN Bank b ON b.ID = ifnull(r.BankID, 0) LEFT JOIN Person p ON p.ID = r.PersonID;
+CREATE VIEW FinancialOfReceivedDescription AS SELECT ID AS ReceivedID, CAST(ID AS TEXT) AS [Number], [Desc] AS Description FROM Receive;
+CREATE VIEW FinancialOfCost AS SELECT c.ID, CAST(c.Price AS TEXT) AS Money, c.Price AS Amount, c.Price AS NumberConversion, ifnull(b.[Name], '') AS Bank, 2 AS StateLang, c.[Date] AS [Date], ifnull(b.[Name], '') AS PaymentTypeName FROM CostCharge c LEFT JOIN Bank b ON b.ID = c.Bank;
+CREATE VIEW FinancialOfCostDescription AS SELECT ID AS CostID, CAST(ID AS TEXT) AS [Number], [Desc] AS Description FROM CostCharge;
+CREATE VIEW FinancialOfIncome AS SELECT i.ID, CAST(i.Doller AS TEXT) AS [Value], i.Doller AS Amount, i.Doller AS NumberConversion, ifnull(b.[Name], '') AS Bank, 2 AS StateLang, i.Dt AS [Date], ifnull(b.[Name], '') AS PaymentTypeName FROM tblIncomeCharge i LEFT JOIN Bank b ON b.ID = i.BankID;
+CREATE VIEW FinancialOfIncomeDescription AS SELECT ID AS IncomeID, CAST(ID AS TEXT) AS [Number], Description FROM tblIncomeCharge;
+CREATE VIEW FinancialOfTransfer AS SELECT t.ID, CAST(t.ID AS TEXT) AS [Number], t.Price AS Amount, t.Price AS NumberConversion, '' AS Bank, t.[Date] AS [Date], ifnull(b1.[Name], '') AS FromAccountName, ifnull(b2.[Name], '') AS ToAccountName FROM Transfer t LEFT JOIN Bank b1 ON b1.ID = t.Bank1ID LEFT JOIN Bank b2 ON b2.ID = t.Bank2ID;
+
 -- Rows the program expects in a new database
 INSERT INTO Users (ID, UserName, Password, FirstName, LastName, [Default]) VALUES (1, 'admin', '', 'مدیر', 'سیستم', 1);
 INSERT INTO PersonGroup (ID, PGName) VALUES (1, 'تست');

@@ -297,11 +297,11 @@ namespace GalsaVia.Financial
             switch (this._type)
             {
                 case FinanceTypes.Pay:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfPay " + receiptPart + " INNER JOIN Accounts ON FinancialOfPay.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfPayDescription ON FinancialOfPay.ID = FinancialOfPayDescription.PayID Where FinancialOfPay.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfPay INNER JOIN Accounts ON FinancialOfPay.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfPayDescription ON FinancialOfPay.ID = FinancialOfPayDescription.PayID Where FinancialOfPay.ID = " + this._id;
                     break;
 
                 case FinanceTypes.Received:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfReceived " + receiptPart + " INNER JOIN Accounts ON FinancialOfReceived.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfReceivedDescription ON FinancialOfReceived.ID = FinancialOfReceivedDescription.ReceivedID Where FinancialOfReceived.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfReceived INNER JOIN Accounts ON FinancialOfReceived.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfReceivedDescription ON FinancialOfReceived.ID = FinancialOfReceivedDescription.ReceivedID Where FinancialOfReceived.ID = " + this._id;
                     break;
 
                 case FinanceTypes.Cost:
@@ -360,7 +360,7 @@ namespace GalsaVia.Financial
                 case FinanceTypes.Fund:
                 case FinanceTypes.Harvest:
                 case FinanceTypes.Wage:
-                    conversionText = ConversionTools.Conversion(reader["Bank"].ToString(), reader["Amount"].ToString(), reader["Weight"].ToString(), reader["Karat"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
+                    conversionText = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.Conversion(reader["Bank"].ToString(), reader["Amount"].ToString(), reader["Weight"].ToString(), reader["Karat"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
                     break;
 
                 case FinanceTypes.Cost:
@@ -373,7 +373,7 @@ namespace GalsaVia.Financial
 
                 case FinanceTypes.PayLoan:
                 case FinanceTypes.ReceivedLoan:
-                    conversionText = ConversionTools.Conversion(reader["Money"].ToString(), reader["Karat"].ToString(), reader["Weight"].ToString(), reader["Tag"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
+                    conversionText = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.Conversion(reader["Money"].ToString(), reader["Karat"].ToString(), reader["Weight"].ToString(), reader["Tag"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
                     break;
             }
             string stateText = "";
@@ -396,9 +396,9 @@ namespace GalsaVia.Financial
             {
                 stateText = "خط اعتماد";
             }
-            string amountWords = PersianText.DoubleToPersianHeja(double.Parse(reader[this._mainTable + "NumberConversion"].ToString()));
+            string amountWords = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(double.Parse(reader[this._mainTable + "NumberConversion"].ToString()));
             this._items.Add(this.ChkShowKarat.Checked ? reader[this._detailTable + "Number"].ToString() : "");
-            this._items.Add(PersianText.ToFaDate(DateTime.Parse(reader[this._mainTable + "Date"].ToString())));
+            this._items.Add(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + "Date"].ToString())));
             this._items.Add(conversionText);
             if (this._type == FinanceTypes.Transfer)
             {
@@ -448,7 +448,7 @@ namespace GalsaVia.Financial
                 this._headItems.Add(@"عنوان*" + this._totalRow);
                 this._items.Add(reader[this._detailTable + "OwnerName"].ToString());
                 this._headItems.Add(this._field2);
-                this._items.Add(this.ChkShowAmount.Checked ? PersianText.ToFaDate(DateTime.Parse(reader[this._mainTable + "CheckDoPrDate"].ToString())) : "");
+                this._items.Add(this.ChkShowAmount.Checked ? wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + "CheckDoPrDate"].ToString())) : "");
                 this._headItems.Add(@"خط اعتماد*");
                 this._items.Add(this.ChkShowBank.Checked ? reader["CreditLine"].ToString() : "");
             }
@@ -456,7 +456,7 @@ namespace GalsaVia.Financial
             List<string> headData = null;
             List<string[]> contentData = null;
             Db.DbSoft.Close();
-            string htmlContent = ((this._mode == PrintTypes.Thermal) ? ReceiptTables.ThermalFinancialTable("رسید مالی " + this._totalRow, this._headItems, this._items, headData, contentData) : ReceiptTables.FinancialTable("رسید مالی " + this._totalRow, isA4, this._headItems, this._items, headData, contentData));
+            string htmlContent = ((this._mode == PrintTypes.Thermal) ? T00d3U8xlJsOYCubJEZ.ReportHtmlBuilder.BuildReceiptReport("رسید مالی " + this._totalRow, this._headItems, this._items, headData, contentData) : T00d3U8xlJsOYCubJEZ.ReportHtmlBuilder.BuildInfoReport("رسید مالی " + this._totalRow, isA4, this._headItems, this._items, headData, contentData));
             if (Spec.SoftwareGroup == Constants.SoftwareGroups.Exchange)
             {
                 Utils.TextReplace(this, "خط اعتماد", "خط مجموع");

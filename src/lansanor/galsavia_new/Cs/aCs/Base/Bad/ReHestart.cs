@@ -836,5 +836,18 @@ namespace wKdtDsCq8ZTpLPrlrjV
             System.Globalization.HijriCalendar hc = new System.Globalization.HijriCalendar();
             return hc.GetDayOfMonth(date) + " " + QamariMonths[hc.GetMonth(date) - 1] + " " + hc.GetYear(date);
         }
+
+        /// <summary>
+        /// شرح مبلغ یک سند برای رسید چاپی: مبلغ، و حساب و وزن و عیار آن اگر داشته باشد
+        /// </summary>
+        public static string Conversion(string bank, string amount, string weight, string karat, ValdaLor.Code.PrintTypes type)
+        {
+            double value;
+            string text = double.TryParse(amount, out value) ? ValdaLor.Code.Utils.ToNumberString(value, true) : amount;
+            foreach (string part in new[] { weight, karat, bank })
+                if (!string.IsNullOrEmpty(part))
+                    text += (type == ValdaLor.Code.PrintTypes.Thermal ? " " : " - ") + part;
+            return LocalizeDigits(text);
+        }
     }
 }
