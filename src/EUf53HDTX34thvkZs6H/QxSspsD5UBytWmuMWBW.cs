@@ -16,6 +16,17 @@ namespace EUf53HDTX34thvkZs6H
         SVf6mVDIHk5,
         NmnuqLxQfd7,
         LBSuro0dEWv,
-        Y7BSMiJQEZE
+        Y7BSMiJQEZE,
+
+        // The same kinds as the cells of a printed page (ReportHtmlBuilder.BuildReport) are called by the bills list:
+        // text fonts for 0-6, title fonts for 7-12, 10 the signatures.
+        Text = qG2pv00eNKM03X079UP,
+        Detail = zZuOcVcfQoZqTdDxP7Z,
+        Empty = CUGPj3hBRi6,
+        Header = er2P2VnQiax,
+        Title = i1s6URhL9xH,
+        Total = SVf6mVDIHk5,
+        Footer = NmnuqLxQfd7,
+        Balance = Y7BSMiJQEZE
     }
 }

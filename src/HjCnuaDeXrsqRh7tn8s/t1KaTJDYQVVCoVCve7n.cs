@@ -113,6 +113,15 @@ namespace HjCnuaDeXrsqRh7tn8s
 			}
 		}
 
+		/// <summary>
+		/// همین متن به عنوان خانه ای از جدول صفحه چاپی (ReportHtmlBuilder.BuildReport): ستون ها و ردیف هایی که می گیرد،
+		/// ویژگی های خانه و شماره قلم آن
+		/// </summary>
+		public int VtYDMy7Yro() { return this.EventCode; }
+		public int c3xDy9xpxC() { return this.RetryCount; }
+		public string srcDthBRgo() { return this.UserName; }
+		public int S0jD0ckTPP() { return this.RcvType; }
+
 		public t1KaTJDYQVVCoVCve7n(string text,
 			EUf53HDTX34thvkZs6H.QxSspsD5UBytWmuMWBW type,
 			int eventCode)

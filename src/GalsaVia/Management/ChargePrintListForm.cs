@@ -8,6 +8,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using EntryItem = HjCnuaDeXrsqRh7tn8s.t1KaTJDYQVVCoVCve7n;
+using EntryStyle = EUf53HDTX34thvkZs6H.QxSspsD5UBytWmuMWBW;
 
 namespace GalsaVia.Management
 {
@@ -349,7 +351,7 @@ namespace GalsaVia.Management
             }
             lt.Add(new List<EntryItem>());
             lt[j++].Add(new EntryItem("", EntryStyle.Footer, 6));
-            _HtmlBrowser.DocumentText = HtmlReport.GetTablePage(lt, pt, 1);
+            _HtmlBrowser.DocumentText = p8GhrBDDn8T2dgSpmkE.ReportHtmlBuilder.BuildReport(lt, pt, 1);
         }
         /// <summary>
         /// 打印页面

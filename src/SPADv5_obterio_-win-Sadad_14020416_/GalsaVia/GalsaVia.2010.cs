@@ -2,7 +2,7 @@ using static UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx;
 
 namespace p8GhrBDDn8T2dgSpmkE
 {
-    class ReportHtmlBuilder : XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT
+    class ReportHtmlBuilder : ValdaLor.Code.HtmlReport
     {
         protected static string BuildHeader(ValdaLor.Code.PrintTypes printType, out System.Drawing.Font[] fonts)
         {
@@ -26,7 +26,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                     logoSize = display.LogoSizeFish;
                     break;
             }
-            string logoHtml = XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.HySDqk6npD(fonts, logoSize);
+            string logoHtml = GetTitleBlock(fonts, logoSize);
             System.Text.StringBuilder html = new System.Text.StringBuilder();
             html.Append(ncWP2P1Ak3f(-491027788 << 6 ^ -1360994872)); html.Append(ncWP2P1Ak3f(unchecked(15396186 + -1059967766) ^ -1044550716));
             if (printType == ValdaLor.Code.PrintTypes.Thermal)
@@ -70,7 +70,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                 html.Append(ncWP2P1Ak3f(-1210544423 ^ -1210516583) + titleStyle + ncWP2P1Ak3f(~-1834898174 ^ 1834887079) + pageStyle + ncWP2P1Ak3f(1338190274 << 6 ^ -255195532) + dateColor + ncWP2P1Ak3f(~-2131818064 ^ 2131788111));
                 if (display.PrintDate == 2)
                 {
-                    html.Append(ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2013793080) + wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.sRbCeCRaeQ(System.DateTime.Today)) + ncWP2P1Ak3f(421882246 ^ 421863082) + wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(System.DateTime.Now.ToString(ncWP2P1Ak3f(1041906418 ^ 1041911246))));
+                    html.Append(ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2013793080) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(System.DateTime.Today)) + ncWP2P1Ak3f(421882246 ^ 421863082) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(System.DateTime.Now.ToString(ncWP2P1Ak3f(1041906418 ^ 1041911246))));
                 }
                 html.Append(ncWP2P1Ak3f(403159576 ^ 403164414));
             }
@@ -98,11 +98,11 @@ namespace p8GhrBDDn8T2dgSpmkE
                     string contactInfo = "";
                     if (display.Tel == 3)
                     {
-                        contactInfo = contactInfo + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[1], wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(display.TelText)) + ncWP2P1Ak3f(-1707417805 ^ -1707431905);
+                        contactInfo = contactInfo + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(display.TelText)) + ncWP2P1Ak3f(-1707417805 ^ -1707431905);
                     }
                     if (display.Address == 3)
                     {
-                        contactInfo = contactInfo + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[2], display.AddressText) + ncWP2P1Ak3f((626136583 - -1291581500) ^ 1917745519);
+                        contactInfo = contactInfo + FormatText(fonts[2], display.AddressText) + ncWP2P1Ak3f((626136583 - -1291581500) ^ 1917745519);
                     }
                     html.Append(ncWP2P1Ak3f(-826751258 ^ -826753346));
                     html.Append(ncWP2P1Ak3f(711970666 ^ 711836988) + contactInfo + ncWP2P1Ak3f(-1709568746 ^ -1709540368));
@@ -117,7 +117,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                     }
                     html.Append(ncWP2P1Ak3f(-(-2135197620) ^ 2135226494) + dateColor + ncWP2P1Ak3f(-1355624293 + 1888212877 ^ 532555900) + pageStyle + ncWP2P1Ak3f(201090158 ^ 201122846));
                     html.Append(ncWP2P1Ak3f(1655537906 ^ 1655505012));
-                    html.Append(ncWP2P1Ak3f(-1293007837 << 4 ^ 786744110) + wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(System.DateTime.Now.ToString(ncWP2P1Ak3f(-(1919101810) ^ -1919114318))) + ncWP2P1Ak3f(unchecked(-2124971962 - 1142108187) ^ 1027920143) + wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.sRbCeCRaeQ(System.DateTime.Today)));
+                    html.Append(ncWP2P1Ak3f(-1293007837 << 4 ^ 786744110) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(System.DateTime.Now.ToString(ncWP2P1Ak3f(-(1919101810) ^ -1919114318))) + ncWP2P1Ak3f(unchecked(-2124971962 - 1142108187) ^ 1027920143) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(System.DateTime.Today)));
                     html.Append(ncWP2P1Ak3f(1748277752 >> 2 ^ 437091642));
                 }
                 html.Append(ncWP2P1Ak3f(-(470301112) ^ -470333686) + pageStyle + ncWP2P1Ak3f(394231522 ^ 394263776));
@@ -133,17 +133,17 @@ namespace p8GhrBDDn8T2dgSpmkE
                     string contactInfo = "";
                     if (display.Tel == 3)
                     {
-                        contactInfo = contactInfo + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[1], wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(display.TelText)) + ncWP2P1Ak3f(-1396983271 ^ -1396978379);
+                        contactInfo = contactInfo + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(display.TelText)) + ncWP2P1Ak3f(-1396983271 ^ -1396978379);
                     }
                     if (display.Address == 3)
                     {
-                        contactInfo = contactInfo + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[2], display.AddressText) + ncWP2P1Ak3f(1486667791 ^ 1486665507);
+                        contactInfo = contactInfo + FormatText(fonts[2], display.AddressText) + ncWP2P1Ak3f(1486667791 ^ 1486665507);
                     }
                     html.Append(ncWP2P1Ak3f(882741384 ^ 1741962116 ^ 1397347156));
                     html.Append(ncWP2P1Ak3f(-863379378 ^ -863397648) + contactInfo + ncWP2P1Ak3f(397392513 ^ 397397095));
                     html.Append(ncWP2P1Ak3f(397392513 ^ 397397451));
                 }
-                html.Append(XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.EbUDXcowpL(pageStyle));
+                html.Append(GetFooter(pageStyle));
             }
             html.Append(ncWP2P1Ak3f(-(470301112) ^ -470311644));
             return html.ToString();
@@ -163,34 +163,34 @@ namespace p8GhrBDDn8T2dgSpmkE
                 {
                     case 1:
                         html.Append(ncWP2P1Ak3f(1348795338 ^ 1348764632));
-                        html.Append(ncWP2P1Ak3f(1486667791 ^ 1486801813) + leftSpan.ToString() + ncWP2P1Ak3f(~197485911 ^ -197619336) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(-72159774 ^ -72181042) + signImage + ncWP2P1Ak3f(711970666 ^ 711965068));
+                        html.Append(ncWP2P1Ak3f(1486667791 ^ 1486801813) + leftSpan.ToString() + ncWP2P1Ak3f(~197485911 ^ -197619336) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(-72159774 ^ -72181042) + signImage + ncWP2P1Ak3f(711970666 ^ 711965068));
                         html.Append(ncWP2P1Ak3f(1561441340 << 1 ^ -1172216862) + rightSpan.ToString() + ncWP2P1Ak3f(-391236510 ^ 1805719359 ^ -2096287955));
                         html.Append(ncWP2P1Ak3f(-2145871869 ^ -691010205 ^ 1456006474));
                         break;
                     case 2:
                         html.Append(ncWP2P1Ak3f(unchecked(-2124971962 - 1142108187) ^ 1027876921));
-                        html.Append(ncWP2P1Ak3f(-796439750 >> 4 ^ -49643735) + leftSpan.ToString() + ncWP2P1Ak3f(-539482123 << 4 ^ -41913216) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(1629582364 ^ 1629714826));
-                        html.Append(ncWP2P1Ak3f(928553507 ^ 928682425) + rightSpan.ToString() + ncWP2P1Ak3f((496197077 - 1071059285) ^ -574733996) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign2) + ncWP2P1Ak3f(2017714843 ^ 2017695159) + signImage + ncWP2P1Ak3f(-2082832922 << 1 ^ 129273130));
+                        html.Append(ncWP2P1Ak3f(-796439750 >> 4 ^ -49643735) + leftSpan.ToString() + ncWP2P1Ak3f(-539482123 << 4 ^ -41913216) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(1629582364 ^ 1629714826));
+                        html.Append(ncWP2P1Ak3f(928553507 ^ 928682425) + rightSpan.ToString() + ncWP2P1Ak3f((496197077 - 1071059285) ^ -574733996) + FormatText(fonts[3], sign.Sign2) + ncWP2P1Ak3f(2017714843 ^ 2017695159) + signImage + ncWP2P1Ak3f(-2082832922 << 1 ^ 129273130));
                         html.Append(ncWP2P1Ak3f(-493196704 << 5 ^ 1397568554));
                         break;
                     case 3:
                         html.Append(ncWP2P1Ak3f(-1243181290 ^ -1243154684));
-                        html.Append(ncWP2P1Ak3f(-1735406949 ^ -1735540479) + leftSpan.ToString() + ncWP2P1Ak3f(-(-1372560330) ^ 1372426266) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(392542568 << 1 ^ 784957254));
-                        html.Append(ncWP2P1Ak3f(-86966822 << 3 ^ -695868086) + rightSpan.ToString() + ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2013950436) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign2) + ncWP2P1Ak3f(2031410901 - 1723467362 ^ 307933023) + signImage + ncWP2P1Ak3f(1720293416 ^ 1720315598));
+                        html.Append(ncWP2P1Ak3f(-1735406949 ^ -1735540479) + leftSpan.ToString() + ncWP2P1Ak3f(-(-1372560330) ^ 1372426266) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(392542568 << 1 ^ 784957254));
+                        html.Append(ncWP2P1Ak3f(-86966822 << 3 ^ -695868086) + rightSpan.ToString() + ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2013950436) + FormatText(fonts[3], sign.Sign2) + ncWP2P1Ak3f(2031410901 - 1723467362 ^ 307933023) + signImage + ncWP2P1Ak3f(1720293416 ^ 1720315598));
                         html.Append(ncWP2P1Ak3f(403159576 ^ 403161650));
                         html.Append(ncWP2P1Ak3f(-280787028 ^ -280756290));
-                        html.Append(ncWP2P1Ak3f(-796439750 >> 4 ^ -49643735) + leftSpan.ToString() + ncWP2P1Ak3f(-(-1307812228) ^ 1307683412) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign3) + ncWP2P1Ak3f(-(865083617) ^ -865217911));
+                        html.Append(ncWP2P1Ak3f(-796439750 >> 4 ^ -49643735) + leftSpan.ToString() + ncWP2P1Ak3f(-(-1307812228) ^ 1307683412) + FormatText(fonts[3], sign.Sign3) + ncWP2P1Ak3f(-(865083617) ^ -865217911));
                         html.Append(ncWP2P1Ak3f(2078388615 ^ 2078521885) + rightSpan.ToString() + ncWP2P1Ak3f(2139167306 ^ 2139297338));
                         html.Append(ncWP2P1Ak3f(1748277752 >> 2 ^ 437083732));
                         break;
                     case 4:
                         html.Append(ncWP2P1Ak3f(-86966822 << 3 ^ -695757118));
-                        html.Append(ncWP2P1Ak3f(-(470301112) ^ -470430254) + leftSpan.ToString() + ncWP2P1Ak3f(unchecked(1060743752 + 1275199655) ^ -1959157441) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(2093694743 ^ 2093560449));
-                        html.Append(ncWP2P1Ak3f(-1210544423 ^ -1210415805) + rightSpan.ToString() + ncWP2P1Ak3f(-2005886188 ^ -2005756224) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign2) + ncWP2P1Ak3f(1113703781 ^ 1113698889) + signImage + ncWP2P1Ak3f(711970666 ^ 711965068));
+                        html.Append(ncWP2P1Ak3f(-(470301112) ^ -470430254) + leftSpan.ToString() + ncWP2P1Ak3f(unchecked(1060743752 + 1275199655) ^ -1959157441) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(2093694743 ^ 2093560449));
+                        html.Append(ncWP2P1Ak3f(-1210544423 ^ -1210415805) + rightSpan.ToString() + ncWP2P1Ak3f(-2005886188 ^ -2005756224) + FormatText(fonts[3], sign.Sign2) + ncWP2P1Ak3f(1113703781 ^ 1113698889) + signImage + ncWP2P1Ak3f(711970666 ^ 711965068));
                         html.Append(ncWP2P1Ak3f(-1033381340 ^ -1033395698));
                         html.Append(ncWP2P1Ak3f(1486667791 ^ 1486665757));
-                        html.Append(ncWP2P1Ak3f(1629582364 ^ 1629716358) + leftSpan.ToString() + ncWP2P1Ak3f(-2005886188 ^ -2005757756) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign3) + ncWP2P1Ak3f(-1098578512 ^ -1098446810));
-                        html.Append(ncWP2P1Ak3f(-299427235 >> 2 ^ -74724083) + rightSpan.ToString() + ncWP2P1Ak3f((15396186 + -1059967766) ^ -1044441200) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign4) + ncWP2P1Ak3f((265101464 + 117109531) ^ 382344741));
+                        html.Append(ncWP2P1Ak3f(1629582364 ^ 1629716358) + leftSpan.ToString() + ncWP2P1Ak3f(-2005886188 ^ -2005757756) + FormatText(fonts[3], sign.Sign3) + ncWP2P1Ak3f(-1098578512 ^ -1098446810));
+                        html.Append(ncWP2P1Ak3f(-299427235 >> 2 ^ -74724083) + rightSpan.ToString() + ncWP2P1Ak3f((15396186 + -1059967766) ^ -1044441200) + FormatText(fonts[3], sign.Sign4) + ncWP2P1Ak3f((265101464 + 117109531) ^ 382344741));
                         html.Append(ncWP2P1Ak3f(-796439750 >> 4 ^ -49804135));
                         break;
                 }
@@ -201,34 +201,34 @@ namespace p8GhrBDDn8T2dgSpmkE
                 {
                     case 1:
                         html.Append(ncWP2P1Ak3f(1486667791 ^ 1486665757));
-                        html.Append(ncWP2P1Ak3f(-72159774 ^ -72292744) + leftSpan.ToString() + ncWP2P1Ak3f(1486667791 ^ 1486801887) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(392542568 << 1 ^ 785057276) + signImage + ncWP2P1Ak3f(1802371010 ^ 1802340644));
+                        html.Append(ncWP2P1Ak3f(-72159774 ^ -72292744) + leftSpan.ToString() + ncWP2P1Ak3f(1486667791 ^ 1486801887) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(392542568 << 1 ^ 785057276) + signImage + ncWP2P1Ak3f(1802371010 ^ 1802340644));
                         html.Append(ncWP2P1Ak3f(~197485911 ^ -197619406) + rightSpan.ToString() + ncWP2P1Ak3f(-(-1372560330) ^ 1372428218));
                         html.Append(ncWP2P1Ak3f(-807699728 ^ -807730470));
                         break;
                     case 2:
                         html.Append(ncWP2P1Ak3f(-796439750 >> 4 ^ -49804127));
-                        html.Append(ncWP2P1Ak3f(1486667791 ^ 1486801813) + leftSpan.ToString() + ncWP2P1Ak3f(-72159774 ^ -72292814) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(~2053644120 ^ -2053662837) + signImage + ncWP2P1Ak3f(-318324746 ^ -318322416));
-                        html.Append(ncWP2P1Ak3f(2031410901 - 1723467362 ^ 307811305) + rightSpan.ToString() + ncWP2P1Ak3f(394231522 ^ 394097462) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign2) + ncWP2P1Ak3f(1667085288 - -443183811 ^ 2110401341));
+                        html.Append(ncWP2P1Ak3f(1486667791 ^ 1486801813) + leftSpan.ToString() + ncWP2P1Ak3f(-72159774 ^ -72292814) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(~2053644120 ^ -2053662837) + signImage + ncWP2P1Ak3f(-318324746 ^ -318322416));
+                        html.Append(ncWP2P1Ak3f(2031410901 - 1723467362 ^ 307811305) + rightSpan.ToString() + ncWP2P1Ak3f(394231522 ^ 394097462) + FormatText(fonts[3], sign.Sign2) + ncWP2P1Ak3f(1667085288 - -443183811 ^ 2110401341));
                         html.Append(ncWP2P1Ak3f(-(1788973327) ^ -1788995877));
                         break;
                     case 3:
                         html.Append(ncWP2P1Ak3f(1855723183 ^ 1855745725));
-                        html.Append(ncWP2P1Ak3f(-(-2135197620) ^ 2135329838) + leftSpan.ToString() + ncWP2P1Ak3f(-(1788973327) ^ -1789106911) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f((496197077 - 1071059285) ^ -574866516) + signImage + ncWP2P1Ak3f(985509143 ^ 985521137));
-                        html.Append(ncWP2P1Ak3f(-(1919101810) ^ -1918968044) + rightSpan.ToString() + ncWP2P1Ak3f(-(-1763026074) ^ 1763158350) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign2) + ncWP2P1Ak3f(-891324247 ^ -891456193));
+                        html.Append(ncWP2P1Ak3f(-(-2135197620) ^ 2135329838) + leftSpan.ToString() + ncWP2P1Ak3f(-(1788973327) ^ -1789106911) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f((496197077 - 1071059285) ^ -574866516) + signImage + ncWP2P1Ak3f(985509143 ^ 985521137));
+                        html.Append(ncWP2P1Ak3f(-(1919101810) ^ -1918968044) + rightSpan.ToString() + ncWP2P1Ak3f(-(-1763026074) ^ 1763158350) + FormatText(fonts[3], sign.Sign2) + ncWP2P1Ak3f(-891324247 ^ -891456193));
                         html.Append(ncWP2P1Ak3f(-807699728 ^ -807730470));
                         html.Append(ncWP2P1Ak3f(-304486143 ^ -304508653));
-                        html.Append(ncWP2P1Ak3f(-(470301112) ^ -470430254) + leftSpan.ToString() + ncWP2P1Ak3f(-362984229 ^ -362854645) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign3) + ncWP2P1Ak3f(unchecked(1060743752 + 1275199655) ^ -1959155847));
+                        html.Append(ncWP2P1Ak3f(-(470301112) ^ -470430254) + leftSpan.ToString() + ncWP2P1Ak3f(-362984229 ^ -362854645) + FormatText(fonts[3], sign.Sign3) + ncWP2P1Ak3f(unchecked(1060743752 + 1275199655) ^ -1959155847));
                         html.Append(ncWP2P1Ak3f(-72159774 ^ -72292744) + rightSpan.ToString() + ncWP2P1Ak3f(2139167306 ^ 2139297338));
                         html.Append(ncWP2P1Ak3f(1392137271 ^ 1392127005));
                         break;
                     case 4:
                         html.Append(ncWP2P1Ak3f(1748277752 >> 2 ^ 437083756));
-                        html.Append(ncWP2P1Ak3f(-(161754432) ^ -161883814) + leftSpan.ToString() + ncWP2P1Ak3f(2031410901 - 1723467362 ^ 307811235) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign1) + ncWP2P1Ak3f(-(-1763026074) ^ 1763038134) + signImage + ncWP2P1Ak3f(unchecked(-1379972000 + -1240944621) ^ 1674021525));
-                        html.Append(ncWP2P1Ak3f(-280787028 ^ -280916938) + rightSpan.ToString() + ncWP2P1Ak3f(467810303 << 5 ^ 2084893236) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign2) + ncWP2P1Ak3f(-1098578512 ^ -1098446810));
+                        html.Append(ncWP2P1Ak3f(-(161754432) ^ -161883814) + leftSpan.ToString() + ncWP2P1Ak3f(2031410901 - 1723467362 ^ 307811235) + FormatText(fonts[3], sign.Sign1) + ncWP2P1Ak3f(-(-1763026074) ^ 1763038134) + signImage + ncWP2P1Ak3f(unchecked(-1379972000 + -1240944621) ^ 1674021525));
+                        html.Append(ncWP2P1Ak3f(-280787028 ^ -280916938) + rightSpan.ToString() + ncWP2P1Ak3f(467810303 << 5 ^ 2084893236) + FormatText(fonts[3], sign.Sign2) + ncWP2P1Ak3f(-1098578512 ^ -1098446810));
                         html.Append(ncWP2P1Ak3f(~446614902 ^ -446608733));
                         html.Append(ncWP2P1Ak3f((265101464 + 117109531) ^ 382233505));
-                        html.Append(ncWP2P1Ak3f(-1629600689 ^ -1629728811) + leftSpan.ToString() + ncWP2P1Ak3f(1655537906 ^ 1655671586) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign3) + ncWP2P1Ak3f(-1904216637 ^ -1904347051));
-                        html.Append(ncWP2P1Ak3f(-318324746 ^ -318458772) + rightSpan.ToString() + ncWP2P1Ak3f(403159576 ^ 403027916) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[3], sign.Sign4) + ncWP2P1Ak3f(-493196704 << 5 ^ 1397703062));
+                        html.Append(ncWP2P1Ak3f(-1629600689 ^ -1629728811) + leftSpan.ToString() + ncWP2P1Ak3f(1655537906 ^ 1655671586) + FormatText(fonts[3], sign.Sign3) + ncWP2P1Ak3f(-1904216637 ^ -1904347051));
+                        html.Append(ncWP2P1Ak3f(-318324746 ^ -318458772) + rightSpan.ToString() + ncWP2P1Ak3f(403159576 ^ 403027916) + FormatText(fonts[3], sign.Sign4) + ncWP2P1Ak3f(-493196704 << 5 ^ 1397703062));
                         html.Append(ncWP2P1Ak3f(-1293007837 << 4 ^ 786709018));
                         break;
                 }
@@ -244,11 +244,11 @@ namespace p8GhrBDDn8T2dgSpmkE
             html.Append(BuildHeader(printType, out fonts));
             if (printType == ValdaLor.Code.PrintTypes.Thermal)
             {
-                html.Append(ncWP2P1Ak3f(-(1349518857) ^ -1349548389) + display.FishWidth + ncWP2P1Ak3f(-1243181290 ^ -1243156326) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.V9eD7glQWn(fonts[4], int.Parse(display.FishWidth)) + ncWP2P1Ak3f(882741384 ^ 1741962116 ^ 1397349578));
+                html.Append(ncWP2P1Ak3f(-(1349518857) ^ -1349548389) + display.FishWidth + ncWP2P1Ak3f(-1243181290 ^ -1243156326) + GetFontStyle(fonts[4], int.Parse(display.FishWidth)) + ncWP2P1Ak3f(882741384 ^ 1741962116 ^ 1397349578));
             }
             else
             {
-                html.Append(ncWP2P1Ak3f(-1092018282 ^ -1091999490) + XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.DNPDUnDKqR(fonts[4]) + ncWP2P1Ak3f(343455032 << 3 ^ -1547313658));
+                html.Append(ncWP2P1Ak3f(-1092018282 ^ -1091999490) + GetFontStyle(fonts[4]) + ncWP2P1Ak3f(343455032 << 3 ^ -1547313658));
             }
             foreach (System.Collections.Generic.List<HjCnuaDeXrsqRh7tn8s.t1KaTJDYQVVCoVCve7n> row in rows)
             {
@@ -283,11 +283,11 @@ namespace p8GhrBDDn8T2dgSpmkE
                         if (cell.srcDthBRgo() != "")
                         {
                             html.Append(ncWP2P1Ak3f(1338190274 << 6 ^ -255165058) + cell.srcDthBRgo() + ncWP2P1Ak3f((-1355624293 + 1888212877) ^ 532602862));
-                            html.Append(XKTtcTDvVLp0IC4F0aU.Rnx7jBDbYfMyOrQk6bT.SPAD4QsLCI(fonts[cell.S0jD0ckTPP()], wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(cell.Text)));
+                            html.Append(FormatText(fonts[cell.S0jD0ckTPP()], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(cell.Text)));
                         }
                         else
                         {
-                            html.Append(ncWP2P1Ak3f(1802371010 ^ 1802340356) + wKdtDsCq8ZTpLPrlrjV.gnCamcCHmCcrXJpotu2.DynCYHG23V(cell.Text));
+                            html.Append(ncWP2P1Ak3f(1802371010 ^ 1802340356) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(cell.Text));
                         }
                         html.Append(ncWP2P1Ak3f((199907608 - 1441315522) ^ -1241388880));
                     }
