@@ -1,6 +1,6 @@
 namespace GalsaVia.Printing
 {
-    internal class InvoicePrintBuilder : HtmlTemplateBase
+    internal class InvoicePrintBuilder : ValdaLor.Code.HtmlReport
     {
         /// <summary>
         ///  معاير تخصيص شكل صرف الورقه
@@ -16,14 +16,14 @@ namespace GalsaVia.Printing
             string B;
             System.Drawing.Font[] fonts;
             System.Text.StringBuilder str = new System.Text.StringBuilder();
-            str.Append(BeginDocument(IsMax, out fonts, out B));
+            str.Append(GetReportHeader(IsMax, out fonts, out B));
             int TCount = ServiceNames.Count;
-            str.Append(@"<tr> <td colspan=""4"" class=""center""" + TitleStyle(fonts[4]) + @">بيان المعاينه</th></tr>");
-            str.Append(@"<tr><td>" + TCount + @"</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(Name)) + @"</td><td>نوع فاتوره</td><td>المطلوب</td></tr>");
+            str.Append(@"<tr> <td colspan=""4"" class=""center""" + GetFontStyle(fonts[4]) + @">بيان المعاينه</th></tr>");
+            str.Append(@"<tr><td>" + TCount + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Name)) + @"</td><td>نوع فاتوره</td><td>المطلوب</td></tr>");
             str.Append(@"<tr><td class=""center"" colspan=""4"">بيان البرنامج</td></tr>");
             foreach (string item in ServiceNames)
             {
-                str.Append(@"<tr><td>خدمة رئيسية</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(item)) + @"</td><td>خدمة رئيسية</td><td>خدمه رئيسه</td></tr>");
+                str.Append(@"<tr><td>خدمة رئيسية</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item)) + @"</td><td>خدمة رئيسية</td><td>خدمه رئيسه</td></tr>");
             }
             str.Append(@"<tr><td class=""center"" colspan=""4"">خدمات الاحتياطي</td></tr>");
             if (TextValue != null)
@@ -31,10 +31,10 @@ namespace GalsaVia.Printing
                 int cnTotal = TextValue.Length - 1;
                 if (TCount > cnTotal)
                 {
-                    str.Append(@"<tr><td>احتياطي</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(TextValue[0])) + @"</td><td>ملاحظة</td></tr>");
+                    str.Append(@"<tr><td>احتياطي</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextValue[0])) + @"</td><td>ملاحظة</td></tr>");
                     for (int I = 1; I < TextValue.Length; I++)
                     {
-                        str.Append(@"<tr><td>احتياطي</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(TextValue[I])) + @">وجد احتياط</td><td>نوع الاحتياطي</td><td>ملاحظة</td></tr>");
+                        str.Append(@"<tr><td>احتياطي</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextValue[I])) + @">وجد احتياط</td><td>نوع الاحتياطي</td><td>ملاحظة</td></tr>");
                     }
                     str.Append(@"<tr><td>احتياطي</td><td>وجد احتياط</td><td>نوع الاحتياطي</td><td>ملاحظة</td></tr>");
                 }
@@ -44,7 +44,7 @@ namespace GalsaVia.Printing
                 str.Append(@"<tr><td>خدمة فرعية</td>");
                 for (int i = 0; i < Services[0].Length; i++)
                 {
-                    str.Append(@"<td>" + TextConverter.ToDisplay(item[i]) + @"</td>");
+                    str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[i]) + @"</td>");
                 }
                 str.Append(@"</tr>");
             }
@@ -53,10 +53,10 @@ namespace GalsaVia.Printing
                 int cnTotal = TextService.Length - 1;
                 if (TCount - cnTotal > 0)
                 {
-                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(TextService[0])) + @"</td><td>ملاحظة</td></tr>");
+                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextService[0])) + @"</td><td>ملاحظة</td></tr>");
                     for (int I = 1; I < TextService.Length; I++)
                     {
-                        str.Append(@"<tr><td>خدمه اضافيه</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(TextService[I])) + @"</td><td>اسم الخدمة</td><td>ملاحظة</td></tr>");
+                        str.Append(@"<tr><td>خدمه اضافيه</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextService[I])) + @"</td><td>اسم الخدمة</td><td>ملاحظة</td></tr>");
                     }
                     str.Append(@"</tr>");
                 }
@@ -66,10 +66,10 @@ namespace GalsaVia.Printing
                 int cnTotal = hasValues.Length - 1;
                 if (TCount-cnTotal>0)
                 {
-                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal - 1).ToString() + @"</td><td " + CellStyle(fonts[3], TextConverter.ToDisplay(hasValues[0])) + @">وجد خدمات اضافيه</td><td>ملاحظة</td></tr>");
+                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal - 1).ToString() + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(hasValues[0])) + @">وجد خدمات اضافيه</td><td>ملاحظة</td></tr>");
                     for (int I = 1; I < hasValues.Length; I++)
                     {
-                        str.Append(@"<tr><td " + CellStyle(fonts[3], TextConverter.ToDisplay(hasValues[I])) + @">خدمه اضافيه</td><td></td><td>استرجاع أموال</td><td>ملاحظة</td></tr>");
+                        str.Append(@"<tr><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(hasValues[I])) + @">خدمه اضافيه</td><td></td><td>استرجاع أموال</td><td>ملاحظة</td></tr>");
                     }
                     str.Append(@"</tr>");
                 }
@@ -81,17 +81,17 @@ namespace GalsaVia.Printing
                 string Tel_Address = "";
                 if (EasyInfo.Tel == 3)
                 {
-                    Tel_Address += CellStyle(fonts[1], TextConverter.ToDisplay(EasyInfo.TelText)) + @"</td>";
+                    Tel_Address += FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(EasyInfo.TelText)) + @"</td>";
                 }
                 if (EasyInfo.Address == 3)
                 {
-                    Tel_Address += CellStyle(fonts[2], EasyInfo.AddressText) + @"</td>";
+                    Tel_Address += FormatText(fonts[2], EasyInfo.AddressText) + @"</td>";
                 }
                 str.Append("<table class='table0' ><tbody><tr>");
                 str.Append(@"<tr>" + Tel_Address + @"</tbody></table>");
                 str.Append(@"<hr style=""border-top: 1px solid #000; margin-top:10px""/>");
             }
-            str.Append(EndDocument(B));
+            str.Append(GetFooter(B));
             str.Append(@"</body></html>");
             return str.ToString();
         }
@@ -110,62 +110,62 @@ namespace GalsaVia.Printing
             string B;
             System.Drawing.Font[] fonts;
             System.Text.StringBuilder str = new System.Text.StringBuilder();
-            str.Append(BeginDocument(IsMax, out fonts, out B));
+            str.Append(GetReportHeader(IsMax, out fonts, out B));
             string[] TextHeader = { @"خدمة", @"نوع الخدمة", @"قيمه الخدمة", @"نوع الاحتياطي", @"الاحتياطي", "المصروف خارج " + ValdaLor.Controls.CurrencyLabel.Currency };
             if (hasServiceText)
             {
                 TextHeader[3] = @"هل تم استخدام احتياطي";
             }
             int Count = TextHeader.Length;
-            str.Append(@"<tr> <td class=""center""" + TitleStyle(fonts[4]) + @">بيان الفاتورة</td></tr>");
-            str.Append(@"<tr><td colspan=""" + Count + @""" class=""center""" + CellStyle(fonts[3], TextConverter.ToDisplay(Name)) + @"</td></tr>");
+            str.Append(@"<tr> <td class=""center""" + GetFontStyle(fonts[4]) + @">بيان الفاتورة</td></tr>");
+            str.Append(@"<tr><td colspan=""" + Count + @""" class=""center""" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Name)) + @"</td></tr>");
             str.Append(@"<tr>");
             foreach (string item in TextHeader)
             {
-                str.Append(@"<td " + CellStyle(fonts[3], TextConverter.ToDisplay(item)) + @"</td>");
+                str.Append(@"<td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item)) + @"</td>");
             }
             str.Append(@"</tr>");
             str.Append(@"<tr>");
             foreach (string item in TextValue)
             {
-                str.Append(@"<td>" + TextConverter.ToDisplay(item) + @"</td>");
+                str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item) + @"</td>");
             }
             str.Append(@"</tr>");
             if (Services != null)
             {
                 string[] haVaLu = { @"قيمه الخدمات الفرعيه", @"قيمه الخدمات الفرعيه", "الاجمالي " + ValdaLor.Controls.CurrencyLabel.Currency };
-                str.Append(@"<tr class='center'><td colspan='" + Count + "'" + CellStyle(fonts[3], @"قيمه الخدمات التي تم ادراجها من الفاتوره") + @"</td></tr>");
+                str.Append(@"<tr class='center'><td colspan='" + Count + "'" + FormatText(fonts[3], @"قيمه الخدمات التي تم ادراجها من الفاتوره") + @"</td></tr>");
                 if (Services.Count > 0)
                 {
                     str.Append(@"<tr>");
-                    str.Append(@"<td " + CellStyle(fonts[3], TextConverter.ToDisplay(haVaLu[0])) + @"</td>");
-                    str.Append(@"<td colspan='" + (Count - 2) + @"'" + CellStyle(fonts[3], TextConverter.ToDisplay(haVaLu[1])) + @"</td>");
-                    str.Append(@"<td " + CellStyle(fonts[3], TextConverter.ToDisplay(haVaLu[2])) + @"</td>");
+                    str.Append(@"<td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(haVaLu[0])) + @"</td>");
+                    str.Append(@"<td colspan='" + (Count - 2) + @"'" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(haVaLu[1])) + @"</td>");
+                    str.Append(@"<td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(haVaLu[2])) + @"</td>");
                     str.Append(@"</tr>");
                     foreach (string[] item in Services)
                     {
                         str.Append(@"<tr>");
-                        str.Append(@"<td>" + TextConverter.ToDisplay(item[0]) + @"</td>");
-                        str.Append(@"<td colspan='" + (Count - 2) + @"'>" + TextConverter.ToDisplay(item[1]) + @"</td>");
-                        str.Append(@"<td>" + TextConverter.ToDisplay(item[2]) + @"</td>");
+                        str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[0]) + @"</td>");
+                        str.Append(@"<td colspan='" + (Count - 2) + @"'>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[1]) + @"</td>");
+                        str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[2]) + @"</td>");
                         str.Append(@"</tr>");
                     }
                 }
                 else
                 {
-                    str.Append(@"<tr><td colspan='" + Count + @"'>" + TextConverter.ToDisplay("لم يتم توجيد خدمات فرعيه") + @"</td></tr>");
+                    str.Append(@"<tr><td colspan='" + Count + @"'>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits("لم يتم توجيد خدمات فرعيه") + @"</td></tr>");
                 }
             }
             str.Append(@"<tr><td>الخدمة الرئيسية</td>");
-            str.Append(@"<td colspan='" + (Count - 1) + @"'" + CellStyle(fonts[3], @"دفعت رسوم الخدمة") + @"</td></tr>");
-            str.Append(@"<tr><td " + CellStyle(fonts[3], @"قيمه الخدمة") + @"</td>");
+            str.Append(@"<td colspan='" + (Count - 1) + @"'" + FormatText(fonts[3], @"دفعت رسوم الخدمة") + @"</td></tr>");
+            str.Append(@"<tr><td " + FormatText(fonts[3], @"قيمه الخدمة") + @"</td>");
             str.Append(@"</tr>");
             str.Append(@"<tr><td></td>");
-            str.Append(@"<td colspan='" + (Count - 1) + @"'>" + TextConverter.ToDisplay(TextService.Replace(" ", "")) + @"</td></tr>");
+            str.Append(@"<td colspan='" + (Count - 1) + @"'>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextService.Replace(" ", "")) + @"</td></tr>");
             str.Append(@"<tr></tr>");
             str.Append(@"</tr>");
             str.Append(@"</tbody>");
-            str.Append(EndDocument(B));
+            str.Append(GetFooter(B));
             str.Append(@"</body></html>");
             return str.ToString();
         }
@@ -177,10 +177,10 @@ namespace GalsaVia.Printing
             System.Text.StringBuilder Templight = new System.Text.StringBuilder();
             string GetTel;
             System.Drawing.Font[] EasyFrom;
-            Templight.Append(BeginDocument(false, out EasyFrom, out GetTel));
-            Templight.Append(@"<tr> <td colspan=""2"" class=""center""" + TitleStyle(EasyFrom[4]) + @">بيان الفاتورة</th></tr>");
-            Templight.Append(@"<tr><td class='center'" + CellStyle(fonts[0], TextConverter.ToDisplay(Servchaser)) + @"</td>");
-            Templight.Append(@"<td class='center'" + CellStyle(fonts[1], TextConverter.ToDisplay(str.Replace(" ", ""))) + @"</td></tr>");
+            Templight.Append(GetReportHeader(false, out EasyFrom, out GetTel));
+            Templight.Append(@"<tr> <td colspan=""2"" class=""center""" + GetFontStyle(EasyFrom[4]) + @">بيان الفاتورة</th></tr>");
+            Templight.Append(@"<tr><td class='center'" + FormatText(fonts[0], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Servchaser)) + @"</td>");
+            Templight.Append(@"<td class='center'" + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(str.Replace(" ", ""))) + @"</td></tr>");
             Templight.Append(@"<tr><td colspan='2'>يمكنك التحصيل عن طريق الدليل أعلى الفاتورة</td>");
             Templight.Append(@"</tr>");
             Templight.Append(@"</tbody>");

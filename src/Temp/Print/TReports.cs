@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace GalsaVia.Print
 {
-	class TReports : GalsaVia.Reports.ReportBase
+	class TReports : ValdaLor.Code.HtmlReport
 	{
 
 		private static string SoftwareName()
@@ -42,7 +42,7 @@ namespace GalsaVia.Print
 				logoSize = dip.LogoSizeA5;
 				fontAlign = "right";
 			}
-			string fis = GalsaVia.Reports.ReportBase.LogoHtml(fonts, logoSize);
+			string fis = GetTitleBlock(fonts, logoSize);
 			StringBuilder html = new StringBuilder();
 			html.Append("<style type=\"text/css\">");
 			html.Append("@page {mso-header-margin:12.5mm;mso-footer-margin:15mm;mso-paper-source:0;}");
@@ -76,8 +76,8 @@ namespace GalsaVia.Print
 			html.Append("<td nowrap=\"nowrap\" align=\"" + fontAlign + "\" class=\"" + orient + "\" style=\"" + fontDate + "\">");
 			if (dip.PrintDate == 2)
 			{
-				html.Append("&nbsp;" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.ToShamsi(DateTime.Today)) 
-					+ " " + GalsaVia.Tools.TextUtil.ToPersianDigits(DateTime.Now.ToString("HH:mm")));
+				html.Append("&nbsp;" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Today)) 
+					+ " " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(DateTime.Now.ToString("HH:mm")));
 			}
 			html.Append("</td></tr></table></td></tr>");
 			html.Append("</thead><tbody>");
@@ -93,9 +93,9 @@ namespace GalsaVia.Print
 			html.Append(Header(portrait, out fonts, out marginTop));
 			int col = titleColumn.Count;
 			html.Append("<tr><td>");
-			html.Append(GalsaVia.Reports.ReportBase.FontCss(fonts[4]));
+			html.Append(GetFontStyle(fonts[4]));
 			html.Append("</td></tr>");
-			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + GalsaVia.Reports.ReportBase.FontText(fonts[3], GalsaVia.Tools.TextUtil.ToPersianDigits(title)) + "</td></tr>");
+			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr><td>&nbsp;</td></tr>");
 			//Rows
 			html.Append(ChartRows(titleColumn, chart, chartMode, chartType, portrait));
@@ -105,17 +105,17 @@ namespace GalsaVia.Print
 				string footer = "";
 				if (dip.Tel == 3)
 				{
-					footer += GalsaVia.Reports.ReportBase.FontText(fonts[1], GalsaVia.Tools.TextUtil.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
+					footer += FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
 				}
 				if (dip.Address == 3)
 				{
-					footer += GalsaVia.Reports.ReportBase.FontText(fonts[2], dip.AddressText) + "&nbsp;&nbsp;&nbsp;&nbsp;";
+					footer += FormatText(fonts[2], dip.AddressText) + "&nbsp;&nbsp;&nbsp;&nbsp;";
 				}
 				html.Append("<tr><td>&nbsp;</td></tr>");
 				html.Append("<tr><td align=\"left\">" + footer + "&nbsp;</td></tr>");
 				html.Append("<tr><td style=\"border-top: solid 1pt;\">&nbsp;</td></tr>");
 			}
-			html.Append(GalsaVia.Reports.ReportBase.PageFooter(marginTop));
+			html.Append(GetFooter(marginTop));
 			html.Append("</tbody></table>");
 			return html.ToString();
 		}
@@ -128,13 +128,13 @@ namespace GalsaVia.Print
 			StringBuilder html = new StringBuilder();
 			html.Append(Header(portrait, out fonts, out marginTop));
 			int col = titleColumn.Count;
-			html.Append("<tr><td>" + GalsaVia.Reports.ReportBase.FontCss(fonts[4]) + "</td></tr>");
+			html.Append("<tr><td>" + GetFontStyle(fonts[4]) + "</td></tr>");
 			html.Append("<tr><td><table width=\"100%\">");
-			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + GalsaVia.Reports.ReportBase.FontText(fonts[3], GalsaVia.Tools.TextUtil.ToPersianDigits(title)) + "</td></tr>");
+			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr>");
 			foreach (string title_title in titleColumn)
 			{
-				html.Append("<th align=\"center\">" + GalsaVia.Reports.ReportBase.FontText(fonts[3], GalsaVia.Tools.TextUtil.ToPersianDigits(title_title)) + "</th>");
+				html.Append("<th align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title_title)) + "</th>");
 			}
 			html.Append("</tr>");
             html.Append("<tr><td>&nbsp;</td></tr>");
@@ -150,7 +150,7 @@ namespace GalsaVia.Print
                     }
                     else
                     {
-                    	html.Append("<td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(row[i]) + "</td>");
+                    	html.Append("<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(row[i]) + "</td>");
                     }
                 }
                 html.Append("</tr>");
@@ -168,12 +168,12 @@ namespace GalsaVia.Print
                 }
                 if (col - cccc > 0)
                 {
-                    html.Append("<tr align=\"left\"><td> " + (col - cccc).ToString() + " &nbsp;&nbsp; " + GalsaVia.Reports.ReportBase.FontText(fonts[3], GalsaVia.Tools.TextUtil.ToPersianDigits(totalCalc[0])) + "</td>");
+                    html.Append("<tr align=\"left\"><td> " + (col - cccc).ToString() + " &nbsp;&nbsp; " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(totalCalc[0])) + "</td>");
                     for (int i = 1; i < totalCalc.Length; i++)
                     {
                         if (totalCalc[i] != "")
                         {
-                            html.Append("<td> " + GalsaVia.Reports.ReportBase.FontText(fonts[3], GalsaVia.Tools.TextUtil.ToPersianDigits(totalCalc[i])) + "</td>");
+                            html.Append("<td> " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(totalCalc[i])) + "</td>");
                         }
                     }
                     html.Append("</tr>");
@@ -190,17 +190,17 @@ namespace GalsaVia.Print
 				string footer = "";
 				if (dip.Tel == 3)
 				{
-					footer += GalsaVia.Reports.ReportBase.FontText(fonts[1], GalsaVia.Tools.TextUtil.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
+					footer += FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
 				}
 				if (dip.Address == 3)
 				{
-					footer += GalsaVia.Reports.ReportBase.FontText(fonts[2], dip.AddressText) + "&nbsp;&nbsp;&nbsp;&nbsp;";
+					footer += FormatText(fonts[2], dip.AddressText) + "&nbsp;&nbsp;&nbsp;&nbsp;";
 				}
 				html.Append("<tr><td>&nbsp;</td></tr>");
 				html.Append("<tr><td align=\"left\">" + footer + "&nbsp;</td></tr>");
 				html.Append("<tr><td style=\"border-top: solid 1pt;\">&nbsp;</td></tr>");
 			}
-            html.Append(GalsaVia.Reports.ReportBase.PageFooter(marginTop));
+            html.Append(GetFooter(marginTop));
             html.Append("</tbody></table>");
             return html.ToString();
 		}
@@ -215,41 +215,41 @@ namespace GalsaVia.Print
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.ToShamsi(chart[i].date)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(chart[i].date)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.ToShamsi(chart[chart.Count - 1].date)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(chart[chart.Count - 1].date)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 2)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.MonthName(chart[i].month)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(chart[i].month)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.MonthName(chart[chart.Count - 1].month)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(chart[chart.Count - 1].month)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 3)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.SeasonName(chart[i].season)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.SeasonPeriodName(chart[i].season)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(GalsaVia.Tools.TextUtil.SeasonName(chart[chart.Count - 1].season)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.SeasonPeriodName(chart[chart.Count - 1].season)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 4)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(chart[i].year.ToString()) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[i].year.ToString()) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(chart[chart.Count - 1].year.ToString()) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[chart.Count - 1].year.ToString()) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 5)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(chart[i].text) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[i].text) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + GalsaVia.Tools.TextUtil.ToPersianDigits(chart[chart.Count - 1].text) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[chart.Count - 1].text) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			string googleBanner = "<tr><td>&nbsp;</td></tr>";
 			string chartType3D = "", chartFont, chartOption;
