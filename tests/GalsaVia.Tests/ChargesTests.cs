@@ -25,10 +25,10 @@ namespace GalsaVia.Tests
             Spec.CurrentDirectory = Path.Combine(Path.GetTempPath(), "GalsaVia.Charges." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Spec.CurrentDirectory);
             Db.DbSoft.ConnectionString = Db.DbSoftLocal.ConnectionString = Db.ConnectionString;
-            tenantA = NewPerson("مستاجر الف", PersonTypes.Resident);
-            ownerA = NewPerson("مالک الف");
-            tenantB = NewPerson("مستاجر ب", PersonTypes.Resident);
-            ownerB = NewPerson("مالک ب");
+            tenantA = NewPerson("مستاجر الف", PersonTypes.Resident, mobile: "09120000001");
+            ownerA = NewPerson("مالک الف", mobile: "09120000002");
+            tenantB = NewPerson("مستاجر ب", PersonTypes.Resident, mobile: "09120000003");
+            ownerB = NewPerson("مالک ب", mobile: "09120000004");
             full = NewHome("واحد ۱", HomeStates.Full, 3, 100, 50000, tenantA, ownerA);
             empty = NewHome("واحد ۲", HomeStates.Empty, 1, 50, 20000, tenantB, ownerB);
         }
@@ -238,6 +238,79 @@ namespace GalsaVia.Tests
                     Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(125000, true)), html);
                     Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(125000), html);
                 }
+        }
+
+        [Fact]
+        public void ChargeSMSGoesToEachBillsPersonThroughTheSMSPanel()
+        {
+            RegisterCharge("پیامک", f => FixedCharge(f, Resource.FixedPayment, "مالک", Resource.Don, "0"));
+            // the SMS panel: a local listener that answers as a panel does
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            string prefix = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            var panel = new System.Net.HttpListener();
+            panel.Prefixes.Add(prefix);
+            panel.Start();
+            var sent = new System.Collections.Concurrent.ConcurrentBag<string>();
+            var serve = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var ctx = panel.GetContext();
+                        sent.Add(ctx.Request.QueryString["to"] + ":" + ctx.Request.QueryString["text"]);
+                        byte[] ok = System.Text.Encoding.UTF8.GetBytes("1");
+                        ctx.Response.OutputStream.Write(ok, 0, ok.Length);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (System.Net.HttpListenerException) { }
+            }) { IsBackground = true };
+            serve.Start();
+            SMSSection section = Array.Find(Spec.SMSSectionList, x => x.ID == 35);
+            SMS.Panels.Add(new SMSPanel { ID = 99, SendPattern = prefix + "send?from={0}&to={1}&text={2}",
+                ResultFunction = "public class Function { public static string SMSResult(string x) { return \"1#Rارسال شد\"; } }" });
+            SMS.PanelID = 99;
+            SMS.Enable = true;
+            section.Text = "{姓名} {收费金额}";
+            try
+            {
+                using (var list = new ChargePrintListForm())
+                {
+                    list.Show();
+                    Pump();
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                        if (dialog == null) return;
+                        before.Add(dialog);
+                        if (dialog is GalsaVia.Tools.SMSSendingForm)
+                        {
+                            dialog.Controls.OfType<Button>().First().PerformClick();
+                            dialog.Close();
+                        }
+                        else
+                            dialog.AcceptButton.PerformClick();
+                    };
+                    timer.Start();
+                    Field<ToolStripButton>(list, "btnSMS").PerformClick();
+                    timer.Stop();
+                }
+                Assert.Equal(new[] { "09120000002:" + ownerA.Name + " " + Utils.ToNumberStringList(50000, true) + " تومان بدهکار",
+                    "09120000004:" + ownerB.Name + " " + Utils.ToNumberStringList(20000, true) + " تومان بدهکار" }, sent.OrderBy(x => x));
+            }
+            finally
+            {
+                section.Text = "";
+                SMS.Enable = false;
+                SMS.PanelID = -1;
+                SMS.Panels.RemoveAll(x => x.ID == 99);
+                panel.Stop();
+            }
         }
     }
 }

@@ -130,7 +130,7 @@ CREATE VIEW YearMonth AS SELECT ID, [Year], [Month] FROM Charge WHERE Deleted = 
 -- Active units with their counts; Parties = occupied, EmptyHome = empty (State 'خالی').
 CREATE VIEW YekNafareh AS SELECT ID, [Name], CAST(PersonCount AS REAL) AS PersonCount, CAST(ParkingsID AS REAL) AS ParkingCount, CAST(Area AS REAL) AS Area, (ifnull(State, '') <> 'خالی') AS Parties, (ifnull(State, '') = 'خالی') AS EmptyHome FROM houses WHERE DeletedMark = 1 AND Deleted = 0;
 -- What each tenant or owner owes on each charge, per unit (bills to print).
-CREATE VIEW viewChargePrint AS SELECT cd.ChargeID, cd.HomeID, h.[Name] AS HomeName, h.Block AS HomeBlock, h.[Floor] AS HomeFloor, h.[No] AS HomeNo, h.State AS HomeState, (CASE WHEN cd.TenantID <> 0 THEN cd.TenantID ELSE cd.OwnerID END) AS SenderID, (CASE WHEN cd.TenantID <> 0 THEN 'مستاجر' ELSE 'مالک' END) AS SenderType, p.Sex AS SenderSex, p.Mobile AS SenderMobile, -total(cd.Price) AS Price
+CREATE VIEW viewChargePrint AS SELECT cd.ChargeID, cd.HomeID, h.[Name] AS HomeName, h.Block AS HomeBlock, h.[Floor] AS HomeFloor, h.[No] AS HomeNo, h.State AS HomeState, (CASE WHEN cd.TenantID <> 0 THEN cd.TenantID ELSE cd.OwnerID END) AS SenderID, p.[Name] AS SenderName, (CASE WHEN cd.TenantID <> 0 THEN 'مستاجر' ELSE 'مالک' END) AS SenderType, p.Sex AS SenderSex, p.Mobile AS SenderMobile, -total(cd.Price) AS Price
   FROM ChargeDetails cd LEFT JOIN houses h ON h.ID = cd.HomeID LEFT JOIN Person p ON p.ID = (CASE WHEN cd.TenantID <> 0 THEN cd.TenantID ELSE cd.OwnerID END)
   GROUP BY cd.ChargeID, cd.HomeID, SenderID, SenderType;
 -- The same by month, with names, for the charge report (Check1 = the charge's yyyy/mm).

@@ -163,7 +163,7 @@ namespace GalsaVia
         {
             var list = new List<ChargePrint>();
             Utils.OpenConnection();
-            var command = new OleDbCommand("select HomeID, HomeBlock, HomeFloor, HomeNo, HomeState, SenderID, SenderType, SenderSex, SenderMobile, Price" +
+            var command = new OleDbCommand("select HomeID, HomeName, HomeBlock, HomeFloor, HomeNo, HomeState, SenderID, SenderName, SenderType, SenderSex, SenderMobile, Price" +
             " from viewChargePrint where TRoundUp(Price, 0) <> 0"
             + (string.IsNullOrEmpty(block) ? "" : " AND HomeBlock = ?")
             + (string.IsNullOrEmpty(homeState) ? "" : " AND HomeState = ?")
@@ -178,14 +178,14 @@ namespace GalsaVia
                 var d = (double)reader["Price"];
                 var item = new ChargePrint
                 {
-                    HomeInfo = new Home((int)reader["HomeID"], reader["HomeState"].ToString())
+                    HomeInfo = new Home((int)reader["HomeID"], reader["HomeName"].ToString())
                     {
                         Block = reader["HomeBlock"].ToString(),
                         Floor = reader["HomeFloor"].ToString(),
                         No = reader["HomeNo"].ToString(),
                         State = reader["HomeState"].ToString()
                     },
-                    PersonInfo = new Person((int)reader["SenderID"], reader["SenderType"].ToString())
+                    PersonInfo = new Person((int)reader["SenderID"], reader["SenderName"].ToString())
                     {
                         Type = reader["SenderType"].ToString(),
                         Sex = reader["SenderSex"].ToString() == "" ? "" : (reader["SenderSex"].ToString() == "مرد" ? "آقای" : "خانم"),
