@@ -1,6 +1,4 @@
-using System;
-using System.Data;
-using System.Data.OleDb;
+using GalsaVia;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 
@@ -26,32 +24,7 @@ namespace GalsaVia.Core
 
         public static bool VERIFY(PartialVerifyTypes type)
         {
-            string customerCode = "", key = "";
-            bool wasClosed = Db.DbSoftLocal.State != ConnectionState.Open;
-            try
-            {
-                if (wasClosed)
-                    Db.DbSoftLocal.Open();
-                OleDbDataReader reader = new OleDbCommand("SELECT ID, qadate FROM F_HELPDATA WHERE ID IN (4, 5)", Db.DbSoftLocal).ExecuteReader();
-                while (reader.Read())
-                {
-                    if (Convert.ToInt32(reader[0]) == 4)
-                        customerCode = Convert.ToString(reader[1]);
-                    else
-                        key = Convert.ToString(reader[1]);
-                }
-                reader.Close();
-            }
-            catch
-            {
-            }
-            finally
-            {
-                if (wasClosed && Db.DbSoftLocal.State == ConnectionState.Open)
-                    Db.DbSoftLocal.Close();
-            }
-
-            if (customerCode != "" && key != "" && new License(Spec.EncPass).action(key, customerCode) == License.AL.Activated)
+            if (LicenseInfo.StoredActivation() == License.AL.Activated)
                 return true;
 
             MessageBoxFa.Show("این بخش از برنامه تنها در نسخه فعال شده در دسترس است؛ ابتدا برنامه را فعال کنید", "فعال سازی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Warning);
