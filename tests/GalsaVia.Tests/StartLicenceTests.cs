@@ -39,6 +39,11 @@ namespace GalsaVia.Tests
             Assert.Equal("کد فعال سازی نادرست", refusal);
             Assert.False(passed);
             Assert.False(licence.oMrqcbPuQo);
+
+            // a module checks the licence again as it opens, and refuses too
+            bool verified = true;
+            WithDialog(() => verified = GalsaVia.Core.App.VERIFY(GalsaVia.Core.App.PartialVerifyTypes.Pay), box => box.Close());
+            Assert.False(verified);
         }
 
         [Fact]
