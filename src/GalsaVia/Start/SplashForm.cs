@@ -35,6 +35,15 @@ namespace GalsaVia
         public void KiQOziSIyA()
         {
             Interlocked.Exchange(ref closing, 1);
+            try
+            {
+                // wakes the window's own thread, which closes it at once
+                if (IsHandleCreated)
+                    BeginInvoke(new Action(() => timer_Tick(this, EventArgs.Empty)));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void timer_Tick(object sender, EventArgs e)
@@ -43,6 +52,8 @@ namespace GalsaVia
             if (closing == 1)
             {
                 timer.Stop();
+                // hidden first: under Mono the modal window of a second thread stays on screen until its loop ends
+                Hide();
                 Close();
             }
         }
