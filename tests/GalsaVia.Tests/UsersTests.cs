@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ValdaLor.Classes;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
 using static GalsaVia.Tests.TestData;
@@ -100,6 +101,22 @@ namespace GalsaVia.Tests
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }
             Assert.Equal("", User.Get(1).Password);
+
+            // a user who has recorded a payment stays
+            int clerk = User.Insert(new User(0, "تحویلدار") { Password = "", FirstName = "", LastName = "", AccessList = new System.Collections.Generic.List<string>() });
+            Utils.OpenConnection();
+            Db.Execute("INSERT INTO Pay (CPrice, UserID) VALUES (1000, " + clerk + ")");
+            Db.DbSoft.Close();
+            using (var list = new UserListForm())
+            {
+                list.Show();
+                Pump();
+                var view = Field<EasyListView>(list, "listView1");
+                Select(view, "تحویلدار");
+                // the list says why instead of asking; were it to ask, the user answers yes
+                WithDialog(Field<ToolStripButton>(list, "btnDelete").PerformClick, box => box.DialogResult = DialogResult.Yes);
+            }
+            Assert.NotNull(User.Get(clerk));
         }
     }
 }
