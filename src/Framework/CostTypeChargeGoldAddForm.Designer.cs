@@ -54,6 +54,7 @@ namespace GalsaVia.Framework
 			this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnOK.Location = new System.Drawing.Point(409, 373);
 			this.btnOK.Name = "btnOK";
+			this.btnOK.Text = "تایید";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
 			this.btnOK.TabIndex = 8;
 			this.btnOK.UseVisualStyleBackColor = true;
@@ -65,6 +66,7 @@ namespace GalsaVia.Framework
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.Location = new System.Drawing.Point(490, 373);
 			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Text = "انصراف";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 9;
 			this.btnCancel.UseVisualStyleBackColor = true;
@@ -83,6 +85,7 @@ namespace GalsaVia.Framework
 			this.groupMain.Controls.Add(this.labelName);
 			this.groupMain.Location = new System.Drawing.Point(12, 12);
 			this.groupMain.Name = "groupMain";
+			this.groupMain.Text = "مشخصات";
 			this.groupMain.Size = new System.Drawing.Size(553, 355);
 			this.groupMain.TabIndex = 0;
 			this.groupMain.TabStop = false;
@@ -94,6 +97,7 @@ namespace GalsaVia.Framework
 			this.groupIncluded.Controls.Add(this.labelIncluded);
 			this.groupIncluded.Location = new System.Drawing.Point(6, 20);
 			this.groupIncluded.Name = "groupIncluded";
+			this.groupIncluded.Text = "واحدهای مشمول";
 			this.groupIncluded.Size = new System.Drawing.Size(269, 283);
 			this.groupIncluded.TabIndex = 11;
 			this.groupIncluded.TabStop = false;
@@ -124,6 +128,7 @@ namespace GalsaVia.Framework
 			this.labelIncluded.AutoSize = true;
 			this.labelIncluded.Location = new System.Drawing.Point(215, 23);
 			this.labelIncluded.Name = "labelIncluded";
+			this.labelIncluded.Text = "شامل :";
 			this.labelIncluded.Size = new System.Drawing.Size(48, 13);
 			this.labelIncluded.TabIndex = 55;
 			// 
@@ -134,6 +139,7 @@ namespace GalsaVia.Framework
 			this.groupDividedBy.Controls.Add(this.labelDividedBy);
 			this.groupDividedBy.Location = new System.Drawing.Point(287, 94);
 			this.groupDividedBy.Name = "groupDividedBy";
+			this.groupDividedBy.Text = "نحوه تقسیم";
 			this.groupDividedBy.Size = new System.Drawing.Size(260, 209);
 			this.groupDividedBy.TabIndex = 3;
 			this.groupDividedBy.TabStop = false;
@@ -152,6 +158,7 @@ namespace GalsaVia.Framework
 			this.groupFormula.Controls.Add(this.numCostChargeParking);
 			this.groupFormula.Location = new System.Drawing.Point(6, 53);
 			this.groupFormula.Name = "groupFormula";
+			this.groupFormula.Text = "ضرایب";
 			this.groupFormula.Size = new System.Drawing.Size(248, 148);
 			this.groupFormula.TabIndex = 5;
 			this.groupFormula.TabStop = false;
@@ -161,6 +168,7 @@ namespace GalsaVia.Framework
 			this.labelForm.AutoSize = true;
 			this.labelForm.Location = new System.Drawing.Point(172, 77);
 			this.labelForm.Name = "labelForm";
+			this.labelForm.Text = "فرمول :";
 			this.labelForm.Size = new System.Drawing.Size(39, 13);
 			this.labelForm.TabIndex = 65;
 			// 
@@ -182,6 +190,7 @@ namespace GalsaVia.Framework
 			this.labelConst.AutoSize = true;
 			this.labelConst.Location = new System.Drawing.Point(62, 50);
 			this.labelConst.Name = "labelConst";
+			this.labelConst.Text = "ثابت";
 			this.labelConst.Size = new System.Drawing.Size(51, 13);
 			this.labelConst.TabIndex = 63;
 			// 
@@ -229,6 +238,7 @@ namespace GalsaVia.Framework
 			this.labelDgt.AutoSize = true;
 			this.labelDgt.Location = new System.Drawing.Point(172, 23);
 			this.labelDgt.Name = "labelDgt";
+			this.labelDgt.Text = "تعداد نفرات";
 			this.labelDgt.Size = new System.Drawing.Size(37, 13);
 			this.labelDgt.TabIndex = 57;
 			// 
@@ -237,6 +247,7 @@ namespace GalsaVia.Framework
 			this.labelMetr.AutoSize = true;
 			this.labelMetr.Location = new System.Drawing.Point(62, 23);
 			this.labelMetr.Name = "labelMetr";
+			this.labelMetr.Text = "متراژ";
 			this.labelMetr.Size = new System.Drawing.Size(33, 13);
 			this.labelMetr.TabIndex = 59;
 			// 
@@ -245,6 +256,7 @@ namespace GalsaVia.Framework
 			this.labelParking.AutoSize = true;
 			this.labelParking.Location = new System.Drawing.Point(172, 50);
 			this.labelParking.Name = "labelParking";
+			this.labelParking.Text = "پارکینگ";
 			this.labelParking.Size = new System.Drawing.Size(45, 13);
 			this.labelParking.TabIndex = 61;
 			// 
@@ -278,6 +290,7 @@ namespace GalsaVia.Framework
 			this.labelDividedBy.AutoSize = true;
 			this.labelDividedBy.Location = new System.Drawing.Point(178, 23);
 			this.labelDividedBy.Name = "labelDividedBy";
+			this.labelDividedBy.Text = "تقسیم بر :";
 			this.labelDividedBy.Size = new System.Drawing.Size(52, 13);
 			this.labelDividedBy.TabIndex = 57;
 			// 
@@ -295,6 +308,7 @@ namespace GalsaVia.Framework
 			this.labelDesc.AutoSize = true;
 			this.labelDesc.Location = new System.Drawing.Point(465, 312);
 			this.labelDesc.Name = "labelDesc";
+			this.labelDesc.Text = "توضیحات :";
 			this.labelDesc.Size = new System.Drawing.Size(51, 13);
 			this.labelDesc.TabIndex = 59;
 			// 
@@ -313,6 +327,7 @@ namespace GalsaVia.Framework
 			this.labelFor.AutoSize = true;
 			this.labelFor.Location = new System.Drawing.Point(465, 70);
 			this.labelFor.Name = "labelFor";
+			this.labelFor.Text = "برای :";
 			this.labelFor.Size = new System.Drawing.Size(32, 13);
 			this.labelFor.TabIndex = 53;
 			// 
@@ -329,6 +344,7 @@ namespace GalsaVia.Framework
 			this.labelName.AutoSize = true;
 			this.labelName.Location = new System.Drawing.Point(465, 43);
 			this.labelName.Name = "labelName";
+			this.labelName.Text = "نام هزینه :";
 			this.labelName.Size = new System.Drawing.Size(71, 13);
 			this.labelName.TabIndex = 0;
 			// 
@@ -350,6 +366,8 @@ namespace GalsaVia.Framework
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(593, 447);
+			this.Name = "CostTypeChargeGoldAddForm";
+			this.Text = "نوع هزینه شارژ";
 			this.Load += new System.EventHandler(this.CostChargeAddFormLoad);
 			this.groupMain.ResumeLayout(false);
 			this.groupMain.PerformLayout();

@@ -113,7 +113,7 @@ namespace GalsaVia.Framework
 			} else {
 				info.ID=this.ID;
 				GalsaVia.CostTypeCharge.Update(info);
-				SpecHome.Delete("منازل ویژه",this.ID);
+				SpecHome.Delete("SpecHome",this.ID);
 			}
 			if (comboIncluded.Text=="منازل ویژه") {
 				info.SpecHomes=new List<SpecHome>();
@@ -122,7 +122,7 @@ namespace GalsaVia.Framework
 					info.SpecHomes.Add(new SpecHome() {
 					                   	ID=0,
 					                   	HomeID=h.ID,
-					                   	Type="costCharge",
+					                   	Type="SpecHome",
 					                   	TypeID=info.ID
 					                   });
 				}

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalsaVia.Framework;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
@@ -31,6 +32,22 @@ namespace GalsaVia.Tests
                 if (which((T)view.Items[i].Tag))
                     view.Items[i].Selected = true;
             Pump();
+        }
+
+        // A window opened by open, filled by fill; if it is still open after fill (a refused save), it is closed
+        // so the test goes on, and what fill threw is thrown here.
+        private static void Dialog(Action open, Action<Form> fill)
+        {
+            Exception error = null;
+            WithDialog(open, dialog =>
+            {
+                try { fill(dialog); }
+                catch (Exception e) { error = e; }
+                if (dialog.Visible)
+                    dialog.Close();
+            });
+            if (error != null)
+                throw error;
         }
 
         private static void Click(Form form, string button)
@@ -94,7 +111,7 @@ namespace GalsaVia.Tests
                 {
                     list.Show();
                     Pump();
-                    WithDialog(() => Click(list, "btnAdd"), dialog =>
+                    Dialog(() => Click(list, "btnAdd"), dialog =>
                     {
                         Field<TextBox>(dialog, "txtName").Text = "واحد ۳۰۱";
                         Field<TextBox>(dialog, "txtBlock").Text = "ج";
@@ -112,14 +129,14 @@ namespace GalsaVia.Tests
                         new object[] { added.Block, added.OwnerInfo.Name, added.TenantInfo.Name, added.Area, added.FixedCharge, added.PersonCount });
 
                     Select<Home>(list, h => h.ID == added.ID);
-                    WithDialog(() => Click(list, "btnEdit"), dialog =>
+                    Dialog(() => Click(list, "btnEdit"), dialog =>
                     {
                         Assert.Equal("ج", Field<TextBox>(dialog, "txtBlock").Text);
                         Field<TextBox>(dialog, "txtFloor").Text = "3";
                         Field<Button>(dialog, "btnOk").PerformClick();
                     });
                     Select<Home>(list, h => h.ID == added.ID);
-                    WithDialog(() => Click(list, "btnCopy"), dialog =>
+                    Dialog(() => Click(list, "btnCopy"), dialog =>
                     {
                         Field<TextBox>(dialog, "txtName").Text = "واحد ۳۰۲";
                         Field<Button>(dialog, "btnOk").PerformClick();
@@ -158,21 +175,20 @@ namespace GalsaVia.Tests
                     Pump();
                     Home.MaxHomes = Shown<Home>(list).Length;
                     string refused = null;
-                    WithDialog(() => Click(list, "btnAdd"), box => refused = Answer(box, DialogResult.OK));
+                    Dialog(() => Click(list, "btnAdd"), box => refused = Answer(box, DialogResult.OK));
                     Assert.Contains("تعداد " + Home.MaxHomes, refused);
 
                     Home.MaxHomes = 0;
-                    WithDialog(() => Click(list, "btnAdd"), dialog =>
+                    Dialog(() => Click(list, "btnAdd"), dialog =>
                     {
                         var name = Field<TextBox>(dialog, "txtName");
                         name.Text = "واحد قبض دار";
                         Field<Button>(dialog, "btnOk").PerformClick();
                         Assert.Equal("نام واحد تکراری است", Error(dialog, "validator", name));
-                        dialog.Close();
                     });
 
                     Select<Home>(list, h => h.ID == charged.ID);
-                    WithDialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                    Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
                     Assert.Contains("صورتحساب", refused);
                     Assert.NotNull(Home.Get(charged.ID));
                 }
@@ -180,6 +196,170 @@ namespace GalsaVia.Tests
             finally
             {
                 Home.MaxHomes = max;
+            }
+        }
+
+        [Fact]
+        public void PersonGroupIsAddedAndATakenNameTheDefaultGroupAndAGroupWithPeopleAreRefused()
+        {
+            using (var list = new PersonGroupListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "مالکان بلوک ب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                PersonGroup added = Assert.Single(Shown<PersonGroup>(list), g => g.Name == "مالکان بلوک ب");
+
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    var name = Field<TextBox>(dialog, "_txtName");
+                    name.Text = "مالکان بلوک ب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.Equal("گروهی با این نام قبلا ثبت شده است.", Error(dialog, "_validator", name));
+                });
+
+                NewPerson("عضو گروه", PersonTypes.Owner, group: added.ID);
+                foreach (int id in new[] { 1, added.ID })
+                {
+                    Select<PersonGroup>(list, g => g.ID == id);
+                    string refused = null;
+                    Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                    Assert.Contains("قابل حذف نیست", refused);
+                }
+                Assert.Equal(2, Shown<PersonGroup>(list).Count(g => g.ID == 1 || g.ID == added.ID));
+            }
+        }
+
+        [Fact]
+        public void CostTypeWithAFormulaIsAddedAndNotDeletedOnceACostUsesIt()
+        {
+            using (var list = new CostTypeChargeListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "نظافت راه پله";
+                    Field<ComboBox>(dialog, "comboDividedBy").SelectedIndex = 4;
+                    Field<NumericTextBox>(dialog, "numCostChargeConst").Text = "1000";
+                    Field<NumericTextBox>(dialog, "numCostChargeDgt").Text = "200";
+                    Field<NumericTextBox>(dialog, "numCostChargeMetr").Text = "30";
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Pump();
+                CostTypeCharge added = Assert.Single(Shown<CostTypeCharge>(list), c => c.Name == "نظافت راه پله");
+                Assert.Equal(new object[] { 1000d, 200d, 30d, 0d, ChargeType.GetFormula(200, 30, 0, 1000) },
+                    new object[] { added.CoefConst, added.CoefPeople, added.CoefArea, added.CoefParking,
+                        Field<OLVColumn>(list, "colFormula").GetStringValue(added) });
+
+                Utils.OpenConnection();
+                Db.Execute("INSERT INTO CostCharge (CostType, [Date], Price) VALUES (" + added.ID + ", #2026/01/01#, 5000)");
+                Db.DbSoft.Close();
+                Select<CostTypeCharge>(list, c => c.ID == added.ID);
+                string refused = null;
+                Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                Assert.Contains("قابل حذف نیست", refused);
+                Assert.NotNull(CostTypeCharge.Get(added.ID));
+            }
+        }
+
+        [Fact]
+        public void IncomeTypeIsAddedCopiedAndNotDeletedOnceAnIncomeUsesIt()
+        {
+            using (var list = new IncomeTypeChargeListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "اجاره پشت بام";
+                    Field<ComboBox>(dialog, "cmbDividedBY").SelectedIndex = 2;
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Pump();
+                IncomeTypeCharge added = Assert.Single(Shown<IncomeTypeCharge>(list), c => c.Name == "اجاره پشت بام");
+                Assert.Equal(new object[] { "مساحت", 1d, 0d }, new object[] { added.DividedBY, added.CoefArea, added.CoefConst });
+
+                Select<IncomeTypeCharge>(list, c => c.ID == added.ID);
+                Dialog(() => Click(list, "btnCopy"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "اجاره تابلو";
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal("مساحت", Assert.Single(Shown<IncomeTypeCharge>(list), c => c.Name == "اجاره تابلو").DividedBY);
+
+                Utils.OpenConnection();
+                Db.Execute("INSERT INTO tblIncomeCharge (IncomeTypeID, Dt, Doller) VALUES (" + added.ID + ", #2026/01/01#, 5000)");
+                Db.DbSoft.Close();
+                Select<IncomeTypeCharge>(list, c => c.ID == added.ID);
+                string refused = null;
+                Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                Assert.Contains("قابل حذف نیست", refused);
+                Assert.NotNull(IncomeTypeCharge.Get(added.ID));
+            }
+        }
+
+        [Fact]
+        public void ReminderIsAddedForAPersonAndMarkedSeen()
+        {
+            Person p = NewPerson("یادآوری لیست");
+            using (var list = new GalsaVia.Tools.ReminderListForm(false))
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txt_Text").Text = "تمدید بیمه آسانسور";
+                    var people = Field<EasyCompletionComboBox>(dialog, "cmb_Person");
+                    people.SelectedIndex = people.Items.Cast<IEntity>().ToList().FindIndex(x => x.ID == p.ID);
+                    Field<Button>(dialog, "OK_Button").PerformClick();
+                });
+                Pump();
+                Reminder added = Assert.Single(Shown<Reminder>(list), r => r.Name == "تمدید بیمه آسانسور");
+                Assert.Equal(new object[] { p.ID, DateTime.Today, false }, new object[] { added.PersonInfo.ID, added.Date, added.Status });
+
+                Select<Reminder>(list, r => r.ID == added.ID);
+                Click(list, "btnSeen");
+                Pump();
+                Assert.True(Shown<Reminder>(list).Single(r => r.ID == added.ID).Status);
+            }
+        }
+
+        [Fact]
+        public void PhoneNumberIsAddedFilteredByItsGroupAndATakenNameIsRefused()
+        {
+            using (var list = new TellListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "تاسیسات ساختمان";
+                    Field<TextBox>(dialog, "_txtMobile").Text = "09123334455";
+                    Field<ComboBox>(dialog, "_cmbGroup").Text = "خدمات";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                Tell added = Assert.Single(Shown<Tell>(list), t => t.Name == "تاسیسات ساختمان");
+                Assert.Equal(new[] { "09123334455", "خدمات" }, new[] { added.Mobile, added.Group });
+
+                var groups = Field<EasyCompletionToolStripComboBox>(list, "cmbGroup");
+                groups.SelectedIndex = groups.Items.IndexOf("خدمات");
+                Click(list, "btnReload");
+                Pump();
+                Assert.All(Shown<Tell>(list), t => Assert.Equal("خدمات", t.Group));
+
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    var name = Field<TextBox>(dialog, "_txtName");
+                    name.Text = "تاسیسات ساختمان";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.Equal("این نام قبلا در دفترچه تلفن ثبت شده است.", Error(dialog, "_validator", name));
+                });
             }
         }
     }
