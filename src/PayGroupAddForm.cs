@@ -282,7 +282,7 @@ namespace GalsaVia.Financial
             btnOK.Name = "btnOK";
             btnOK.Size = new Size(75, 23);
             btnOK.TabIndex = 2;
-            btnOK.Text = "btnOK";
+            btnOK.Text = "تایید";
             btnOK.UseVisualStyleBackColor = true;
             btnOK.Click += btnOK_Click;
             // 
@@ -294,7 +294,7 @@ namespace GalsaVia.Financial
             btnCancel.Name = "btnCancel";
             btnCancel.Size = new Size(75, 23);
             btnCancel.TabIndex = 3;
-            btnCancel.Text = "btnCancel";
+            btnCancel.Text = "انصراف";
             btnCancel.UseVisualStyleBackColor = true;
             btnCancel.Click += btnCancel_Click;
             // 
@@ -346,7 +346,7 @@ namespace GalsaVia.Financial
             label1.Name = "label1";
             label1.Size = new Size(32, 13);
             label1.TabIndex = 0;
-            label1.Text = "label1";
+            label1.Text = "تاریخ:";
             // 
             // label3
             // 
@@ -355,7 +355,7 @@ namespace GalsaVia.Financial
             label3.Name = "label3";
             label3.Size = new Size(31, 13);
             label3.TabIndex = 2;
-            label3.Text = "label3";
+            label3.Text = "مبلغ:";
             // 
             // curCoin
             // 
@@ -364,7 +364,7 @@ namespace GalsaVia.Financial
             curCoin.Name = "curCoin";
             curCoin.Size = new Size(55, 13);
             curCoin.TabIndex = 4;
-            curCoin.Text = "curCoin";
+            curCoin.Text = "ریال";
             // 
             // txtDescription
             // 
@@ -382,7 +382,7 @@ namespace GalsaVia.Financial
             label4.Name = "label4";
             label4.Size = new Size(51, 13);
             label4.TabIndex = 7;
-            label4.Text = "label4";
+            label4.Text = "توضیحات:";
             // 
             // gbPay
             // 
@@ -401,7 +401,7 @@ namespace GalsaVia.Financial
             gbPay.Size = new Size(344, 356);
             gbPay.TabIndex = 1;
             gbPay.TabStop = false;
-            gbPay.Text = "gbPay";
+            gbPay.Text = "اطلاعات پرداخت";
             // 
             // cmbGroup
             // 
@@ -420,7 +420,7 @@ namespace GalsaVia.Financial
             label6.Name = "label6";
             label6.Size = new Size(65, 13);
             label6.TabIndex = 0;
-            label6.Text = "label6";
+            label6.Text = "گروه اشخاص:";
             // 
             // clbPeople
             // 
@@ -447,7 +447,7 @@ namespace GalsaVia.Financial
             label5.Name = "label5";
             label5.Size = new Size(58, 13);
             label5.TabIndex = 5;
-            label5.Text = "label5";
+            label5.Text = "نوع پرداخت:";
             // 
             // gbPayInfo
             // 
@@ -460,7 +460,7 @@ namespace GalsaVia.Financial
             gbPayInfo.Size = new Size(360, 356);
             gbPayInfo.TabIndex = 0;
             gbPayInfo.TabStop = false;
-            gbPayInfo.Text = "gbPayInfo";
+            gbPayInfo.Text = "پرداخت به";
             // 
             // PayGroupAddForm
             // 

@@ -109,7 +109,7 @@ namespace GalsaVia.Financial
 			this.toolStrip1.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
 			this.toolStrip1.Size = new System.Drawing.Size(920, 69);
 			this.toolStrip1.TabIndex = 0;
-			this.toolStrip1.Text = "";
+			this.toolStrip1.Text = "toolStrip1";
 			// 
 			// btnAdd
 			// 
@@ -118,9 +118,9 @@ namespace GalsaVia.Financial
 			this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size(52, 66);
-			this.btnAdd.Text = "";
+			this.btnAdd.Text = "جدید";
 			this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnAdd.ToolTipText = "";
+			this.btnAdd.ToolTipText = "ثبت دریافت جدید (Ctrl+N)";
 			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
 			// 
 			// btnGroupAdd
@@ -130,9 +130,9 @@ namespace GalsaVia.Financial
 			this.btnGroupAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnGroupAdd.Name = "btnGroupAdd";
 			this.btnGroupAdd.Size = new System.Drawing.Size(69, 66);
-			this.btnGroupAdd.Text = "";
+			this.btnGroupAdd.Text = "ثبت گروهی";
 			this.btnGroupAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnGroupAdd.ToolTipText = "";
+			this.btnGroupAdd.ToolTipText = "ثبت دریافت برای گروهی از اشخاص (Ctrl+G)";
 			this.btnGroupAdd.Click += new System.EventHandler(this.btnGroupAdd_Click);
 			// 
 			// btnChargeAdd
@@ -143,9 +143,9 @@ namespace GalsaVia.Financial
 			this.btnChargeAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnChargeAdd.Name = "btnChargeAdd";
 			this.btnChargeAdd.Size = new System.Drawing.Size(98, 66);
-			this.btnChargeAdd.Text = "";
+			this.btnChargeAdd.Text = "دریافت شارژ واحد";
 			this.btnChargeAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnChargeAdd.ToolTipText = "";
+			this.btnChargeAdd.ToolTipText = "دریافت شارژ از مستاجر یا مالک واحد (Ctrl+H)";
 			this.btnChargeAdd.Visible = false;
 			this.btnChargeAdd.Click += new System.EventHandler(this.btnChargeAdd_Click);
 			// 
@@ -157,9 +157,9 @@ namespace GalsaVia.Financial
 			this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnEdit.Name = "btnEdit";
 			this.btnEdit.Size = new System.Drawing.Size(52, 66);
-			this.btnEdit.Text = "";
+			this.btnEdit.Text = "ویرایش";
 			this.btnEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnEdit.ToolTipText = "";
+			this.btnEdit.ToolTipText = "ویرایش دریافت انتخاب شده (Ctrl+E)";
 			this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
 			// 
 			// btnDelete
@@ -170,9 +170,9 @@ namespace GalsaVia.Financial
 			this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.Size = new System.Drawing.Size(52, 66);
-			this.btnDelete.Text = "";
+			this.btnDelete.Text = "حذف";
 			this.btnDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnDelete.ToolTipText = "";
+			this.btnDelete.ToolTipText = "حذف دریافت های انتخاب شده (Delete)";
 			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
 			// btnCopy
@@ -183,9 +183,9 @@ namespace GalsaVia.Financial
 			this.btnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnCopy.Name = "btnCopy";
 			this.btnCopy.Size = new System.Drawing.Size(52, 66);
-			this.btnCopy.Text = "";
+			this.btnCopy.Text = "کپی";
 			this.btnCopy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnCopy.ToolTipText = "";
+			this.btnCopy.ToolTipText = "ثبت دریافت جدید از روی دریافت انتخاب شده";
 			this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
 			// 
 			// btnSeperator2
@@ -201,9 +201,9 @@ namespace GalsaVia.Financial
 			this.btnExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnExcel.Name = "btnExcel";
 			this.btnExcel.Size = new System.Drawing.Size(77, 66);
-			this.btnExcel.Text = "";
+			this.btnExcel.Text = "ورود از اکسل";
 			this.btnExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnExcel.ToolTipText = "";
+			this.btnExcel.ToolTipText = "ورود دریافت ها از فایل اکسل";
 			this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
 			// 
 			// btnSeperator3
@@ -220,9 +220,9 @@ namespace GalsaVia.Financial
 			this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnPrint.Name = "btnPrint";
 			this.btnPrint.Size = new System.Drawing.Size(52, 66);
-			this.btnPrint.Text = "";
+			this.btnPrint.Text = "چاپ";
 			this.btnPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnPrint.ToolTipText = "";
+			this.btnPrint.ToolTipText = "چاپ رسید دریافت";
 			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
 			// 
 			// btnPrintRoll
@@ -233,9 +233,9 @@ namespace GalsaVia.Financial
 			this.btnPrintRoll.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnPrintRoll.Name = "btnPrintRoll";
 			this.btnPrintRoll.Size = new System.Drawing.Size(72, 66);
-			this.btnPrintRoll.Text = "";
+			this.btnPrintRoll.Text = "چاپ فیش";
 			this.btnPrintRoll.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnPrintRoll.ToolTipText = "";
+			this.btnPrintRoll.ToolTipText = "چاپ فیش دریافت با چاپگر حرارتی";
 			this.btnPrintRoll.Click += new System.EventHandler(this.btnPrintRoll_Click);
 			// 
 			// btnSeperator4
@@ -252,9 +252,9 @@ namespace GalsaVia.Financial
 			this.btnSMS.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnSMS.Name = "btnSMS";
 			this.btnSMS.Size = new System.Drawing.Size(75, 66);
-			this.btnSMS.Text = "";
+			this.btnSMS.Text = "ارسال پیامک";
 			this.btnSMS.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.btnSMS.ToolTipText = "";
+			this.btnSMS.ToolTipText = "ارسال پیامک دریافت به شخص";
 			this.btnSMS.Click += new System.EventHandler(this.btnSMS_Click);
 			// 
 			// toolStrip2
@@ -279,7 +279,7 @@ namespace GalsaVia.Financial
 			this.lblPersonGroup.Font = new System.Drawing.Font("", 9F);
 			this.lblPersonGroup.Name = "lblPersonGroup";
 			this.lblPersonGroup.Size = new System.Drawing.Size(71, 22);
-			this.lblPersonGroup.Text = "";
+			this.lblPersonGroup.Text = "گروه اشخاص:";
 			// 
 			// cboPersonGroup
 			// 
@@ -296,7 +296,7 @@ namespace GalsaVia.Financial
 			this.lblPerson.Font = new System.Drawing.Font("", 9F);
 			this.lblPerson.Name = "lblPerson";
 			this.lblPerson.Size = new System.Drawing.Size(63, 22);
-			this.lblPerson.Text = "";
+			this.lblPerson.Text = "شخص:";
 			// 
 			// cboPerson
 			// 
@@ -309,7 +309,7 @@ namespace GalsaVia.Financial
 			this.lblBank.Font = new System.Drawing.Font("", 9F);
 			this.lblBank.Name = "lblBank";
 			this.lblBank.Size = new System.Drawing.Size(64, 22);
-			this.lblBank.Text = "";
+			this.lblBank.Text = "بانک:";
 			// 
 			// cboBank
 			// 
@@ -322,52 +322,52 @@ namespace GalsaVia.Financial
 			// 
 			// olvColumn1
 			// 
-			this.olvColumn1.AspectName = "";
-			this.olvColumn1.Text = "";
+			this.olvColumn1.AspectName = "ID";
+			this.olvColumn1.Text = "شماره";
 			this.olvColumn1.Width = 80;
 			// 
 			// olvColumn2
 			// 
-			this.olvColumn2.AspectName = "";
-			this.olvColumn2.Text = "";
+			this.olvColumn2.AspectName = "PersonInfo.Name";
+			this.olvColumn2.Text = "نام شخص";
 			this.olvColumn2.Width = 132;
 			// 
 			// olvColumn3
 			// 
-			this.olvColumn3.AspectName = "";
-			this.olvColumn3.Text = "";
+			this.olvColumn3.AspectName = "PersonGroupInfo.Name";
+			this.olvColumn3.Text = "گروه";
 			this.olvColumn3.Width = 113;
 			// 
 			// olvColumn4
 			// 
-			this.olvColumn4.AspectName = "";
-			this.olvColumn4.Tag = "";
-			this.olvColumn4.Text = "";
+			this.olvColumn4.AspectName = "Date";
+			this.olvColumn4.Tag = "Date";
+			this.olvColumn4.Text = "تاریخ";
 			this.olvColumn4.Width = 118;
 			// 
 			// olvColumn5
 			// 
-			this.olvColumn5.AspectName = "";
-			this.olvColumn5.Tag = "";
-			this.olvColumn5.Text = "";
+			this.olvColumn5.AspectName = "Price";
+			this.olvColumn5.Tag = "Price";
+			this.olvColumn5.Text = "مبلغ";
 			this.olvColumn5.Width = 100;
 			// 
 			// olvColumn6
 			// 
-			this.olvColumn6.AspectName = "";
-			this.olvColumn6.Text = "";
+			this.olvColumn6.AspectName = "BankInfo.Name";
+			this.olvColumn6.Text = "نوع / بانک";
 			this.olvColumn6.Width = 100;
 			// 
 			// olvColumn7
 			// 
-			this.olvColumn7.AspectName = "";
-			this.olvColumn7.Text = "";
+			this.olvColumn7.AspectName = "Desc";
+			this.olvColumn7.Text = "توضیحات";
 			this.olvColumn7.Width = 240;
 			// 
 			// olvColumn8
 			// 
-			this.olvColumn8.AspectName = "";
-			this.olvColumn8.Text = "";
+			this.olvColumn8.AspectName = "PersonInfo.Code";
+			this.olvColumn8.Text = "کد شخص";
 			this.olvColumn8.Width = 100;
 			// 
 			// ReceiveListForm
@@ -380,7 +380,7 @@ namespace GalsaVia.Financial
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.Name = "ReceiveListForm";
-			this.Text = "";
+			this.Text = "دریافت ها";
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReceiveListForm_KeyDown);
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();

@@ -94,7 +94,7 @@ namespace GalsaVia.Framework
                 this.txtName, this.NewLabel("lblName", "نام دستگاه:", 33),
                 this.cmbDevice, this.NewLabel("lblDevice", "نوع دستگاه:", 60),
                 this.cmbMethod, this.NewLabel("lblMethod", "روش ارتباط:", 87),
-                this.txtPSP, this.NewLabel("lblPSP", "کد شرکت پرداخت:", 114),
+                this.txtPSP, this.NewLabel("lblPSP", "شرکت پرداخت:", 114),
                 this.cmbConType, this.NewLabel("lblConType", "نوع اتصال:", 141),
                 this.txtIP, this.NewLabel("lblIP", "آدرس IP:پورت:", 168),
                 this.txtCom, this.NewLabel("lblCom", "پورت سریال:", 195),

@@ -105,6 +105,7 @@ namespace GalsaVia.Financial
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.toolStrip1.Size = new System.Drawing.Size(920, 69);
+            this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.TabIndex = 0;
             // 
             // btnAdd
@@ -113,6 +114,9 @@ namespace GalsaVia.Financial
             this.btnAdd.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAdd.Size = new System.Drawing.Size(52, 66);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "جدید";
+            this.btnAdd.ToolTipText = "ثبت پرداخت جدید (Ctrl+N)";
             this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
@@ -123,6 +127,9 @@ namespace GalsaVia.Financial
             this.btnChargeAdd.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnChargeAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnChargeAdd.Size = new System.Drawing.Size(98, 66);
+            this.btnChargeAdd.Name = "btnChargeAdd";
+            this.btnChargeAdd.Text = "پرداخت شارژ واحد";
+            this.btnChargeAdd.ToolTipText = "پرداخت شارژ از مستاجر یا مالک واحد (Ctrl+H)";
             this.btnChargeAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnChargeAdd.Visible = false;
             this.btnChargeAdd.Click += new System.EventHandler(this.btnChargeAdd_Click);
@@ -133,6 +140,9 @@ namespace GalsaVia.Financial
             this.btnGroupAdd.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnGroupAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnGroupAdd.Size = new System.Drawing.Size(69, 66);
+            this.btnGroupAdd.Name = "btnGroupAdd";
+            this.btnGroupAdd.Text = "ثبت گروهی";
+            this.btnGroupAdd.ToolTipText = "ثبت پرداخت برای گروهی از اشخاص (Ctrl+G)";
             this.btnGroupAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnGroupAdd.Click += new System.EventHandler(this.btnGroupAdd_Click);
             // 
@@ -143,6 +153,9 @@ namespace GalsaVia.Financial
             this.btnEdit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnEdit.Size = new System.Drawing.Size(52, 66);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "ویرایش";
+            this.btnEdit.ToolTipText = "ویرایش پرداخت انتخاب شده (Ctrl+E)";
             this.btnEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
@@ -153,6 +166,9 @@ namespace GalsaVia.Financial
             this.btnDelete.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDelete.Size = new System.Drawing.Size(52, 66);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "حذف";
+            this.btnDelete.ToolTipText = "حذف پرداخت های انتخاب شده (Delete)";
             this.btnDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
@@ -163,6 +179,9 @@ namespace GalsaVia.Financial
             this.btnCopy.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCopy.Size = new System.Drawing.Size(52, 66);
+            this.btnCopy.Name = "btnCopy";
+            this.btnCopy.Text = "کپی";
+            this.btnCopy.ToolTipText = "ثبت پرداخت جدید از روی پرداخت انتخاب شده";
             this.btnCopy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             // 
@@ -177,6 +196,9 @@ namespace GalsaVia.Financial
             this.btnExcel.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExcel.Size = new System.Drawing.Size(77, 66);
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.Text = "ورود از اکسل";
+            this.btnExcel.ToolTipText = "ورود پرداخت ها از فایل اکسل";
             this.btnExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
             // 
@@ -192,6 +214,9 @@ namespace GalsaVia.Financial
             this.btnPrint.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrint.Size = new System.Drawing.Size(52, 66);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Text = "چاپ";
+            this.btnPrint.ToolTipText = "چاپ رسید پرداخت";
             this.btnPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
@@ -202,6 +227,9 @@ namespace GalsaVia.Financial
             this.btnPrintRoll.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnPrintRoll.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrintRoll.Size = new System.Drawing.Size(72, 66);
+            this.btnPrintRoll.Name = "btnPrintRoll";
+            this.btnPrintRoll.Text = "چاپ فیش";
+            this.btnPrintRoll.ToolTipText = "چاپ فیش پرداخت با چاپگر حرارتی";
             this.btnPrintRoll.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnPrintRoll.Click += new System.EventHandler(this.btnPrintRoll_Click);
             // 
@@ -217,6 +245,9 @@ namespace GalsaVia.Financial
             this.btnSMS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnSMS.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSMS.Size = new System.Drawing.Size(75, 66);
+            this.btnSMS.Name = "btnSMS";
+            this.btnSMS.Text = "ارسال پیامک";
+            this.btnSMS.ToolTipText = "ارسال پیامک پرداخت به شخص";
             this.btnSMS.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnSMS.Click += new System.EventHandler(this.btnSMS_Click);
             // 
@@ -233,11 +264,14 @@ namespace GalsaVia.Financial
             this.toolStripFilter.Location = new System.Drawing.Point(0, 69);
             this.toolStripFilter.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.toolStripFilter.Size = new System.Drawing.Size(920, 25);
+            this.toolStripFilter.Name = "toolStripFilter";
             this.toolStripFilter.TabIndex = 0;
             // 
             // lblPersonGroup
             // 
             this.lblPersonGroup.Size = new System.Drawing.Size(71, 22);
+            this.lblPersonGroup.Name = "lblPersonGroup";
+            this.lblPersonGroup.Text = "گروه اشخاص:";
             // 
             // cmbPersonGroupFilter
             // 
@@ -245,19 +279,25 @@ namespace GalsaVia.Financial
             this.cmbPersonGroupFilter.HighlightMatches = false;
             this.cmbPersonGroupFilter.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
             this.cmbPersonGroupFilter.Size = new System.Drawing.Size(170, 25);
+            this.cmbPersonGroupFilter.Name = "cmbPersonGroupFilter";
             this.cmbPersonGroupFilter.SelectedIndexChanged += new System.EventHandler(this.cmbPersonGroupFilter_SelectedIndexChanged);
             // 
             // lblPerson
             // 
             this.lblPerson.Size = new System.Drawing.Size(63, 22);
+            this.lblPerson.Name = "lblPerson";
+            this.lblPerson.Text = "شخص:";
             // 
             // cmbPersonFilter
             // 
             this.cmbPersonFilter.Size = new System.Drawing.Size(150, 22);
+            this.cmbPersonFilter.Name = "cmbPersonFilter";
             // 
             // lblBank
             // 
             this.lblBank.Size = new System.Drawing.Size(64, 22);
+            this.lblBank.Name = "lblBank";
+            this.lblBank.Text = "بانک:";
             // 
             // cmbBank
             // 
@@ -265,38 +305,57 @@ namespace GalsaVia.Financial
             this.cmbBank.HighlightMatches = false;
             this.cmbBank.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
             this.cmbBank.Size = new System.Drawing.Size(150, 25);
+            this.cmbBank.Name = "cmbBank";
             // 
             // olvColumn1
             // 
             this.olvColumn1.Width = 80;
+            this.olvColumn1.AspectName = "ID";
+            this.olvColumn1.Text = "شماره";
             // 
             // olvColumn2
             // 
             this.olvColumn2.Width = 132;
+            this.olvColumn2.AspectName = "PersonInfo.Name";
+            this.olvColumn2.Text = "نام شخص";
             // 
             // olvColumn3
             // 
             this.olvColumn3.Width = 113;
+            this.olvColumn3.AspectName = "PersonGroupInfo.Name";
+            this.olvColumn3.Text = "گروه";
             // 
             // olvColumn4
             // 
             this.olvColumn4.Width = 118;
+            this.olvColumn4.AspectName = "Date";
+            this.olvColumn4.Text = "تاریخ";
+            this.olvColumn4.Tag = "Date";
             // 
             // olvColumn5
             // 
             this.olvColumn5.Width = 100;
+            this.olvColumn5.AspectName = "Price";
+            this.olvColumn5.Text = "مبلغ";
+            this.olvColumn5.Tag = "Price";
             // 
             // olvColumn6
             // 
             this.olvColumn6.Width = 100;
+            this.olvColumn6.AspectName = "BankInfo.Name";
+            this.olvColumn6.Text = "نوع / بانک";
             // 
             // olvColumn7
             // 
             this.olvColumn7.Width = 240;
+            this.olvColumn7.AspectName = "Desc";
+            this.olvColumn7.Text = "توضیحات";
             // 
             // olvColumn8
             // 
             this.olvColumn8.Width = 100;
+            this.olvColumn8.AspectName = "PersonInfo.Code";
+            this.olvColumn8.Text = "کد شخص";
             // 
             // PayListForm
             // 
@@ -305,6 +364,8 @@ namespace GalsaVia.Financial
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(925, 379);
             this.DisplayDate = true;
+            this.Name = "PayListForm";
+            this.Text = "پرداخت ها";
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyDown);
             this.panel1.ResumeLayout(false);
