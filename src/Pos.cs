@@ -217,12 +217,12 @@ namespace ValdaLor.Classes
                 case 2:
                     OutputFile = string.Format("PosExchange1_{0}.txt", FileNameCounter1);
                     FileNameCounter1 = (FileNameCounter1 + 1) % 10;
-                    Service_Method(price, AppDirectory + @"\PosExchange.exe");
+                    Service_Method(price, Path.Combine(AppDirectory, "PosExchange.exe"));
                     break;
                 case 3:
                     OutputFile = string.Format("PosExchange2_{0}.txt", FileNameCounter2);
                     FileNameCounter2 = (FileNameCounter2 + 1) % 10;
-                    Service_Method(price, AppDirectory + @"\PosExchange2.exe");
+                    Service_Method(price, Path.Combine(AppDirectory, "PosExchange2.exe"));
                     break;
                 default:
                     ProgRecieved("Not any method for sending to Pos");
