@@ -155,6 +155,42 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void BackupOfAnotherPasswordIsNotRestoredWithAWrongOne()
+        {
+            Execute("UPDATE Pass SET KeyPass = 'Other', Pass = 'p-123'");
+            string zip = MakeBackup(NewFolder("backup"));
+            Execute("UPDATE Pass SET KeyPass = 'EasyPass', Pass = '10110119'");
+            Person added = NewPerson("پس از پشتیبان دیگر");
+            string folder = NewFolder("restore");
+            using (var file = ZipFile.Read(zip))
+                file.ExtractAll(folder);
+            string[] said;
+            using (var guard = new RestartGuard())
+            using (var form = new RestoreForm())
+            {
+                Field<TextBox>(form, "txtPath").Text = folder;
+                form.Show();
+                said = Answering(Field<Button>(form, "btnRestore").PerformClick, d =>
+                {
+                    if (d is RestorePassForm)
+                    {
+                        Field<TextBox>(d, "txtPass").Text = "p-12";
+                        d.BeginInvoke(new Action(() =>
+                        {
+                            Field<Button>(d, "btnOK").PerformClick();
+                            d.DialogResult = DialogResult.Cancel;
+                        }));
+                    }
+                    else
+                        PressOk(d);
+                });
+                Assert.False(guard.RestartAsked);
+            }
+            Assert.Equal(new[] { "رمز فایل پشتیبان", "خطا" }, said.Select(t => t.Substring(0, t.IndexOf(':'))));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Person WHERE ID = " + added.ID));
+        }
+
+        [Fact]
         public void AutomaticBackupSetInItsWindowIsMadeWhenTheStartChecksTheBackup()
         {
             KeepingDatabase(() =>
@@ -201,6 +237,33 @@ namespace GalsaVia.Tests
                 string sent = Assert.Single(Directory.GetFiles(root));
                 using (var file = ZipFile.Read(sent))
                     Assert.Contains(file.Entries, e => e.FileName == Spec.DBName + ".mdb");
+            });
+        }
+
+        [Fact]
+        public void WebBackupMailsTheZippedDatabaseThroughTheMailServerItIsSetTo()
+        {
+            KeepingDatabase(() =>
+            {
+                string root = NewFolder("mail");
+                using (var smtp = new LocalSmtpServer(root))
+                using (var form = new WebBackupForm())
+                {
+                    Field<RadioButton>(form, "rdoMail").Checked = true;
+                    Field<TextBox>(form, "txtMailServer").Text = "127.0.0.1";
+                    Field<NumericUpDown>(form, "numPort").Value = smtp.Port;
+                    Field<CheckBox>(form, "chkSsl").Checked = false;
+                    Field<TextBox>(form, "txtMailUser").Text = "galsa";
+                    Field<TextBox>(form, "txtMailPass").Text = "secret";
+                    Field<TextBox>(form, "txtSender").Text = "backup@galsavia.test";
+                    Field<TextBox>(form, "txtReceiver").Text = "manager@galsavia.test";
+                    form.Show();
+                    string[] said = Answering(Field<Button>(form, "btnSend").PerformClick, d => { if (!(d is WebBackupLoadingForm)) PressOk(d); });
+                    Assert.Contains(said, t => t.Contains("موفقیت"));
+                }
+                string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(root)));
+                Assert.Contains("manager@galsavia.test", mail);
+                Assert.Contains("." + Spec.BackupExtension, mail);
             });
         }
 
