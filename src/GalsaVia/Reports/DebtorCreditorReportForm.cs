@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using wKdtDsCq8ZTpLPrlrjV;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Report
 {
@@ -74,14 +76,14 @@ namespace GalsaVia.Report
         protected override void FillFilters()
         {
             PersonGroups = PersonGroup.GetList();
-            PersonGroups.FillComboWithList(ref PersonGroupFormComboBox);
+            FormHelper.FillCompletionToolStripComboBox(PersonGroups, ref PersonGroupFormComboBox);
             Persons = Person.GetList(PersonGroupFormComboBox.SelectedIndex < 0 ? (int?)null : PersonGroups[PersonGroupFormComboBox.SelectedIndex].ID);
-            Extensions.FillPersonCombo(ref PersonFormComboBox, Persons);
+            FormHelper.FillPersonToolStripComboBox(ref PersonFormComboBox, Persons);
             BlockName = Home.GetBlocks();
             if (BlockName.Count > 0)
             {
                 cmbBlock.Enabled = true;
-                BlockName.FillCombo(ref cmbBlock);
+                FormHelper.FillStringCompletionToolStripComboBox(BlockName, ref cmbBlock);
             }
             else
             {
@@ -92,7 +94,7 @@ namespace GalsaVia.Report
         private void PersonGroupName_SelectedIndexChanged(object sender, EventArgs e)
         {
             Persons = Person.GetList(PersonGroupFormComboBox.SelectedIndex < 0 ? (int?)null : PersonGroups[PersonGroupFormComboBox.SelectedIndex].ID);
-            Extensions.FillPersonCombo(ref PersonFormComboBox, Persons);
+            FormHelper.FillPersonToolStripComboBox(ref PersonFormComboBox, Persons);
         }
 
         private void cmbProvince_SelectedIndexChanged(object sender, EventArgs e)
@@ -150,11 +152,11 @@ namespace GalsaVia.Report
             string Title = titles[cmbState.SelectedIndex] + personGroup + person + IsActive + MaskTozihat;
             if (faDateFrom.Value.HasValue)
             {
-                Title = Title + " - از تاریخ " + faDateFrom.Value.Value.ToPersian();
+                Title = Title + " - از تاریخ " + PersianFormatter.ToPersianDate(faDateFrom.Value.Value);
             }
             if (faDateTo.Value.HasValue)
             {
-                Title = Title + " تا تاریخ " + faDateTo.Value.Value.ToPersian();
+                Title = Title + " تا تاریخ " + PersianFormatter.ToPersianDate(faDateTo.Value.Value);
             }
             return Title;
         }
@@ -232,14 +234,14 @@ namespace GalsaVia.Report
                     item.Email,
                     item.Address,
                     item.Desc,
-                    item.PreDebt.ToMonetaryString(),
-                    item.SumReceive.ToNumberString(),
-                    item.SumPay.ToNumberString(),
-                    item.SumDebtor.ToNumberString(),
-                    item.SumCreditor.ToNumberString(),
-                    item.SumCharge.ToMonetaryString(),
+                    Utils.ToNumberString(item.PreDebt, true),
+                    Utils.ToNumberString(item.SumReceive, true),
+                    Utils.ToNumberString(item.SumPay, true),
+                    Utils.ToNumberString(item.SumDebtor, true),
+                    Utils.ToNumberString(item.SumCreditor, true),
+                    Utils.ToNumberString(item.SumCharge, true),
                     item.State,
-                    Math.Abs(item.SumAll).ToNumberString()
+                    Utils.ToNumberString(Math.Abs(item.SumAll), true)
                 };
                 SumPreDebt += item.PreDebt;
                 SumReceiveAll += item.SumReceive;
@@ -267,7 +269,7 @@ namespace GalsaVia.Report
                 newMessageText = newMessageText.Replace(@"{نام}", item.FirstName);
                 newMessageText = newMessageText.Replace(@"{فامیل}", item.LastName);
                 newMessageText = newMessageText.Replace(@"{وضعیت}", item.State);
-                newMessageText = newMessageText.Replace(@"{مبلغ}", Math.Abs(item.SumAll).ToNumberString());
+                newMessageText = newMessageText.Replace(@"{مبلغ}", Utils.ToNumberString(Math.Abs(item.SumAll), true));
                 newSMSMessages.Add(new SMSMessage(item.Name, item.Mobile, newMessageText));
             }
             string State = "مانده حساب";
@@ -284,27 +286,27 @@ namespace GalsaVia.Report
 
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("مانده اولیه {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumPreDebt.ToMonetaryString());
+                footer.Add(Utils.ToNumberString(SumPreDebt, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع واریزی از {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumReceiveAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumReceiveAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع پرداختی به {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumPayAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumPayAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع بدهکاری {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumDebtorAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumDebtorAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع بستانکاری {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumCreditorAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumCreditorAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع فاکتورهای صادره {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumChargeAll.ToMonetaryString());
+                footer.Add(Utils.ToNumberString(SumChargeAll, true));
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf("وضعیت")))
             {
@@ -312,13 +314,13 @@ namespace GalsaVia.Report
             }
             if (chkListItems.GetItemChecked(chkListItems.Items.IndexOf(string.Format("جمع نهایی {0}", CurrencyLabel.Currency))))
             {
-                footer.Add(SumAll.ToNumberString());
+                footer.Add(Utils.ToNumberString(SumAll, true));
             }
             if (footer.Count < 2 || Count <= 1 || Counter <= 1)
             {
                 footer = null;
             }
-            webBrowser1.DocumentText = HtmlReport.Create(CreateTitle(), HeadersExcel, DataExcel, footer?.ToArray(), A4);
+            webBrowser1.DocumentText = HtmlReport.CreateReport(CreateTitle(), HeadersExcel, DataExcel, footer?.ToArray(), A4);
         }
 
         protected override void btnSMS_Click(object sender, EventArgs e)
