@@ -50,10 +50,10 @@ namespace ValdaLor.SettingsUC
         /// <summary>تحرير الصورة الخلفية المعروضة في الشاشة الرئيسية</summary>
         private void ReleaseBackroundImage()
         {
-            if (ValdaLorForm.ScreenForm.BackgroundImage != null)
+            if (GalsaVia.Program.MainWindow.BackgroundImage != null)
             {
-                ValdaLorForm.ScreenForm.BackgroundImage.Dispose();
-                ValdaLorForm.ScreenForm.BackgroundImage = null;
+                GalsaVia.Program.MainWindow.BackgroundImage.Dispose();
+                GalsaVia.Program.MainWindow.BackgroundImage = null;
             }
         }
         /// <summary>حساب الصورة الخلفية بحسب الاختيار</summary>
@@ -163,8 +163,8 @@ namespace ValdaLor.SettingsUC
             ValdaLor.Code.Utils.DisplayData.SaveValues();
 
             //Apply Changes
-            ValdaLorForm.ScreenForm.SetSoftwareFont();
-            ValdaLorForm.ScreenForm.SetToolbarImageSize();
+            GalsaVia.Program.MainWindow.SetSoftwareFont();
+            GalsaVia.Program.MainWindow.SetToolbarImageSize();
             ReleaseBackroundImage();
 
             try
