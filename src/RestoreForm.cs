@@ -46,10 +46,10 @@ namespace GalsaVia.Backup
 			if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 			{
 				this.txtPath.Text = this.folderBrowserDialog1.SelectedPath;
-				if (this.txtPath.Text[this.txtPath.Text.Length - 1] != '\\')
+				if (this.txtPath.Text[this.txtPath.Text.Length - 1] != Path.DirectorySeparatorChar)
 				{
 					TextBox pathBox = this.txtPath;
-					pathBox.Text += "\\";
+					pathBox.Text += Path.DirectorySeparatorChar;
 				}
 			}
 		}
