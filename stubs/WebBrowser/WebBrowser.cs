@@ -23,6 +23,7 @@ namespace System.Windows.Forms
         private bool completePending;
         private PageSettings pageSettings;
         private int printLine;
+        private float textScale = 1f;
 
         public event WebBrowserDocumentCompletedEventHandler DocumentCompleted;
 
@@ -105,6 +106,8 @@ namespace System.Windows.Forms
             doc.PrintPage += (s, e) =>
             {
                 RectangleF area = e.MarginBounds;
+                // Mono's printer pages place text by points (1/72 inch) where shapes go by the page's 1/100 inch
+                textScale = doc.PrintController.IsPreview || Type.GetType("Mono.Runtime") == null ? 1f : 0.72f;
                 printLine = Draw(e.Graphics, area, printLine, true);
                 e.HasMorePages = printLine < lines.Count;
             };
@@ -209,10 +212,9 @@ namespace System.Windows.Forms
                     foreach (string t in texts)
                     {
                         float tw = g.MeasureString(t, f).Width;
-                        // drawn at a point: Mono's printing leaves out text laid out in a rectangle, and places
-                        // text by points (1/72 inch) where shapes go by the page's 1/100 inch
+                        // drawn at a point: Mono's printing leaves out text laid out in a rectangle
                         float tx = line.Center || c.Header ? box.X + (w - tw) / 2 : box.Right - 6 - tw;
-                        float k = paging && Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
+                        float k = paging ? textScale : 1f;
                         g.DrawString(t, f, Brushes.Black, tx * k, ty * k);
                         ty += lh;
                     }
