@@ -148,6 +148,13 @@ namespace GalsaVia.Tests
 
                 view.Items[0].Selected = true;
                 Pump();
+                int shown = 0;
+                WithDialog(Field<ToolStripButton>(list, "btnEdit").PerformClick, dialog =>
+                {
+                    shown = Field<ListView>(dialog, "listHomes").Items.Count;
+                    dialog.Close();
+                });
+                Assert.Equal(2, shown);
                 Assert.True(Field<ToolStripButton>(list, "btnDelete").Enabled);
                 WithDialog(Field<ToolStripButton>(list, "btnDelete").PerformClick, dialog => dialog.AcceptButton.PerformClick());
                 Pump();

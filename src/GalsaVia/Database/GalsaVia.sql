@@ -196,6 +196,9 @@ CREATE VIEW tblChargeType AS
   FROM tblIncomeCharge ic JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
   UNION ALL SELECT pr.ID, pr.[Type], '', CAST(pr.HomeID AS TEXT), 0.0, 0.0, 0.0, 0.0, '', '', '', '', pr.Price, pr.[Date] FROM PenaltyReward pr WHERE pr.Deleted = 0;
 
+-- A charge's fixed charge as the charge form shows it when the charge is opened again (ChargeDetail.GetFixedCharge):
+-- ID = the charge's ID, how it was shared, for whom, over which units, and the amount typed (0 for each unit's own fixed charge).
+CREATE VIEW CostCharges AS SELECT ChargeID AS ID, DividedBy, [For], Included, MAX(CASE WHEN DividedBy = 'ثابت' THEN 0.0 ELSE AllPrice END) AS Price FROM ChargeDetails WHERE CostName = 'شارژ ثابت' GROUP BY ChargeID;
 -- The slips (FinancialPrintForm): a payment, receipt, cost, income or transfer as the slip reads it (another edition's tables
 -- FinancialOf*, over this program's ones): Amount/NumberConversion its amount, Bank its account's name, StateLang 2 (an invoice),
 -- Weight and Karat empty (gold editions), PaymentTypeName how it was paid; the *Description views give its number.
