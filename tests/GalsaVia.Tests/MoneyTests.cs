@@ -60,6 +60,142 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void PaymentIsEnteredListedEditedAndDeletedWithTheResidentsBalance()
+        {
+            Person p = NewPerson("پرداخت فرم", PersonTypes.Resident);
+            using (var list = new PayListForm())
+            {
+                list.Show();
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    PickPerson(Field<EasyMultiColumnComboBox>(dialog, "_cmbPerson"), p);
+                    Field<NumericTextBox>(dialog, "_pMoney").Text = "250000";
+                    Field<TextBox>(dialog, "_pDesc").Text = "قسط آسانسور";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                Pay added = Assert.Single(Shown<Pay>(list), x => x.PersonInfo.ID == p.ID);
+                Assert.Equal(new object[] { 250000d, "قسط آسانسور", DateTime.Today }, new object[] { added.Price, added.Desc, added.Date });
+                Assert.Equal(250000d, Balance(p).SumPay);
+
+                Select(list, added.ID);
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnEdit").PerformClick, dialog =>
+                {
+                    Assert.Equal("250000", Field<NumericTextBox>(dialog, "_pMoney").Text.Replace(",", ""));
+                    Field<NumericTextBox>(dialog, "_pMoney").Text = "300000";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                Assert.Equal(300000d, Assert.Single(Shown<Pay>(list), x => x.PersonInfo.ID == p.ID).Price);
+                Assert.Equal(300000d, Balance(p).SumPay);
+
+                Select(list, added.ID);
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnDelete").PerformClick, PressYes);
+                Pump();
+                Assert.DoesNotContain(Shown<Pay>(list), x => x.PersonInfo.ID == p.ID);
+                Assert.Equal(0d, Balance(p).SumPay);
+            }
+        }
+
+        [Fact]
+        public void ReceiptIsEnteredListedCountedAndTextedToTheResident()
+        {
+            Person p = NewPerson("دریافت فرم", PersonTypes.Resident, mobile: "09121112233");
+            var requests = new List<string>();
+            var panel = new HttpListener();
+            int port = FreePort();
+            panel.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            panel.Start();
+            panel.BeginGetContext(r =>
+            {
+                var ctx = panel.EndGetContext(r);
+                lock (requests) requests.Add(WebUtility.UrlDecode(ctx.Request.Url.Query));
+                byte[] ok = Encoding.UTF8.GetBytes("ok");
+                ctx.Response.OutputStream.Write(ok, 0, ok.Length);
+                ctx.Response.Close();
+            }, null);
+            SMSSection section = Array.Find(Spec.SMSSectionList, s => s.ID == 2);
+            string pattern = section.Text;
+            section.AutoSend = true;
+            section.Text = "دریافت شما ثبت شد";
+            SMS.Enable = true;
+            SMS.Panels.Add(new SMSPanel { ID = 900, SendPattern = "http://127.0.0.1:" + port + "/send?from={0}&to={1}&text={2}",
+                ResultFunction = "public static string SMSResult(string x) { return x; }" });
+            SMS.PanelID = 900;
+            try
+            {
+                using (var list = new ReceiveListForm())
+                {
+                    list.Show();
+                    Pump();
+                    WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                    {
+                        PickPerson(Field<EasyMultiColumnComboBox>(dialog, "cmbPersons"), p);
+                        Field<NumericTextBox>(dialog, "nmrMablagh").Text = "480000";
+                        Field<Button>(dialog, "btnAccept").PerformClick();
+                    });
+                    Pump();
+                    Receive added = Assert.Single(Shown<Receive>(list), x => x.PersonInfo.ID == p.ID);
+                    Assert.Equal(new object[] { 480000d, DateTime.Today }, new object[] { added.Price, added.Date });
+                }
+                Assert.Equal(480000d, Balance(p).SumReceive);
+                PumpUntil(() => { lock (requests) return requests.Count > 0; });
+                Assert.Contains("to=09121112233", Assert.Single(requests));
+            }
+            finally
+            {
+                section.AutoSend = SMS.Enable = false;
+                section.Text = pattern;
+                SMS.PanelID = -1;
+                panel.Stop();
+            }
+        }
+
+        [Fact]
+        public void PaymentsAndReceiptsByUnitAndByGroupGoToTheChosenPersons()
+        {
+            Person owner = NewPerson("مالک واحد پول", PersonTypes.Owner);
+            Person tenant = NewPerson("مستاجر واحد پول", PersonTypes.Resident);
+            var home = new Home(0, "واحد پول") { OwnerInfo = owner, TenantInfo = tenant, Desc = "" };
+            home.ID = Home.Insert(home);
+            Action<Form> byUnit = dialog =>
+            {
+                var homes = Field<EasyCompletionComboBox>(dialog, "cmbHome");
+                homes.SelectedIndex = homes.Items.Cast<IEntity>().ToList().FindIndex(h => h.ID == home.ID);
+                Field<ComboBox>(dialog, "cmbPerson").SelectedIndex = 1;
+                Field<NumericTextBox>(dialog, "txtPrice").Text = "70000";
+                Field<Button>(dialog, "btnOk").PerformClick();
+            };
+            Action<Form> byGroup = dialog =>
+            {
+                var people = Field<EasyListCheckedBox>(dialog, "clbPeople").CheckedList;
+                foreach (Person p in new[] { owner, tenant })
+                    people.SetItemChecked(people.Items.Cast<Person>().ToList().FindIndex(x => x.ID == p.ID), true);
+                Field<NumericTextBox>(dialog, "txtValue").Text = "15000";
+                Field<Button>(dialog, "btnOK").PerformClick();
+            };
+            using (var list = new PayListForm())
+            {
+                list.Show();
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnChargeAdd").PerformClick, byUnit);
+                WithDialog(Field<ToolStripButton>(list, "btnGroupAdd").PerformClick, byGroup);
+            }
+            using (var list = new ReceiveListForm())
+            {
+                list.Show();
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnChargeAdd").PerformClick, byUnit);
+                WithDialog(Field<ToolStripButton>(list, "btnGroupAdd").PerformClick, byGroup);
+            }
+            Assert.Equal(new object[] { 85000d, 85000d, 15000d, 15000d },
+                new object[] { Balance(owner).SumPay, Balance(owner).SumReceive, Balance(tenant).SumPay, Balance(tenant).SumReceive });
+        }
+
+        [Fact]
         public void CardReceiptIsSentToTheTerminalAndItsAnswerShownBeforeSaving()
         {
             Person p = NewPerson("کارت فرم", PersonTypes.Resident);
