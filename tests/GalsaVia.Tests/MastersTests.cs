@@ -16,7 +16,7 @@ namespace GalsaVia.Tests
     // The master-data screens (units, persons, groups, banks, cost and income types, reminders, phone book, SMS)
     // driven through their list windows and the add forms they open.
     [Collection("Database")]
-    public class MastersTests : DatabaseTest
+    public partial class MastersTests : DatabaseTest
     {
         private static T[] Shown<T>(Form list)
         {
@@ -68,6 +68,26 @@ namespace GalsaVia.Tests
                 }
             box.DialogResult = answer;
             return text;
+        }
+
+        // Runs open and answers the message boxes it shows, one after another; their texts.
+        private static List<string> Answering(Action open, params DialogResult[] answers)
+        {
+            var texts = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !seen.Contains(f) && f.Visible);
+                if (box == null) return;
+                seen.Add(box);
+                texts.Add(Answer(box, answers[texts.Count]));
+                if (texts.Count == answers.Length) timer.Stop();
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+            return texts;
         }
 
         private static IEnumerable<Control> AllControls(Control c)
@@ -150,6 +170,52 @@ namespace GalsaVia.Tests
                     Assert.Equal(new object[] { "3", false }, new object[] { edited.Floor, edited.Status });
                     Assert.Equal(new object[] { "3", owner.ID, 110d, true }, new object[] { copy.Floor, copy.OwnerInfo.ID, copy.Area, copy.Status });
                 }
+            }
+            finally
+            {
+                Home.MaxHomes = max;
+            }
+        }
+
+        [Fact]
+        public void UnitsAreImportedFromASheetAndABlockGetsItsFixedCharge()
+        {
+            Person owner = NewPerson("مالک شارژ ثابت", PersonTypes.Owner, code: "8801");
+            Person tenant = NewPerson("ساکن شارژ ثابت", PersonTypes.Resident, code: "8802");
+            Home other = NewHome("واحد بلوک دیگر");
+            int max = Home.MaxHomes;
+            Home.MaxHomes = 0;
+            try
+            {
+                using (var list = new HomeListForm())
+                {
+                    list.Show();
+                    Pump();
+                    object[][] rows = {
+                        new object[] { "نام واحد", "بلوک", "طبقه", "شماره واحد", "کد مستاجر", "تاریخ اجاره", "کد مالک" },
+                        new object[] { "واحد ثابت ۱", "ث", "1", "1", "8802", "", "8801" },
+                        new object[] { "واحد ثابت ۲", "ث", "1", "2", "8802", "", "8801" } };
+                    ExcelSheet.Import("fixedhomes", rows, () => Click(list, "btnExcel"));
+                    Pump();
+                    Assert.Equal(2, Shown<Home>(list).Count(h => h.Block == "ث" && h.OwnerInfo.ID == owner.ID));
+
+                    List<string> boxes = null;
+                    Dialog(() => Click(list, "btnFixedCharge"), form =>
+                    {
+                        var blocks = Field<ComboBox>(form, "cmbBlock");
+                        blocks.SelectedIndex = blocks.Items.IndexOf("ث");
+                        Field<NumericTextBox>(form, "txtMonthly").Text = "250000";
+                        boxes = Answering(Field<Button>(form, "btnOk").PerformClick, DialogResult.Yes, DialogResult.OK);
+                    });
+                    Assert.Contains("2", boxes[1]);
+                }
+                Utils.OpenConnection();
+                var charged = Db.DbSoft.CreateCommand();
+                charged.CommandText = "SELECT COUNT(*) FROM houses WHERE Area1=250000 AND Block='ث'";
+                Assert.Equal(2, Convert.ToInt32(charged.ExecuteScalar()));
+                charged.CommandText = "SELECT Area1 FROM houses WHERE ID=" + other.ID;
+                Assert.Equal(0d, Convert.ToDouble(charged.ExecuteScalar()));
+                Db.DbSoft.Close();
             }
             finally
             {
@@ -360,6 +426,76 @@ namespace GalsaVia.Tests
                     Field<Button>(dialog, "_btnOK").PerformClick();
                     Assert.Equal("این نام قبلا در دفترچه تلفن ثبت شده است.", Error(dialog, "_validator", name));
                 });
+            }
+        }
+
+        [Fact]
+        public void GroupSmsGoesToTheChosenGroupThroughTheSmsPanel()
+        {
+            int group = PersonGroup.Insert(new PersonGroup(0, "گروه پیامک"));
+            NewPerson("پیامک یک", PersonTypes.Resident, group: group, mobile: "09120000001");
+            NewPerson("پیامک دو", PersonTypes.Owner, group: group, mobile: "09120000002");
+            NewPerson("بی موبایل", PersonTypes.Owner, group: group);
+
+            // The SMS panel: a listener on 127.0.0.1 that the panel setting points at.
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            int number = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            var panel = new System.Net.HttpListener();
+            panel.Prefixes.Add("http://127.0.0.1:" + number + "/sms/");
+            panel.Start();
+            var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            var serve = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = panel.GetContext();
+                        received.Enqueue(context.Request.QueryString["to"] + " " + context.Request.QueryString["text"]);
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes("ok");
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true };
+            serve.Start();
+            bool enable = SMS.Enable;
+            int panelID = SMS.PanelID;
+            SMS.Enable = true;
+            SMS.PanelID = 990;
+            SMS.Panels.Add(new SMSPanel { ID = 990, Provider = "local", SendPattern = "http://127.0.0.1:" + number + "/sms/?from={0}&to={1}&text={2}",
+                ResultFunction = "public class Function { public static string SMSResult(string x) { return \"1#R\" + x; } }" });
+            try
+            {
+                string[] results = null;
+                using (var form = new GalsaVia.Tools.SMSGroupSendForm())
+                {
+                    form.Show();
+                    Pump();
+                    var groups = Field<ComboBox>(form, "cmbGroup");
+                    groups.SelectedIndex = groups.Items.IndexOf("گروه پیامک");
+                    Assert.Equal(2, Field<CheckedListBox>(form, "lstPersons").Items.Count);
+                    AllControls(form).OfType<CheckBox>().Single().Checked = true;
+                    Field<TextBox>(form, "txtText").Text = "جلسه ساکنان جمعه";
+                    Dialog(() => AllControls(form).OfType<Button>().Single(b => b.Text == "ارسال").PerformClick(), sending =>
+                    {
+                        AllControls(sending).OfType<Button>().Single(b => b.Text == "ارسال").PerformClick();
+                        var view = AllControls(sending).OfType<ListView>().Single();
+                        results = Enumerable.Range(0, view.Items.Count).Select(i => view.Items[i].SubItems[3].Text).ToArray();
+                    });
+                }
+                Assert.Equal(new[] { "ok", "ok" }, results);
+                Assert.Equal(new[] { "09120000001 جلسه ساکنان جمعه", "09120000002 جلسه ساکنان جمعه" }, received.OrderBy(x => x).ToArray());
+            }
+            finally
+            {
+                SMS.Panels.RemoveAll(x => x.ID == 990);
+                SMS.Enable = enable;
+                SMS.PanelID = panelID;
+                panel.Stop();
             }
         }
     }

@@ -27,7 +27,7 @@ namespace ValdaLor.Controls
     // Checks a form's required controls when it saves. Validate() offers each required control to
     // ValidatePro, where the form checks it; unless the handler sets PerformDefault false, an empty
     // control fails too. Each failing control is marked with its error, the first is focused, and
-    // Validate() returns false, so the form does not save. A disabled control is not checked.
+    // Validate() returns false, so the form does not save. A disabled control, or one taken off the form, is not checked.
     public class ValidatorExtender : Component
     {
         private readonly List<Control> required = new List<Control>();
@@ -56,7 +56,7 @@ namespace ValdaLor.Controls
             Control first = null;
             foreach (Control control in required)
             {
-                if (!control.Enabled)
+                if (!control.Enabled || control.FindForm() == null)
                     continue;
                 var e = new ValidateProEventArgs(control);
                 ValidatePro?.Invoke(this, e);
