@@ -8,6 +8,8 @@ using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using ValdaLor.Classes;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Financial
 {
@@ -66,9 +68,9 @@ namespace GalsaVia.Financial
         protected override void FillFilters()
         {
             this.costTypes = CostTypeCharge.GetList();
-            ComboBoxHelper.Fill(this.costTypes, ref this.cmbCostType);
+            FormHelper.FillCompletionToolStripComboBox(this.costTypes, ref this.cmbCostType);
             this.banks = Bank.GetList();
-            ComboBoxHelper.Fill(this.banks, ref this.cmbBank);
+            FormHelper.FillCompletionToolStripComboBox(this.banks, ref this.cmbBank);
         }
 
         protected override void FillMethod()
@@ -91,9 +93,9 @@ namespace GalsaVia.Financial
 
             this.costCharges = CostCharge.GetList(temp);
             this.listView1.SetObjects(this.costCharges);
-            this.statusCount.Text = ((double)this.costCharges.Count).ToNumberString(false);
+            this.statusCount.Text = Utils.ToNumberString((double)this.costCharges.Count, false);
             var sum = this.costCharges.Sum(x => x.Price);
-            this.statusSum.Text = sum == 0 ? "" : "المجموع: " + sum.ToNumberString(true) + " " + CurrencyLabel.Currency;
+            this.statusSum.Text = sum == 0 ? "" : "المجموع: " + Utils.ToNumberString(sum, true) + " " + CurrencyLabel.Currency;
             this.DeselectAll();
 
         }
@@ -164,7 +166,7 @@ namespace GalsaVia.Financial
         protected override void btnDelete_Click(object sender, EventArgs e)
         {
             if (!this.costDelete.Enabled) return;
-            if (this.listView1.SelectedObjects.DeleteItems(DeleteCheck, CostCharge.Delete))
+            if (FormHelper.DeleteItems(this.listView1.SelectedObjects, DeleteCheck, CostCharge.Delete))
             {
                 this.FillMethod();
             }
@@ -515,12 +517,12 @@ namespace GalsaVia.Financial
             // 
             // olvRowIndex
             // 
-            this.olvRowIndex.AspectName = "RowIndex";
+            this.olvRowIndex.AspectName = "ID";
             this.olvRowIndex.Text = "#";
             // 
             // olvDate
             // 
-            this.olvDate.AspectName = "StringDate";
+            this.olvDate.AspectName = "Date";
             this.olvDate.Text = "التاريخ";
             this.olvDate.Width = 132;
             // 
@@ -532,39 +534,39 @@ namespace GalsaVia.Financial
             // 
             // olvType
             // 
-            this.olvType.AspectName = "TypeName";
+            this.olvType.AspectName = "CostTypeInfo.Name";
             this.olvType.Text = "نوع الفاتورة";
             this.olvType.Width = 100;
             // 
             // olvBank
             // 
-            this.olvBank.AspectName = "BankName";
+            this.olvBank.AspectName = "BankInfo.Name";
             this.olvBank.Tag = "البنك";
             this.olvBank.Text = "#";
             this.olvBank.Width = 118;
             // 
             // olvBankAccount
             // 
-            this.olvBankAccount.AspectName = "StringMoneyType";
+            this.olvBankAccount.AspectName = "Type";
             this.olvBankAccount.Tag = "حساب البنك";
             this.olvBankAccount.Text = "النوع";
             this.olvBankAccount.Width = 100;
             // 
             // olvPrice
             // 
-            this.olvPrice.AspectName = "StringPrice";
+            this.olvPrice.AspectName = "Price";
             this.olvPrice.Text = "السعر";
             this.olvPrice.Width = 100;
             // 
             // olvDetails
             // 
-            this.olvDetails.AspectName = "Details";
+            this.olvDetails.AspectName = "Desc";
             this.olvDetails.Text = "تفاصيل";
             this.olvDetails.Width = 240;
             // 
             // olvPaidDate
             // 
-            this.olvPaidDate.AspectName = "StringPaidDate";
+            this.olvPaidDate.AspectName = "PayDate";
             this.olvPaidDate.Text = "تاريخ الصرف";
             this.olvPaidDate.Width = 100;
             // 

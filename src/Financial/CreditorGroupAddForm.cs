@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using ValdaLor.Forms;
 using ValdaLor.Controls;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Code.Win32;
 using ValdaLor.Code.Helpers;
 using ValdaLor.EasyExcel;

@@ -1,6 +1,8 @@
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -54,15 +56,15 @@ namespace GalsaVia.Financial
         protected override void FillFilters()
         {
             personGroups = PersonGroup.GetList();
-            Global.ImportList<PersonGroup>(personGroups, ref cmbPersonGroups);
+            FormHelper.FillCompletionToolStripComboBox<PersonGroup>(personGroups, ref cmbPersonGroups);
             persons = Person.GetList(cmbPersonGroups.SelectedIndex < 0 ? null : new int?(personGroups[cmbPersonGroups.SelectedIndex].ID));
-            Global.ImportList(ref cmbPersons, persons);
+            FormHelper.FillPersonToolStripComboBox(ref cmbPersons, persons);
         }
 
         private void CmbPersonGroups_SelectedIndexChanged(object sender, EventArgs e)
         {
             persons = Person.GetList(cmbPersonGroups.SelectedIndex < 0 ? null : new int?(personGroups[cmbPersonGroups.SelectedIndex].ID));
-            Global.ImportList(ref cmbPersons, persons);
+            FormHelper.FillPersonToolStripComboBox(ref cmbPersons, persons);
         }
 
         protected override void FillMethod()
@@ -76,9 +78,9 @@ namespace GalsaVia.Financial
             };
             list = Creditor.GetList(filter);
             listView1.SetObjects(list);
-            statusCount.Text = list.Count.ToString().ToFarsi();
+            statusCount.Text = PersianFormatter.ToPersianDigits(list.Count.ToString());
             Double sum = list.Sum(x => x.Price);
-            statusSum.Text = sum == 0 ? "" : "جمع: " + sum.ToNumberString(true) + " " + CurrencyLabel.Currency;
+            statusSum.Text = sum == 0 ? "" : "جمع: " + Utils.ToNumberString(sum, true) + " " + CurrencyLabel.Currency;
 
             DeselectAll();
         }
@@ -130,7 +132,7 @@ namespace GalsaVia.Financial
         {
             if (!btnDelete.Enabled) return;
 
-            if (Global.Delete(listView1.SelectedObjects, GetSelectedName, Creditor.Delete)) FillMethod();
+            if (FormHelper.DeleteItems(listView1.SelectedObjects, GetSelectedName, Creditor.Delete)) FillMethod();
         }
         protected override void btnCopy_Click(object sender, EventArgs e)
         {
@@ -215,7 +217,7 @@ namespace GalsaVia.Financial
             // 
             // toolStripMain
             // 
-            this.toolStripMain.Font = new Font("", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripMain.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.toolStripMain.ImageScalingSize = new Size(24, 24);
             this.toolStripMain.Items.AddRange(new ToolStripItem[] {
             this.btnAdd,
@@ -226,22 +228,22 @@ namespace GalsaVia.Financial
             this.line2,
             this.btnExcel});
             this.toolStripMain.Location = new Point(0, 0);
-            this.toolStripMain.Name = "";
+            this.toolStripMain.Name = "toolStrip1";
             this.toolStripMain.Padding = new Padding(0, 0, 2, 0);
             this.toolStripMain.Size = new Size(920, 69);
             this.toolStripMain.TabIndex = 0;
-            this.toolStripMain.Text = "";
+            this.toolStripMain.Text = "toolStrip1";
             // 
             // btnAdd
             // 
             this.btnAdd.Image = GalsaVia.Properties.Resources.FolderAdd_48;
             this.btnAdd.ImageScaling = ToolStripItemImageScaling.None;
             this.btnAdd.ImageTransparentColor = Color.Magenta;
-            this.btnAdd.Name = "";
+            this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new Size(52, 66);
-            this.btnAdd.Text = "";
+            this.btnAdd.Text = "جدید";
             this.btnAdd.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.btnAdd.ToolTipText = "";
+            this.btnAdd.ToolTipText = "ثبت بستانکاری جدید (Ctrl+N)";
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             // 
             // btnGroupAdd
@@ -249,11 +251,11 @@ namespace GalsaVia.Financial
             this.btnGroupAdd.Image = GalsaVia.Properties.Resources.FolderAdd_48;
             this.btnGroupAdd.ImageScaling = ToolStripItemImageScaling.None;
             this.btnGroupAdd.ImageTransparentColor = Color.Magenta;
-            this.btnGroupAdd.Name = "";
+            this.btnGroupAdd.Name = "btnGroupAdd";
             this.btnGroupAdd.Size = new Size(69, 66);
-            this.btnGroupAdd.Text = "";
+            this.btnGroupAdd.Text = "ثبت گروهی";
             this.btnGroupAdd.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.btnGroupAdd.ToolTipText = "";
+            this.btnGroupAdd.ToolTipText = "ثبت بستانکاری برای گروهی از اشخاص (Ctrl+G)";
             this.btnGroupAdd.Click += new EventHandler(this.btnGroupAdd_Click);
             // 
             // btnEdit
@@ -262,11 +264,11 @@ namespace GalsaVia.Financial
             this.btnEdit.Image = GalsaVia.Properties.Resources.FolderEdit_48;
             this.btnEdit.ImageScaling = ToolStripItemImageScaling.None;
             this.btnEdit.ImageTransparentColor = Color.Magenta;
-            this.btnEdit.Name = "";
+            this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new Size(52, 66);
-            this.btnEdit.Text = "";
+            this.btnEdit.Text = "ویرایش";
             this.btnEdit.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.btnEdit.ToolTipText = "";
+            this.btnEdit.ToolTipText = "ویرایش بستانکاری انتخاب شده (Ctrl+E)";
             this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
@@ -275,11 +277,11 @@ namespace GalsaVia.Financial
             this.btnDelete.Image = GalsaVia.Properties.Resources.FolderDelete_48;
             this.btnDelete.ImageScaling = ToolStripItemImageScaling.None;
             this.btnDelete.ImageTransparentColor = Color.Magenta;
-            this.btnDelete.Name = "";
+            this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new Size(52, 66);
-            this.btnDelete.Text = "";
+            this.btnDelete.Text = "حذف";
             this.btnDelete.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.btnDelete.ToolTipText = "";
+            this.btnDelete.ToolTipText = "حذف بستانکاری انتخاب شده (Ctrl+D)";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             // 
             // btnCopy
@@ -288,17 +290,17 @@ namespace GalsaVia.Financial
             this.btnCopy.Image = GalsaVia.Properties.Resources.FolderCopy_48;
             this.btnCopy.ImageScaling = ToolStripItemImageScaling.None;
             this.btnCopy.ImageTransparentColor = Color.Magenta;
-            this.btnCopy.Name = "";
+            this.btnCopy.Name = "btnCopy";
             this.btnCopy.Size = new Size(52, 66);
-            this.btnCopy.Text = "";
+            this.btnCopy.Text = "کپی";
             this.btnCopy.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.btnCopy.ToolTipText = "";
+            this.btnCopy.ToolTipText = "ثبت بستانکاری جدید از روی بستانکاری انتخاب شده (Ctrl+C)";
             this.btnCopy.Click += new EventHandler(this.btnCopy_Click);
             // 
             // line2
             // 
             this.line2.Margin = new Padding(5, 0, 5, 0);
-            this.line2.Name = "";
+            this.line2.Name = "line2";
             this.line2.Size = new Size(6, 69);
             // 
             // btnExcel
@@ -306,16 +308,16 @@ namespace GalsaVia.Financial
             this.btnExcel.Image = GalsaVia.Properties.Resources.FolderExcel_48;
             this.btnExcel.ImageScaling = ToolStripItemImageScaling.None;
             this.btnExcel.ImageTransparentColor = Color.Magenta;
-            this.btnExcel.Name = "";
+            this.btnExcel.Name = "btnExcel";
             this.btnExcel.Size = new Size(77, 66);
-            this.btnExcel.Text = "";
+            this.btnExcel.Text = "ورود از اکسل";
             this.btnExcel.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.btnExcel.ToolTipText = "";
+            this.btnExcel.ToolTipText = "ورود بستانکاری ها از فایل اکسل (Ctrl+X)";
             this.btnExcel.Click += new EventHandler(this.btnExcel_Click);
             // 
             // toolStripFilter
             // 
-            this.toolStripFilter.Font = new Font("", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripFilter.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.toolStripFilter.ImageScalingSize = new Size(24, 24);
             this.toolStripFilter.Items.AddRange(new ToolStripItem[] {
             this.lblPersonGroup,
@@ -323,75 +325,75 @@ namespace GalsaVia.Financial
             this.lblPerson,
             this.cmbPersons});
             this.toolStripFilter.Location = new Point(0, 69);
-            this.toolStripFilter.Name = "";
+            this.toolStripFilter.Name = "toolStripFilter";
             this.toolStripFilter.Padding = new Padding(0, 0, 2, 0);
             this.toolStripFilter.Size = new Size(920, 25);
             this.toolStripFilter.TabIndex = 0;
             // 
             // lblPersonGroup
             // 
-            this.lblPersonGroup.Font = new Font("", 9F);
-            this.lblPersonGroup.Name = "";
+            this.lblPersonGroup.Font = new Font("Tahoma", 9F);
+            this.lblPersonGroup.Name = "lblPersonGroup";
             this.lblPersonGroup.Size = new Size(71, 22);
-            this.lblPersonGroup.Text = "";
+            this.lblPersonGroup.Text = "گروه اشخاص";
             // 
             // cmbPersonGroups
             // 
             this.cmbPersonGroups.FlatStyle = FlatStyle.Standard;
-            this.cmbPersonGroups.Font = new Font("", 9F);
+            this.cmbPersonGroups.Font = new Font("Tahoma", 9F);
             this.cmbPersonGroups.HighlightMatches = false;
             this.cmbPersonGroups.MatchingMethod = StringMatchingMethod.UseRegexs;
-            this.cmbPersonGroups.Name = "";
+            this.cmbPersonGroups.Name = "cmbPersonGroups";
             this.cmbPersonGroups.Size = new Size(170, 25);
             this.cmbPersonGroups.SelectedIndexChanged += new EventHandler(this.CmbPersonGroups_SelectedIndexChanged);
             // 
             // lblPerson
             // 
-            this.lblPerson.Font = new Font("", 9F);
-            this.lblPerson.Name = "";
+            this.lblPerson.Font = new Font("Tahoma", 9F);
+            this.lblPerson.Name = "lblPerson";
             this.lblPerson.Size = new Size(63, 22);
-            this.lblPerson.Text = "";
+            this.lblPerson.Text = "شخص";
             // 
             // cmbPersons
             // 
-            this.cmbPersons.Font = new Font("", 9F);
-            this.cmbPersons.Name = "";
+            this.cmbPersons.Font = new Font("Tahoma", 9F);
+            this.cmbPersons.Name = "cmbPersons";
             this.cmbPersons.Size = new Size(150, 22);
             // 
             // olvColumn1
             // 
-            this.olvColumn1.AspectName = "";
-            this.olvColumn1.Text = "";
+            this.olvColumn1.AspectName = "PersonInfo.Code";
+            this.olvColumn1.Text = "کد شخص";
             // 
             // olvColumn3
             // 
-            this.olvColumn3.AspectName = "";
-            this.olvColumn3.Text = "";
+            this.olvColumn3.AspectName = "PersonInfo.Name";
+            this.olvColumn3.Text = "نام شخص";
             this.olvColumn3.Width = 132;
             // 
             // olvColumn4
             // 
-            this.olvColumn4.AspectName = "";
-            this.olvColumn4.Text = "";
+            this.olvColumn4.AspectName = "PersonGroupInfo.Name";
+            this.olvColumn4.Text = "گروه";
             this.olvColumn4.Width = 113;
             // 
             // olvColumn5
             // 
-            this.olvColumn5.AspectName = "";
-            this.olvColumn5.Tag = "";
-            this.olvColumn5.Text = "";
+            this.olvColumn5.AspectName = "Price";
+            this.olvColumn5.Tag = "Price";
+            this.olvColumn5.Text = "مبلغ";
             this.olvColumn5.Width = 118;
             // 
             // olvColumn6
             // 
-            this.olvColumn6.AspectName = "";
-            this.olvColumn6.Text = "";
+            this.olvColumn6.AspectName = "Desc";
+            this.olvColumn6.Text = "توضیحات";
             this.olvColumn6.Width = 240;
             // 
             // olvColumn2
             // 
-            this.olvColumn2.AspectName = "";
-            this.olvColumn2.Text = "";
+            this.olvColumn2.AspectName = "Date";
+            this.olvColumn2.Text = "تاریخ";
             this.olvColumn2.Width = 100;
             // 
             // CreditorListForm
@@ -401,10 +403,10 @@ namespace GalsaVia.Financial
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(925, 379);
             this.DisplayDate = true;
-            this.Icon = ((Icon)(resources.GetObject("")));
+            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new Padding(4, 5, 4, 5);
-            this.Name = "";
-            this.Text = "";
+            this.Name = "CreditorListForm";
+            this.Text = "بستانکاران";
             this.KeyDown += new KeyEventHandler(this.CreditorList_KeyDown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

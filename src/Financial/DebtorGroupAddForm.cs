@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using ValdaLor.Controls;
 using ValdaLor.Code.Controls;
 using ValdaLor.Code.Features;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Forms;
 
 namespace GalsaVia.Financial

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using GalsaVia.Helpers;
+using wKdtDsCq8ZTpLPrlrjV;
 
 namespace GalsaVia.Financial
 {
@@ -73,7 +75,7 @@ namespace GalsaVia.Financial
             }
 
             //ExpenseTypeCombo
-            EntityHelper.FillComboBox<IncomeTypeCharge>(InfoList, ref ExpenseTypeCombo);
+            FormHelper.FillComboBox<IncomeTypeCharge>(InfoList, ref ExpenseTypeCombo);
             ExpenseTypeCombo.SelectedIndex = 0;
         }
 
@@ -88,7 +90,7 @@ namespace GalsaVia.Financial
 
         private void SetData(IncomeCharge info)
         {
-            ExpenseTypeCombo.SelectedIndex = EntityHelper.GetIndexByID(info.IncomeTypeInfo.ID, InfoList.ToArray());
+            ExpenseTypeCombo.SelectedIndex = FormHelper.IndexOfId(info.IncomeTypeInfo.ID, InfoList.ToArray());
             PriceBox.Text = info.Price.ToString();
             txtDate.Value = info.Date;
             DescBox.Text = info.Desc;
@@ -108,7 +110,7 @@ namespace GalsaVia.Financial
 
             if (ConsiderInCharge.Checked)
             {
-                if (Charge.HasChargeComputedForDate(DateHelper.Convert(txtDate.Value.Value)))
+                if (Charge.HasChargeComputedForDate(PersianFormatter.ToPersianDate(txtDate.Value.Value)))
                 {
                     ValdaLor.Controls.MessageBoxFa.Show(Language.ChargeHasComputedForDate, Language.Error, ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
                     return;
@@ -202,7 +204,7 @@ namespace GalsaVia.Financial
             enSaveButton.Name = "enSaveButton";
             enSaveButton.Size = new System.Drawing.Size(75, 23);
             enSaveButton.TabIndex = 7;
-            enSaveButton.Text = "";
+            enSaveButton.Text = "ثبت";
             enSaveButton.UseVisualStyleBackColor = true;
             enSaveButton.Click += new System.EventHandler(enSaveButton_Click);
             // 
@@ -214,7 +216,7 @@ namespace GalsaVia.Financial
             enRetryButton.Name = "enRetryButton";
             enRetryButton.Size = new System.Drawing.Size(75, 23);
             enRetryButton.TabIndex = 8;
-            enRetryButton.Text = "";
+            enRetryButton.Text = "انصراف";
             enRetryButton.UseVisualStyleBackColor = true;
             enRetryButton.Click += new System.EventHandler(enRetryButton_Click);
             // 
@@ -236,13 +238,13 @@ namespace GalsaVia.Financial
             groupBox1.Size = new System.Drawing.Size(370, 218);
             groupBox1.TabIndex = 0;
             groupBox1.TabStop = false;
-            groupBox1.Text = "";
+            groupBox1.Text = "مشخصات درآمد";
             // 
             // txtDate
             // 
             txtDate.CalendarRightToLeft = System.Windows.Forms.RightToLeft.Yes;
             txtDate.CalendarTitleBackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            txtDate.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             txtDate.Location = new System.Drawing.Point(129, 55);
             txtDate.Name = "txtDate";
             validator.SetRequired(txtDate, true);
@@ -260,17 +262,17 @@ namespace GalsaVia.Financial
             ConsiderInCharge.Name = "ConsiderInCharge";
             ConsiderInCharge.Size = new System.Drawing.Size(176, 17);
             ConsiderInCharge.TabIndex = 4;
-            ConsiderInCharge.Text = "";
+            ConsiderInCharge.Text = "در محاسبه شارژ منظور شود";
             ConsiderInCharge.UseVisualStyleBackColor = true;
             // 
             // currencyLabel
             // 
-            currencyLabel.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            currencyLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             currencyLabel.Location = new System.Drawing.Point(68, 87);
             currencyLabel.Name = "currencyLabel";
             currencyLabel.Size = new System.Drawing.Size(55, 13);
             currencyLabel.TabIndex = 12;
-            currencyLabel.Text = "";
+            currencyLabel.Text = "ریال";
             // 
             // PriceBox
             // 
@@ -301,7 +303,7 @@ namespace GalsaVia.Financial
             DescLabel.Name = "DescLabel";
             DescLabel.Size = new System.Drawing.Size(51, 13);
             DescLabel.TabIndex = 10;
-            DescLabel.Text = "";
+            DescLabel.Text = "توضیحات";
             // 
             // ExpenseTypeCombo
             // 
@@ -320,7 +322,7 @@ namespace GalsaVia.Financial
             DateLabel.Name = "DateLabel";
             DateLabel.Size = new System.Drawing.Size(32, 13);
             DateLabel.TabIndex = 9;
-            DateLabel.Text = "";
+            DateLabel.Text = "تاریخ";
             // 
             // TypeLabel
             // 
@@ -329,7 +331,7 @@ namespace GalsaVia.Financial
             TypeLabel.Name = "TypeLabel";
             TypeLabel.Size = new System.Drawing.Size(53, 13);
             TypeLabel.TabIndex = 0;
-            TypeLabel.Text = "";
+            TypeLabel.Text = "نوع درآمد";
             // 
             // PriceLabel
             // 
@@ -338,7 +340,7 @@ namespace GalsaVia.Financial
             PriceLabel.Name = "PriceLabel";
             PriceLabel.Size = new System.Drawing.Size(31, 13);
             PriceLabel.TabIndex = 0;
-            PriceLabel.Text = "";
+            PriceLabel.Text = "مبلغ";
             // 
             // validator
             // 
@@ -359,7 +361,7 @@ namespace GalsaVia.Financial
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "IncomeChargeAddForm";
-            Text = "";
+            Text = "ثبت درآمد";
             Load += new System.EventHandler(Form_Load);
             groupBox1.ResumeLayout(false);
             groupBox1.PerformLayout();

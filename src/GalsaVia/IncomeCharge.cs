@@ -183,7 +183,7 @@ namespace GalsaVia
         public static void DeleteReceive(int id)
         {
             Utils.OpenConnection();
-            var cmd = new OleDbCommand("UPDATE tblChargeBankReceivedInfo SET Dlt=TRUE,EditTime=NOW(),UserID=@UserID WHERE Dlt=FALSE AND IncomeID=@IncomeID", Db.DbSoft);
+            var cmd = new OleDbCommand("UPDATE tblIncomeCharge SET IsReceived=FALSE,ReceivedDate=NULL,Type=NULL,BankID=NULL,EditTime=NOW(),UserID=@UserID WHERE ID=@IncomeID", Db.DbSoft);
             cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
             cmd.Parameters.AddWithValue("@IncomeID", id);
             cmd.ExecuteNonQuery();

@@ -44,3 +44,8 @@ namespace GalsaVia.Reports { }
 namespace GalsaVia.Code { }
 namespace ValdaLor.BasicTypes { }
 namespace ValdaLor.Helper { }
+namespace ValdaLor.Code.Win32 { }
+namespace ValdaLor.Code.Helpers { }
+namespace ValdaLor.EasyExcel { }
+namespace ValdaLor.EasyExcel.Types { }
+namespace GalsaVia.Basic { }

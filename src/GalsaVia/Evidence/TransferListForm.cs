@@ -9,6 +9,7 @@ namespace GalsaVia.Evidence
     using System.Windows.Forms;
     using GalsaVia.Financial;
     using ValdaLor.Code;
+    using ValdaLor.Classes;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
     using UJubfhP6RQOiO5EMvol8;
@@ -59,7 +60,7 @@ namespace GalsaVia.Evidence
             int? NullableOtherBankID = (this.cmbOtherBank.SelectedIndex < 0) ? null : new int?(this.banks[this.cmbOtherBank.SelectedIndex].ID);
             this.transfers = Transfer.GetList(this.faDateFrom.Value, this.faDateTo.Value, NullableBankID, NullableOtherBankID);
             this.listView1.SetObjects(this.transfers);
-            this.statusCount.Text = gnCamcCHmCcrXJpotu2.UYcCTO4vOr(this.transfers.Count.ToString());
+            this.statusCount.Text = PersianFormatter.ToPersianDigits(this.transfers.Count.ToString());
             double num2 = this.transfers.Sum<Transfer>(x => x.Price);
             this.statusSum.Text = UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(0x97d4a) + Utils.ToNumberString(num2, true) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(0x986) + CurrencyLabel.Currency;
             this.DeselectAll();
@@ -131,7 +132,7 @@ namespace GalsaVia.Evidence
         {
             if (this.btnPrint.Enabled)
             {
-                new FinancialPrintForm(((Transfer)this.listView1.SelectedObjects[0]).ID, (Utils.DisplayData.PaperSize == PaperSizes.A5) ? PrintTypes.A5 : PrintTypes.A4, FinanceTypes.Transfer).ShowDialog();
+                new FinancialPrintForm(((Transfer)this.listView1.SelectedObjects[0]).ID, (Utils.DisplayData.PaperSize == 1) ? PrintTypes.A5 : PrintTypes.A4, FinanceTypes.Transfer).ShowDialog();
             }
         }
 

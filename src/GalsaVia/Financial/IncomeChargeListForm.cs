@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using ValdaLor.Code;
+using ValdaLor.Classes;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Financial
 {
@@ -71,9 +73,9 @@ namespace GalsaVia.Financial
         protected override void FillFilters()
         {
             this.incomeTypes = IncomeTypeCharge.GetList();
-            GlobalMethods.Misc.FillCombo(incomeTypes, ref this.cmbIncomeType);
+            FormHelper.FillCompletionToolStripComboBox(incomeTypes, ref this.cmbIncomeType);
             this.banks = Bank.GetList();
-            GlobalMethods.Misc.FillCombo(banks, ref this.cmbBank);
+            FormHelper.FillCompletionToolStripComboBox(banks, ref this.cmbBank);
         }
 
         protected override void FillMethod()
@@ -165,7 +167,7 @@ namespace GalsaVia.Financial
                 return "";
             }
 
-            if (GlobalMethods.Misc.Delete(listView1.SelectedObjects, errMessage, IncomeCharge.Delete))
+            if (FormHelper.DeleteItems(listView1.SelectedObjects, errMessage, IncomeCharge.Delete))
                 FillMethod();
         }
         protected override void btnCopy_Click(object sender, EventArgs e)
@@ -517,7 +519,7 @@ namespace GalsaVia.Financial
             // 
             // olvColumn2
             // 
-            this.olvColumn2.AspectName = "IncomeTypeName";
+            this.olvColumn2.AspectName = "IncomeTypeInfo.Name";
             this.olvColumn2.Text = "نوع درآمد";
             this.olvColumn2.Width = 132;
             // 
@@ -529,7 +531,7 @@ namespace GalsaVia.Financial
             // 
             // olvColumn4
             // 
-            this.olvColumn4.AspectName = "BankName";
+            this.olvColumn4.AspectName = "BankInfo.Name";
             this.olvColumn4.Text = "بانک";
             this.olvColumn4.Width = 100;
             // 
@@ -549,19 +551,19 @@ namespace GalsaVia.Financial
             // 
             // olvColumn7
             // 
-            this.olvColumn7.AspectName = "ReceiveDate";
+            this.olvColumn7.AspectName = "ReceivedDate";
             this.olvColumn7.Text = "تاریخ وصول";
             this.olvColumn7.Width = 100;
             // 
             // olvColumn8
             // 
-            this.olvColumn8.AspectName = "Description";
+            this.olvColumn8.AspectName = "Desc";
             this.olvColumn8.Text = "توضیحات";
             this.olvColumn8.Width = 240;
             // 
             // olvColumn9
             // 
-            this.olvColumn9.AspectName = "UserName";
+            this.olvColumn9.AspectName = "UserInfo.Name";
             this.olvColumn9.Text = "کاربر";
             this.olvColumn9.Width = 100;
             // 

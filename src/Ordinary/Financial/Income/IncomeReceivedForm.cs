@@ -7,9 +7,10 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using GalsaVia.Basic;
 using ValdaLor.Controls;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
+using GalsaVia.Helpers;
 
 namespace GalsaVia.Financial 
 {
@@ -62,15 +63,15 @@ namespace GalsaVia.Financial
             TypeChargeList = IncomeTypeCharge.GetList();
             if (TypeChargeList == null || TypeChargeList.Count == 0)
             {
-                MessageBoxFa.Show("ز«ذ½ز«ذµ خ»خ±خ± ز«ز‘ز«ذ¾ خ»خ±ظ¾د‚ز«ذ»ز«ذ¸ ز«ذ¸ز«ذ·ز«ذ¼ز«ذµץ¢د€ز«آ» ز«â€کز«دپ ز«د€ز«ذ»ز«ت‘ز«ظ¾خ»خ±ظ¾د‚ز«ذ»ץ¢دƒ.", "ز«ظ¾ز«ز‘ز«؛ز«دپز«ذ¸ز«ة‘ز«ز‘ز«ذ°ץ¢â€ڑز«آ».",
+                MessageBoxFa.Show("هیچ نوع درآمدی تعریف نشده است. ابتدا انواع درآمد را تعریف کنید.", "توجه",
                             MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 Close();
                 return;
             }
-            cmbIncome.FillWithEntityArray<IncomeTypeCharge>(TypeChargeList);
+            FormHelper.FillComboBox<IncomeTypeCharge>(TypeChargeList, ref cmbIncome);
 
             BankList = Bank.GetList();
-            cmbBank.FillWithEntityArray<Bank>(BankList);
+            FormHelper.FillComboBox<Bank>(BankList, ref cmbBank);
             if (cmbBank.Items.Count > 0)
                 cmbBank.SelectedIndex = 0;
 
@@ -136,7 +137,7 @@ namespace GalsaVia.Financial
                 e.PerformDefault = false;
                 if (dtpReceivedDate.Value == null)
                 {
-                    e.ErrorString = "ز«ذ·ز«دƒز«ظ¾ز«ذ¶ز«ذ°خ»د‚ ز«ظ¾ز«ت‘زœصکز«ت‘ز«ذ°ץ¢â€ڑز«آ» ز«ذ؛ץ¢â€ڑז«ذ»ز«ظ¾ xفµلص ز«آ»ز«و‘د‹ ز«؛ز«ظ¾ز«ذ»ز«ظ¾ ز«ذ²ز«ذ²ز«ذµز«ز‘ز«ذ¸د‚زœخ»دƒز«ظ¾ z أچ5";
+                    e.ErrorString = "لطفا تاریخ وصول را وارد نمایید.";
                     e.ValidateOK = false;
                 }
             }
@@ -196,7 +197,7 @@ namespace GalsaVia.Financial
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new Size(75, 23);
             this.btnOk.TabIndex = 1;
-            this.btnOk.Text = "";
+            this.btnOk.Text = "تایید";
             this.btnOk.UseVisualStyleBackColor = true;
             this.btnOk.Click += new EventHandler(this.btnOk_Click);
             // 
@@ -208,7 +209,7 @@ namespace GalsaVia.Financial
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.TabIndex = 2;
-            this.btnCancel.Text = "";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             // 
@@ -234,7 +235,7 @@ namespace GalsaVia.Financial
             this.gbxMain.Size = new Size(370, 203);
             this.gbxMain.TabIndex = 0;
             this.gbxMain.TabStop = false;
-            this.gbxMain.Text = "";
+            this.gbxMain.Text = "وصول درآمد";
             // 
             // cbxSameDate
             // 
@@ -243,7 +244,7 @@ namespace GalsaVia.Financial
             this.cbxSameDate.Name = "cbxSameDate";
             this.cbxSameDate.Size = new Size(117, 17);
             this.cbxSameDate.TabIndex = 9;
-            this.cbxSameDate.Text = "";
+            this.cbxSameDate.Text = "همان تاریخ درآمد";
             this.cbxSameDate.UseVisualStyleBackColor = true;
             this.cbxSameDate.CheckedChanged += new EventHandler(this.cbxSameDate_CheckedChanged);
             // 
@@ -251,7 +252,7 @@ namespace GalsaVia.Financial
             // 
             this.dtpReceivedDate.CalendarRightToLeft = RightToLeft.Yes;
             this.dtpReceivedDate.CalendarTitleBackColor = SystemColors.GradientInactiveCaption;
-            this.dtpReceivedDate.Font = new Font("", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dtpReceivedDate.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.dtpReceivedDate.Location = new Point(129, 110);
             this.dtpReceivedDate.Name = "dtpReceivedDate";
             this.vdpMain.SetRequired(this.dtpReceivedDate, true);
@@ -265,7 +266,7 @@ namespace GalsaVia.Financial
             this.dtpDate.CalendarRightToLeft = RightToLeft.Yes;
             this.dtpDate.CalendarTitleBackColor = SystemColors.GradientInactiveCaption;
             this.dtpDate.Enabled = false;
-            this.dtpDate.Font = new Font("", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dtpDate.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.dtpDate.Location = new Point(129, 55);
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.RightToLeft = RightToLeft.No;
@@ -275,12 +276,12 @@ namespace GalsaVia.Financial
             // 
             // lblCurrency
             // 
-            this.lblCurrency.Font = new Font("", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrency.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.lblCurrency.Location = new Point(68, 86);
             this.lblCurrency.Name = "lblCurrency";
             this.lblCurrency.Size = new Size(55, 13);
             this.lblCurrency.TabIndex = 6;
-            this.lblCurrency.Text = "";
+            this.lblCurrency.Text = "ریال";
             // 
             // lblReceivedDate
             // 
@@ -289,7 +290,7 @@ namespace GalsaVia.Financial
             this.lblReceivedDate.Name = "lblReceivedDate";
             this.lblReceivedDate.Size = new Size(65, 13);
             this.lblReceivedDate.TabIndex = 7;
-            this.lblReceivedDate.Text = "";
+            this.lblReceivedDate.Text = "تاریخ وصول";
             // 
             // txtPrice
             // 
@@ -334,8 +335,8 @@ namespace GalsaVia.Financial
             this.cmbReceivedMethod.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbReceivedMethod.FormattingEnabled = true;
             this.cmbReceivedMethod.Items.AddRange(new object[] {
-            "",
-            ""});
+            "واریز به حساب",
+            "سایر"});
             this.cmbReceivedMethod.Location = new Point(129, 138);
             this.cmbReceivedMethod.Name = "cmbReceivedMethod";
             this.cmbReceivedMethod.Size = new Size(164, 21);
@@ -349,7 +350,7 @@ namespace GalsaVia.Financial
             this.lblDate.Name = "lblDate";
             this.lblDate.Size = new Size(52, 13);
             this.lblDate.TabIndex = 2;
-            this.lblDate.Text = "";
+            this.lblDate.Text = "تاریخ درآمد";
             // 
             // lblBank
             // 
@@ -358,7 +359,7 @@ namespace GalsaVia.Financial
             this.lblBank.Name = "lblBank";
             this.lblBank.Size = new Size(58, 13);
             this.lblBank.TabIndex = 12;
-            this.lblBank.Text = "";
+            this.lblBank.Text = "حساب بانکی";
             // 
             // lblIncome
             // 
@@ -367,7 +368,7 @@ namespace GalsaVia.Financial
             this.lblIncome.Name = "lblIncome";
             this.lblIncome.Size = new Size(53, 13);
             this.lblIncome.TabIndex = 0;
-            this.lblIncome.Text = "";
+            this.lblIncome.Text = "نوع درآمد";
             // 
             // lblReceivedMethod
             // 
@@ -376,7 +377,7 @@ namespace GalsaVia.Financial
             this.lblReceivedMethod.Name = "lblReceivedMethod";
             this.lblReceivedMethod.Size = new Size(59, 13);
             this.lblReceivedMethod.TabIndex = 10;
-            this.lblReceivedMethod.Text = "";
+            this.lblReceivedMethod.Text = "نحوه وصول";
             // 
             // lblPrice
             // 
@@ -385,7 +386,7 @@ namespace GalsaVia.Financial
             this.lblPrice.Name = "lblPrice";
             this.lblPrice.Size = new Size(31, 13);
             this.lblPrice.TabIndex = 4;
-            this.lblPrice.Text = "";
+            this.lblPrice.Text = "مبلغ";
             // 
             // vdpMain
             // 
@@ -406,7 +407,7 @@ namespace GalsaVia.Financial
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "IncomeReceivedForm";
-            this.Text = "";
+            this.Text = "وصول درآمد";
             this.Load += new EventHandler(this.ReceivedForm_Load);
             this.gbxMain.ResumeLayout(false);
             this.gbxMain.PerformLayout();

@@ -1,0 +1,250 @@
+namespace GalsaVia.Financial
+{
+    partial class TransferAddForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this._btnOK = new System.Windows.Forms.Button();
+            this._btnCancel = new System.Windows.Forms.Button();
+            this._grpInfo = new System.Windows.Forms.GroupBox();
+            this._lblBank1 = new System.Windows.Forms.Label();
+            this._cmbBank1 = new System.Windows.Forms.ComboBox();
+            this._lblBank2 = new System.Windows.Forms.Label();
+            this._cmbBank2 = new System.Windows.Forms.ComboBox();
+            this._lblDate = new System.Windows.Forms.Label();
+            this._edtDate = new ValdaLor.EasyDateTime();
+            this._lblPrice = new System.Windows.Forms.Label();
+            this._txtPrice = new ValdaLor.Controls.NumericTextBox();
+            this._lblCurrency = new ValdaLor.Controls.CurrencyLabel();
+            this._lblDesc = new System.Windows.Forms.Label();
+            this._txtDesc = new System.Windows.Forms.TextBox();
+            this._validator = new ValdaLor.Controls.ValidatorExtender(this.components);
+            this._lblBottom = new System.Windows.Forms.Label();
+            this._grpInfo.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // _btnOK
+            // 
+            this._btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this._btnOK.Location = new System.Drawing.Point(236, 235);
+            this._btnOK.Name = "_btnOK";
+            this._btnOK.Size = new System.Drawing.Size(75, 23);
+            this._btnOK.TabIndex = 1;
+            this._btnOK.Text = "تایید";
+            this._btnOK.UseVisualStyleBackColor = true;
+            this._btnOK.Click += new System.EventHandler(this._btnOK_Click);
+            // 
+            // _btnCancel
+            // 
+            this._btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this._btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this._btnCancel.Location = new System.Drawing.Point(317, 235);
+            this._btnCancel.Name = "_btnCancel";
+            this._btnCancel.Size = new System.Drawing.Size(75, 23);
+            this._btnCancel.TabIndex = 2;
+            this._btnCancel.Text = "انصراف";
+            this._btnCancel.UseVisualStyleBackColor = true;
+            this._btnCancel.Click += new System.EventHandler(this._btnCancel_Click);
+            // 
+            // _grpInfo
+            // 
+            this._grpInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this._grpInfo.Controls.Add(this._lblBank1);
+            this._grpInfo.Controls.Add(this._cmbBank1);
+            this._grpInfo.Controls.Add(this._lblBank2);
+            this._grpInfo.Controls.Add(this._cmbBank2);
+            this._grpInfo.Controls.Add(this._lblDate);
+            this._grpInfo.Controls.Add(this._edtDate);
+            this._grpInfo.Controls.Add(this._lblPrice);
+            this._grpInfo.Controls.Add(this._lblCurrency);
+            this._grpInfo.Controls.Add(this._txtPrice);
+            this._grpInfo.Controls.Add(this._lblDesc);
+            this._grpInfo.Controls.Add(this._txtDesc);
+            this._grpInfo.Location = new System.Drawing.Point(12, 12);
+            this._grpInfo.Name = "_grpInfo";
+            this._grpInfo.Size = new System.Drawing.Size(380, 217);
+            this._grpInfo.TabIndex = 0;
+            this._grpInfo.TabStop = false;
+            this._grpInfo.Text = "مشخصات انتقال";
+            // 
+            // _lblBank1
+            // 
+            this._lblBank1.AutoSize = true;
+            this._lblBank1.Location = new System.Drawing.Point(293, 33);
+            this._lblBank1.Name = "_lblBank1";
+            this._lblBank1.Size = new System.Drawing.Size(58, 13);
+            this._lblBank1.TabIndex = 1;
+            this._lblBank1.Text = "از حساب :";
+            // 
+            // _cmbBank1
+            // 
+            this._cmbBank1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this._cmbBank1.FormattingEnabled = true;
+            this._cmbBank1.Location = new System.Drawing.Point(112, 29);
+            this._cmbBank1.Name = "_cmbBank1";
+            this._validator.SetRequired(this._cmbBank1, true);
+            this._cmbBank1.Size = new System.Drawing.Size(175, 21);
+            this._cmbBank1.TabIndex = 2;
+            // 
+            // _lblBank2
+            // 
+            this._lblBank2.AutoSize = true;
+            this._lblBank2.Location = new System.Drawing.Point(293, 61);
+            this._lblBank2.Name = "_lblBank2";
+            this._lblBank2.Size = new System.Drawing.Size(58, 13);
+            this._lblBank2.TabIndex = 3;
+            this._lblBank2.Text = "به حساب :";
+            // 
+            // _cmbBank2
+            // 
+            this._cmbBank2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this._cmbBank2.FormattingEnabled = true;
+            this._cmbBank2.Location = new System.Drawing.Point(112, 57);
+            this._cmbBank2.Name = "_cmbBank2";
+            this._validator.SetRequired(this._cmbBank2, true);
+            this._cmbBank2.Size = new System.Drawing.Size(175, 21);
+            this._cmbBank2.TabIndex = 4;
+            // 
+            // _lblDate
+            // 
+            this._lblDate.AutoSize = true;
+            this._lblDate.Location = new System.Drawing.Point(293, 89);
+            this._lblDate.Name = "_lblDate";
+            this._lblDate.Size = new System.Drawing.Size(58, 13);
+            this._lblDate.TabIndex = 5;
+            this._lblDate.Text = "تاریخ :";
+            // 
+            // _edtDate
+            // 
+            this._edtDate.CalendarRightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this._edtDate.CalendarTitleBackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this._edtDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this._edtDate.Location = new System.Drawing.Point(112, 85);
+            this._edtDate.Name = "_edtDate";
+            this._validator.SetRequired(this._edtDate, true);
+            this._edtDate.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this._edtDate.Size = new System.Drawing.Size(175, 22);
+            this._edtDate.TabIndex = 6;
+            this._edtDate.UsePersianFormat = true;
+            // 
+            // _lblPrice
+            // 
+            this._lblPrice.AutoSize = true;
+            this._lblPrice.Location = new System.Drawing.Point(293, 117);
+            this._lblPrice.Name = "_lblPrice";
+            this._lblPrice.Size = new System.Drawing.Size(58, 13);
+            this._lblPrice.TabIndex = 7;
+            this._lblPrice.Text = "مبلغ :";
+            // 
+            // _txtPrice
+            // 
+            this._txtPrice.AcceptNegative = false;
+            this._txtPrice.Format = "#,##0";
+            this._txtPrice.HasDecimal = true;
+            this._txtPrice.Location = new System.Drawing.Point(112, 113);
+            this._txtPrice.MaxLength = 17;
+            this._txtPrice.Name = "_txtPrice";
+            this._validator.SetRequired(this._txtPrice, true);
+            this._txtPrice.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this._txtPrice.Size = new System.Drawing.Size(175, 21);
+            this._txtPrice.TabIndex = 8;
+            // 
+            // _lblCurrency
+            // 
+            this._lblCurrency.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this._lblCurrency.Location = new System.Drawing.Point(51, 116);
+            this._lblCurrency.Name = "_lblCurrency";
+            this._lblCurrency.Size = new System.Drawing.Size(55, 13);
+            this._lblCurrency.TabIndex = 9;
+            this._lblCurrency.Text = "ریال";
+            // 
+            // _lblDesc
+            // 
+            this._lblDesc.AutoSize = true;
+            this._lblDesc.Location = new System.Drawing.Point(293, 145);
+            this._lblDesc.Name = "_lblDesc";
+            this._lblDesc.Size = new System.Drawing.Size(58, 13);
+            this._lblDesc.TabIndex = 10;
+            this._lblDesc.Text = "توضیحات :";
+            // 
+            // _txtDesc
+            // 
+            this._txtDesc.AcceptsReturn = true;
+            this._txtDesc.Location = new System.Drawing.Point(12, 141);
+            this._txtDesc.Multiline = true;
+            this._txtDesc.Name = "_txtDesc";
+            this._txtDesc.Size = new System.Drawing.Size(275, 64);
+            this._txtDesc.TabIndex = 11;
+            // 
+            // _validator
+            // 
+            this._validator.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this._validator_ValidatePro);
+            // 
+            // _lblBottom
+            // 
+            this._lblBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this._lblBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this._lblBottom.Location = new System.Drawing.Point(0, 270);
+            this._lblBottom.Name = "_lblBottom";
+            this._lblBottom.Size = new System.Drawing.Size(404, 5);
+            this._lblBottom.TabIndex = 4;
+            // 
+            // TransferAddForm
+            // 
+            this.AcceptButton = this._btnOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this._btnCancel;
+            this.ClientSize = new System.Drawing.Size(404, 275);
+            this.Controls.Add(this._lblBottom);
+            this.Controls.Add(this._btnOK);
+            this.Controls.Add(this._btnCancel);
+            this.Controls.Add(this._grpInfo);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "TransferAddForm";
+            this.Text = "انتقال وجه";
+            this.Load += new System.EventHandler(this.TransferAddForm_Load);
+            this._grpInfo.ResumeLayout(false);
+            this._grpInfo.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox _grpInfo;
+        private ValdaLor.Controls.ValidatorExtender _validator;
+        private System.Windows.Forms.Button _btnOK;
+        private System.Windows.Forms.Button _btnCancel;
+        private System.Windows.Forms.Label _lblBank1;
+        private System.Windows.Forms.ComboBox _cmbBank1;
+        private System.Windows.Forms.Label _lblBank2;
+        private System.Windows.Forms.ComboBox _cmbBank2;
+        private System.Windows.Forms.Label _lblDate;
+        private ValdaLor.EasyDateTime _edtDate;
+        private System.Windows.Forms.Label _lblPrice;
+        private ValdaLor.Controls.NumericTextBox _txtPrice;
+        private ValdaLor.Controls.CurrencyLabel _lblCurrency;
+        private System.Windows.Forms.Label _lblDesc;
+        private System.Windows.Forms.TextBox _txtDesc;
+        private System.Windows.Forms.Label _lblBottom;
+    }
+}
