@@ -38,6 +38,7 @@ namespace GalsaVia.Tests
             base.Dispose();
             Spec.CurrentDirectory = oldDirectory;
             Db.DbSoft.ConnectionString = Db.DbSoftLocal.ConnectionString = Db.ConnectionString;
+            Utils.DisplayData.Read();
         }
 
         private static Home NewHome(string name, string state, int persons, double area, double fixedCharge, Person tenant, Person owner)
@@ -153,6 +154,90 @@ namespace GalsaVia.Tests
                 Assert.Empty(Charge.GetList());
                 Assert.Empty(ChargeDetail.GetList(c.ID, null, null, null));
             }
+        }
+
+        [Fact]
+        public void BillsListShowsWhatEachPersonOwesAndPrintsTheBillsToThePrinter()
+        {
+            PenaltyReward.Insert(new PenaltyReward(0, "سد معبر") { HomeInfo = full, PersonInfo = tenantA, Type = PenaltyReward.PenaltyT, Date = DateTime.Today, Price = 15000, Desc = "" });
+            RegisterCharge("قبض ها", f => FixedCharge(f, Resource.FixedPayment, "مالک", Resource.Don, "0"));
+            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "", "PDF");
+            int printed = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0;
+
+            using (var list = new ChargePrintListForm())
+            {
+                list.Show();
+                Pump();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                var bills = Enumerable.Range(0, view.Items.Count).Select(i => (ChargePrint)view.Items[i].Tag).ToList();
+                Assert.Equal(new[] { 50000d, 20000, 15000 }, bills.Select(b => b.Price).OrderByDescending(p => p));
+                Assert.Equal(new[] { ownerA.ID, ownerB.ID, tenantA.ID }, bills.Select(b => b.PersonInfo.ID).OrderBy(id => id == tenantA.ID).ThenBy(id => id));
+
+                Field<ToolStripButton>(list, "SaleTst").PerformClick();
+                for (int i = 0; i < 100 && !list.Enabled; i++) { Pump(); System.Threading.Thread.Sleep(50); }
+                Assert.True(list.Enabled);
+            }
+            // the cups-pdf queue writes a file a page
+            for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0) < printed + 3; i++)
+                System.Threading.Thread.Sleep(200);
+            Assert.Equal(printed + 3, Directory.GetFiles(pdfs, "*.pdf").Length);
+        }
+
+        [Fact]
+        public void NoticeAddedFromTheListShowsInItAndADuplicateTitleIsRefused()
+        {
+            Notice.Insert(new Notice(0, "قطعی آب") { Date = DateTime.Today, Content = "" });
+            using (var list = new NoticeListForm())
+            {
+                list.Show();
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "قطعی آب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.True(dialog.Visible);
+                    Field<TextBox>(dialog, "_txtName").Text = "جلسه مجمع";
+                    Field<TextBox>(dialog, "_txtContent").Text = "جمعه ساعت ۱۰ در لابی";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                Notice added = Enumerable.Range(0, view.Items.Count).Select(i => (Notice)view.Items[i].Tag).Single(n => n.Name == "جلسه مجمع");
+                Assert.Equal(new object[] { "جمعه ساعت ۱۰ در لابی", DateTime.Today }, new object[] { added.Content, added.Date });
+                Assert.Equal(2, view.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void PrintSettingsAreKeptForTheBills()
+        {
+            using (var form = new GalsaVia.Setting.PrintSettingForm())
+            {
+                form.Show();
+                Field<ComboBox>(form, "_cmbPaper").SelectedIndex = 1;
+                Field<CheckBox>(form, "_chkDeadline").Checked = false;
+                Field<CheckBox>(form, "_chkDebtor").Checked = true;
+                Field<Button>(form, "_btnOK").PerformClick();
+            }
+            var saved = new DisplayInfo();
+            saved.Read();
+            Assert.Equal(new[] { 1, 1, 2 }, new[] { saved.PaperSize, saved.FactorEndTime, saved.FactorDebtor });
+        }
+
+        [Fact]
+        public void ReceiptSlipShowsTheReceiptOnA4AndOnTheSlipPrinter()
+        {
+            int id = Receive.Insert(new Receive(0, "") { PersonInfo = tenantA, Date = DateTime.Today, Price = 125000, Type = 0, BankInfo = new Bank(0, ""), Desc = "شارژ آذر" });
+            foreach (var mode in new[] { PrintTypes.A4, PrintTypes.Thermal })
+                using (var slip = new GalsaVia.Financial.FinancialPrintForm(id, mode, FinanceTypes.Received))
+                {
+                    slip.Show();
+                    Pump();
+                    Control browser = Field<Control>(slip, "webBrowser1");
+                    string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(125000, true)), html);
+                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(125000), html);
+                }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ValdaLor.Code
     /// <summary>
     /// ساخت متن HTML برای چاپ فهرست ها، گزارش ها، فاکتورها و فیش ها
     /// </summary>
-    internal class HtmlReport
+    internal partial class HtmlReport
     {
         public static string FormatText(Font font, string text, string color)
         {
@@ -855,7 +855,7 @@ namespace ValdaLor.Code
                     string text = cell.Text ?? "";
                     html.Append("<td align=\"" + align + "\"" + (cell.Alignment == Align.TopCenter ? " valign=\"top\"" : "") +
                         (cell.ColSpan > 1 ? " colspan=\"" + cell.ColSpan + "\"" : "") + ">" +
-                        (text.Contains("<") ? text : PersianFormatter.ToHtmlText(PersianFormatter.LocalizeDigits(text))) + "</td>");
+                        (text.Contains("<") ? text : PersianFormatter.LocalizeDigits(text).Replace("&", "&amp;").Replace(">", "&gt;").Replace("\r\n", "<br/>").Replace("\n", "<br/>")) + "</td>");
                 }
                 html.Append("</tr>");
             }
