@@ -103,10 +103,11 @@ namespace GalsaVia.Tests
             Assert.Equal(new[] { 0, -30000d }, Shares(amount, full, fixedLines));
             Assert.Empty(ChargeDetail.GetList(amount.ID, empty.ID, null, null).Where(fixedLines));
 
-            CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 4000, Desc = "", ConsiderInCharge = true });
             Charge byArea = RegisterCharge("متراژ", f => FixedCharge(f, Resource.ChargePeriodical, "مستاجر", Resource.EmptyFlat, "300"));
             Assert.Equal(new[] { -15000d, 0 }, Shares(byArea, empty, fixedLines));
             Assert.Empty(ChargeDetail.GetList(byArea.ID, full.ID, null, null).Where(fixedLines));
+            // the month's costs stay; only the fixed charge's own cost is made again
+            Assert.Single(CostCharge.GetList(new SearchFilter { DateFrom = DateTime.Today, DateTo = DateTime.Today }), x => x.ConsiderInCharge);
         }
 
         [Fact]
