@@ -364,7 +364,7 @@ namespace GalsaVia.Management
             bool isOwner = cp.PersonInfo.Type == "مالک";
             if (TsgbFenShu.Checked)
             {
-                List<ChargeDetail> cds = isOwner ? ChargeDetail.GetList(_Charge.ID, cp.HomeInfo.ID, cp.HomeInfo.OwnerInfo.ID, null) : ChargeDetail.GetList(_Charge.ID, cp.HomeInfo.ID, null, cp.HomeInfo.TenantInfo.ID);
+                List<ChargeDetail> cds = isOwner ? ChargeDetail.GetList(_Charge.ID, cp.HomeInfo.ID, cp.PersonInfo.ID, null) : ChargeDetail.GetList(_Charge.ID, cp.HomeInfo.ID, null, cp.PersonInfo.ID);
                 List<string[]> ccs = new List<string[]>();
                 foreach (var fe in cds)
                 {
