@@ -403,7 +403,7 @@ namespace GalsaVia.Framework
             }
 
             var fm = new DaftarMoeenReportForm(person.ID);
-            fm.MdiParent = Program.MainWindow;
+            fm.MdiParent = MainForm.Main;
             fm.Show();
         }
 

@@ -147,7 +147,7 @@ namespace GalsaVia.Framework
                 return;
             }
 
-            var form = new Report.MoeenHesabReportForm(r.ID) { MdiParent = Program.MainWindow };
+            var form = new Report.MoeenHesabReportForm(r.ID) { MdiParent = MainForm.Main };
             form.Show();
         }
 

@@ -29,7 +29,7 @@ namespace GalsaVia.Framework
     {
       InitializeComponent();
 
-      lblDateFrom.Text = "DmH0D0H0Ty";
+      lblDateFrom.Text = "از تاریخ";
 
       switch (Spec.Software)
       {
