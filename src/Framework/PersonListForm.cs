@@ -427,7 +427,7 @@ namespace GalsaVia.Framework
         {
             foreach (Person person in personList)
             {
-                var r = Reminder.Get(person.ID, "Members_Birthdate");
+                var r = Reminder.Get(person.ID, ReminderTypes.Birthday);
                 if (person.Birthday != null && r != null)
                 {
                     r.Date = Reminder.GetBirthDate(person.Birthday.Value);
