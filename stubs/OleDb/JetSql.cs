@@ -266,6 +266,28 @@ namespace System.Data.OleDb
                                 t[k] = "";
                         }
                         break;
+                    case "FORMAT":
+                        // col = Format(Now(), "yyyy/mm/dd"): Access compares the date column with the text as a date,
+                        // so it means "the column's day is today"; SQLite compares the texts, so both sides become days.
+                        int[] f = new int[7];
+                        f[0] = n;
+                        for (int k = 1; k < 7 && f[k - 1] >= 0; k++)
+                            f[k] = Step(t, f[k - 1], 1);
+                        int before = p < 0 ? -1 : Step(t, p, -1);
+                        if (f[6] >= 0 && next == "(" && t[f[1]].Equals("NOW", StringComparison.OrdinalIgnoreCase) && t[f[2]] == "("
+                            && t[f[3]] == ")" && t[f[4]] == "," && Regex.IsMatch(t[f[5]], "^'[ymd/-]+'$", RegexOptions.IgnoreCase) && t[f[6]] == ")"
+                            && Array.IndexOf(new[] { "=", "<>", "!=", "<", ">", "<=", ">=" }, prev) >= 0 && before >= 0 && IsName(t[before]))
+                        {
+                            int start = before;
+                            for (int q = Step(t, start, -1); q >= 0 && t[q] == "."; q = Step(t, start, -1))
+                                start = Step(t, q, -1);
+                            t[start] = "date(" + t[start];
+                            t[before] = t[before] + ")";
+                            t[i] = "date('now','localtime')";
+                            for (int k = i + 1; k <= f[6]; k++)
+                                t[k] = "";
+                        }
+                        break;
                     case "TOP":
                         if ((prev == "SELECT" || prev == "DISTINCT") && next.Length > 0 && char.IsDigit(next[0]))
                         {

@@ -370,7 +370,7 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
-        public void ReminderIsAddedForAPersonAndMarkedSeen()
+        public void ReminderIsAddedForAPersonMarkedSeenAndTodaysAreListedAtTheStart()
         {
             Person p = NewPerson("یادآوری لیست");
             using (var list = new GalsaVia.Tools.ReminderListForm(false))
@@ -392,6 +392,18 @@ namespace GalsaVia.Tests
                 Click(list, "btnSeen");
                 Pump();
                 Assert.True(Shown<Reminder>(list).Single(r => r.ID == added.ID).Status);
+            }
+
+            // At the start the program lists today's reminders not yet seen.
+            int today = Reminder.Insert(new Reminder(0, "قبض آب امروز") { Date = DateTime.Today, Number = 3, Type = "" });
+            Reminder.Insert(new Reminder(0, "قبض آب فردا") { Date = DateTime.Today.AddDays(1), Number = 3, Type = "" });
+            using (var start = new GalsaVia.Tools.ReminderListForm(true))
+            {
+                start.Show();
+                Pump();
+                Reminder[] shown = Shown<Reminder>(start);
+                Assert.Contains(shown, r => r.ID == today);
+                Assert.All(shown, r => Assert.Equal(new object[] { DateTime.Today, false }, new object[] { r.Date, r.Status }));
             }
         }
 
