@@ -195,7 +195,7 @@ namespace GalsaVia
         public static bool HasIncome(int id)
         {
             bool readOnly = Utils.IsReadOnly;
-            int count = (int)DBUtils.ExExecScalarCmd("SELECT COUNT(*) FROM tblIncomeCharge WHERE IncomeTypeID = " + id);
+            int count = (int)DBUtils.ExExecScalarCmd("SELECT COUNT(*) FROM Income WHERE IncomeTypeID = " + id);
             Utils.IsReadOnly = readOnly;
             return count > 0;
         }
