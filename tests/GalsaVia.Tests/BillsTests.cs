@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using GalsaVia.Evidence;
 using GalsaVia.Financial;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
@@ -42,6 +43,25 @@ namespace GalsaVia.Tests
             Pump();
         }
 
+        // The slip a print button opens, as its page shows it.
+        private static string Printed(ToolStripButton print)
+        {
+            string html = null;
+            WithDialog(print.PerformClick, slip =>
+            {
+                Pump();
+                Control browser = Field<Control>(slip, "webBrowser1");
+                html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                slip.Close();
+            });
+            return html;
+        }
+
+        private static string Amount(double price)
+        {
+            return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(ValdaLor.Code.Utils.ToNumberString(price, true));
+        }
+
         // Answers Yes to the question the window asks.
         private static void Yes(Form question)
         {
@@ -54,6 +74,122 @@ namespace GalsaVia.Tests
             list.Activate();
             Pump();
             return list;
+        }
+
+        [Fact]
+        public void CostBillAddedFromTheListIsPaidFromABankAndUnpaid()
+        {
+            var type = new CostTypeCharge(0, "آسانسور صورتحساب") { For = "مالک", Included = "همه واحدها", DividedBY = "نفر", Desc = "", CoefPeople = 1 };
+            type.ID = CostTypeCharge.Insert(type);
+            int bank = NewBank("ملت هزینه");
+            double before = Balance(bank);
+
+            using (var list = OpenList(new CostChargeListForm()))
+            {
+                WithDialog(Field<ToolStripButton>(list, "costAdd").PerformClick, dialog =>
+                {
+                    Pick(Field<ComboBox>(dialog, "_cmbCostType"), type.ID);
+                    Field<NumericTextBox>(dialog, "_txtPrice").Text = "350000";
+                    Field<CheckBox>(dialog, "_chkConsiderInCharge").Checked = false;
+                    Field<TextBox>(dialog, "_txtDesc").Text = "تعمیر موتور";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                CostCharge added = Assert.Single(Rows<CostCharge>(list), c => c.CostTypeInfo.ID == type.ID);
+                Assert.Equal(new object[] { 350000d, DateTime.Today, "تعمیر موتور", false }, new object[] { added.Price, added.Date, added.Desc, added.IsPaid });
+
+                Select<CostCharge>(list, c => c.ID == added.ID);
+                WithDialog(Field<ToolStripButton>(list, "paenBtn").PerformClick, dialog =>
+                {
+                    Pick(Field<ComboBox>(dialog, "_cmbBank"), bank);
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                CostCharge paid = Rows<CostCharge>(list).Single(c => c.ID == added.ID);
+                Assert.Equal(new object[] { true, bank, DateTime.Today }, new object[] { paid.IsPaid, paid.BankInfo.ID, paid.PayDate });
+                Assert.Equal(before - 350000, Balance(bank));
+                Select<CostCharge>(list, c => c.ID == added.ID);
+                Assert.Equal(new[] { false, true }, new[] { Field<ToolStripButton>(list, "paenBtn").Enabled, Field<ToolStripButton>(list, "costRe").Enabled });
+                Assert.Contains(Amount(350000), Printed(Field<ToolStripButton>(list, "printCost")));
+
+                Select<CostCharge>(list, c => c.ID == added.ID);
+                WithDialog(Field<ToolStripButton>(list, "costRe").PerformClick, Yes);
+                Pump();
+                Assert.False(Rows<CostCharge>(list).Single(c => c.ID == added.ID).IsPaid);
+                Assert.Equal(before, Balance(bank));
+            }
+        }
+
+        [Fact]
+        public void IncomeBillAddedFromTheListIsReceivedIntoABankAndTheReceiptCancelled()
+        {
+            var type = new IncomeTypeCharge(0, "اجاره پشت بام") { For = "مستاجر", Included = "همه واحدها", DividedBY = "مساحت", Desc = "", CoefArea = 1 };
+            type.ID = IncomeTypeCharge.Insert(type);
+            int bank = NewBank("ملی درآمد");
+            double before = Balance(bank);
+
+            using (var list = OpenList(new IncomeChargeListForm()))
+            {
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    Pick(Field<ComboBox>(dialog, "ExpenseTypeCombo"), type.ID);
+                    Field<NumericTextBox>(dialog, "PriceBox").Text = "900000";
+                    Field<CheckBox>(dialog, "ConsiderInCharge").Checked = false;
+                    Field<Button>(dialog, "enSaveButton").PerformClick();
+                });
+                Pump();
+                IncomeCharge added = Assert.Single(Rows<IncomeCharge>(list), c => c.IncomeTypeInfo.ID == type.ID);
+                Assert.Equal(new object[] { 900000d, DateTime.Today, false }, new object[] { added.Price, added.Date, added.IsReceived });
+
+                Select<IncomeCharge>(list, c => c.ID == added.ID);
+                WithDialog(Field<ToolStripButton>(list, "btnReceived").PerformClick, dialog =>
+                {
+                    Pick(Field<ComboBox>(dialog, "cmbBank"), bank);
+                    Field<Button>(dialog, "btnOk").PerformClick();
+                });
+                Pump();
+                IncomeCharge received = Rows<IncomeCharge>(list).Single(c => c.ID == added.ID);
+                Assert.Equal(new object[] { true, bank }, new object[] { received.IsReceived, received.BankInfo.ID });
+                Assert.Equal(before + 900000, Balance(bank));
+                Select<IncomeCharge>(list, c => c.ID == added.ID);
+                Assert.Contains(Amount(900000), Printed(Field<ToolStripButton>(list, "btnPrintReceive")));
+
+                Select<IncomeCharge>(list, c => c.ID == added.ID);
+                WithDialog(Field<ToolStripButton>(list, "btnCancelReceived").PerformClick, Yes);
+                Pump();
+                Assert.False(Rows<IncomeCharge>(list).Single(c => c.ID == added.ID).IsReceived);
+                Assert.Equal(before, Balance(bank));
+            }
+        }
+
+        [Fact]
+        public void TransferAddedFromTheListMovesMoneyBetweenBanksAndDeletingItMovesItBack()
+        {
+            int from = NewBank("صادرات مبدا"), to = NewBank("سپه مقصد");
+            double fromBefore = Balance(from), toBefore = Balance(to);
+
+            using (var list = OpenList(new TransferListForm()))
+            {
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    Pick(Field<ComboBox>(dialog, "_cmbBank1"), from);
+                    Pick(Field<ComboBox>(dialog, "_cmbBank2"), to);
+                    Field<NumericTextBox>(dialog, "_txtPrice").Text = "1250000";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                Transfer added = Assert.Single(Rows<Transfer>(list), t => t.BankInfo1.ID == from);
+                Assert.Equal(new object[] { to, 1250000d, DateTime.Today }, new object[] { added.BankInfo2.ID, added.Price, added.Date });
+                Assert.Equal(new[] { fromBefore - 1250000, toBefore + 1250000 }, new[] { Balance(from), Balance(to) });
+                Select<Transfer>(list, t => t.ID == added.ID);
+                Assert.Contains(Amount(1250000), Printed(Field<ToolStripButton>(list, "btnPrint")));
+
+                Select<Transfer>(list, t => t.ID == added.ID);
+                WithDialog(Field<ToolStripButton>(list, "btnDelete").PerformClick, Yes);
+                Pump();
+                Assert.DoesNotContain(Rows<Transfer>(list), t => t.ID == added.ID);
+                Assert.Equal(new[] { fromBefore, toBefore }, new[] { Balance(from), Balance(to) });
+            }
         }
 
         [Fact]
