@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalsaVia.Framework;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
@@ -15,7 +16,7 @@ namespace GalsaVia.Tests
     // The master-data screens (units, persons, groups, banks, cost and income types, reminders, phone book, SMS)
     // driven through their list windows and the add forms they open.
     [Collection("Database")]
-    public class MastersTests : DatabaseTest
+    public partial class MastersTests : DatabaseTest
     {
         private static T[] Shown<T>(Form list)
         {
@@ -31,6 +32,22 @@ namespace GalsaVia.Tests
                 if (which((T)view.Items[i].Tag))
                     view.Items[i].Selected = true;
             Pump();
+        }
+
+        // A window opened by open, filled by fill; if it is still open after fill (a refused save), it is closed
+        // so the test goes on, and what fill threw is thrown here.
+        private static void Dialog(Action open, Action<Form> fill)
+        {
+            Exception error = null;
+            WithDialog(open, dialog =>
+            {
+                try { fill(dialog); }
+                catch (Exception e) { error = e; }
+                if (dialog.Visible)
+                    dialog.Close();
+            });
+            if (error != null)
+                throw error;
         }
 
         private static void Click(Form form, string button)
@@ -51,6 +68,26 @@ namespace GalsaVia.Tests
                 }
             box.DialogResult = answer;
             return text;
+        }
+
+        // Runs open and answers the message boxes it shows, one after another; their texts.
+        private static List<string> Answering(Action open, params DialogResult[] answers)
+        {
+            var texts = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !seen.Contains(f) && f.Visible);
+                if (box == null) return;
+                seen.Add(box);
+                texts.Add(Answer(box, answers[texts.Count]));
+                if (texts.Count == answers.Length) timer.Stop();
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+            return texts;
         }
 
         private static IEnumerable<Control> AllControls(Control c)
@@ -94,7 +131,7 @@ namespace GalsaVia.Tests
                 {
                     list.Show();
                     Pump();
-                    WithDialog(() => Click(list, "btnAdd"), dialog =>
+                    Dialog(() => Click(list, "btnAdd"), dialog =>
                     {
                         Field<TextBox>(dialog, "txtName").Text = "واحد ۳۰۱";
                         Field<TextBox>(dialog, "txtBlock").Text = "ج";
@@ -112,14 +149,14 @@ namespace GalsaVia.Tests
                         new object[] { added.Block, added.OwnerInfo.Name, added.TenantInfo.Name, added.Area, added.FixedCharge, added.PersonCount });
 
                     Select<Home>(list, h => h.ID == added.ID);
-                    WithDialog(() => Click(list, "btnEdit"), dialog =>
+                    Dialog(() => Click(list, "btnEdit"), dialog =>
                     {
                         Assert.Equal("ج", Field<TextBox>(dialog, "txtBlock").Text);
                         Field<TextBox>(dialog, "txtFloor").Text = "3";
                         Field<Button>(dialog, "btnOk").PerformClick();
                     });
                     Select<Home>(list, h => h.ID == added.ID);
-                    WithDialog(() => Click(list, "btnCopy"), dialog =>
+                    Dialog(() => Click(list, "btnCopy"), dialog =>
                     {
                         Field<TextBox>(dialog, "txtName").Text = "واحد ۳۰۲";
                         Field<Button>(dialog, "btnOk").PerformClick();
@@ -133,6 +170,52 @@ namespace GalsaVia.Tests
                     Assert.Equal(new object[] { "3", false }, new object[] { edited.Floor, edited.Status });
                     Assert.Equal(new object[] { "3", owner.ID, 110d, true }, new object[] { copy.Floor, copy.OwnerInfo.ID, copy.Area, copy.Status });
                 }
+            }
+            finally
+            {
+                Home.MaxHomes = max;
+            }
+        }
+
+        [Fact]
+        public void UnitsAreImportedFromASheetAndABlockGetsItsFixedCharge()
+        {
+            Person owner = NewPerson("مالک شارژ ثابت", PersonTypes.Owner, code: "8801");
+            Person tenant = NewPerson("ساکن شارژ ثابت", PersonTypes.Resident, code: "8802");
+            Home other = NewHome("واحد بلوک دیگر");
+            int max = Home.MaxHomes;
+            Home.MaxHomes = 0;
+            try
+            {
+                using (var list = new HomeListForm())
+                {
+                    list.Show();
+                    Pump();
+                    object[][] rows = {
+                        new object[] { "نام واحد", "بلوک", "طبقه", "شماره واحد", "کد مستاجر", "تاریخ اجاره", "کد مالک" },
+                        new object[] { "واحد ثابت ۱", "ث", "1", "1", "8802", "", "8801" },
+                        new object[] { "واحد ثابت ۲", "ث", "1", "2", "8802", "", "8801" } };
+                    ExcelSheet.Import("fixedhomes", rows, () => Click(list, "btnExcel"));
+                    Pump();
+                    Assert.Equal(2, Shown<Home>(list).Count(h => h.Block == "ث" && h.OwnerInfo.ID == owner.ID));
+
+                    List<string> boxes = null;
+                    Dialog(() => Click(list, "btnFixedCharge"), form =>
+                    {
+                        var blocks = Field<ComboBox>(form, "cmbBlock");
+                        blocks.SelectedIndex = blocks.Items.IndexOf("ث");
+                        Field<NumericTextBox>(form, "txtMonthly").Text = "250000";
+                        boxes = Answering(Field<Button>(form, "btnOk").PerformClick, DialogResult.Yes, DialogResult.OK);
+                    });
+                    Assert.Contains("2", boxes[1]);
+                }
+                Utils.OpenConnection();
+                var charged = Db.DbSoft.CreateCommand();
+                charged.CommandText = "SELECT COUNT(*) FROM houses WHERE Area1=250000 AND Block='ث'";
+                Assert.Equal(2, Convert.ToInt32(charged.ExecuteScalar()));
+                charged.CommandText = "SELECT Area1 FROM houses WHERE ID=" + other.ID;
+                Assert.Equal(0d, Convert.ToDouble(charged.ExecuteScalar()));
+                Db.DbSoft.Close();
             }
             finally
             {
@@ -158,21 +241,20 @@ namespace GalsaVia.Tests
                     Pump();
                     Home.MaxHomes = Shown<Home>(list).Length;
                     string refused = null;
-                    WithDialog(() => Click(list, "btnAdd"), box => refused = Answer(box, DialogResult.OK));
+                    Dialog(() => Click(list, "btnAdd"), box => refused = Answer(box, DialogResult.OK));
                     Assert.Contains("تعداد " + Home.MaxHomes, refused);
 
                     Home.MaxHomes = 0;
-                    WithDialog(() => Click(list, "btnAdd"), dialog =>
+                    Dialog(() => Click(list, "btnAdd"), dialog =>
                     {
                         var name = Field<TextBox>(dialog, "txtName");
                         name.Text = "واحد قبض دار";
                         Field<Button>(dialog, "btnOk").PerformClick();
                         Assert.Equal("نام واحد تکراری است", Error(dialog, "validator", name));
-                        dialog.Close();
                     });
 
                     Select<Home>(list, h => h.ID == charged.ID);
-                    WithDialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                    Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
                     Assert.Contains("صورتحساب", refused);
                     Assert.NotNull(Home.Get(charged.ID));
                 }
@@ -180,6 +262,252 @@ namespace GalsaVia.Tests
             finally
             {
                 Home.MaxHomes = max;
+            }
+        }
+
+        [Fact]
+        public void PersonGroupIsAddedAndATakenNameTheDefaultGroupAndAGroupWithPeopleAreRefused()
+        {
+            using (var list = new PersonGroupListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "مالکان بلوک ب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                PersonGroup added = Assert.Single(Shown<PersonGroup>(list), g => g.Name == "مالکان بلوک ب");
+
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    var name = Field<TextBox>(dialog, "_txtName");
+                    name.Text = "مالکان بلوک ب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.Equal("گروهی با این نام قبلا ثبت شده است.", Error(dialog, "_validator", name));
+                });
+
+                NewPerson("عضو گروه", PersonTypes.Owner, group: added.ID);
+                foreach (int id in new[] { 1, added.ID })
+                {
+                    Select<PersonGroup>(list, g => g.ID == id);
+                    string refused = null;
+                    Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                    Assert.Contains("قابل حذف نیست", refused);
+                }
+                Assert.Equal(2, Shown<PersonGroup>(list).Count(g => g.ID == 1 || g.ID == added.ID));
+            }
+        }
+
+        [Fact]
+        public void CostTypeWithAFormulaIsAddedAndNotDeletedOnceACostUsesIt()
+        {
+            using (var list = new CostTypeChargeListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "نظافت راه پله";
+                    Field<ComboBox>(dialog, "comboDividedBy").SelectedIndex = 4;
+                    Field<NumericTextBox>(dialog, "numCostChargeConst").Text = "1000";
+                    Field<NumericTextBox>(dialog, "numCostChargeDgt").Text = "200";
+                    Field<NumericTextBox>(dialog, "numCostChargeMetr").Text = "30";
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Pump();
+                CostTypeCharge added = Assert.Single(Shown<CostTypeCharge>(list), c => c.Name == "نظافت راه پله");
+                Assert.Equal(new object[] { 1000d, 200d, 30d, 0d, ChargeType.GetFormula(200, 30, 0, 1000) },
+                    new object[] { added.CoefConst, added.CoefPeople, added.CoefArea, added.CoefParking,
+                        Field<OLVColumn>(list, "colFormula").GetStringValue(added) });
+
+                Utils.OpenConnection();
+                Db.Execute("INSERT INTO CostCharge (CostType, [Date], Price) VALUES (" + added.ID + ", #2026/01/01#, 5000)");
+                Db.DbSoft.Close();
+                Select<CostTypeCharge>(list, c => c.ID == added.ID);
+                string refused = null;
+                Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                Assert.Contains("قابل حذف نیست", refused);
+                Assert.NotNull(CostTypeCharge.Get(added.ID));
+            }
+        }
+
+        [Fact]
+        public void IncomeTypeIsAddedCopiedAndNotDeletedOnceAnIncomeUsesIt()
+        {
+            using (var list = new IncomeTypeChargeListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "اجاره پشت بام";
+                    Field<ComboBox>(dialog, "cmbDividedBY").SelectedIndex = 2;
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Pump();
+                IncomeTypeCharge added = Assert.Single(Shown<IncomeTypeCharge>(list), c => c.Name == "اجاره پشت بام");
+                Assert.Equal(new object[] { "مساحت", 1d, 0d }, new object[] { added.DividedBY, added.CoefArea, added.CoefConst });
+
+                Select<IncomeTypeCharge>(list, c => c.ID == added.ID);
+                Dialog(() => Click(list, "btnCopy"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "اجاره تابلو";
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal("مساحت", Assert.Single(Shown<IncomeTypeCharge>(list), c => c.Name == "اجاره تابلو").DividedBY);
+
+                Utils.OpenConnection();
+                Db.Execute("INSERT INTO tblIncomeCharge (IncomeTypeID, Dt, Doller) VALUES (" + added.ID + ", #2026/01/01#, 5000)");
+                Db.DbSoft.Close();
+                Select<IncomeTypeCharge>(list, c => c.ID == added.ID);
+                string refused = null;
+                Dialog(() => Click(list, "btnDelete"), box => refused = Answer(box, DialogResult.OK));
+                Assert.Contains("قابل حذف نیست", refused);
+                Assert.NotNull(IncomeTypeCharge.Get(added.ID));
+            }
+        }
+
+        [Fact]
+        public void ReminderIsAddedForAPersonMarkedSeenAndTodaysAreListedAtTheStart()
+        {
+            Person p = NewPerson("یادآوری لیست");
+            using (var list = new GalsaVia.Tools.ReminderListForm(false))
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "txt_Text").Text = "تمدید بیمه آسانسور";
+                    var people = Field<EasyCompletionComboBox>(dialog, "cmb_Person");
+                    people.SelectedIndex = people.Items.Cast<IEntity>().ToList().FindIndex(x => x.ID == p.ID);
+                    Field<Button>(dialog, "OK_Button").PerformClick();
+                });
+                Pump();
+                Reminder added = Assert.Single(Shown<Reminder>(list), r => r.Name == "تمدید بیمه آسانسور");
+                Assert.Equal(new object[] { p.ID, DateTime.Today, false }, new object[] { added.PersonInfo.ID, added.Date, added.Status });
+
+                Select<Reminder>(list, r => r.ID == added.ID);
+                Click(list, "btnSeen");
+                Pump();
+                Assert.True(Shown<Reminder>(list).Single(r => r.ID == added.ID).Status);
+            }
+
+            // At the start the program lists today's reminders not yet seen.
+            int today = Reminder.Insert(new Reminder(0, "قبض آب امروز") { Date = DateTime.Today, Number = 3, Type = "" });
+            Reminder.Insert(new Reminder(0, "قبض آب فردا") { Date = DateTime.Today.AddDays(1), Number = 3, Type = "" });
+            using (var start = new GalsaVia.Tools.ReminderListForm(true))
+            {
+                start.Show();
+                Pump();
+                Reminder[] shown = Shown<Reminder>(start);
+                Assert.Contains(shown, r => r.ID == today);
+                Assert.All(shown, r => Assert.Equal(new object[] { DateTime.Today, false }, new object[] { r.Date, r.Status }));
+            }
+        }
+
+        [Fact]
+        public void PhoneNumberIsAddedFilteredByItsGroupAndATakenNameIsRefused()
+        {
+            using (var list = new TellListForm())
+            {
+                list.Show();
+                Pump();
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "تاسیسات ساختمان";
+                    Field<TextBox>(dialog, "_txtMobile").Text = "09123334455";
+                    Field<ComboBox>(dialog, "_cmbGroup").Text = "خدمات";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                Tell added = Assert.Single(Shown<Tell>(list), t => t.Name == "تاسیسات ساختمان");
+                Assert.Equal(new[] { "09123334455", "خدمات" }, new[] { added.Mobile, added.Group });
+
+                var groups = Field<EasyCompletionToolStripComboBox>(list, "cmbGroup");
+                groups.SelectedIndex = groups.Items.IndexOf("خدمات");
+                Click(list, "btnReload");
+                Pump();
+                Assert.All(Shown<Tell>(list), t => Assert.Equal("خدمات", t.Group));
+
+                Dialog(() => Click(list, "btnAdd"), dialog =>
+                {
+                    var name = Field<TextBox>(dialog, "_txtName");
+                    name.Text = "تاسیسات ساختمان";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.Equal("این نام قبلا در دفترچه تلفن ثبت شده است.", Error(dialog, "_validator", name));
+                });
+            }
+        }
+
+        [Fact]
+        public void GroupSmsGoesToTheChosenGroupThroughTheSmsPanel()
+        {
+            int group = PersonGroup.Insert(new PersonGroup(0, "گروه پیامک"));
+            NewPerson("پیامک یک", PersonTypes.Resident, group: group, mobile: "09120000001");
+            NewPerson("پیامک دو", PersonTypes.Owner, group: group, mobile: "09120000002");
+            NewPerson("بی موبایل", PersonTypes.Owner, group: group);
+
+            // The SMS panel: a listener on 127.0.0.1 that the panel setting points at.
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            int number = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            var panel = new System.Net.HttpListener();
+            panel.Prefixes.Add("http://127.0.0.1:" + number + "/sms/");
+            panel.Start();
+            var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            var serve = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = panel.GetContext();
+                        received.Enqueue(context.Request.QueryString["to"] + " " + context.Request.QueryString["text"]);
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes("ok");
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true };
+            serve.Start();
+            bool enable = SMS.Enable;
+            int panelID = SMS.PanelID;
+            SMS.Enable = true;
+            SMS.PanelID = 990;
+            SMS.Panels.Add(new SMSPanel { ID = 990, Provider = "local", SendPattern = "http://127.0.0.1:" + number + "/sms/?from={0}&to={1}&text={2}",
+                ResultFunction = "public class Function { public static string SMSResult(string x) { return \"1#R\" + x; } }" });
+            try
+            {
+                string[] results = null;
+                using (var form = new GalsaVia.Tools.SMSGroupSendForm())
+                {
+                    form.Show();
+                    Pump();
+                    var groups = Field<ComboBox>(form, "cmbGroup");
+                    groups.SelectedIndex = groups.Items.IndexOf("گروه پیامک");
+                    Assert.Equal(2, Field<CheckedListBox>(form, "lstPersons").Items.Count);
+                    AllControls(form).OfType<CheckBox>().Single().Checked = true;
+                    Field<TextBox>(form, "txtText").Text = "جلسه ساکنان جمعه";
+                    Dialog(() => AllControls(form).OfType<Button>().Single(b => b.Text == "ارسال").PerformClick(), sending =>
+                    {
+                        AllControls(sending).OfType<Button>().Single(b => b.Text == "ارسال").PerformClick();
+                        var view = AllControls(sending).OfType<ListView>().Single();
+                        results = Enumerable.Range(0, view.Items.Count).Select(i => view.Items[i].SubItems[3].Text).ToArray();
+                    });
+                }
+                Assert.Equal(new[] { "ok", "ok" }, results);
+                Assert.Equal(new[] { "09120000001 جلسه ساکنان جمعه", "09120000002 جلسه ساکنان جمعه" }, received.OrderBy(x => x).ToArray());
+            }
+            finally
+            {
+                SMS.Panels.RemoveAll(x => x.ID == 990);
+                SMS.Enable = enable;
+                SMS.PanelID = panelID;
+                panel.Stop();
             }
         }
     }

@@ -11,7 +11,7 @@ namespace ValdaLor.Code
     /// <summary>
     /// ساخت متن HTML برای چاپ فهرست ها، گزارش ها، فاکتورها و فیش ها
     /// </summary>
-    internal class HtmlReport
+    internal partial class HtmlReport
     {
         public static string FormatText(Font font, string text, string color)
         {
@@ -62,12 +62,6 @@ namespace ValdaLor.Code
             }
             html += "</span>";
             return html;
-        }
-
-        // The font of a page's cells, as a style block.
-        public static string GetFontCss(Font font)
-        {
-            return "<style type=\"text/css\">td, th {" + GetFontStyle(font) + "}</style>";
         }
 
         public static string GetFontStyle(Font font)

@@ -76,7 +76,7 @@ namespace GalsaVia.Print
 			html.Append("<td nowrap=\"nowrap\" align=\"" + fontAlign + "\" class=\"" + orient + "\" style=\"" + fontDate + "\">");
 			if (dip.PrintDate == 2)
 			{
-				html.Append("&nbsp;" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(DateTime.Today)) 
+				html.Append("&nbsp;" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Today)) 
 					+ " " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(DateTime.Now.ToString("HH:mm")));
 			}
 			html.Append("</td></tr></table></td></tr>");
@@ -93,7 +93,7 @@ namespace GalsaVia.Print
 			html.Append(Header(portrait, out fonts, out marginTop));
 			int col = titleColumn.Count;
 			html.Append("<tr><td>");
-			html.Append(GetFontCss(fonts[4]));
+			html.Append(GetFontStyle(fonts[4]));
 			html.Append("</td></tr>");
 			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr><td>&nbsp;</td></tr>");
@@ -128,7 +128,7 @@ namespace GalsaVia.Print
 			StringBuilder html = new StringBuilder();
 			html.Append(Header(portrait, out fonts, out marginTop));
 			int col = titleColumn.Count;
-			html.Append("<tr><td>" + GetFontCss(fonts[4]) + "</td></tr>");
+			html.Append("<tr><td>" + GetFontStyle(fonts[4]) + "</td></tr>");
 			html.Append("<tr><td><table width=\"100%\">");
 			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr>");
@@ -215,9 +215,9 @@ namespace GalsaVia.Print
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(chart[i].date)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(chart[i].date)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(chart[chart.Count - 1].date)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(chart[chart.Count - 1].date)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 2)
 			{
