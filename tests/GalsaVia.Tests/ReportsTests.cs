@@ -97,6 +97,7 @@ namespace GalsaVia.Tests
                 string html = Run(form, from, to);
 
                 Assert.Equal(2, Rows(form).Count);
+                Assert.Equal(Fa(120000), Rows(form).Single(r => r.Contains("اول " + name)).Last());   // under the amount column
                 Assert.Contains("اول " + name, html);
                 Assert.Contains("دوم " + name, html);
                 Assert.DoesNotContain("بعدی " + name, html);
@@ -509,8 +510,8 @@ namespace GalsaVia.Tests
             using (var form = Open(new BankReportForm()))
             {
                 string html = Run(form);
-                Assert.Contains("<td>بانک گزارش یک</td>", html);
-                Assert.Contains(Fa(1000), html);
+                int row = Rows(form).FindIndex(r => r.Contains("بانک گزارش یک"));
+                Assert.Equal(Fa(1000), Rows(form)[row].Last());    // its balance under the balance column
                 Assert.Contains(Fa(40000), html);
 
                 Field<ValdaLor.Controls.ToolStripCheckBox>(form, "tschkChart").Checked = true;

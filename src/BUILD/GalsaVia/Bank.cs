@@ -9,15 +9,16 @@ using GalsaVia.Data;
     public class Bank : IEntity {
         public const string TABLE_NAME = "Bank";
 
+        // The bank report's columns, in the order of its rows.
         public static SortItem[] SortItems = new SortItem[]{
-            new SortItem("b.No", "شماره حساب", false),
-            new SortItem("Name", "نام بانک", true),
-            new SortItem("b.RegTime DESC", "زمان ثبت", true),
-            new SortItem("b.note DESC", "ثبت کننده", true),
-            new SortItem("b.EditTime DESC", "تاریخ آخرین ویرایش", true),
-            new SortItem("b.editor DESC", "ویرایشگر", true),
-            new SortItem("b.cart DESC", "شماره کارت", true),
-            new SortItem("b.status DESC", "وضعیت", true)};
+            new SortItem("b.RegTime", "زمان ثبت", false),
+            new SortItem("b.[Name]", "نام بانک", true),
+            new SortItem("b.FirstAmount", "موجودی اولیه", true),
+            new SortItem("b.No", "شماره حساب", true),
+            new SortItem("b.Cart", "شماره کارت", false),
+            new SortItem("b.Shaba", "شماره شبا", false),
+            new SortItem("b.[Desc]", "توضیحات", false),
+            new SortItem("Amount", "موجودی", true)};
 
         public int ID { get; set; }
         public string Name { get; set; }

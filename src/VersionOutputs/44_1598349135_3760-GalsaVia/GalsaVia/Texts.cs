@@ -111,49 +111,49 @@ namespace GalsaVia
 
         #region Sort
 
-        // SortTitle is the sorted column (the SortItem's DBName), SortField its Persian name.
-        public string SortTitle1() { return "Receive.ID"; }
-        public string SortField1() { return "کد"; }
-        public string SortTitle2() { return "Receive.[Date]"; }
-        public string SortField2() { return "تاریخ"; }
-        public string SortTitle3() { return "PersonGroupName"; }
-        public string SortField3() { return "گروه فرد"; }
-        public string SortTitle4() { return "Person.[Name]"; }
-        public string SortField4() { return "نام فرد"; }
-        public string SortTitle5() { return "Receive.Price"; }
-        public string SortField5() { return "مبلغ"; }
-        public string SortTitle6() { return "BankName"; }
-        public string SortField6() { return "بانک"; }
-        public string SortTitle7() { return "Receive.[Desc]"; }
-        public string SortField7() { return "توضیحات"; }
-        public string SortTitle8() { return "Receive.RegTime"; }
-        public string SortField8() { return "زمان ثبت"; }
-        public string SortTitle9() { return "Receive.EditTime"; }
-        public string SortField9() { return "زمان ویرایش"; }
-        public string SortTitle10() { return "Receive.UserID"; }
-        public string SortField10() { return "کاربر ثبت کننده"; }
-        public string SortTitle11() { return "PersonCode"; }
-        public string SortField11() { return "کد فرد"; }
-        public string SortTitle12() { return "Person.PersonLastName"; }
-        public string SortField12() { return "نام خانوادگی"; }
-        public string SortTitle13() { return "PersonFather"; }
-        public string SortField13() { return "نام پدر"; }
-        public string SortTitle14() { return "PersonShSh"; }
-        public string SortField14() { return "شماره شناسنامه"; }
-        public string SortTitle15() { return "PersonTel"; }
-        public string SortField15() { return "تلفن"; }
-        public string SortTitle16() { return "PersonMobile"; }
-        public string SortField16() { return "موبایل"; }
-        public string SortTitle17() { return "PersonEmail"; }
-        public string SortField17() { return "ایمیل"; }
-        public string SortTitle18() { return "PersonPostalCode"; }
-        public string SortField18() { return "کد پستی"; }
-        public string SortTitle19() { return "Person.PersonFirstName"; }
-        public string SortField19() { return "نام"; }
-        public string SortTitle20() { return "PersonAddress"; }
-        public string SortField20() { return "آدرس"; }
-        public string SortTitle21() { return "Receive.[Type]"; }
-        public string SortField21() { return "نوع دریافت"; }
+        // SortTitle is the sorted column (the SortItem's DBName), SortField its Persian name; in the order of the receipt report's rows.
+        public string SortTitle1() { return "Receive.RegTime"; }
+        public string SortField1() { return "زمان ثبت"; }
+        public string SortTitle2() { return "Receive.ID"; }
+        public string SortField2() { return "کد"; }
+        public string SortTitle3() { return "Receive.[Date]"; }
+        public string SortField3() { return "تاریخ"; }
+        public string SortTitle4() { return "PersonGroupName"; }
+        public string SortField4() { return "گروه فرد"; }
+        public string SortTitle5() { return "PersonCode"; }
+        public string SortField5() { return "کد فرد"; }
+        public string SortTitle6() { return "Person.[Name]"; }
+        public string SortField6() { return "نام فرد"; }
+        public string SortTitle7() { return "PersonFather"; }
+        public string SortField7() { return "نام پدر"; }
+        public string SortTitle8() { return "PersonSex"; }
+        public string SortField8() { return "جنسیت"; }
+        public string SortTitle9() { return "Person.NationalCode"; }
+        public string SortField9() { return "کد ملی"; }
+        public string SortTitle10() { return "PersonShSh"; }
+        public string SortField10() { return "شماره شناسنامه"; }
+        public string SortTitle11() { return "PersonMobile"; }
+        public string SortField11() { return "موبایل"; }
+        public string SortTitle12() { return "PersonTel"; }
+        public string SortField12() { return "تلفن"; }
+        public string SortTitle13() { return "PersonFax"; }
+        public string SortField13() { return "فکس"; }
+        public string SortTitle14() { return "PersonEmail"; }
+        public string SortField14() { return "ایمیل"; }
+        public string SortTitle15() { return "PersonPostalCode"; }
+        public string SortField15() { return "کد پستی"; }
+        public string SortTitle16() { return "PersonAddress"; }
+        public string SortField16() { return "آدرس"; }
+        public string SortTitle17() { return "PersonDesc"; }
+        public string SortField17() { return "توضیحات شخص"; }
+        public string SortTitle18() { return "Receive.[Type]"; }
+        public string SortField18() { return "نوع دریافت"; }
+        public string SortTitle19() { return "BankName"; }
+        public string SortField19() { return "بانک"; }
+        public string SortTitle20() { return "Receive.[Desc]"; }
+        public string SortField20() { return "توضیحات"; }
+        public string SortTitle21() { return "Receive.Price"; }
+        public string SortField21() { return "مبلغ"; }
 
         public string PersonSumSortTitle1() { return "Person.PersonFirstName"; }
         public string PersonSumSortField1() { return "نام"; }
