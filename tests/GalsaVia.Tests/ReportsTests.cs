@@ -269,6 +269,7 @@ namespace GalsaVia.Tests
 
                 // from the last day of the first month to the last day of the last
                 Assert.Equal(3, Rows(form).Count);
+                Assert.StartsWith(Fa(200000), Rows(form).Single(r => r.Contains("1410/01")).Last());   // under the amount column
                 Assert.Contains("۱۴۱۰/۰۱", html);
                 Assert.Contains("۱۴۱۰/۰۳", html);
                 Assert.DoesNotContain("۱۴۱۰/۰۴", html);

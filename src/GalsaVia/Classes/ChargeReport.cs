@@ -160,14 +160,16 @@ namespace GalsaVia
             };
         }
 
+        // The charge report's columns, in the order of its rows.
         public static SortItem[] SortItems = new SortItem[]{
+            new SortItem("","عنوان", false),
+            new SortItem("YearMonth","عن شهر", true),
             new SortItem("HomeName","اسم الموقع", true), 
-            new SortItem("PersonName","اسم المشترك", true),
             new SortItem("HomeBlock","المجمع", true),
             new SortItem("HomeFloor","الطابق", true),
             new SortItem("HomeNo","رقم الشقة/المحل", true),
-            new SortItem("YearMonth","عن شهر", true),
             new SortItem("HomeState","الحالة", true),
+            new SortItem("PersonName","اسم المشترك", true),
             new SortItem("PersonType","النوع", true),
             new SortItem("Price","قيمة الدفعة", true)
         };

@@ -179,8 +179,8 @@ namespace GalsaVia
 
         public static SortItem[] SortItems = new SortItem[] 
         {
-            new SortItem(Values.PROFIT_TITLE, "", true),
-            new SortItem(Values.SUMPRICE, "", true),
+            new SortItem(Values.PROFIT_TITLE, "عنوان", true),
+            new SortItem(Values.SUMPRICE, "مبلغ", true),
         };
     }
 }
