@@ -64,6 +64,12 @@ namespace ValdaLor.Code
             return html;
         }
 
+        // The font of a page's cells, as a style block (the chart pages set it so).
+        public static string GetFontCss(Font font)
+        {
+            return "<style type=\"text/css\">td, th {" + GetFontStyle(font) + "}</style>";
+        }
+
         public static string GetFontStyle(Font font)
         {
             string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt;";

@@ -93,7 +93,7 @@ namespace GalsaVia.Print
 			html.Append(Header(portrait, out fonts, out marginTop));
 			int col = titleColumn.Count;
 			html.Append("<tr><td>");
-			html.Append(GetFontStyle(fonts[4]));
+			html.Append(GetFontCss(fonts[4]));
 			html.Append("</td></tr>");
 			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr><td>&nbsp;</td></tr>");
@@ -128,7 +128,7 @@ namespace GalsaVia.Print
 			StringBuilder html = new StringBuilder();
 			html.Append(Header(portrait, out fonts, out marginTop));
 			int col = titleColumn.Count;
-			html.Append("<tr><td>" + GetFontStyle(fonts[4]) + "</td></tr>");
+			html.Append("<tr><td>" + GetFontCss(fonts[4]) + "</td></tr>");
 			html.Append("<tr><td><table width=\"100%\">");
 			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr>");
