@@ -265,6 +265,7 @@ namespace GalsaVia.Tests
                 Field<ToolStripComboBox>(form, "cmbYearMonth").SelectedIndex = months.FindIndex(m => m.ID == farvardin);
                 Field<ToolStripComboBox>(form, "cmbYearMonthTo").SelectedIndex = months.FindIndex(m => m.ID == khordad);
                 Pick(form, "cmbHome", "homes", home.ID);
+                Field<ToolStripComboBox>(form, "cmbPersonType").SelectedIndex = 2;   // tenants
                 string html = Run(form);
 
                 // from the last day of the first month to the last day of the last
