@@ -18,7 +18,11 @@ namespace GalsaVia.Tests
         {
             KeepingDatabase(() =>
             {
-                // the window the settings apply to, as the start makes it
+                // The start as Program makes it: its static constructor (which the window's LimitedPC check runs) sets Spec's data
+                // again, so the test's folder is put back; the main window the settings apply to.
+                string folder = Spec.CurrentDirectory;
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Program).TypeHandle);
+                Spec.CurrentDirectory = folder;
                 if (Program.MainWindow == null)
                     Program.MainWindow = new MainForm();
                 using (var form = new MainSettingsForm(0))
