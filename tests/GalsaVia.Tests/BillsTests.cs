@@ -13,7 +13,7 @@ namespace GalsaVia.Tests
 {
     // Cost and income bills, transfers, debtors and creditors, run through their list windows and the forms they open.
     [Collection("Database")]
-    public class BillsTests : DatabaseTest
+    public partial class BillsTests : DatabaseTest
     {
         private static int NewBank(string name)
         {
