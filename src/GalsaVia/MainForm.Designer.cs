@@ -167,8 +167,8 @@ namespace GalsaVia
             this.mdiTabStrip1.TabIndex = 9;
             this.mdiTabStrip1.Text = "mdiTabStrip1";
             this.mdiTabStrip1.Visible = false;
-            this.mdiTabStrip1.MdiTabAdded += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabAddedEventHandler(this.mdiTabStrip1_MdiTabAdded);
-            this.mdiTabStrip1.MdiTabRemoved += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabRemovedEventHandler(this.mdiTabStrip1_MdiTabRemoved);
+            this.mdiTabStrip1.MdiTabAdded += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabAddedEventHandler(this.MdiTabStrip_Tabs_TabAdded);
+            this.mdiTabStrip1.MdiTabRemoved += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabRemovedEventHandler(this.MdiTabStrip_Tabs_TabRemoved);
             // 
             // contextMenuStrip1
             // 
@@ -186,7 +186,6 @@ namespace GalsaVia
             this.closeToToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
             this.closeToToolStripMenuItem.Tag = "17";
             this.closeToToolStripMenuItem.Text = "بستن صفحات بعدی";
-            this.closeToToolStripMenuItem.Click += new System.EventHandler(this.closeToToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 
@@ -249,7 +248,7 @@ namespace GalsaVia
             this.lbl_NewVersion.Image = global::GalsaVia.Properties.Resources.up_1_16;
             this.lbl_NewVersion.Name = "lbl_NewVersion";
             this.lbl_NewVersion.Size = new System.Drawing.Size(16, 17);
-            this.lbl_NewVersion.Click += new System.EventHandler(this.lbl_NewVersion_Click);
+            this.lbl_NewVersion.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // prof_toolStripButton
             // 
@@ -257,7 +256,6 @@ namespace GalsaVia
             this.prof_toolStripButton.Name = "prof_toolStripButton";
             this.prof_toolStripButton.Size = new System.Drawing.Size(195, 22);
             this.prof_toolStripButton.Text = "&گزارش های پروفایل";
-            this.prof_toolStripButton.Click += new System.EventHandler(this.profileReportsToolStripMenuItem_Click);
             // 
             // upgradeToolStripMenuItem
             // 
@@ -265,7 +263,7 @@ namespace GalsaVia
             this.upgradeToolStripMenuItem.Name = "upgradeToolStripMenuItem";
             this.upgradeToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
             this.upgradeToolStripMenuItem.Text = "بروزرسانی برنامه";
-            this.upgradeToolStripMenuItem.Click += new System.EventHandler(this.checkForUpgradeToolStripMenuItem1_Click);
+            this.upgradeToolStripMenuItem.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // toolStrip1
             // 
@@ -296,7 +294,6 @@ namespace GalsaVia
             this.UserManage_toolStripButton.Tag = "0";
             this.UserManage_toolStripButton.Text = "مشترک";
             this.UserManage_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.UserManage_toolStripButton.Click += new System.EventHandler(this.ProfileManage_Click);
             // 
             // Home_toolStripButton
             // 
@@ -308,7 +305,6 @@ namespace GalsaVia
             this.Home_toolStripButton.Tag = "1";
             this.Home_toolStripButton.Text = "سامانه";
             this.Home_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.Home_toolStripButton.Click += new System.EventHandler(this.Home_toolStripButton_Click);
             // 
             // DataBase_toolStripButton
             // 
@@ -321,7 +317,6 @@ namespace GalsaVia
             this.DataBase_toolStripButton.Text = "پرداخت قبوض";
             this.DataBase_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.DataBase_toolStripButton.ToolTipText = "&پرداخت قبوض";
-            this.DataBase_toolStripButton.Click += new System.EventHandler(this.DataBase_toolStripButton_Click);
             // 
             // Pos_toolStripButton
             // 
@@ -334,7 +329,6 @@ namespace GalsaVia
             this.Pos_toolStripButton.Text = "دریافت وجوه";
             this.Pos_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.Pos_toolStripButton.ToolTipText = "Provide Payment";
-            this.Pos_toolStripButton.Click += new System.EventHandler(this.Pos_toolStripButton_Click);
             // 
             // Sms_toolStripButton
             // 
@@ -346,7 +340,7 @@ namespace GalsaVia
             this.Sms_toolStripButton.Tag = "6";
             this.Sms_toolStripButton.Text = "پشتیبان گیری";
             this.Sms_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.Sms_toolStripButton.Click += new System.EventHandler(this.Sms_toolStripButton_Click);
+            this.Sms_toolStripButton.Click += new System.EventHandler(this.tsmiBackup_Click);
             // 
             // Income_toolStripButton
             // 
@@ -359,7 +353,6 @@ namespace GalsaVia
             this.Income_toolStripButton.Text = "گزارشات برنامه";
             this.Income_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.Income_toolStripButton.ToolTipText = "Delete";
-            this.Income_toolStripButton.Click += new System.EventHandler(this.Income_toolStripButton_Click);
             // 
             // Update_toolStripButton
             // 
@@ -371,7 +364,7 @@ namespace GalsaVia
             this.Update_toolStripButton.Tag = "11";
             this.Update_toolStripButton.Text = "بازیابی";
             this.Update_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.Update_toolStripButton.Click += new System.EventHandler(this.Update_toolStripButton_Click);
+            this.Update_toolStripButton.Click += new System.EventHandler(this.tsmiRestore_Click);
             // 
             // Upgrade_toolStripButton
             // 
@@ -383,7 +376,7 @@ namespace GalsaVia
             this.Upgrade_toolStripButton.Tag = "13";
             this.Upgrade_toolStripButton.Text = "بروز رسانی";
             this.Upgrade_toolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.Upgrade_toolStripButton.Click += new System.EventHandler(this.Upgrade_toolStripButton_Click);
+            this.Upgrade_toolStripButton.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // dataBaseToolStripMenuItem1
             // 
@@ -391,7 +384,6 @@ namespace GalsaVia
             this.dataBaseToolStripMenuItem1.Name = "dataBaseToolStripMenuItem1";
             this.dataBaseToolStripMenuItem1.Size = new System.Drawing.Size(200, 22);
             this.dataBaseToolStripMenuItem1.Text = "سایر خدمات";
-            this.dataBaseToolStripMenuItem1.Click += new System.EventHandler(this.dataBaseToolStripMenuItem1_Click);
             // 
             // backupToolStripMenuItem1
             // 
@@ -399,7 +391,7 @@ namespace GalsaVia
             this.backupToolStripMenuItem1.Name = "backupToolStripMenuItem1";
             this.backupToolStripMenuItem1.Size = new System.Drawing.Size(195, 22);
             this.backupToolStripMenuItem1.Text = "پشتیبان گیری";
-            this.backupToolStripMenuItem1.Click += new System.EventHandler(this.Update_toolStripButton_Click);
+            this.backupToolStripMenuItem1.Click += new System.EventHandler(this.tsmiBackup_Click);
             // 
             // reportBackupToolStripMenuItem
             // 
@@ -411,7 +403,7 @@ namespace GalsaVia
             this.reportBackupToolStripMenuItem.Tag = "4";
             this.reportBackupToolStripMenuItem.Text = "بازیابی";
             this.reportBackupToolStripMenuItem.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reportBackupToolStripMenuItem.Click += new System.EventHandler(this.Update_toolStripButton_Click);
+            this.reportBackupToolStripMenuItem.Click += new System.EventHandler(this.tsmiRestore_Click);
             // 
             // menuStrip1
             // 
@@ -462,14 +454,12 @@ namespace GalsaVia
             this.cMiProfile.Name = "cMiProfile";
             this.cMiProfile.Size = new System.Drawing.Size(165, 22);
             this.cMiProfile.Text = "مشترکین";
-            this.cMiProfile.Click += new System.EventHandler(this.ProfileManage_Click);
             // 
             // cMiNewBill
             // 
             this.cMiNewBill.Name = "cMiNewBill";
             this.cMiNewBill.Size = new System.Drawing.Size(165, 22);
             this.cMiNewBill.Text = "قبض جدید";
-            this.cMiNewBill.Click += new System.EventHandler(this.cMiNewBill_Click);
             // 
             // cMiHome
             // 
@@ -477,7 +467,6 @@ namespace GalsaVia
             this.cMiHome.Name = "cMiHome";
             this.cMiHome.Size = new System.Drawing.Size(165, 22);
             this.cMiHome.Text = "صفحه اصلی";
-            this.cMiHome.Click += new System.EventHandler(this.Home_toolStripButton_Click);
             // 
             // cMiBill
             // 
@@ -485,7 +474,6 @@ namespace GalsaVia
             this.cMiBill.Name = "cMiBill";
             this.cMiBill.Size = new System.Drawing.Size(165, 22);
             this.cMiBill.Text = "پرداخت قبض اب";
-            this.cMiBill.Click += new System.EventHandler(this.dataBaseToolStripMenuItem_Click);
             // 
             // cMiContentBill
             // 
@@ -493,7 +481,6 @@ namespace GalsaVia
             this.cMiContentBill.Name = "cMiContentBill";
             this.cMiContentBill.Size = new System.Drawing.Size(165, 22);
             this.cMiContentBill.Text = "پرداخت قبض گاز";
-            this.cMiContentBill.Click += new System.EventHandler(this.cMiContentBill_Click);
             // 
             // cMiExpense
             // 
@@ -501,7 +488,6 @@ namespace GalsaVia
             this.cMiExpense.Name = "cMiExpense";
             this.cMiExpense.Size = new System.Drawing.Size(165, 22);
             this.cMiExpense.Text = "پرداخت قبض برق";
-            this.cMiExpense.Click += new System.EventHandler(this.cMiExpense_Click);
             // 
             // cMiPerson
             // 
@@ -509,7 +495,6 @@ namespace GalsaVia
             this.cMiPerson.Name = "cMiPerson";
             this.cMiPerson.Size = new System.Drawing.Size(165, 22);
             this.cMiPerson.Text = "خرید کارت شارژ";
-            this.cMiPerson.Click += new System.EventHandler(this.cMiPerson_Click);
             // 
             // cMiAgency
             // 
@@ -517,14 +502,12 @@ namespace GalsaVia
             this.cMiAgency.Name = "cMiAgency";
             this.cMiAgency.Size = new System.Drawing.Size(165, 22);
             this.cMiAgency.Text = "انتقال وجه";
-            this.cMiAgency.Click += new System.EventHandler(this.cMiMotoree_Click);
             // 
             // cMiBankTransfer
             // 
             this.cMiBankTransfer.Name = "cMiBankTransfer";
             this.cMiBankTransfer.Size = new System.Drawing.Size(165, 22);
             this.cMiBankTransfer.Text = "انتقال کاربران";
-            this.cMiBankTransfer.Click += new System.EventHandler(this.cMiBankTransfer_Click);
             // 
             // cMiMerchent
             // 
@@ -532,7 +515,6 @@ namespace GalsaVia
             this.cMiMerchent.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F3)));
             this.cMiMerchent.Size = new System.Drawing.Size(165, 22);
             this.cMiMerchent.Text = "فروشگاه";
-            this.cMiMerchent.Click += new System.EventHandler(this.cMiMerchent_Click);
             // 
             // cMiExit
             // 
@@ -541,7 +523,7 @@ namespace GalsaVia
             this.cMiExit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
             this.cMiExit.Size = new System.Drawing.Size(165, 22);
             this.cMiExit.Text = "خروج";
-            this.cMiExit.Click += new System.EventHandler(this.cMiExit_Click);
+            this.cMiExit.Click += new System.EventHandler(this._MenuExit_Click);
             // 
             // cMiManagment
             // 
@@ -561,7 +543,6 @@ namespace GalsaVia
             this.cMiBillsCs.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.cMiBillsCs.Size = new System.Drawing.Size(189, 22);
             this.cMiBillsCs.Text = "خرید قبض اب";
-            this.cMiBillsCs.Click += new System.EventHandler(this.DataBase_toolStripButton_Click);
             // 
             // cMiChargePrint
             // 
@@ -569,14 +550,12 @@ namespace GalsaVia
             this.cMiChargePrint.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.cMiChargePrint.Size = new System.Drawing.Size(189, 22);
             this.cMiChargePrint.Text = "خرید قبض گاز";
-            this.cMiChargePrint.Click += new System.EventHandler(this.Pos_toolStripButton_Click);
             // 
             // cMiChargeCSV
             // 
             this.cMiChargeCSV.Name = "cMiChargeCSV";
             this.cMiChargeCSV.Size = new System.Drawing.Size(189, 22);
             this.cMiChargeCSV.Text = "خرید قبض برق";
-            this.cMiChargeCSV.Click += new System.EventHandler(this.cMiChargeCSV_Click);
             // 
             // cMiChargeTxt
             // 
@@ -584,7 +563,6 @@ namespace GalsaVia
             this.cMiChargeTxt.Name = "cMiChargeTxt";
             this.cMiChargeTxt.Size = new System.Drawing.Size(189, 22);
             this.cMiChargeTxt.Text = "اصلاح تراکنش";
-            this.cMiChargeTxt.Click += new System.EventHandler(this.cMiChargeTxt_Click);
             // 
             // cMiFunctions
             // 
@@ -606,7 +584,6 @@ namespace GalsaVia
             this.cMiReceiveMoney.Name = "cMiReceiveMoney";
             this.cMiReceiveMoney.Size = new System.Drawing.Size(177, 22);
             this.cMiReceiveMoney.Text = "دریافت وجه";
-            this.cMiReceiveMoney.Click += new System.EventHandler(this.cMiReceiveMoney_Click);
             // 
             // cMiProfileManage
             // 
@@ -614,7 +591,6 @@ namespace GalsaVia
             this.cMiProfileManage.Name = "cMiProfileManage";
             this.cMiProfileManage.Size = new System.Drawing.Size(177, 22);
             this.cMiProfileManage.Text = "واریز به حساب بانکی";
-            this.cMiProfileManage.Click += new System.EventHandler(this.Sms_toolStripButton_Click);
             // 
             // cMiTransfer
             // 
@@ -622,7 +598,6 @@ namespace GalsaVia
             this.cMiTransfer.Name = "cMiTransfer";
             this.cMiTransfer.Size = new System.Drawing.Size(177, 22);
             this.cMiTransfer.Text = "انتقال وجه";
-            this.cMiTransfer.Click += new System.EventHandler(this.cMiTransfer_Click);
             // 
             // cMiPaySlip
             // 
@@ -630,7 +605,6 @@ namespace GalsaVia
             this.cMiPaySlip.Name = "cMiPaySlip";
             this.cMiPaySlip.Size = new System.Drawing.Size(177, 22);
             this.cMiPaySlip.Text = "فیش پرداخت";
-            this.cMiPaySlip.Click += new System.EventHandler(this.cMiPaySlip_Click);
             // 
             // cMiChagePerson
             // 
@@ -638,7 +612,6 @@ namespace GalsaVia
             this.cMiChagePerson.Name = "cMiChagePerson";
             this.cMiChagePerson.Size = new System.Drawing.Size(177, 22);
             this.cMiChagePerson.Text = "تغییر مشترک";
-            this.cMiChagePerson.Click += new System.EventHandler(this.cMiChagePerson_Click);
             // 
             // cMiAgencySadad
             // 
@@ -646,7 +619,6 @@ namespace GalsaVia
             this.cMiAgencySadad.Name = "cMiAgencySadad";
             this.cMiAgencySadad.Size = new System.Drawing.Size(177, 22);
             this.cMiAgencySadad.Text = "مشترک";
-            this.cMiAgencySadad.Click += new System.EventHandler(this.cMiProfile_Click);
             // 
             // cMiMerchantSadad
             // 
@@ -654,7 +626,6 @@ namespace GalsaVia
             this.cMiMerchantSadad.Name = "cMiMerchantSadad";
             this.cMiMerchantSadad.Size = new System.Drawing.Size(177, 22);
             this.cMiMerchantSadad.Text = "کاربران";
-            this.cMiMerchantSadad.Click += new System.EventHandler(this.cMiDealer_Click);
             // 
             // cMiSettings
             // 
@@ -672,21 +643,19 @@ namespace GalsaVia
             this.cMiSettingGeneral.Name = "cMiSettingGeneral";
             this.cMiSettingGeneral.Size = new System.Drawing.Size(201, 22);
             this.cMiSettingGeneral.Text = "عمومی";
-            this.cMiSettingGeneral.Click += new System.EventHandler(this.cMiSettingGeneral_Click);
+            this.cMiSettingGeneral.Click += new System.EventHandler(this.settingsMenuItem_Click);
             // 
             // cMiSettingCharge
             // 
             this.cMiSettingCharge.Name = "cMiSettingCharge";
             this.cMiSettingCharge.Size = new System.Drawing.Size(201, 22);
             this.cMiSettingCharge.Text = "خرید کارت شارژ";
-            this.cMiSettingCharge.Click += new System.EventHandler(this.cMiSettingCharge_Click);
             // 
             // cMiSettingSms
             // 
             this.cMiSettingSms.Name = "cMiSettingSms";
             this.cMiSettingSms.Size = new System.Drawing.Size(201, 22);
             this.cMiSettingSms.Text = "پست الکترونیکی";
-            this.cMiSettingSms.Click += new System.EventHandler(this.cMiSettingSms_Click);
             // 
             // localSettingsToolStripMenuItem
             // 
@@ -709,56 +678,49 @@ namespace GalsaVia
             this.cMiSettingGeneral1.Name = "cMiSettingGeneral1";
             this.cMiSettingGeneral1.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingGeneral1.Text = "عمومی";
-            this.cMiSettingGeneral1.Click += new System.EventHandler(this.AdminManage_Click);
             // 
             // cMiSettingCharge1
             // 
             this.cMiSettingCharge1.Name = "cMiSettingCharge1";
             this.cMiSettingCharge1.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingCharge1.Text = "خرید کارت شارژ";
-            this.cMiSettingCharge1.Click += new System.EventHandler(this.cMiSettingCharge1_Click);
             // 
             // cMiSettingSms1
             // 
             this.cMiSettingSms1.Name = "cMiSettingSms1";
             this.cMiSettingSms1.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingSms1.Text = "پست الکترونیکی";
-            this.cMiSettingSms1.Click += new System.EventHandler(this.cMiSettingSms1_Click);
             // 
             // cMiSettingsIB1
             // 
             this.cMiSettingsIB1.Name = "cMiSettingsIB1";
             this.cMiSettingsIB1.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingsIB1.Text = "بانکداری اینترنتی";
-            this.cMiSettingsIB1.Click += new System.EventHandler(this.cMiSettingsIB1_Click);
             // 
             // cMiSettingsPos1
             // 
             this.cMiSettingsPos1.Name = "cMiSettingsPos1";
             this.cMiSettingsPos1.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingsPos1.Text = "دستگاه کارت خوان";
-            this.cMiSettingsPos1.Click += new System.EventHandler(this.cMiSettingsPos1_Click);
+            this.cMiSettingsPos1.Click += new System.EventHandler(this.MenuCash_Click);
             // 
             // cMiSettingBankTransfer1
             // 
             this.cMiSettingBankTransfer1.Name = "cMiSettingBankTransfer1";
             this.cMiSettingBankTransfer1.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingBankTransfer1.Text = "انتقال به حساب بانکی";
-            this.cMiSettingBankTransfer1.Click += new System.EventHandler(this.cMiSettingBankTransfer1_Click);
             // 
             // cMiSettingLoginPassword
             // 
             this.cMiSettingLoginPassword.Name = "cMiSettingLoginPassword";
             this.cMiSettingLoginPassword.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingLoginPassword.Text = "رمز ورود / ذخیرات بانکی";
-            this.cMiSettingLoginPassword.Click += new System.EventHandler(this.cMiSettingLoginPassword_Click);
             // 
             // cMiSettingAuthentication
             // 
             this.cMiSettingAuthentication.Name = "cMiSettingAuthentication";
             this.cMiSettingAuthentication.Size = new System.Drawing.Size(219, 22);
             this.cMiSettingAuthentication.Text = "رمز ورود / ذخیرات بانکی";
-            this.cMiSettingAuthentication.Click += new System.EventHandler(this.cMiSettingAuthentication_Click);
             // 
             // cMiReceiveCheque
             // 
@@ -786,84 +748,72 @@ namespace GalsaVia
             this.cMiBillReport.ShortcutKeys = System.Windows.Forms.Keys.F4;
             this.cMiBillReport.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReport.Text = "تنظیمات برنامه";
-            this.cMiBillReport.Click += new System.EventHandler(this.Income_toolStripButton_Click);
             // 
             // cMiBillReportType1
             // 
             this.cMiBillReportType1.Name = "cMiBillReportType1";
             this.cMiBillReportType1.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReportType1.Text = "دریافت و پرداخت";
-            this.cMiBillReportType1.Click += new System.EventHandler(this.cMiBillReportType1_Click);
             // 
             // cMiBillReportUser
             // 
             this.cMiBillReportUser.Name = "cMiBillReportUser";
             this.cMiBillReportUser.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReportUser.Text = "گزارش کاربران";
-            this.cMiBillReportUser.Click += new System.EventHandler(this.cMiBillReportUser_Click);
             // 
             // cMiBillReportCs
             // 
             this.cMiBillReportCs.Name = "cMiBillReportCs";
             this.cMiBillReportCs.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReportCs.Text = "قبض اب";
-            this.cMiBillReportCs.Click += new System.EventHandler(this.cMiBillReportCs_Click);
             // 
             // cMiBillReportCs2
             // 
             this.cMiBillReportCs2.Name = "cMiBillReportCs2";
             this.cMiBillReportCs2.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReportCs2.Text = "قبض گاز";
-            this.cMiBillReportCs2.Click += new System.EventHandler(this.cMiBillReportCs2_Click);
             // 
             // cMiBillReportCs3
             // 
             this.cMiBillReportCs3.Name = "cMiBillReportCs3";
             this.cMiBillReportCs3.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReportCs3.Text = "قبض برق";
-            this.cMiBillReportCs3.Click += new System.EventHandler(this.cMiBillReportCs3_Click);
             // 
             // cMiBillReportCs16
             // 
             this.cMiBillReportCs16.Name = "cMiBillReportCs16";
             this.cMiBillReportCs16.Size = new System.Drawing.Size(215, 22);
             this.cMiBillReportCs16.Text = "قبض تهران (تلفن ثابت)";
-            this.cMiBillReportCs16.Click += new System.EventHandler(this.cMiBillReportCs16_Click);
             // 
             // cMiReceiveChequeToolStripMenuItem
             // 
             this.cMiReceiveChequeToolStripMenuItem.Name = "cMiReceiveChequeToolStripMenuItem";
             this.cMiReceiveChequeToolStripMenuItem.Size = new System.Drawing.Size(215, 22);
             this.cMiReceiveChequeToolStripMenuItem.Text = "فروش محصولات تلفن همراه بانک";
-            this.cMiReceiveChequeToolStripMenuItem.Click += new System.EventHandler(this.cMiOrganizationDigitalChargeSaleToolStripMenuItem_Click);
             // 
             // cMiProfileManage1
             // 
             this.cMiProfileManage1.Name = "cMiProfileManage1";
             this.cMiProfileManage1.Size = new System.Drawing.Size(215, 22);
             this.cMiProfileManage1.Text = "واریز تلفن همراه اول به حساب بانک ";
-            this.cMiProfileManage1.Click += new System.EventHandler(this.MCIPayment_Click);
             // 
             // cMiTransferMoneyToolStripMenuItem
             // 
             this.cMiTransferMoneyToolStripMenuItem.Name = "cMiTransferMoneyToolStripMenuItem";
             this.cMiTransferMoneyToolStripMenuItem.Size = new System.Drawing.Size(215, 22);
             this.cMiTransferMoneyToolStripMenuItem.Text = "واریز ایرانسل به حساب بانک";
-            this.cMiTransferMoneyToolStripMenuItem.Click += new System.EventHandler(this.IrancellPayment_Click);
             // 
             // cMiPaySlip1
             // 
             this.cMiPaySlip1.Name = "cMiPaySlip1";
             this.cMiPaySlip1.Size = new System.Drawing.Size(215, 22);
             this.cMiPaySlip1.Text = "فروش تلفن همراه اول به کاربران ";
-            this.cMiPaySlip1.Click += new System.EventHandler(this.MCICardCharge_Click);
             // 
             // cMiChageTransferPersonToolStripMenuItem
             // 
             this.cMiChageTransferPersonToolStripMenuItem.Name = "cMiChageTransferPersonToolStripMenuItem";
             this.cMiChageTransferPersonToolStripMenuItem.Size = new System.Drawing.Size(215, 22);
             this.cMiChageTransferPersonToolStripMenuItem.Text = "فروش ایرانسل به کاربران";
-            this.cMiChageTransferPersonToolStripMenuItem.Click += new System.EventHandler(this.IrancellCardCharge_Click);
             // 
             // sMSToolStripMenuItem
             // 
@@ -878,7 +828,6 @@ namespace GalsaVia
             this.sMSListToolStripMenuItem.Name = "sMSListToolStripMenuItem";
             this.sMSListToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
             this.sMSListToolStripMenuItem.Text = "خرید قوه قضائیه";
-            this.sMSListToolStripMenuItem.Click += new System.EventHandler(this.sMSListToolStripMenuItem_Click);
             // 
             // databaseToolStripMenuItem
             // 
@@ -900,7 +849,7 @@ namespace GalsaVia
             this.cMiReminder.Name = "cMiReminder";
             this.cMiReminder.Size = new System.Drawing.Size(200, 22);
             this.cMiReminder.Text = "درباره سامانه";
-            this.cMiReminder.Click += new System.EventHandler(this.cMiReminder_Click);
+            this.cMiReminder.Click += new System.EventHandler(this.tsmiAbout_Click);
             // 
             // cMiSendSms
             // 
@@ -908,7 +857,6 @@ namespace GalsaVia
             this.cMiSendSms.Name = "cMiSendSms";
             this.cMiSendSms.Size = new System.Drawing.Size(200, 22);
             this.cMiSendSms.Text = "ماشین حساب";
-            this.cMiSendSms.Click += new System.EventHandler(this.cMiSendSms_Click);
             // 
             // calculatorToolStripMenuItem
             // 
@@ -916,7 +864,6 @@ namespace GalsaVia
             this.calculatorToolStripMenuItem.Name = "calculatorToolStripMenuItem";
             this.calculatorToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
             this.calculatorToolStripMenuItem.Text = "ماشین حساب";
-            this.calculatorToolStripMenuItem.Click += new System.EventHandler(this.CalculatorToolStripMenuItem_Click);
             // 
             // posToolStripMenuItem
             // 
@@ -924,7 +871,7 @@ namespace GalsaVia
             this.posToolStripMenuItem.Name = "posToolStripMenuItem";
             this.posToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
             this.posToolStripMenuItem.Text = "دستگاه کارت خوان";
-            this.posToolStripMenuItem.Click += new System.EventHandler(this.posToolStripMenuItem_Click);
+            this.posToolStripMenuItem.Click += new System.EventHandler(this.MenuCash_Click);
             // 
             // funcTionsToolStripMenuItem
             // 
@@ -946,42 +893,36 @@ namespace GalsaVia
             this.cMiProfiles.Name = "cMiProfiles";
             this.cMiProfiles.Size = new System.Drawing.Size(195, 22);
             this.cMiProfiles.Text = "مشترک";
-            this.cMiProfiles.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
             // 
             // cMiProfileNew
             // 
             this.cMiProfileNew.Name = "cMiProfileNew";
             this.cMiProfileNew.Size = new System.Drawing.Size(195, 22);
             this.cMiProfileNew.Text = "قطع و وصل";
-            this.cMiProfileNew.Click += new System.EventHandler(this.ProfileUpdate);
             // 
             // cMiBillsToolStripMenuItem
             // 
             this.cMiBillsToolStripMenuItem.Name = "cMiBillsToolStripMenuItem";
             this.cMiBillsToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
             this.cMiBillsToolStripMenuItem.Text = "واریز یا برداشت";
-            this.cMiBillsToolStripMenuItem.Click += new System.EventHandler(this.SignMoneyManage);
             // 
             // cMiAgency1
             // 
             this.cMiAgency1.Name = "cMiAgency1";
             this.cMiAgency1.Size = new System.Drawing.Size(195, 22);
             this.cMiAgency1.Text = "کاربران";
-            this.cMiAgency1.Click += new System.EventHandler(this.cMiOrganization_Click);
             // 
             // cMiMerchant1
             // 
             this.cMiMerchant1.Name = "cMiMerchant1";
             this.cMiMerchant1.Size = new System.Drawing.Size(195, 22);
             this.cMiMerchant1.Text = "شارژ به کاربری";
-            this.cMiMerchant1.Click += new System.EventHandler(this.SourceCreditDetail);
             // 
             // cMiBillList
             // 
             this.cMiBillList.Name = "cMiBillList";
             this.cMiBillList.Size = new System.Drawing.Size(195, 22);
             this.cMiBillList.Text = "لیست قبض ها";
-            this.cMiBillList.Click += new System.EventHandler(this.cMiBillList_Click);
             // 
             // cMiDatabase
             // 
@@ -1001,21 +942,21 @@ namespace GalsaVia
             this.cMiBackup.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.cMiBackup.Size = new System.Drawing.Size(192, 22);
             this.cMiBackup.Text = "پشتیبان گیری";
-            this.cMiBackup.Click += new System.EventHandler(this.cMiBackup_Click);
+            this.cMiBackup.Click += new System.EventHandler(this.tsmiBackup_Click);
             // 
             // cMiRestore
             // 
             this.cMiRestore.Name = "cMiRestore";
             this.cMiRestore.Size = new System.Drawing.Size(192, 22);
             this.cMiRestore.Text = "بازیابی";
-            this.cMiRestore.Click += new System.EventHandler(this.cMiRestore_Click);
+            this.cMiRestore.Click += new System.EventHandler(this.tsmiRestore_Click);
             // 
             // cMiUpdate
             // 
             this.cMiUpdate.Name = "cMiUpdate";
             this.cMiUpdate.Size = new System.Drawing.Size(192, 22);
             this.cMiUpdate.Text = "بروز رسانی";
-            this.cMiUpdate.Click += new System.EventHandler(this.Upgrade_toolStripButton_Click);
+            this.cMiUpdate.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // cMiUpgrade
             // 
@@ -1023,7 +964,7 @@ namespace GalsaVia
             this.cMiUpgrade.Name = "cMiUpgrade";
             this.cMiUpgrade.Size = new System.Drawing.Size(192, 22);
             this.cMiUpgrade.Text = "بروزرسانی";
-            this.cMiUpgrade.Click += new System.EventHandler(this.cMiUpdateForUpgradClick);
+            this.cMiUpgrade.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // updateUpgradeToolStripMenuItem
             // 
@@ -1043,28 +984,26 @@ namespace GalsaVia
             this.cMiCheckUpgrade.Name = "cMiCheckUpgrade";
             this.cMiCheckUpgrade.Size = new System.Drawing.Size(183, 22);
             this.cMiCheckUpgrade.Text = "بررسی جدید برای بروزرسانی";
-            this.cMiCheckUpgrade.Click += new System.EventHandler(this.cMiCheckUpgrade_Click);
+            this.cMiCheckUpgrade.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // cMiUpgradeManage
             // 
             this.cMiUpgradeManage.Name = "cMiUpgradeManage";
             this.cMiUpgradeManage.Size = new System.Drawing.Size(183, 22);
             this.cMiUpgradeManage.Text = "مدیریت بروزرسانی";
-            this.cMiUpgradeManage.Click += new System.EventHandler(this.cMiUpdateManage_Click);
             // 
             // localUpgradeToolStripMenuItem
             // 
             this.localUpgradeToolStripMenuItem.Name = "localUpgradeToolStripMenuItem";
             this.localUpgradeToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
             this.localUpgradeToolStripMenuItem.Text = "بروزرسانی دستی";
-            this.localUpgradeToolStripMenuItem.Click += new System.EventHandler(this.localUpgradeToolStripMenuItem_Click);
             // 
             // checkForUpgradeToolStripMenuItem
             // 
             this.checkForUpgradeToolStripMenuItem.Name = "checkForUpgradeToolStripMenuItem";
             this.checkForUpgradeToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
             this.checkForUpgradeToolStripMenuItem.Text = "بررسی بروز رسانی";
-            this.checkForUpgradeToolStripMenuItem.Click += new System.EventHandler(this.checkForUpgradeToolStripMenuItem_Click);
+            this.checkForUpgradeToolStripMenuItem.Click += new System.EventHandler(this.tsmiUpdate_Click);
             // 
             // cMiReminder1
             // 
@@ -1072,7 +1011,7 @@ namespace GalsaVia
             this.cMiReminder1.Name = "cMiReminder1";
             this.cMiReminder1.Size = new System.Drawing.Size(183, 22);
             this.cMiReminder1.Text = "درباره سامانه";
-            this.cMiReminder1.Click += new System.EventHandler(this.About_Click);
+            this.cMiReminder1.Click += new System.EventHandler(this.tsmiAbout_Click);
             // 
             // logToolStripMenuItem
             // 
@@ -1080,7 +1019,7 @@ namespace GalsaVia
             this.logToolStripMenuItem.Image = global::GalsaVia.Properties.Resources.up_1_16;
             this.logToolStripMenuItem.Name = "logToolStripMenuItem";
             this.logToolStripMenuItem.Size = new System.Drawing.Size(28, 20);
-            this.logToolStripMenuItem.Click += new System.EventHandler(this.logToolStripMenuItem_Click);
+            this.logToolStripMenuItem.Click += new System.EventHandler(this.tsmiLogReport_Click);
             // 
             // cMiSms
             // 
@@ -1089,7 +1028,6 @@ namespace GalsaVia
             this.cMiSms.Name = "cMiSms";
             this.cMiSms.Size = new System.Drawing.Size(28, 20);
             this.cMiSms.ToolTipText = "ارسال پست الکترونیکی";
-            this.cMiSms.Click += new System.EventHandler(this.cMiSms_Click);
             // 
             // cMiListSms
             // 
@@ -1098,7 +1036,6 @@ namespace GalsaVia
             this.cMiListSms.Name = "cMiListSms";
             this.cMiListSms.Size = new System.Drawing.Size(28, 20);
             this.cMiListSms.ToolTipText = "خرید کارت شارژ";
-            this.cMiListSms.Click += new System.EventHandler(this.cMiUpdateManage_Click);
             // 
             // cMiPos
             // 
@@ -1107,7 +1044,7 @@ namespace GalsaVia
             this.cMiPos.Name = "cMiPos";
             this.cMiPos.Size = new System.Drawing.Size(28, 20);
             this.cMiPos.ToolTipText = "تنظیمات برنامه";
-            this.cMiPos.Click += new System.EventHandler(this.cMiSettingGeneral_Click);
+            this.cMiPos.Click += new System.EventHandler(this.settingsMenuItem_Click);
             // 
             // contextMenuStrip_MdiTab
             // 
@@ -1131,7 +1068,6 @@ namespace GalsaVia
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
             this.closeToolStripMenuItem.Tag = "0";
             this.closeToolStripMenuItem.Text = "مشترک";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.ProfileManage_Click);
             // 
             // btn_Mdi_OpenCloseAll
             // 
@@ -1141,7 +1077,6 @@ namespace GalsaVia
             this.btn_Mdi_OpenCloseAll.Size = new System.Drawing.Size(174, 22);
             this.btn_Mdi_OpenCloseAll.Tag = "1";
             this.btn_Mdi_OpenCloseAll.Text = "سامانه";
-            this.btn_Mdi_OpenCloseAll.Click += new System.EventHandler(this.Home_toolStripButton_Click);
             // 
             // btn_Mdi_Cascade
             // 
@@ -1151,7 +1086,6 @@ namespace GalsaVia
             this.btn_Mdi_Cascade.Size = new System.Drawing.Size(174, 22);
             this.btn_Mdi_Cascade.Tag = "3";
             this.btn_Mdi_Cascade.Text = "پرداخت قبوض";
-            this.btn_Mdi_Cascade.Click += new System.EventHandler(this.DataBase_toolStripButton_Click);
             // 
             // btn_Mdi_TileVertical
             // 
@@ -1161,7 +1095,6 @@ namespace GalsaVia
             this.btn_Mdi_TileVertical.Size = new System.Drawing.Size(174, 22);
             this.btn_Mdi_TileVertical.Tag = "14";
             this.btn_Mdi_TileVertical.Text = "دریافت وجوه";
-            this.btn_Mdi_TileVertical.Click += new System.EventHandler(this.Pos_toolStripButton_Click);
             // 
             // btn_Mdi_TileHorizontal
             // 
@@ -1171,7 +1104,7 @@ namespace GalsaVia
             this.btn_Mdi_TileHorizontal.Size = new System.Drawing.Size(174, 22);
             this.btn_Mdi_TileHorizontal.Tag = "6";
             this.btn_Mdi_TileHorizontal.Text = "گزارش پشتیبان گیری";
-            this.btn_Mdi_TileHorizontal.Click += new System.EventHandler(this.Sms_toolStripButton_Click);
+            this.btn_Mdi_TileHorizontal.Click += new System.EventHandler(this.backupReportMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -1181,7 +1114,6 @@ namespace GalsaVia
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
             this.exitToolStripMenuItem.Tag = "9";
             this.exitToolStripMenuItem.Text = "گزارشات برنامه";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.Income_toolStripButton_Click);
             // 
             // toolStripButton1
             // 
@@ -1191,7 +1123,7 @@ namespace GalsaVia
             this.toolStripButton1.Size = new System.Drawing.Size(174, 22);
             this.toolStripButton1.Tag = "11";
             this.toolStripButton1.Text = "بازیابی";
-            this.toolStripButton1.Click += new System.EventHandler(this.Update_toolStripButton_Click);
+            this.toolStripButton1.Click += new System.EventHandler(this.tsmiRestore_Click);
             // 
             // analogClock1
             // 
@@ -1318,7 +1250,7 @@ namespace GalsaVia
             this.time_CalendarToolStripMenuItem.Name = "time_CalendarToolStripMenuItem";
             this.time_CalendarToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
             this.time_CalendarToolStripMenuItem.Text = "تاریخ ساعت";
-            this.time_CalendarToolStripMenuItem.Click += new System.EventHandler(this.time_CalendarToolStripMenuItem_Click);
+            this.time_CalendarToolStripMenuItem.Click += new System.EventHandler(this.tsmiZaman_Click);
             // 
             // MainForm
             // 
@@ -1338,10 +1270,9 @@ namespace GalsaVia
             this.ShowInTaskbar = true;
             this.Text = "";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.statusForm_FormClosing);
-            this.Load += new System.EventHandler(this.MainForm_Load);
-            this.SizeChanged += new System.EventHandler(this.MainForm_Resize);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+            this.Load += new System.EventHandler(this.MainFormLoad);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyUp);
             ((System.ComponentModel.ISupportInitialize)(this.mdiTabStrip1)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             this.statusStrip1.ResumeLayout(false);

@@ -13,7 +13,7 @@ using GalsaVia.Categories;
 using GalsaVia.Categories.Rent;
 using GalsaVia.Categories.Unit;
 using GalsaVia.Categories.UnitType;
-using GalsaVia.Charge;
+using static GalsaVia.Charge;
 using GalsaVia.Reports.BasicReport;
 using GalsaVia.Reports.OmoomiReport;
 using GalsaVia.Reports.PaialiReport;
@@ -24,7 +24,6 @@ namespace GalsaVia
     public partial class MainForm : LocalForm
     {
         private MdiClient _mdiClient;
-        private System.ComponentModel.IContainer components;
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripMenuItem toolStripMenuItem2;
         private ToolStripMenuItem toolStripMenuItem3;
@@ -37,15 +36,12 @@ namespace GalsaVia
         private ToolStripMenuItem menu_backup;
         private ToolStripMenuItem toolStripMenuItem9;
         private ToolStrip JSToolbar;
-        private ToolStripButton toolStripButton1;
         private ToolStripMenuItem toolStripMenuItem10;
-        private StatusStrip statusStrip1;
         private ToolStripStatusLabel lblDate;
         private ToolStripStatusLabel toolStripStatusLabel1;
         private ToolStripStatusLabel lblUser;
         private ToolStripStatusLabel lblHoliday;
         private ToolStripButton toolStripButton2;
-        private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip1;
         private ToolStripMenuItem toolStripMenuItem11;
         private ToolStripMenuItem toolStripMenuItem12;
         private ToolStripMenuItem toolStripMenuItem13;
@@ -69,7 +65,6 @@ namespace GalsaVia
         private ToolStripMenuItem mnuCheckUpdates;
         private ToolStripMenuItem toolStripMenuItem28;
         private ToolStripMenuItem toolStripMenuItem29;
-        public MenuStrip menuStrip1;
         private ToolStripMenuItem toolStripMenuItem30;
         private ToolStripMenuItem toolStripMenuItem31;
         private ToolStripMenuItem menu_calculate_charge;
@@ -113,7 +108,6 @@ namespace GalsaVia
         private ToolStripMenuItem toolStripMenuItem54;
         private ToolStripMenuItem toolStripMenuItem55;
         private ContextMenuStrip cmsMdiClient;
-        private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem toolStripMenuItem56;
         private ToolStripMenuItem toolStripMenuItem57;
         private ToolStripMenuItem toolStripMenuItem58;
@@ -145,6 +139,7 @@ namespace GalsaVia
         public MainForm()
         {
             InitializeComponent();
+            InitializeChargeMenus();
         }
         private void MainFormLoad(object sender, EventArgs e)
         {
@@ -218,7 +213,7 @@ this.Text=("قبض الکترونیک / شرکت نمونه")+Spec.SoftwareNameF
         }
         public void ChangeDate()
         {
-            lblDate.Text = DateHelper.GetPersianAbbrevName((DateTime.Today)) + ("|") + DateHelper.GetGregorianAbbrevName(DateTime.Today);
+            lblDate.Text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianAbbrevName((DateTime.Today)) + ("|") + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetGregorianAbbrevName(DateTime.Today);
         }
         private void SetSoftwareLogo()
         {

@@ -18,7 +18,7 @@ using static ValdaLor.Code.Utils;
 
 namespace GalsaVia
 {
-    internal static class Program
+    internal static partial class Program
     {
         public static VyK6pmHdsvSljY7XZ5F License;
 

@@ -13,3 +13,16 @@ namespace ValdaLor.Helpers { }
 namespace ValdaLor.Code.Utility { }
 namespace ValdaLor.Forms.ViewerForms { }
 namespace ValdaLor.DateTimeCode { }
+namespace ValdaLor.Windows { }
+namespace ValdaLor.Code.Enums { }
+namespace GalsaVia.Base { }
+namespace GalsaVia.Base.Codes { }
+namespace GalsaVia.Categories { }
+namespace GalsaVia.Categories.Rent { }
+namespace GalsaVia.Categories.Unit { }
+namespace GalsaVia.Categories.UnitType { }
+namespace GalsaVia.Reports { }
+namespace GalsaVia.Reports.BasicReport { }
+namespace GalsaVia.Reports.OmoomiReport { }
+namespace GalsaVia.Reports.PaialiReport { }
+namespace GalsaVia.Users { }

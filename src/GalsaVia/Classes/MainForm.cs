@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ValdaLor.Forms;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 using System.Data.OleDb;
 using ValdaLor.MdiTabStrip;
@@ -396,7 +397,7 @@ namespace GalsaVia
         /// </summary>
         void tsmiUpDatabase_Click(object sender, EventArgs e)
         {
-            new LockForm(ActivationType.Extension, ProductInfo.Code, Sys.LockKey).ShowDialog();
+            new LockForm(ActivationType.Extension, ValdaLor.Code.Spec.ProductID, Sys.LockKey).ShowDialog();
         }
         
         /// <summary>

@@ -13,6 +13,16 @@ namespace wKdtDsCq8ZTpLPrlrjV
             string day = pc.GetDayOfMonth(date).ToString();
             return day + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~197485911 ^ -197486762) + GetMonthName(month) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(1211625749 ^ 1211628779) + year;
         }
+        // The date as the main window's status bar shows it: the weekday, the day, the month's name and the year.
+        public static string GetPersianAbbrevName(DateTime date)
+        {
+            return GetPersianDayOfWeek(date) + " " + ToPersianDateWithMonthName(date);
+        }
+        // The Gregorian date with the month's short name (10 Dec 2026).
+        public static string GetGregorianAbbrevName(DateTime date)
+        {
+            return date.ToString("dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
+        }
         public static string MonthPeriodTitle(int num)
         {
             int hundha = num / 100;

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ValdaLor.Classes;
+using Xunit;
+using Xunit.Abstractions;
+
+using static GalsaVia.Tests.TestData;
+
+namespace GalsaVia.Tests
+{
+    // The main window as the program opens it behind the licence: a user logged in, Utils.InitValues(), new MainForm().
+    [Collection("Database")]
+    public class MainWindowTests : DatabaseTest
+    {
+        private readonly ITestOutputHelper output;
+
+        public MainWindowTests(ITestOutputHelper output)
+        {
+            this.output = output;
+        }
+
+        // Items that act on the window itself rather than open one (tool bar, clock, close-all, restart, exit) or
+        // open the vendor's web site in the system's browser.
+        private static readonly string[] WindowHandlers = { "Menu_Open_Click", "toolStripButtonTime_Click",
+            "Menu_CloseInternalforms_Click", "Menu_Restart_Click", "_MenuExit_Click", "tsmiWebSite_Click", "tsmiOrder_Click" };
+
+        private static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>().Where(i => i.Available && i.Enabled))
+            {
+                if (item.DropDownItems.Count == 0)
+                    yield return item;
+                foreach (ToolStripMenuItem leaf in Leaves(item.DropDownItems))
+                    yield return leaf;
+            }
+        }
+
+        private static string Path(ToolStripItem item)
+        {
+            string path = string.IsNullOrEmpty(item.Text) ? item.ToolTipText : item.Text;
+            for (ToolStripItem owner = item.OwnerItem; owner != null; owner = owner.OwnerItem)
+                path = owner.Text + " > " + path;
+            return path;
+        }
+
+        // The handler a click on the item runs, read from the main window's own methods.
+        private static string Handler(MainForm main, ToolStripItem item)
+        {
+            foreach (MethodInfo m in typeof(MainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                ParameterInfo[] p = m.GetParameters();
+                if (p.Length != 2 || p[1].ParameterType != typeof(EventArgs)) continue;
+                var probe = new ToolStripMenuItem();
+                probe.Click += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, m);
+                if (ClickHandlers(probe).SequenceEqual(ClickHandlers(item))) return m.Name;
+            }
+            return null;
+        }
+
+        private static IEnumerable<MethodInfo> ClickHandlers(ToolStripItem item)
+        {
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                .GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+            object key = typeof(ToolStripItem).GetFields(BindingFlags.Static | BindingFlags.NonPublic)
+                .Where(f => f.Name.IndexOf("Click", StringComparison.OrdinalIgnoreCase) >= 0 && f.Name.IndexOf("Double", StringComparison.OrdinalIgnoreCase) < 0)
+                .Select(f => f.GetValue(null)).First(k => k != null);
+            Delegate d = events[key];
+            return d == null ? Enumerable.Empty<MethodInfo>() : d.GetInvocationList().Select(x => x.Method);
+        }
+
+        [Fact]
+        public void EachMenuItemOpensTheWindowOfItsJob()
+        {
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Pump();
+                MenuStrip menu = Field<MenuStrip>(main, "menuStrip1");
+                var items = Leaves(menu.Items).Concat(Leaves(Field<ContextMenuStrip>(main, "contextMenuStrip_MdiTab").Items))
+                    .Cast<ToolStripItem>().Concat(Field<ToolStrip>(main, "toolStrip1").Items.Cast<ToolStripItem>().Where(i => i.Available)).ToList();
+                var failures = new List<string>();
+                foreach (ToolStripItem item in items)
+                {
+                    string handler = Handler(main, item);
+                    if (handler == null) { failures.Add(Path(item) + ": no handler"); continue; }
+                    if (WindowHandlers.Contains(handler)) { output.WriteLine(Path(item) + " -> " + handler); continue; }
+                    Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+                    string opened = null;
+                    try
+                    {
+                        WithDialog(item.PerformClick, dialog => { opened = dialog.GetType().Name + " (" + dialog.Text + ")"; dialog.Close(); });
+                        Pump();
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray())
+                        {
+                            opened = opened ?? f.GetType().Name;
+                            f.Close();
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        opened = null;
+                        failures.Add(Path(item) + ": " + (e.InnerException ?? e).Message);
+                    }
+                    Pump();
+                    output.WriteLine(Path(item) + " -> " + handler + " -> " + (opened ?? "NOTHING"));
+                    if (opened == null) failures.Add(Path(item) + " (" + handler + ") opened nothing");
+                }
+                Assert.Empty(failures);
+                Assert.True(items.Count > 60);
+            }
+        }
+    }
+}
