@@ -46,18 +46,10 @@ namespace GalsaVia.Tests
             return path;
         }
 
-        // The handler a click on the item runs, read from the main window's own methods.
-        private static string Handler(MainForm main, ToolStripItem item)
+        // The main window's handler a click on the item runs.
+        private static string Handler(ToolStripItem item)
         {
-            foreach (MethodInfo m in typeof(MainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
-            {
-                ParameterInfo[] p = m.GetParameters();
-                if (p.Length != 2 || p[1].ParameterType != typeof(EventArgs)) continue;
-                var probe = new ToolStripMenuItem();
-                probe.Click += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, m);
-                if (ClickHandlers(probe).SequenceEqual(ClickHandlers(item))) return m.Name;
-            }
-            return null;
+            return ClickHandlers(item).Where(m => m.DeclaringType == typeof(MainForm)).Select(m => m.Name).FirstOrDefault();
         }
 
         private static IEnumerable<MethodInfo> ClickHandlers(ToolStripItem item)
@@ -78,13 +70,16 @@ namespace GalsaVia.Tests
             {
                 main.Show();
                 Pump();
+                foreach (Form opened in main.MdiChildren)  // the reminders due, shown at the start
+                    opened.Close();
+                Pump();
                 MenuStrip menu = Field<MenuStrip>(main, "menuStrip1");
                 var items = Leaves(menu.Items).Concat(Leaves(Field<ContextMenuStrip>(main, "contextMenuStrip_MdiTab").Items))
                     .Cast<ToolStripItem>().Concat(Field<ToolStrip>(main, "toolStrip1").Items.Cast<ToolStripItem>().Where(i => i.Available)).ToList();
                 var failures = new List<string>();
                 foreach (ToolStripItem item in items)
                 {
-                    string handler = Handler(main, item);
+                    string handler = Handler(item);
                     if (handler == null) { failures.Add(Path(item) + ": no handler"); continue; }
                     if (WindowHandlers.Contains(handler)) { output.WriteLine(Path(item) + " -> " + handler); continue; }
                     Form[] before = Application.OpenForms.Cast<Form>().ToArray();
@@ -110,6 +105,44 @@ namespace GalsaVia.Tests
                 }
                 Assert.Empty(failures);
                 Assert.True(items.Count > 60);
+            }
+        }
+
+        [Fact]
+        public void AUserWithoutAccessToAnItemDoesNotSeeItAndIsRefusedItsJob()
+        {
+            string tag;
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Pump();
+                tag = (string)Field<ToolStripMenuItem>(main, "toolStripMenuItem4").Tag;
+            }
+            int id = User.Insert(new User(0, "منشی") { Password = "1", FirstName = "زهرا", LastName = "منشی", AccessList = new List<string> { tag } });
+            try
+            {
+                User.CurrentUser = User.Get(id);
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Pump();
+                    Assert.False(Field<ToolStripMenuItem>(main, "toolStripMenuItem4").Available);
+                    Assert.True(Field<ToolStripMenuItem>(main, "toolStripMenuItem6").Available);
+                    Assert.False(Field<ToolStripMenuItem>(main, "logToolStripMenuItem").Available);
+
+                    MethodInfo check = typeof(MainForm).GetMethod("CheckPermission", BindingFlags.Instance | BindingFlags.NonPublic);
+                    string refusal = null;
+                    bool allowed = true;
+                    WithDialog(() => allowed = (bool)check.Invoke(main, new object[] { "Person" }),
+                        dialog => { refusal = dialog.Text; dialog.Close(); });
+                    Assert.False(allowed);
+                    Assert.Equal("دسترسی محدود", refusal);
+                    Assert.True((bool)check.Invoke(main, new object[] { "Home" }));
+                }
+            }
+            finally
+            {
+                User.CurrentUser = User.Get(1);
             }
         }
     }
