@@ -89,16 +89,18 @@ namespace GalsaVia
                 closeToToolStripMenuItem, lbl_Template_HeaderEn, lbl_Template_HeaderFa, lbl_Template_BodyFa, lbl_Template_BodyEn })
                 kiosk.Visible = kiosk.Enabled = false;
 
+            // The items' texts are those the handlers' own comments give their windows, where they give one.
+
             // Base data.
             toolStripMenuItem1 = Item("اطلاعات پایه", null, null);
             toolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] {
-                toolStripMenuItem4 = Item("اشخاص", Resources.Person_16, MenuPerson_Click),
-                toolStripMenuItem5 = Item("گروه های اشخاص", Resources.PersonGreen_16, tsmiPersonGroup_Click),
+                toolStripMenuItem4 = Item("افراد", Resources.Person_16, MenuPerson_Click),
+                toolStripMenuItem5 = Item("گروه افراد", Resources.PersonGreen_16, tsmiPersonGroup_Click),
                 toolStripMenuItem6 = Item("واحدها", Resources.Home_16, tsmiHome_Click),
-                toolStripMenuItem7 = Item("بانک ها و صندوق ها", Resources.Bank_16, MenuBanks_Click),
-                toolStripMenuItem8 = Item("انواع هزینه", Resources.Cost_16, MenuExpenses_Click),
-                toolStripMenuItem9 = Item("انواع درآمد", Resources.Income_16, MenuIncomes_Click),
-                uLkOnFOmD3 = toolStripMenuItem10 = Item("کارتخوان ها", Resources.Pos_16, MenuCash_Click),
+                toolStripMenuItem7 = Item("بانک ها", Resources.Bank_16, MenuBanks_Click),
+                toolStripMenuItem8 = Item("انواع پرداخت هزینه", Resources.Cost_16, MenuExpenses_Click),
+                toolStripMenuItem9 = Item("انواع دریافت هزینه", Resources.Income_16, MenuIncomes_Click),
+                uLkOnFOmD3 = toolStripMenuItem10 = Item("صندوق ها", Resources.Pos_16, MenuCash_Click),
                 toolStripMenuItem11 = Item("دفترچه تلفن", Resources.Phone_16, tsmiTagList_Click),
                 toolStripMenuItem12 = Item("یادآوری ها", Resources.Reminder_16, _MenuReminder_Click) });
 
@@ -106,7 +108,7 @@ namespace GalsaVia
             toolStripMenuItem2 = Item("شارژ", null, null);
             toolStripMenuItem2.DropDownItems.AddRange(new ToolStripItem[] {
                 menu_calculate_charge = Item("محاسبه شارژ", Resources.Charge_16, tmiFormCharger_Click),
-                menuPrintCharge = Item("چاپ قبوض شارژ", Resources.Print_16, MenuDocumentForCharger_Click),
+                menuPrintCharge = Item("چاپ فیش ها", Resources.Print_16, MenuDocumentForCharger_Click),
                 toolStripMenuItem13 = Item("جریمه و پاداش", Resources.Star_16, penaltyRewardMenuItem_Click),
                 toolStripMenuItem14 = Item("اطلاعیه ها", Resources.Notic_16, noticeMenuItem_Click),
                 menu_sms = Item("ارسال گروهی پیامک", Resources.SMS_16, SmsGroup_Click) });
@@ -128,7 +130,7 @@ namespace GalsaVia
 
             // Reports, in the designer's reports menu.
             cMiReceiveCheque.DropDownItems.AddRange(new ToolStripItem[] {
-                toolStripMenuItem22 = Item("گزارش اشخاص", Resources.Person_16, personReportMenuItem_Click),
+                toolStripMenuItem22 = Item("گزارش افراد", Resources.Person_16, personReportMenuItem_Click),
                 toolStripMenuItem23 = Item("گزارش بانک ها", Resources.Bank_16, bankReportMenuItem_Click),
                 toolStripMenuItem24 = Item("گزارش واحدها", Resources.Home_16, homeReportMenuItem_Click),
                 toolStripMenuItem25 = Item("گزارش انواع هزینه", Resources.Cost_16, costTypeChargeReportMenuItem_Click),
@@ -145,27 +147,27 @@ namespace GalsaVia
                 toolStripMenuItem36 = Item("گزارش انتقال ها", Resources.Refresh_16, transferReportMenuItem_Click),
                 toolStripMenuItem37 = Item("گزارش بدهکاران", Resources.PersonRed_16, debtorReportMenuItem_Click),
                 toolStripMenuItem38 = Item("گزارش بستانکاران", Resources.PersonBlue_16, creditorReportMenuItem_Click),
-                toolStripMenuItem39 = Item("دفتر معین اشخاص", Resources.Report_16, daftarMoeenReportMenuItem_Click),
+                toolStripMenuItem39 = Item("دفتر معین افراد", Resources.Report_16, daftarMoeenReportMenuItem_Click),
                 toolStripMenuItem40 = Item("گردش حساب بانک ها", Resources.Bank_16, moeenHesabReportMenuItem_Click),
                 toolStripMenuItem41 = Item("گزارش مالی", Resources.Report_16, financeReportMenuItem_Click),
                 toolStripMenuItem42 = Item("نمودار مالی", Resources.Report_16, financeChartMenuItem_Click),
                 toolStripMenuItem43 = Item("گزارش یادآوری ها", Resources.Reminder_16, reminderReportMenuItem_Click),
-                xSXtRn2Dvx = toolStripMenuItem44 = Item("گزارش عملکرد کاربران", Resources.PersonBlack_16, tsmiUserLogReport_Click) });
+                xSXtRn2Dvx = toolStripMenuItem44 = Item("گزارش عملکرد کاربران برنامه", Resources.PersonBlack_16, tsmiUserLogReport_Click) });
 
             // Settings and users.
             cMiSettings.DropDownItems.AddRange(new ToolStripItem[] {
                 toolStripMenuItem45 = Item("تنظیمات چاپ", Resources.PrintSetup_16, printSettingMenuItem_Click),
                 toolStripMenuItem46 = Item("سایر تنظیمات", Resources.Settings_16, otherSettingsMenuItem_Click),
                 toolStripMenuItem47 = Item("کاربران", Resources.PersonGreen_16, MenuUser_Click),
-                toolStripMenuItem48 = Item("تغییر رمز عبور", Resources.Edit_16, MenuUserChangerChange_Click) });
+                toolStripMenuItem48 = Item("تغییر رمز", Resources.Edit_16, MenuUserChangerChange_Click) });
 
             // The database: backups, restore, optimise, reset.
             cMiDatabase.DropDownItems.AddRange(new ToolStripItem[] {
-                toolStripMenuItem49 = Item("پشتیبان گیری خودکار", Resources.Time_16, tsmiAutoBackup_Click),
+                toolStripMenuItem49 = Item("پشتیبان گیری اتوماتیک", Resources.Time_16, tsmiAutoBackup_Click),
                 toolStripMenuItem50 = Item("پشتیبان گیری اینترنتی", Resources.SiteBlue_16, BackupUpdate_Click),
                 toolStripMenuItem51 = Item("گزارش پشتیبان گیری", Resources.Report_16, backupReportMenuItem_Click),
-                toolStripMenuItem52 = Item("بهینه سازی بانک اطلاعات", Resources.Database_16, tsmiOptimization_Click),
-                hU4tnodkAJ = toolStripMenuItem53 = Item("بازگشت به حالت اولیه", Resources.Cancel_16, MenuItemFactoryChargered_Click) });
+                toolStripMenuItem52 = Item("بهینه سازی سیستم", Resources.Database_16, tsmiOptimization_Click),
+                hU4tnodkAJ = toolStripMenuItem53 = Item("بازگرداندن سیستم به حالت اولیه", Resources.Cancel_16, MenuItemFactoryChargered_Click) });
 
             // Tools.
             databaseToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
@@ -174,19 +176,19 @@ namespace GalsaVia
 
             // Help and the program.
             updateUpgradeToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-                toolStripMenuItem56 = Item("راهنمای برنامه", Resources.Pdf_16, tsmiHelp_Click),
-                toolStripMenuItem57 = Item("مجوزهای برنامه", Resources.Pdf_16, tsmiLicense_Click),
-                toolStripMenuItem58 = Item("تاریخچه نسخه ها", Resources.InfoBlue_16, tsmiHistory_Click),
+                toolStripMenuItem56 = Item("راهنما", Resources.Pdf_16, tsmiHelp_Click),
+                toolStripMenuItem57 = Item("مجوزها", Resources.Pdf_16, tsmiLicense_Click),
+                toolStripMenuItem58 = Item("پیشینه بروز رسانی ها", Resources.InfoBlue_16, tsmiHistory_Click),
                 toolStripMenuItem59 = Item("نظرات کاربران", Resources.Comment_16, tsmiComment_Click),
-                toolStripMenuItem60 = Item("مشخصات برنامه", Resources.InfoBlue_16, tsmiProfile_Click),
-                toolStripMenuItem61 = Item("والدالور", Resources.ValdaLor_16, tsmiValdaLor_Click),
-                toolStripMenuItem62 = Item("وب سایت", Resources.SiteBlue_16, tsmiWebSite_Click),
-                menu_internet_buy_service = Item("خرید خدمات پشتیبانی", Resources.Pay_16, tsmiOrder_Click),
-                toolStripMenuItem63 = Item("تمدید مجوز", Resources.Update_16, tsmiUpDatabase_Click) });
+                toolStripMenuItem60 = Item("مشخصات", Resources.InfoBlue_16, tsmiProfile_Click),
+                toolStripMenuItem61 = Item("ایزی سافت", Resources.ValdaLor_16, tsmiValdaLor_Click),
+                toolStripMenuItem62 = Item("وب سایت برنامه", Resources.SiteBlue_16, tsmiWebSite_Click),
+                menu_internet_buy_service = Item("خرید بسته", Resources.Pay_16, tsmiOrder_Click),
+                toolStripMenuItem63 = Item("لایسنس", Resources.Update_16, tsmiUpDatabase_Click) });
 
             // The window.
-            cMiFile.DropDownItems.Insert(cMiFile.DropDownItems.IndexOf(cMiExit), toolStripMenuItem64 = Item("بستن همه پنجره ها", Resources.Cancel_16, Menu_CloseInternalforms_Click));
-            cMiFile.DropDownItems.Insert(cMiFile.DropDownItems.IndexOf(cMiExit), toolStripMenuItem65 = Item("راه اندازی مجدد", Resources.Refresh_16, Menu_Restart_Click));
+            cMiFile.DropDownItems.Insert(cMiFile.DropDownItems.IndexOf(cMiExit), toolStripMenuItem64 = Item("بستن همه فرم ها", Resources.Cancel_16, Menu_CloseInternalforms_Click));
+            cMiFile.DropDownItems.Insert(cMiFile.DropDownItems.IndexOf(cMiExit), toolStripMenuItem65 = Item("بازنشانی سیستم", Resources.Refresh_16, Menu_Restart_Click));
 
             // The icons beside the settings icon at the end of the menu bar: the tool bar and the clock.
             xxwtd3iTXm = toolStripMenuItem66 = Item("", Resources.up_1_16, Menu_Open_Click);
