@@ -63,6 +63,26 @@ namespace GalsaVia.Tests
             return d == null ? Enumerable.Empty<MethodInfo>() : d.GetInvocationList().Select(x => x.Method);
         }
 
+        // Runs action and closes each modal window it opens (a window may open a message of its own as it loads).
+        private static List<Form> CloseDialogs(Action action)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            var dialogs = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && f.Modal).ToArray())
+                {
+                    if (!dialogs.Contains(f)) dialogs.Add(f);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return dialogs;
+        }
+
         [Fact]
         public void EachMenuItemOpensTheWindowOfItsJob()
         {
@@ -86,7 +106,9 @@ namespace GalsaVia.Tests
                     string opened = null;
                     try
                     {
-                        WithDialog(item.PerformClick, dialog => { opened = dialog.GetType().Name + " (" + dialog.Text + ")"; dialog.Close(); });
+                        Form dialog = CloseDialogs(item.PerformClick).FirstOrDefault();
+                        if (dialog != null)
+                            opened = dialog.GetType().Name + " (" + dialog.Text + ")";
                         Pump();
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray())
                         {
