@@ -13,6 +13,19 @@ namespace ValdaLor.Helpers { }
 namespace ValdaLor.Code.Utility { }
 namespace ValdaLor.Forms.ViewerForms { }
 namespace ValdaLor.DateTimeCode { }
+namespace ValdaLor.Windows { }
+namespace ValdaLor.Code.Enums { }
+namespace GalsaVia.Base { }
+namespace GalsaVia.Base.Codes { }
+namespace GalsaVia.Categories { }
+namespace GalsaVia.Categories.Rent { }
+namespace GalsaVia.Categories.Unit { }
+namespace GalsaVia.Categories.UnitType { }
+namespace GalsaVia.Reports { }
+namespace GalsaVia.Reports.BasicReport { }
+namespace GalsaVia.Reports.OmoomiReport { }
+namespace GalsaVia.Reports.PaialiReport { }
+namespace GalsaVia.Users { }
 namespace ValdaLor.Controls.Extensions { }
 namespace ValdaLor.Controls.Design { }
 namespace ValdaLor.Code.Reports { }
@@ -40,7 +53,6 @@ namespace ValdaLor.Code.Database { }
 namespace GalsaVia.TerroristCheck { }
 namespace GalsaVia.Traffic { }
 namespace ValdaLor.Reports { }
-namespace GalsaVia.Reports { }
 namespace GalsaVia.Code { }
 namespace ValdaLor.BasicTypes { }
 namespace ValdaLor.Helper { }
