@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using GalsaVia.Financial;
@@ -8,28 +9,29 @@ using static GalsaVia.Tests.TestData;
 
 namespace GalsaVia.Tests
 {
-    // The debtor list and its group add form, which wait for the licence's FeatureLimit check (see the test project's Compile Remove list).
+    // The debtor list's group add, behind the licence's feature limit.
     public partial class BillsTests
     {
         [Fact]
-        public void DebtAddedByGroupFromTheListMakesOneRowPerPerson()
+        public void DebtByGroupIsRefusedOnACopyTheLicenceDoesNotAccept()
         {
             Person a = NewPerson("گروهی اول"), b = NewPerson("گروهی دوم");
 
             using (var list = OpenList(new DebtorListForm()))
             {
+                string told = null;
                 WithDialog(Field<ToolStripButton>(list, "btnGroupAdd").PerformClick, dialog =>
                 {
-                    var people = Field<EasyListCheckedBox>(dialog, "chkPersonList");
                     Field<NumericTextBox>(dialog, "txtPrice").Text = "150000";
                     Field<TextBox>(dialog, "txtDesc").Text = "هزینه نقاشی";
-                    CheckPeople(people, a, b);
-                    Field<Button>(dialog, "btnOK").PerformClick();
+                    CheckPeople(Field<EasyListCheckedBox>(dialog, "chkPersonList"), a, b);
+                    WithDialog(() => Assert.Throws<LicenseException>(() => Field<Button>(dialog, "btnOK").PerformClick()),
+                        message => { told = message.Text; message.Close(); });
+                    dialog.Close();
                 });
                 Pump();
-                Debtor[] rows = Rows<Debtor>(list).Where(d => d.Desc == "هزینه نقاشی").ToArray();
-                Assert.Equal(new[] { a.ID, b.ID }, rows.Select(d => d.PersonInfo.ID).OrderBy(x => x));
-                Assert.All(rows, d => Assert.Equal(150000d, d.Price));
+                Assert.Equal("فعال سازی", told);
+                Assert.DoesNotContain(Rows<Debtor>(list), d => d.Desc == "هزینه نقاشی");
             }
         }
     }
