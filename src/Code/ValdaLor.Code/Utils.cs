@@ -51,10 +51,14 @@ namespace ValdaLor.Code
 
         public static bool AutoExit;
 
-        [DllImport("wininet.dll")]
-        private static extern bool InternetGetConnectedState(
+        // Windows' wininet.dll, which Mono does not have: whether a network connection of this machine is up.
+        private static bool InternetGetConnectedState(
             out int connectionDes,
-            int reservedValue);
+            int reservedValue)
+        {
+            connectionDes = 0;
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
 
         public static void CheckUpdates()
         {
