@@ -97,6 +97,7 @@ namespace GalsaVia.Tests
                 string html = Run(form, from, to);
 
                 Assert.Equal(2, Rows(form).Count);
+                Assert.Equal(Fa(120000), Rows(form).Single(r => r.Contains("اول " + name)).Last());   // under the amount column
                 Assert.Contains("اول " + name, html);
                 Assert.Contains("دوم " + name, html);
                 Assert.DoesNotContain("بعدی " + name, html);
@@ -426,6 +427,97 @@ namespace GalsaVia.Tests
                 string html = Page(form, "reportBrowser");
                 Assert.Contains("پشتیبان دوم رویداد", html);
                 Assert.Contains("گزارش پشتیبان گیری", html);
+            }
+        }
+
+        [Fact]
+        public void ReportIsExportedToExcelAsItsPageShowsIt()
+        {
+            int a = NewBank("ملت اکسل"), b = NewBank("ملی اکسل");
+            Transfer.Insert(new Transfer { BankInfo1 = new Bank(a, ""), BankInfo2 = new Bank(b, ""), Date = new DateTime(2040, 3, 3), Price = 65000, Desc = "انتقال اکسل" });
+            string path = Path.Combine(Spec.CurrentDirectory, "transfers.xlsx");
+
+            using (var form = Open(new TransferReportForm()))
+            {
+                Pick(form, "cmbBank1", "banks", a);
+                Run(form, new DateTime(2040, 3, 1), new DateTime(2040, 3, 31));
+                // the save window: the file's name typed and Save pressed; then the message that the viewer to open the file
+                // with is not here, closed
+                var before = Application.OpenForms.Cast<Form>().ToArray();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+                    {
+                        var name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (name == null)
+                            dialog.Close();
+                        else if (name.Text != path)
+                        {
+                            name.Text = path;
+                            dialog.Controls.OfType<Button>().Single(c => c.Text == "Save").PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                Field<ToolStripButton>(form, "btnExcel").PerformClick();
+                timer.Stop();
+            }
+
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets["Report"];
+                var headers = Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[1, c].Text).ToList();
+                Assert.Equal(2, sheet.Dimension.End.Row);
+                Assert.Equal("انتقال اکسل", sheet.Cells[2, headers.IndexOf("شرح") + 1].Text);
+                Assert.Equal("ملی اکسل", sheet.Cells[2, headers.IndexOf("به بانک") + 1].Text);
+                Assert.Equal(65000.0, sheet.Cells[2, headers.IndexOf("مقدار") + 1].Value);
+            }
+        }
+
+        [Fact]
+        public void FinanceChartDrawsThePersonsReceiptsPerMonthAndListsThemAsATable()
+        {
+            Person p = NewPerson("نمودار گزارش");
+            foreach (var (day, price) in new[] { (new DateTime(2042, 4, 25), 100000d), (new DateTime(2042, 5, 25), 50000d), (new DateTime(2042, 6, 25), 70000d), (new DateTime(2042, 8, 25), 9d) })
+                Receive.Insert(new Receive(0, "") { PersonInfo = p, Date = day, Price = price, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+
+            using (var form = Open(new GalsaVia.Charting.FinanceChartForm()))
+            {
+                Pick(form, "cboPerson", "_People", p.ID);
+                string chart = Run(form, new DateTime(2042, 4, 1), new DateTime(2042, 7, 31));
+
+                Assert.Contains("var chartMode = 'Column'", chart);
+                Assert.Contains("<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearMonth(new DateTime(2042, 4, 25)))) + "</td><td>100000</td>", chart);
+                Assert.Contains("<td>50000</td>", chart);
+                Assert.Contains("<td>70000</td>", chart);
+                Assert.DoesNotContain("<td>9</td>", chart);
+
+                Field<ToolStripComboBox>(form, "cboKind").SelectedIndex = 1;
+                string table = Run(form);
+                Assert.Equal(3, Rows(form).Count);
+                Assert.Contains(Fa(220000), table);
+            }
+        }
+
+        [Fact]
+        public void BankReportListsEachBanksBalanceAndDrawsThemAsAPie()
+        {
+            int a = NewBank("بانک گزارش یک", 1000), b = NewBank("بانک گزارش دو");
+            Person p = NewPerson("بانک گزارش");
+            Receive.Insert(new Receive(0, "") { PersonInfo = p, Date = DateTime.Today, Price = 40000, Type = 2, BankInfo = new Bank(b, ""), Desc = "" });
+
+            using (var form = Open(new BankReportForm()))
+            {
+                string html = Run(form);
+                int row = Rows(form).FindIndex(r => r.Contains("بانک گزارش یک"));
+                Assert.Equal(Fa(1000), Rows(form)[row].Last());    // its balance under the balance column
+                Assert.Contains(Fa(40000), html);
+
+                Field<ValdaLor.Controls.ToolStripCheckBox>(form, "tschkChart").Checked = true;
+                string chart = Run(form);
+                Assert.Contains("var chartMode = 'Pie'", chart);
+                Assert.Contains("<tr><td>بانک گزارش دو</td><td>40000</td></tr>", chart);
             }
         }
     }
