@@ -56,3 +56,8 @@ namespace ValdaLor.Reports { }
 namespace GalsaVia.Code { }
 namespace ValdaLor.BasicTypes { }
 namespace ValdaLor.Helper { }
+namespace ValdaLor.Code.Win32 { }
+namespace ValdaLor.Code.Helpers { }
+namespace ValdaLor.EasyExcel { }
+namespace ValdaLor.EasyExcel.Types { }
+namespace GalsaVia.Basic { }

@@ -25,10 +25,10 @@ namespace GalsaVia.Tests
             Spec.CurrentDirectory = Path.Combine(Path.GetTempPath(), "GalsaVia.Charges." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Spec.CurrentDirectory);
             Db.DbSoft.ConnectionString = Db.DbSoftLocal.ConnectionString = Db.ConnectionString;
-            tenantA = NewPerson("مستاجر الف", PersonTypes.Resident);
-            ownerA = NewPerson("مالک الف");
-            tenantB = NewPerson("مستاجر ب", PersonTypes.Resident);
-            ownerB = NewPerson("مالک ب");
+            tenantA = NewPerson("مستاجر الف", PersonTypes.Resident, mobile: "09120000001");
+            ownerA = NewPerson("مالک الف", mobile: "09120000002");
+            tenantB = NewPerson("مستاجر ب", PersonTypes.Resident, mobile: "09120000003");
+            ownerB = NewPerson("مالک ب", mobile: "09120000004");
             full = NewHome("واحد ۱", HomeStates.Full, 3, 100, 50000, tenantA, ownerA);
             empty = NewHome("واحد ۲", HomeStates.Empty, 1, 50, 20000, tenantB, ownerB);
         }
@@ -38,6 +38,7 @@ namespace GalsaVia.Tests
             base.Dispose();
             Spec.CurrentDirectory = oldDirectory;
             Db.DbSoft.ConnectionString = Db.DbSoftLocal.ConnectionString = Db.ConnectionString;
+            Utils.DisplayData.Read();
         }
 
         private static Home NewHome(string name, string state, int persons, double area, double fixedCharge, Person tenant, Person owner)
@@ -102,10 +103,11 @@ namespace GalsaVia.Tests
             Assert.Equal(new[] { 0, -30000d }, Shares(amount, full, fixedLines));
             Assert.Empty(ChargeDetail.GetList(amount.ID, empty.ID, null, null).Where(fixedLines));
 
-            CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 4000, Desc = "", ConsiderInCharge = true });
             Charge byArea = RegisterCharge("متراژ", f => FixedCharge(f, Resource.ChargePeriodical, "مستاجر", Resource.EmptyFlat, "300"));
             Assert.Equal(new[] { -15000d, 0 }, Shares(byArea, empty, fixedLines));
             Assert.Empty(ChargeDetail.GetList(byArea.ID, full.ID, null, null).Where(fixedLines));
+            // the month's costs stay; only the fixed charge's own cost is made again
+            Assert.Single(CostCharge.GetList(new SearchFilter { DateFrom = DateTime.Today, DateTo = DateTime.Today }), x => x.ConsiderInCharge);
         }
 
         [Fact]
@@ -147,11 +149,175 @@ namespace GalsaVia.Tests
 
                 view.Items[0].Selected = true;
                 Pump();
+                int shown = 0;
+                WithDialog(Field<ToolStripButton>(list, "btnEdit").PerformClick, dialog =>
+                {
+                    shown = Field<ListView>(dialog, "listHomes").Items.Count;
+                    dialog.Close();
+                });
+                Assert.Equal(2, shown);
                 Assert.True(Field<ToolStripButton>(list, "btnDelete").Enabled);
                 WithDialog(Field<ToolStripButton>(list, "btnDelete").PerformClick, dialog => dialog.AcceptButton.PerformClick());
                 Pump();
                 Assert.Empty(Charge.GetList());
                 Assert.Empty(ChargeDetail.GetList(c.ID, null, null, null));
+            }
+        }
+
+        [Fact]
+        public void BillsListShowsWhatEachPersonOwesAndPrintsTheBillsToThePrinter()
+        {
+            PenaltyReward.Insert(new PenaltyReward(0, "سد معبر") { HomeInfo = full, PersonInfo = tenantA, Type = PenaltyReward.PenaltyT, Date = DateTime.Today, Price = 15000, Desc = "" });
+            RegisterCharge("قبض ها", f => FixedCharge(f, Resource.FixedPayment, "مالک", Resource.Don, "0"));
+            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "", "PDF");
+            int printed = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0;
+
+            using (var list = new ChargePrintListForm())
+            {
+                list.Show();
+                Pump();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                var bills = Enumerable.Range(0, view.Items.Count).Select(i => (ChargePrint)view.Items[i].Tag).ToList();
+                Assert.Equal(new[] { 50000d, 20000, 15000 }, bills.Select(b => b.Price).OrderByDescending(p => p));
+                Assert.Equal(new[] { ownerA.ID, ownerB.ID, tenantA.ID }, bills.Select(b => b.PersonInfo.ID).OrderBy(id => id == tenantA.ID).ThenBy(id => id));
+
+                Field<ToolStripButton>(list, "SaleTst").PerformClick();
+                for (int i = 0; i < 100 && !list.Enabled; i++) { Pump(); System.Threading.Thread.Sleep(50); }
+                Assert.True(list.Enabled);
+            }
+            // the cups-pdf queue writes a file a page
+            for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0) < printed + 3; i++)
+                System.Threading.Thread.Sleep(200);
+            Assert.Equal(printed + 3, Directory.GetFiles(pdfs, "*.pdf").Length);
+        }
+
+        [Fact]
+        public void NoticeAddedFromTheListShowsInItAndADuplicateTitleIsRefused()
+        {
+            Notice.Insert(new Notice(0, "قطعی آب") { Date = DateTime.Today, Content = "" });
+            using (var list = new NoticeListForm())
+            {
+                list.Show();
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    Field<TextBox>(dialog, "_txtName").Text = "قطعی آب";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                    Assert.True(dialog.Visible);
+                    Field<TextBox>(dialog, "_txtName").Text = "جلسه مجمع";
+                    Field<TextBox>(dialog, "_txtContent").Text = "جمعه ساعت ۱۰ در لابی";
+                    Field<Button>(dialog, "_btnOK").PerformClick();
+                });
+                Pump();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                Notice added = Enumerable.Range(0, view.Items.Count).Select(i => (Notice)view.Items[i].Tag).Single(n => n.Name == "جلسه مجمع");
+                Assert.Equal(new object[] { "جمعه ساعت ۱۰ در لابی", DateTime.Today }, new object[] { added.Content, added.Date });
+                Assert.Equal(2, view.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void PrintSettingsAreKeptForTheBills()
+        {
+            using (var form = new GalsaVia.Setting.PrintSettingForm())
+            {
+                form.Show();
+                Field<ComboBox>(form, "_cmbPaper").SelectedIndex = 1;
+                Field<CheckBox>(form, "_chkDeadline").Checked = false;
+                Field<CheckBox>(form, "_chkDebtor").Checked = true;
+                Field<Button>(form, "_btnOK").PerformClick();
+            }
+            var saved = new DisplayInfo();
+            saved.Read();
+            Assert.Equal(new[] { 1, 1, 2 }, new[] { saved.PaperSize, saved.FactorEndTime, saved.FactorDebtor });
+        }
+
+        [Fact]
+        public void ReceiptSlipShowsTheReceiptOnA4AndOnTheSlipPrinter()
+        {
+            int id = Receive.Insert(new Receive(0, "") { PersonInfo = tenantA, Date = DateTime.Today, Price = 125000, Type = 0, BankInfo = new Bank(0, ""), Desc = "شارژ آذر" });
+            foreach (var mode in new[] { PrintTypes.A4, PrintTypes.Thermal })
+                using (var slip = new GalsaVia.Financial.FinancialPrintForm(id, mode, FinanceTypes.Received))
+                {
+                    slip.Show();
+                    Pump();
+                    Control browser = Field<Control>(slip, "webBrowser1");
+                    string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(125000, true)), html);
+                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(125000), html);
+                }
+        }
+
+        [Fact]
+        public void ChargeSMSGoesToEachBillsPersonThroughTheSMSPanel()
+        {
+            RegisterCharge("پیامک", f => FixedCharge(f, Resource.FixedPayment, "مالک", Resource.Don, "0"));
+            // the SMS panel: a local listener that answers as a panel does
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            string prefix = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            var panel = new System.Net.HttpListener();
+            panel.Prefixes.Add(prefix);
+            panel.Start();
+            var sent = new System.Collections.Concurrent.ConcurrentBag<string>();
+            var serve = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var ctx = panel.GetContext();
+                        sent.Add(ctx.Request.QueryString["to"] + ":" + ctx.Request.QueryString["text"]);
+                        byte[] ok = System.Text.Encoding.UTF8.GetBytes("1");
+                        ctx.Response.OutputStream.Write(ok, 0, ok.Length);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (System.Net.HttpListenerException) { }
+            }) { IsBackground = true };
+            serve.Start();
+            SMSSection section = Array.Find(Spec.SMSSectionList, x => x.ID == 35);
+            SMS.Panels.Add(new SMSPanel { ID = 99, SendPattern = prefix + "send?from={0}&to={1}&text={2}",
+                ResultFunction = "public class Function { public static string SMSResult(string x) { return \"1#Rارسال شد\"; } }" });
+            SMS.PanelID = 99;
+            SMS.Enable = true;
+            section.Text = "{姓名} {收费金额}";
+            try
+            {
+                using (var list = new ChargePrintListForm())
+                {
+                    list.Show();
+                    Pump();
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                        if (dialog == null) return;
+                        before.Add(dialog);
+                        if (dialog is GalsaVia.Tools.SMSSendingForm)
+                        {
+                            dialog.Controls.OfType<Button>().First().PerformClick();
+                            dialog.Close();
+                        }
+                        else
+                            dialog.AcceptButton.PerformClick();
+                    };
+                    timer.Start();
+                    Field<ToolStripButton>(list, "btnSMS").PerformClick();
+                    timer.Stop();
+                }
+                Assert.Equal(new[] { "09120000002:" + ownerA.Name + " " + Utils.ToNumberStringList(50000, true) + " تومان بدهکار",
+                    "09120000004:" + ownerB.Name + " " + Utils.ToNumberStringList(20000, true) + " تومان بدهکار" }, sent.OrderBy(x => x));
+            }
+            finally
+            {
+                section.Text = "";
+                SMS.Enable = false;
+                SMS.PanelID = -1;
+                SMS.Panels.RemoveAll(x => x.ID == 99);
+                panel.Stop();
             }
         }
     }

@@ -20,12 +20,17 @@ namespace GalsaVia.Tests
         public MainWindowTests(ITestOutputHelper output)
         {
             this.output = output;
+            // The window's check of this machine's activation (SystemHash, started as it loads) waits while a task
+            // runs; without an activation it would close the program, as it does when the program is not activated.
+            ValdaLor.Code.SystemHash.RunningTask = true;
         }
 
-        // Items that act on the window itself rather than open one (tool bar, clock, close-all, restart, exit) or
-        // open the vendor's web site in the system's browser.
+        // Items that act on the window itself rather than open one (tool bar, clock, close-all, restart, exit), open
+        // the vendor's web site in the system's browser, or restart the program (the licence extension does, on a
+        // program that is not activated).
         private static readonly string[] WindowHandlers = { "Menu_Open_Click", "toolStripButtonTime_Click",
-            "Menu_CloseInternalforms_Click", "Menu_Restart_Click", "_MenuExit_Click", "tsmiWebSite_Click", "tsmiOrder_Click" };
+            "Menu_CloseInternalforms_Click", "Menu_Restart_Click", "_MenuExit_Click", "tsmiWebSite_Click", "tsmiOrder_Click",
+            "tsmiUpDatabase_Click" };
 
         private static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
         {
@@ -119,13 +124,13 @@ namespace GalsaVia.Tests
                     catch (Exception e)
                     {
                         opened = null;
-                        failures.Add(Path(item) + ": " + (e.InnerException ?? e).Message);
+                        failures.Add(Path(item) + ": " + (e.InnerException ?? e));
                     }
                     Pump();
                     output.WriteLine(Path(item) + " -> " + handler + " -> " + (opened ?? "NOTHING"));
                     if (opened == null) failures.Add(Path(item) + " (" + handler + ") opened nothing");
                 }
-                Assert.Empty(failures);
+                Assert.True(failures.Count == 0, string.Join("\n", failures));
                 Assert.True(items.Count > 60);
             }
         }

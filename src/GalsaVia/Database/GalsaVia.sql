@@ -5,6 +5,7 @@
 CREATE TABLE Users (ID INTEGER PRIMARY KEY, UserName TEXT COLLATE NOCASE, Password TEXT COLLATE NOCASE, FirstName TEXT COLLATE NOCASE, LastName TEXT COLLATE NOCASE, [Default] INTEGER DEFAULT 0, SaveName BIT NOT NULL DEFAULT 0, SavePass BIT NOT NULL DEFAULT 0, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE UserAccess (ID INTEGER PRIMARY KEY, UserID INTEGER DEFAULT 0, MenuTag TEXT COLLATE NOCASE);
 CREATE TABLE LogUsers (ID INTEGER PRIMARY KEY, UserID INTEGER DEFAULT 0, [Name] TEXT COLLATE NOCASE, [Type] INTEGER DEFAULT 0, [Desc] TEXT COLLATE NOCASE, RegTime DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE Comments (ID INTEGER PRIMARY KEY, [Name] TEXT COLLATE NOCASE, Content TEXT COLLATE NOCASE, Answer TEXT COLLATE NOCASE, RegTime DATETIME DEFAULT (datetime('now','localtime')), UserID INTEGER DEFAULT 0);
 
 -- People, groups, units
 CREATE TABLE PersonGroup (ID INTEGER PRIMARY KEY, PGName TEXT COLLATE NOCASE, [Status] BIT NOT NULL DEFAULT 1, RegTime DATETIME DEFAULT (datetime('now','localtime')), EditTime DATETIME DEFAULT (datetime('now','localtime')), UserID INTEGER DEFAULT 0);
@@ -130,7 +131,7 @@ CREATE VIEW YearMonth AS SELECT ID, [Year], [Month] FROM Charge WHERE Deleted = 
 -- Active units with their counts; Parties = occupied, EmptyHome = empty (State 'خالی').
 CREATE VIEW YekNafareh AS SELECT ID, [Name], CAST(PersonCount AS REAL) AS PersonCount, CAST(ParkingsID AS REAL) AS ParkingCount, CAST(Area AS REAL) AS Area, (ifnull(State, '') <> 'خالی') AS Parties, (ifnull(State, '') = 'خالی') AS EmptyHome FROM houses WHERE DeletedMark = 1 AND Deleted = 0;
 -- What each tenant or owner owes on each charge, per unit (bills to print).
-CREATE VIEW viewChargePrint AS SELECT cd.ChargeID, cd.HomeID, h.[Name] AS HomeName, h.Block AS HomeBlock, h.[Floor] AS HomeFloor, h.[No] AS HomeNo, h.State AS HomeState, (CASE WHEN cd.TenantID <> 0 THEN cd.TenantID ELSE cd.OwnerID END) AS SenderID, (CASE WHEN cd.TenantID <> 0 THEN 'مستاجر' ELSE 'مالک' END) AS SenderType, p.Sex AS SenderSex, p.Mobile AS SenderMobile, -total(cd.Price) AS Price
+CREATE VIEW viewChargePrint AS SELECT cd.ChargeID, cd.HomeID, h.[Name] AS HomeName, h.Block AS HomeBlock, h.[Floor] AS HomeFloor, h.[No] AS HomeNo, h.State AS HomeState, (CASE WHEN cd.TenantID <> 0 THEN cd.TenantID ELSE cd.OwnerID END) AS SenderID, p.[Name] AS SenderName, (CASE WHEN cd.TenantID <> 0 THEN 'مستاجر' ELSE 'مالک' END) AS SenderType, p.Sex AS SenderSex, p.Mobile AS SenderMobile, -total(cd.Price) AS Price
   FROM ChargeDetails cd LEFT JOIN houses h ON h.ID = cd.HomeID LEFT JOIN Person p ON p.ID = (CASE WHEN cd.TenantID <> 0 THEN cd.TenantID ELSE cd.OwnerID END)
   GROUP BY cd.ChargeID, cd.HomeID, SenderID, SenderType;
 -- The same by month, with names, for the charge report (Check1 = the charge's yyyy/mm).
@@ -194,6 +195,23 @@ CREATE VIEW tblChargeType AS
     (SELECT total(it.CoefConst + it.CoefPeople * h.PersonCount + it.CoefArea * h.Area + it.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (it.Included = 'تمام واحدها' OR ifnull(h.State, '') = it.Included)), ic.Dt
   FROM tblIncomeCharge ic JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
   UNION ALL SELECT pr.ID, pr.[Type], '', CAST(pr.HomeID AS TEXT), 0.0, 0.0, 0.0, 0.0, '', '', '', '', pr.Price, pr.[Date] FROM PenaltyReward pr WHERE pr.Deleted = 0;
+
+-- A charge's fixed charge as the charge form shows it when the charge is opened again (ChargeDetail.GetFixedCharge):
+-- ID = the charge's ID, how it was shared, for whom, over which units, and the amount typed (0 for each unit's own fixed charge).
+CREATE VIEW CostCharges AS SELECT ChargeID AS ID, DividedBy, [For], Included, MAX(CASE WHEN DividedBy = 'ثابت' THEN 0.0 ELSE AllPrice END) AS Price FROM ChargeDetails WHERE CostName = 'شارژ ثابت' GROUP BY ChargeID;
+-- The slips (FinancialPrintForm): a payment, receipt, cost, income or transfer as the slip reads it (another edition's tables
+-- FinancialOf*, over this program's ones): Amount/NumberConversion its amount, Bank its account's name, StateLang 2 (an invoice),
+-- Weight and Karat empty (gold editions), PaymentTypeName how it was paid; the *Description views give its number.
+CREATE VIEW Accounts AS SELECT ID, [Name] FROM Bank;
+CREATE VIEW FinancialOfPay AS SELECT y.ID, ifnull(y.BankID, 0) AS AccountID, y.CPrice AS Amount, y.CPrice AS NumberConversion, ifnull(b.[Name], '') AS Bank, '' AS Weight, '' AS Karat, 2 AS StateLang, y.QDate AS [Date], ifnull(b.[Name], '') AS PaymentTypeName, p.[Name] AS FromAccountName FROM Pay y LEFT JOIN Bank b ON b.ID = ifnull(y.BankID, 0) LEFT JOIN Person p ON p.ID = y.Person;
+CREATE VIEW FinancialOfPayDescription AS SELECT ID AS PayID, CAST(ID AS TEXT) AS [Number], [Desc] AS Description FROM Pay;
+CREATE VIEW FinancialOfReceived AS SELECT r.ID, ifnull(r.BankID, 0) AS AccountID, r.Price AS Amount, r.Price AS NumberConversion, ifnull(b.[Name], '') AS Bank, '' AS Weight, '' AS Karat, 2 AS StateLang, r.[Date] AS [Date], ifnull(b.[Name], '') AS PaymentTypeName, p.[Name] AS FromAccountName FROM Receive r LEFT JOIN Bank b ON b.ID = ifnull(r.BankID, 0) LEFT JOIN Person p ON p.ID = r.PersonID;
+CREATE VIEW FinancialOfReceivedDescription AS SELECT ID AS ReceivedID, CAST(ID AS TEXT) AS [Number], [Desc] AS Description FROM Receive;
+CREATE VIEW FinancialOfCost AS SELECT c.ID, CAST(c.Price AS TEXT) AS Money, c.Price AS Amount, c.Price AS NumberConversion, ifnull(b.[Name], '') AS Bank, 2 AS StateLang, c.[Date] AS [Date], ifnull(b.[Name], '') AS PaymentTypeName FROM CostCharge c LEFT JOIN Bank b ON b.ID = c.Bank;
+CREATE VIEW FinancialOfCostDescription AS SELECT ID AS CostID, CAST(ID AS TEXT) AS [Number], [Desc] AS Description FROM CostCharge;
+CREATE VIEW FinancialOfIncome AS SELECT i.ID, CAST(i.Doller AS TEXT) AS [Value], i.Doller AS Amount, i.Doller AS NumberConversion, ifnull(b.[Name], '') AS Bank, 2 AS StateLang, i.Dt AS [Date], ifnull(b.[Name], '') AS PaymentTypeName FROM tblIncomeCharge i LEFT JOIN Bank b ON b.ID = i.BankID;
+CREATE VIEW FinancialOfIncomeDescription AS SELECT ID AS IncomeID, CAST(ID AS TEXT) AS [Number], Description FROM tblIncomeCharge;
+CREATE VIEW FinancialOfTransfer AS SELECT t.ID, CAST(t.ID AS TEXT) AS [Number], t.Price AS Amount, t.Price AS NumberConversion, '' AS Bank, t.[Date] AS [Date], ifnull(b1.[Name], '') AS FromAccountName, ifnull(b2.[Name], '') AS ToAccountName FROM Transfer t LEFT JOIN Bank b1 ON b1.ID = t.Bank1ID LEFT JOIN Bank b2 ON b2.ID = t.Bank2ID;
 
 -- Rows the program expects in a new database
 INSERT INTO Users (ID, UserName, Password, FirstName, LastName, [Default]) VALUES (1, 'admin', '', 'مدیر', 'سیستم', 1);
