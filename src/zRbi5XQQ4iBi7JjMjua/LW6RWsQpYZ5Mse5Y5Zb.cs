@@ -60,7 +60,7 @@ namespace zRbi5XQQ4iBi7JjMjua
             }
         }
 
-        // The program works on a server's database (AppSets.NetworkEnabled).
+        // The program works on a server's database (DBLocal.Server).
         public static bool E9GncHl68H
         {
             get
@@ -68,7 +68,7 @@ namespace zRbi5XQQ4iBi7JjMjua
                 try
                 {
                     Utils.OpenConnectionLocal();
-                    object o = new OleDbCommand("SELECT NetworkEnabled FROM AppSets", Db.DbSoftLocal).ExecuteScalar();
+                    object o = new OleDbCommand("SELECT Server FROM DBLocal", Db.DbSoftLocal).ExecuteScalar();
                     Db.DbSoftLocal.Close();
                     return o != null && o != DBNull.Value && Convert.ToBoolean(o);
                 }

@@ -305,5 +305,34 @@ namespace GalsaVia.Tests
                 Assert.True(new FileInfo(DBFile).Length < before - 1000000);
             });
         }
+
+        [Fact]
+        public void NetworkPathSavedOnThePageIsWhatTheStartReads()
+        {
+            KeepingDatabase(() =>
+            {
+                using (new RestartGuard())
+                using (var page = new ValdaLor.SettingsUC.NetworkSettings())
+                {
+                    page.Init();
+                    Field<TextBox>(page, "txts").Text = @"\\server\galsavia\";
+                    Field<CheckBox>(page, "chkUse").Checked = true;
+                    Answering(Field<Button>(page, "btnSave").PerformClick, PressYes);
+                }
+                GalsaVia.Data.DBUtils.ServerPath = "";
+                GalsaVia.Data.DBUtils.ServerMode = false;
+                typeof(GalsaVia.Data.DBUtils).GetMethod("ReadLocalSettings", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                try
+                {
+                    Assert.Equal(@"\\server\galsavia\", GalsaVia.Data.DBUtils.ServerPath);
+                    Assert.True(GalsaVia.Data.DBUtils.ServerMode);
+                }
+                finally
+                {
+                    GalsaVia.Data.DBUtils.ServerPath = "";
+                    GalsaVia.Data.DBUtils.ServerMode = false;
+                }
+            });
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace ValdaLor.SettingsUC
 			DBUtils.ServerMode = chkUse.Checked;
 			DBUtils.ServerPath = txts.Text.Trim();
 			Utils.OpenConnectionLocal();
-			DBUtils.ExExecLocalNonQueryCmd("update AppSets set ServerComputer='" + txts.Text.Trim().Replace("'", "''") + "',NetworkEnabled=" + chkUse.Checked.ToString());
+			DBUtils.ExExecLocalNonQueryCmd("update DBLocal set Path='" + txts.Text.Trim().Replace("'", "''") + "',Server=" + chkUse.Checked.ToString());
 
 			Db.DbSoftLocal.Close();
 
