@@ -32,7 +32,7 @@ namespace GalsaVia.Framework
             cmbFor.Items.Add("ساکن");
             cmbFor.Items.Add("مالک");
 
-            cmbFlatType.Items.AddRange(new object[] { "همه واحدها", "مسکونی", "تجاری", "موارد خاص" }); ;
+            cmbFlatType.Items.AddRange(new object[] { IncludeTypes.All, "مسکونی", "تجاری", "موارد خاص" }); ;
             cmbDividedBY.Items.AddRange(new object[] { "تعداد واحد", "سرانه", "مساحت", "پارکینگ", "برحسب مساحت و تعداد واحد و تعداد نفر و تعداد پارکينگ" });
 
             m_HomeList = Home.GetList();

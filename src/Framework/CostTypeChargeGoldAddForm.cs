@@ -25,7 +25,7 @@ namespace GalsaVia.Framework
 		{
 			comboFor.Items.Add("آپارتمان");
 			comboFor.Items.Add("پارکینگ");
-			comboIncluded.Items.AddRange(new string[]{"کلی","منازل ویژه","منازل واحد","پارکینگ ها" });
+			comboIncluded.Items.AddRange(new string[]{IncludeTypes.All,"منازل ویژه","منازل واحد","پارکینگ ها" });
 			comboDividedBy.Items.AddRange(new string[]{"ثابت","تعداد نفرات","متراژ","تعداد پارکینگ","فرمول محاسباتی"});
 			this.list=Home.GetList();
 			if (list.Count > 14) {

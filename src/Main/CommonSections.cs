@@ -25,7 +25,7 @@ namespace GalsaVia.Framework
     /// </summary>
     public static class ContractTypes
     {
-        public const string CreditText = "خالی";
-        public const string NationalHouseText = "اشغال شده";
+        public const string CreditText = HomeStates.Empty;
+        public const string NationalHouseText = HomeStates.Full;
     }
 }

@@ -125,6 +125,49 @@ namespace GalsaVia.Tests
             Assert.Equal(new object[] { 400000d, 90000d }, new object[] { c.AllCost, c.AllIncome });
         }
 
+        // A unit saved occupied through its form is charged by an "occupied units" rule and found by the list's state
+        // filter; a cost type saved through its form for all units is shared over every unit.
+        [Fact]
+        public void UnitAndCostTypeSavedThroughTheirFormsAreChargedByTheirRules()
+        {
+            using (var form = new Framework.HomeAddForm(0))
+            {
+                form.Show();
+                Pump();
+                Field<TextBox>(form, "txtName").Text = "واحد ۳";
+                Field<EasyMultiColumnComboBox>(form, "cmbTenant").SelectedIndex = 0;
+                Field<EasyMultiColumnComboBox>(form, "cmbOwner").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbState").SelectedIndex = 1;
+                foreach (string box in new[] { "txtArea", "txtFixedCharge", "txtParkings" })
+                    Field<NumericTextBox>(form, box).Text = "0";
+                Field<NumericTextBox>(form, "txtPersonCount").Text = "2";
+                Field<Button>(form, "btnOk").PerformClick();
+            }
+            Home added = Home.GetList().Single(h => h.Name == "واحد ۳");
+            using (var form = new Framework.CostTypeChargeGoldAddForm(0))
+            {
+                form.Show();
+                Pump();
+                Field<TextBox>(form, "txtName").Text = "آب";
+                Field<ComboBox>(form, "comboDividedBy").SelectedIndex = 1;
+                Field<Button>(form, "btnOK").PerformClick();
+            }
+            int type = CostTypeCharge.GetList().Single(t => t.Name == "آب").ID;
+            CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 600000, Desc = "", ConsiderInCharge = true });
+
+            Charge c = RegisterCharge("واحدهای پر", f => FixedCharge(f, Resource.ChargeFor, "مالک", Resource.FullFlat, "30000"));
+            Assert.Equal(-230000d, Shares(c, added, d => true).Sum());
+            Assert.Equal(-100000d, Shares(c, empty, d => true).Sum());
+            using (var list = new Framework.HomeListForm())
+            {
+                list.Show();
+                Field<ToolStripComboBox>(list, "cmbHomeState").SelectedIndex = 1;
+                Field<ToolStripButton>(list, "btnReload").PerformClick();
+                EasyListView view = Field<EasyListView>(list, "listView1");
+                Assert.Equal(new[] { "واحد ۱", "واحد ۳" }, Enumerable.Range(0, view.Items.Count).Select(i => ((Home)view.Items[i].Tag).Name).OrderBy(n => n));
+            }
+        }
+
         [Fact]
         public void PenaltyAndRewardGoToTheUnitsPersonAndTheChargeIsDeletedFromItsList()
         {

@@ -16,8 +16,8 @@ namespace GalsaVia
         // A unit's state as its State column keeps it: occupied or empty (the Excel import's two values).
         public static class StateName
         {
-            public const string Busy = "مشغول";
-            public const string Free = "خالی";
+            public const string Busy = GalsaVia.HomeStates.Full;
+            public const string Free = GalsaVia.HomeStates.Empty;
         }
 
         public static class Strings
@@ -29,8 +29,8 @@ namespace GalsaVia
 
         public enum HomeStates
         {
-            [System.ComponentModel.Description("مشغول")] P,
-            [System.ComponentModel.Description("خالی")] N
+            [System.ComponentModel.Description(GalsaVia.HomeStates.Full)] P,
+            [System.ComponentModel.Description(GalsaVia.HomeStates.Empty)] N
         }
 
         public int ID { get; set; }
@@ -518,7 +518,7 @@ namespace GalsaVia
         private static object StateConverter( string value )
         {
             if( value != "خالی" )
-                return "مشغول";
+                return GalsaVia.HomeStates.Full;
             return "خالی";
         }
         #endregion

@@ -41,7 +41,7 @@ namespace GalsaVia.Framework
             }
 
             cmbState.Items.Add("خالی");
-            cmbState.Items.Add("اشغال شده");
+            cmbState.Items.Add(HomeStates.Full);
             cmbState.SelectedIndex = 0;
 
             Tenants = GalsaVia.Person.GetTenants();

@@ -92,7 +92,7 @@ namespace GalsaVia.Framework
       {
         TenantID = cboDataList1.SelectedIndex >= 0 ? _Tenants[cboDataList1.SelectedIndex].ID : (int?)null,
          OwnerID = cboDataListUnits.SelectedIndex >= 0 ? _Owners[cboDataListUnits.SelectedIndex].ID : (int?)null,
-        HomeState = cmbHomeState.SelectedIndex <= 0 ? null : cmbHomeState.SelectedIndex == 1 ? "1" : "0",
+        HomeState = cmbHomeState.SelectedIndex <= 0 ? null : cmbHomeState.SelectedIndex == 1 ? HomeStates.Full : HomeStates.Empty,
         HomeBlock = cmbBlock.SelectedIndex < 0 ? null : cmbBlock.Text.Trim(),
         DateFrom = faDateFrom.Value,
         DateTo = faDateTo.Value
