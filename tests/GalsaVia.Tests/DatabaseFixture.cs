@@ -56,7 +56,7 @@ namespace GalsaVia.Tests
             timer.Tick += (s, e) =>
             {
                 var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
-                    .FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                    .FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
                 if (dialog == null) return;
                 timer.Stop();
                 onDialog(dialog);
