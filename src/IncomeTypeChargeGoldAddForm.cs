@@ -32,7 +32,7 @@ namespace GalsaVia.Framework
             cmbFor.Items.Add("ساکن");
             cmbFor.Items.Add("مالک");
 
-            cmbFlatType.Items.AddRange(new object[] { IncludeTypes.All, "مسکونی", "تجاری", "موارد خاص" }); ;
+            cmbFlatType.Items.AddRange(new object[] { IncludeTypes.All, "مسکونی", "تجاری", IncludeTypes.Spec }); ;
             cmbDividedBY.Items.AddRange(new object[] { "تعداد واحد", "سرانه", "مساحت", "پارکینگ", "برحسب مساحت و تعداد واحد و تعداد نفر و تعداد پارکينگ" });
 
             m_HomeList = Home.GetList();
@@ -142,7 +142,7 @@ namespace GalsaVia.Framework
             }
 
             // وارد نمودن و انتخاب موارد معاف
-            if (cmbFlatType.Text == "موارد خاص")
+            if (cmbFlatType.Text == IncludeTypes.Spec)
             {
                 info.SpecHomes = new List<SpecHome>();
 
@@ -197,7 +197,7 @@ namespace GalsaVia.Framework
 
         private void cmbFlatType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cmbFlatType.Text == "موارد خاص")
+            if (cmbFlatType.Text == IncludeTypes.Spec)
                 lstSpecHomes.Enabled = true;
             else
                 lstSpecHomes.Enabled = false;
@@ -243,7 +243,7 @@ namespace GalsaVia.Framework
             {
                 e.PerformDefault = false;
 
-                if (cmbFlatType.Text == "موارد خاص" && lstSpecHomes.CheckedIndices.Count == 0)
+                if (cmbFlatType.Text == IncludeTypes.Spec && lstSpecHomes.CheckedIndices.Count == 0)
                 {
                     e.ErrorString = "حداقل يک واحد را انتخاب نمائيد";
                     e.ValidateOK = false;

@@ -25,7 +25,7 @@ namespace GalsaVia.Framework
 		{
 			comboFor.Items.Add("آپارتمان");
 			comboFor.Items.Add("پارکینگ");
-			comboIncluded.Items.AddRange(new string[]{IncludeTypes.All,"منازل ویژه","منازل واحد","پارکینگ ها" });
+			comboIncluded.Items.AddRange(new string[]{IncludeTypes.All,IncludeTypes.Spec,"منازل واحد","پارکینگ ها" });
 			comboDividedBy.Items.AddRange(new string[]{"ثابت","تعداد نفرات","متراژ","تعداد پارکینگ","فرمول محاسباتی"});
 			this.list=Home.GetList();
 			if (list.Count > 14) {
@@ -115,7 +115,7 @@ namespace GalsaVia.Framework
 				GalsaVia.CostTypeCharge.Update(info);
 				SpecHome.Delete("SpecHome",this.ID);
 			}
-			if (comboIncluded.Text=="منازل ویژه") {
+			if (comboIncluded.Text==IncludeTypes.Spec) {
 				info.SpecHomes=new List<SpecHome>();
 				for (int i=0; i<listboxSpecHomes.CheckedIndices.Count; i++) {
 					Home h = this.list[listboxSpecHomes.CheckedIndices[i]];
@@ -154,7 +154,7 @@ namespace GalsaVia.Framework
 		}
 		void ComboIncludedSelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (comboIncluded.Text=="منازل ویژه") {
+			if (comboIncluded.Text==IncludeTypes.Spec) {
 				listboxSpecHomes.Enabled=true;
 			} else {
 				listboxSpecHomes.Enabled=false;
@@ -182,7 +182,7 @@ namespace GalsaVia.Framework
 				}
 			} else if (e.Control.Name=="comboIncluded") {
 				e.PerformDefault=false;
-				if (comboIncluded.Text=="منازل ویژه" && listboxSpecHomes.CheckedIndices.Count==0) {
+				if (comboIncluded.Text==IncludeTypes.Spec && listboxSpecHomes.CheckedIndices.Count==0) {
 					e.ErrorString="منازل را مشخص کنید";
 					e.ValidateOK=false;
 				}

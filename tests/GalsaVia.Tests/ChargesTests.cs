@@ -169,6 +169,31 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void CostTypeSavedForTwoSpecialUnitsIsSharedOverThoseUnitsOnly()
+        {
+            Home third = NewHome("واحد ۳", HomeStates.Full, 2, 0, 0, tenantA, ownerA);
+            using (var form = new Framework.CostTypeChargeGoldAddForm(0))
+            {
+                form.Show();
+                Pump();
+                Field<TextBox>(form, "txtName").Text = "نما";
+                Field<ComboBox>(form, "comboDividedBy").SelectedIndex = 1;
+                Field<ComboBox>(form, "comboIncluded").Text = IncludeTypes.Spec;
+                var units = Field<CheckedListBox>(form, "listboxSpecHomes");
+                foreach (Home h in new[] { full, third })
+                    units.SetItemChecked(units.SelectedIndex = units.Items.IndexOf(h.Name), true);
+                Field<Button>(form, "btnOK").PerformClick();
+            }
+            int type = CostTypeCharge.GetList().Single(t => t.Name == "نما").ID;
+            CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 500000, Desc = "", ConsiderInCharge = true });
+
+            Charge c = RegisterCharge("واحدهای خاص");
+            Assert.Equal(-300000d, Shares(c, full, d => true).Sum());
+            Assert.Equal(-200000d, Shares(c, third, d => true).Sum());
+            Assert.Equal(0d, Shares(c, empty, d => true).Sum());
+        }
+
+        [Fact]
         public void PenaltyAndRewardGoToTheUnitsPersonAndTheChargeIsDeletedFromItsList()
         {
             PenaltyReward.Insert(new PenaltyReward(0, "سد معبر") { HomeInfo = full, PersonInfo = tenantA, Type = PenaltyReward.PenaltyT, Date = DateTime.Today, Price = 15000, Desc = "" });

@@ -188,10 +188,10 @@ CREATE VIEW v_CostIncome AS
 -- SumPrice being the formula summed over the units it includes; a penalty's or reward's Included is its unit's ID.
 CREATE VIEW tblChargeType AS
   SELECT ct.ID, (CASE WHEN ct.DividedBY = 'ثابت' THEN 'ثابت' ELSE 'هزینه' END) AS [Type], ct.[For], ct.Included, ct.CoefConst AS A, ct.CoefPeople AS B, ct.CoefArea AS C, ct.CoefParking AS D, '' AS Formula1, '' AS Formula2, '' AS Formula3, '' AS Formula4,
-    (SELECT total(ct.CoefConst + ct.CoefPeople * h.PersonCount + ct.CoefArea * h.Area + ct.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (ct.Included = 'تمام واحدها' OR ifnull(h.State, '') = ct.Included)) AS SumPrice, cc.[Date] AS InsertDate
+    (SELECT total(ct.CoefConst + ct.CoefPeople * h.PersonCount + ct.CoefArea * h.Area + ct.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (ct.Included = 'تمام واحدها' OR ifnull(h.State, '') = ct.Included OR h.ID IN (SELECT 房屋ID FROM tbSpecHome WHERE 类型名称 = 'SpecHome' AND 类型编号 = ct.ID AND ct.Included = 'واحدهای خاص'))) AS SumPrice, cc.[Date] AS InsertDate
   FROM CostCharge cc JOIN CostType ct ON ct.ID = cc.CostType WHERE cc.Deleted = 0 AND cc.ConsiderInCharge = 1
   UNION ALL SELECT it.ID, (CASE WHEN it.DividedBY = 'ثابت' THEN 'ثابت' ELSE 'درآمد' END), it.[For], it.Included, it.CoefConst, it.CoefPeople, it.CoefArea, it.CoefParking, '', '', '', '',
-    (SELECT total(it.CoefConst + it.CoefPeople * h.PersonCount + it.CoefArea * h.Area + it.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (it.Included = 'تمام واحدها' OR ifnull(h.State, '') = it.Included)), ic.Dt
+    (SELECT total(it.CoefConst + it.CoefPeople * h.PersonCount + it.CoefArea * h.Area + it.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (it.Included = 'تمام واحدها' OR ifnull(h.State, '') = it.Included OR h.ID IN (SELECT 房屋ID FROM tbSpecHome WHERE 类型名称 = 'IncomeType' AND 类型编号 = it.ID AND it.Included = 'واحدهای خاص'))), ic.Dt
   FROM tblIncomeCharge ic JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
   UNION ALL SELECT pr.ID, pr.[Type], '', CAST(pr.HomeID AS TEXT), 0.0, 0.0, 0.0, 0.0, '', '', '', '', pr.Price, pr.[Date] FROM PenaltyReward pr WHERE pr.Deleted = 0;
 

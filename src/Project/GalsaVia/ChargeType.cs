@@ -90,6 +90,7 @@ namespace GalsaVia
             foreach (var item in list)
             {
                 var chargeType = item.Type;
+                if (item.Included == IncludeTypes.Spec) item.SpecHomes = SpecHome.GetList(chargeType == "درآمد" ? "IncomeType" : "SpecHome", item.ID);
                 if (chargeType == "درآمد خاص" || chargeType == "هزینه خاص")
                 {
                     item.SpecHomes = SpecHome.GetList(item.Type, item.ID);
