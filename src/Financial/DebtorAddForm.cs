@@ -8,6 +8,7 @@ using ValdaLor.Forms;
 
 namespace GalsaVia.Financial
 {
+    // Also the creditor's form (CreditorAddForm): the entity is read and saved through ViewEntry and Save.
     public partial class DebtorAddForm : LocalForm
     {
         #region Private Properties
@@ -31,7 +32,7 @@ namespace GalsaVia.Financial
             InitializeComponent();
             _ID = 0;
             InitialForm();
-            ViewInfo(info);
+            ViewInfo(info.PersonInfo, info.Date, info.Price, info.Desc);
         }
 
         #endregion
@@ -51,15 +52,36 @@ namespace GalsaVia.Financial
         private void DebtorAddForm_Load(object sender, EventArgs e)
         {
             if (_ID != 0)
-                ViewInfo(Debtor.Get(_ID));
+                ViewEntry(_ID);
         }
 
-        private void ViewInfo(Debtor a)
+        protected virtual void ViewEntry(int id)
         {
-            _cmbPerson.SelectedIndex = FormHelper.IndexOfId(a.PersonInfo.ID, _listPerson.ToArray());
-            _edtDate.Value = a.Date;
-            _txtPrice.Text = a.Price.ToString();
-            _txtDesc.Text = a.Desc;
+            Debtor a = Debtor.Get(id);
+            ViewInfo(a.PersonInfo, a.Date, a.Price, a.Desc);
+        }
+
+        protected void ViewInfo(Person person, DateTime date, double price, string desc)
+        {
+            _cmbPerson.SelectedIndex = FormHelper.IndexOfId(person.ID, _listPerson.ToArray());
+            _edtDate.Value = date;
+            _txtPrice.Text = price.ToString();
+            _txtDesc.Text = desc;
+        }
+
+        protected void SetTitles(string text, string group)
+        {
+            Text = text;
+            _grpInfo.Text = group;
+        }
+
+        protected virtual void Save(int id, Person person, DateTime date, double price, string desc)
+        {
+            Debtor a = new Debtor(id, "") { PersonInfo = person, Date = date, Price = price, Desc = desc };
+            if (id == 0)
+                Debtor.Insert(a);
+            else
+                Debtor.Update(a);
         }
 
         private void _btnCancel_Click(object sender, EventArgs e)
@@ -73,17 +95,7 @@ namespace GalsaVia.Financial
             if (_validator.Validate() == false)
                 return;
 
-            Debtor a = new Debtor(_ID, "")
-            {
-                PersonInfo = _listPerson[_cmbPerson.SelectedIndex],
-                Date = _edtDate.Value.Value,
-                Price = _txtPrice.GetValue(),
-                Desc = _txtDesc.Text
-            };
-            if (_ID == 0)
-                Debtor.Insert(a);
-            else
-                Debtor.Update(a);
+            Save(_ID, _listPerson[_cmbPerson.SelectedIndex], _edtDate.Value.Value, _txtPrice.GetValue(), _txtDesc.Text);
 
             this.DialogResult = DialogResult.OK;
             this.Close();
