@@ -1,37 +1,18 @@
 // Stand-in for the maker's licence web services (SOAP proxies generated from their WSDL, not in the tree):
 // DeskWebService (registration and activation, used by the activation form) and SystemWebService (the
-// machine hash, used by SystemHash), each under the two server names the code calls. The proxies post to
-// the address in LicenceServer.Address, which points at this machine (127.0.0.1), never at the maker's hosts;
-// nothing there serves a licence, so every call is refused as the real proxy is when its server does not
-// answer (a WebException), and no licence is ever granted.
-using System;
-using System.Collections.Generic;
-using System.IO;
+// machine hash, used by SystemHash), each under the two server names the code calls. No licence server is
+// reached: every call is refused as the real proxy is when its server cannot be reached, with a WebException,
+// and no network call is made, so no setting, port or file can make a call succeed and no licence is granted.
 using System.Net;
-using System.Text;
 
 namespace EasyWS
 {
-    public static class LicenceServer
+    internal static class LicenceServer
     {
-        // The setting the proxies read: the licence server's address.
-        public static string Address = "http://127.0.0.1:8741/EasyWS/";
-
-        internal static string Call(string service, string method, params string[] args)
+        internal static WebException Unreachable(string service, string method)
         {
-            var request = (HttpWebRequest)WebRequest.Create(Address + service + ".asmx/" + method);
-            request.Method = "POST";
-            request.Timeout = 5000;
-            request.ContentType = "application/x-www-form-urlencoded";
-            var body = new StringBuilder();
-            for (int i = 0; i < args.Length; i++)
-                body.Append(i == 0 ? "" : "&").Append("p").Append(i).Append("=").Append(Uri.EscapeDataString(args[i] ?? ""));
-            byte[] data = Encoding.UTF8.GetBytes(body.ToString());
-            using (Stream s = request.GetRequestStream())
-                s.Write(data, 0, data.Length);
-            using (var response = (HttpWebResponse)request.GetResponse())
-            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                return reader.ReadToEnd();
+            return new WebException("Unable to connect to the remote server (" + service + ".asmx/" + method + ")",
+                WebExceptionStatus.ConnectFailure);
         }
     }
 }
@@ -42,22 +23,22 @@ namespace EasyWS.ir.valdalor.product_desk
     {
         public string DeskRegisterPassOS(string a, string systemId, string name, string email, string mobile, string agent, string machine)
         {
-            return LicenceServer.Call("product_desk", "DeskRegisterPassOS", a, systemId, name, email, mobile, agent, machine);
+            throw LicenceServer.Unreachable("product_desk", "DeskRegisterPassOS");
         }
 
         public string DeskActive(string a, string systemId, string customerCode, string productId, string agent)
         {
-            return LicenceServer.Call("product_desk", "DeskActive", a, systemId, customerCode, productId, agent);
+            throw LicenceServer.Unreachable("product_desk", "DeskActive");
         }
 
         public string DeskCustomerCheck(string a, string systemId, string customerCode, string password, string productId, string agent)
         {
-            return LicenceServer.Call("product_desk", "DeskCustomerCheck", a, systemId, customerCode, password, productId, agent);
+            throw LicenceServer.Unreachable("product_desk", "DeskCustomerCheck");
         }
 
         public string DeskCustomerPermanent(string a, string systemId, string customerCode, string productId)
         {
-            return LicenceServer.Call("product_desk", "DeskCustomerPermanent", a, systemId, customerCode, productId);
+            throw LicenceServer.Unreachable("product_desk", "DeskCustomerPermanent");
         }
     }
 }
@@ -68,22 +49,22 @@ namespace EasyWS.ir.valdalors_desk
     {
         public string DeskRegisterPassOS(string a, string systemId, string name, string email, string mobile, string agent, string machine)
         {
-            return LicenceServer.Call("valdalors_desk", "DeskRegisterPassOS", a, systemId, name, email, mobile, agent, machine);
+            throw LicenceServer.Unreachable("valdalors_desk", "DeskRegisterPassOS");
         }
 
         public string DeskActive(string a, string systemId, string customerCode, string productId, string agent)
         {
-            return LicenceServer.Call("valdalors_desk", "DeskActive", a, systemId, customerCode, productId, agent);
+            throw LicenceServer.Unreachable("valdalors_desk", "DeskActive");
         }
 
         public string DeskCustomerCheck(string a, string systemId, string customerCode, string password, string productId, string agent)
         {
-            return LicenceServer.Call("valdalors_desk", "DeskCustomerCheck", a, systemId, customerCode, password, productId, agent);
+            throw LicenceServer.Unreachable("valdalors_desk", "DeskCustomerCheck");
         }
 
         public string DeskCustomerPermanent(string a, string systemId, string customerCode, string productId)
         {
-            return LicenceServer.Call("valdalors_desk", "DeskCustomerPermanent", a, systemId, customerCode, productId);
+            throw LicenceServer.Unreachable("valdalors_desk", "DeskCustomerPermanent");
         }
     }
 }
@@ -94,7 +75,7 @@ namespace EasyWS.ir.valdalor.product_system
     {
         public bool AddSystem(string a, string uCode, string product, string sys)
         {
-            return LicenceServer.Call("product_system", "AddSystem", a, uCode, product, sys).Trim() == "true";
+            throw LicenceServer.Unreachable("product_system", "AddSystem");
         }
     }
 }
@@ -105,7 +86,7 @@ namespace EasyWS.ir.valdalors_system
     {
         public bool AddSystem(string a, string uCode, string product, string sys)
         {
-            return LicenceServer.Call("valdalors_system", "AddSystem", a, uCode, product, sys).Trim() == "true";
+            throw LicenceServer.Unreachable("valdalors_system", "AddSystem");
         }
     }
 }
