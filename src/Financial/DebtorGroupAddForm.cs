@@ -86,7 +86,14 @@ namespace GalsaVia.Financial
                 return;
             }
 
-            FeatureLimit.Check(FeatureLimitType.DebtorGroup);
+            try
+            {
+                FeatureLimit.Check(FeatureLimitType.DebtorGroup);
+            }
+            catch (System.ComponentModel.LicenseException)
+            {
+                return;
+            }
             Debtor obj = new Debtor(0, "")
             {
                 Date = date.Value.Value,

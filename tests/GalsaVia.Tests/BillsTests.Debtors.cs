@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using GalsaVia.Financial;
@@ -20,17 +19,20 @@ namespace GalsaVia.Tests
             using (var list = OpenList(new DebtorListForm()))
             {
                 string told = null;
+                bool stillOpen = false;
                 WithDialog(Field<ToolStripButton>(list, "btnGroupAdd").PerformClick, dialog =>
                 {
                     Field<NumericTextBox>(dialog, "txtPrice").Text = "150000";
                     Field<TextBox>(dialog, "txtDesc").Text = "هزینه نقاشی";
                     CheckPeople(Field<EasyListCheckedBox>(dialog, "chkPersonList"), a, b);
-                    WithDialog(() => Assert.Throws<LicenseException>(() => Field<Button>(dialog, "btnOK").PerformClick()),
-                        message => { told = message.Text; message.Close(); });
+                    WithDialog(Field<Button>(dialog, "btnOK").PerformClick, message => { told = message.Text; message.Close(); });
+                    // the job ends there: the group window stays open for the user
+                    stillOpen = dialog.Visible;
                     dialog.Close();
                 });
                 Pump();
                 Assert.Equal("فعال سازی", told);
+                Assert.True(stillOpen);
                 Assert.DoesNotContain(Rows<Debtor>(list), d => d.Desc == "هزینه نقاشی");
             }
         }

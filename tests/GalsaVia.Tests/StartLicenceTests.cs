@@ -47,6 +47,37 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void ActivationSaveIsWhatTheMachineCheckReads()
+        {
+            // the activation form's save, with a customer code and a code that is no key
+            string key = new string('A', 64), saved = null;
+            WithDialog(() => new VyK6pmHdsvSljY7XZ5F(Spec.EncPass).xdnqUrjRqw(Db.DbSoftLocal), form =>
+                WithDialog(() => form.GetType().GetMethod("SaveActivation", System.Reflection.BindingFlags.NonPublic
+                    | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { "7654321", key, "ok" }),
+                    box => { saved = box.Text; box.Close(); }));
+            Utils.AutoExit = false;
+            Assert.Equal("فعال سازی انجام شد", saved);
+
+            // SystemHash's reading: EF's first row's uCode, its second row's aCode
+            Db.DbSoftLocal.Open();
+            var ef = Db.DbSoftLocal.CreateCommand();
+            ef.CommandText = "SELECT * FROM EF";
+            var rd = ef.ExecuteReader();
+            rd.Read();
+            string uCode = rd["uCode"].ToString();
+            rd.Read();
+            string aCode = rd["aCode"].ToString();
+            rd.Close();
+            ef.CommandText = "UPDATE EF SET uCode = '', aCode = ''";
+            ef.ExecuteNonQuery();
+            ef.CommandText = "UPDATE F_HELPDATA SET qadate = '' WHERE ID IN (4, 5)";
+            ef.ExecuteNonQuery();
+            Db.DbSoftLocal.Close();
+            Assert.Equal("7654321", uCode);
+            Assert.Equal(key, aCode);
+        }
+
+        [Fact]
         public void ClockCheckStoresTodayAndReadsItBack()
         {
             Assert.Null(VyK6pmHdsvSljY7XZ5F.rDBqElmLjU(Db.DbSoftLocal));

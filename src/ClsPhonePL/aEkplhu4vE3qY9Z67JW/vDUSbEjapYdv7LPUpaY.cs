@@ -330,6 +330,10 @@ namespace GalsaVia.Activation
 				OleDbCommand oleDbCommand2 = new OleDbCommand(Resources.VkJPlw31f0DcGJazVrG, connection);
 				oleDbCommand2.Parameters.AddWithValue(Resources.VkJPlqrNouCrt4nJ1MCh, activationCodeValue);
 				oleDbCommand2.ExecuteNonQuery();
+				OleDbCommand oleDbCommand3 = new OleDbCommand("UPDATE EF SET uCode = ?, aCode = ?", connection);
+				oleDbCommand3.Parameters.AddWithValue(Resources.VkJPlCX3UtUGjIoChrf, customerCodeValue);
+				oleDbCommand3.Parameters.AddWithValue(Resources.VkJPlqrNouCrt4nJ1MCh, activationCodeValue);
+				oleDbCommand3.ExecuteNonQuery();
 				connection.Close();
 				MessageBoxFa.Show(message, Resources.VkJPl4hfJlYOhOzdeRo, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 			}
