@@ -47,6 +47,29 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void ActivationWizardsButtonsAreUncoveredAndNextGoesOn()
+        {
+            var hit = new System.Collections.Generic.List<Control>();
+            int page = -1;
+            WithDialog(() => new VyK6pmHdsvSljY7XZ5F(Spec.EncPass).xdnqUrjRqw(Db.DbSoftLocal), form =>
+            {
+                // what a click on the centre of each wizard button lands on
+                var wizard = Field<ValdaLor.Controls.EasyWizard>(form, "wizard");
+                foreach (string name in new[] { "back", "next", "cancel" })
+                {
+                    Button b = Field<Button>(wizard, name);
+                    hit.Add(form.GetChildAtPoint(form.PointToClient(b.PointToScreen(new System.Drawing.Point(b.Width / 2, b.Height / 2))),
+                        GetChildAtPointSkip.Invisible));
+                }
+                Field<Button>(wizard, "next").PerformClick();
+                page = Field<int>(wizard, "current");
+                form.Close();
+            });
+            Assert.All(hit, c => Assert.IsType<ValdaLor.Controls.EasyWizard>(c));
+            Assert.Equal(1, page);
+        }
+
+        [Fact]
         public void ActivationSaveIsWhatTheMachineCheckReads()
         {
             // the activation form's save, with a customer code and a code that is no key

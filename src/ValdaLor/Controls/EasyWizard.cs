@@ -103,12 +103,33 @@ namespace ValdaLor.Controls
             }
             int y = ClientSize.Height - FooterHeight + (FooterHeight - next.Height) / 2;
             bool rtl = RightToLeft == RightToLeft.Yes;
-            Button[] fromEdge = { cancel, next, back };
-            for (int k = 0; k < fromEdge.Length; k++)
+            // From the right edge of the footer the form's own controls leave free: Back, Next, Cancel read right
+            // to left, or Cancel, Next, Back left to right.
+            int right = Uncovered(new Rectangle(0, ClientSize.Height - FooterHeight, ClientSize.Width, FooterHeight)).Right;
+            Button[] fromRight = rtl ? new[] { back, next, cancel } : new[] { cancel, next, back };
+            for (int k = 0; k < fromRight.Length; k++)
+                fromRight[k].Location = new Point(right - 12 - next.Width - k * (next.Width + 6), y);
+        }
+
+        // The part of area that the form's own controls lying across its middle line leave free: each cuts the area
+        // off at its near edge, on the side it stands.
+        private Rectangle Uncovered(Rectangle area)
+        {
+            if (Parent == null)
+                return area;
+            int middle = area.Top + area.Height / 2, left = area.Left, right = area.Right;
+            foreach (Control c in Parent.Controls)
             {
-                int fromLeft = 12 + k * (next.Width + 6);
-                fromEdge[k].Location = new Point(rtl ? fromLeft : ClientSize.Width - fromLeft - next.Width, y);
+                Rectangle r = c.Bounds;
+                r.Offset(-Left, -Top);
+                if (c == this || r.Top > middle || r.Bottom < middle || r.Right <= left || r.Left >= right)
+                    continue;
+                if (r.Left + r.Width / 2 > area.Left + area.Width / 2)
+                    right = r.Left - 8;
+                else
+                    left = r.Right + 8;
             }
+            return Rectangle.FromLTRB(left, area.Top, Math.Max(left, right), area.Bottom);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -130,8 +151,8 @@ namespace ValdaLor.Controls
                 return;
             EasyWizardPage page = Pages[current];
             Font font = (current == 0 ? WelcomeTitleFont : HeaderTitleFont) ?? Font;
-            var titleArea = new Rectangle(rtl ? imageWidth + 20 : 12, 0, ClientSize.Width - imageWidth - 32, HeaderHeight);
-            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis
+            var titleArea = Uncovered(new Rectangle(rtl ? imageWidth + 20 : 12, 0, ClientSize.Width - imageWidth - 32, HeaderHeight));
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoClipping
                 | (rtl ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left);
             TextRenderer.DrawText(e.Graphics, page.Title, font, titleArea, page.TitleForeColor, flags);
         }
