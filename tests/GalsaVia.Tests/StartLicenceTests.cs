@@ -47,6 +47,60 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void ActivationWizardsButtonsAreUncoveredAndNextGoesOn()
+        {
+            var hit = new System.Collections.Generic.List<Control>();
+            int page = -1;
+            WithDialog(() => new VyK6pmHdsvSljY7XZ5F(Spec.EncPass).xdnqUrjRqw(Db.DbSoftLocal), form =>
+            {
+                // what a click on the centre of each wizard button lands on
+                var wizard = Field<ValdaLor.Controls.EasyWizard>(form, "wizard");
+                foreach (string name in new[] { "back", "next", "cancel" })
+                {
+                    Button b = Field<Button>(wizard, name);
+                    hit.Add(form.GetChildAtPoint(form.PointToClient(b.PointToScreen(new System.Drawing.Point(b.Width / 2, b.Height / 2))),
+                        GetChildAtPointSkip.Invisible));
+                }
+                Field<Button>(wizard, "next").PerformClick();
+                page = Field<int>(wizard, "current");
+                form.Close();
+            });
+            Assert.All(hit, c => Assert.IsType<ValdaLor.Controls.EasyWizard>(c));
+            Assert.Equal(1, page);
+        }
+
+        [Fact]
+        public void ActivationSaveIsWhatTheMachineCheckReads()
+        {
+            // the activation form's save, with a customer code and a code that is no key
+            string key = new string('A', 64), saved = null;
+            WithDialog(() => new VyK6pmHdsvSljY7XZ5F(Spec.EncPass).xdnqUrjRqw(Db.DbSoftLocal), form =>
+                WithDialog(() => form.GetType().GetMethod("SaveActivation", System.Reflection.BindingFlags.NonPublic
+                    | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { "7654321", key, "ok" }),
+                    box => { saved = box.Text; box.Close(); }));
+            Utils.AutoExit = false;
+            Assert.Equal("فعال سازی انجام شد", saved);
+
+            // SystemHash's reading: EF's first row's uCode, its second row's aCode
+            Db.DbSoftLocal.Open();
+            var ef = Db.DbSoftLocal.CreateCommand();
+            ef.CommandText = "SELECT * FROM EF";
+            var rd = ef.ExecuteReader();
+            rd.Read();
+            string uCode = rd["uCode"].ToString();
+            rd.Read();
+            string aCode = rd["aCode"].ToString();
+            rd.Close();
+            ef.CommandText = "UPDATE EF SET uCode = '', aCode = ''";
+            ef.ExecuteNonQuery();
+            ef.CommandText = "UPDATE F_HELPDATA SET qadate = '' WHERE ID IN (4, 5)";
+            ef.ExecuteNonQuery();
+            Db.DbSoftLocal.Close();
+            Assert.Equal("7654321", uCode);
+            Assert.Equal(key, aCode);
+        }
+
+        [Fact]
         public void ClockCheckStoresTodayAndReadsItBack()
         {
             Assert.Null(VyK6pmHdsvSljY7XZ5F.rDBqElmLjU(Db.DbSoftLocal));
