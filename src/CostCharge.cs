@@ -153,7 +153,7 @@ namespace GalsaVia
         public static void DeleteFixedCharge(DateTime from, DateTime to)
         {
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("DELETE FROM [CostCharge] WHERE [ConsiderInCharge]=0 AND [Date] BETWEEN ? AND ?", Db.DbSoft);
+            OleDbCommand cmd = new OleDbCommand("DELETE FROM [CostCharge] WHERE [CostType]=1 AND [ConsiderInCharge]=0 AND [Date] BETWEEN ? AND ?", Db.DbSoft);
             cmd.Parameters.AddWithValue("?", from);
             cmd.Parameters.AddWithValue("?", to);
             cmd.ExecuteNonQuery();

@@ -29,7 +29,7 @@ namespace GalsaVia.Framework
 
         private void FillControl()
         {
-            cmbFor.Items.Add("ساکن");
+            cmbFor.Items.Add("مستاجر");
             cmbFor.Items.Add("مالک");
 
             cmbFlatType.Items.AddRange(new object[] { IncludeTypes.All, "مسکونی", "تجاری", IncludeTypes.Spec }); ;
@@ -451,8 +451,8 @@ namespace GalsaVia.Framework
             // 
             this.txtCoefArea.AcceptNegative = false;
             this.txtCoefArea.Enabled = false;
-            this.txtCoefArea.Format = "#,##0";
-            this.txtCoefArea.HasDecimal = false;
+            this.txtCoefArea.Format = "#,##0.##";
+            this.txtCoefArea.HasDecimal = true;
             this.txtCoefArea.Location = new System.Drawing.Point(6, 20);
             this.txtCoefArea.MaxLength = 17;
             this.txtCoefArea.Name = "txtCoefArea";
@@ -465,8 +465,8 @@ namespace GalsaVia.Framework
             // 
             this.txtCoefPeople.AcceptNegative = false;
             this.txtCoefPeople.Enabled = false;
-            this.txtCoefPeople.Format = "#,##0";
-            this.txtCoefPeople.HasDecimal = false;
+            this.txtCoefPeople.Format = "#,##0.##";
+            this.txtCoefPeople.HasDecimal = true;
             this.txtCoefPeople.Location = new System.Drawing.Point(116, 20);
             this.txtCoefPeople.MaxLength = 17;
             this.txtCoefPeople.Name = "txtCoefPeople";
@@ -479,8 +479,8 @@ namespace GalsaVia.Framework
             // 
             this.txtCoefConst.AcceptNegative = false;
             this.txtCoefConst.Enabled = false;
-            this.txtCoefConst.Format = "#,##0";
-            this.txtCoefConst.HasDecimal = false;
+            this.txtCoefConst.Format = "#,##0.##";
+            this.txtCoefConst.HasDecimal = true;
             this.txtCoefConst.Location = new System.Drawing.Point(6, 47);
             this.txtCoefConst.MaxLength = 17;
             this.txtCoefConst.Name = "txtCoefConst";
@@ -520,8 +520,8 @@ namespace GalsaVia.Framework
             // 
             this.txtCoefParking.AcceptNegative = false;
             this.txtCoefParking.Enabled = false;
-            this.txtCoefParking.Format = "#,##0";
-            this.txtCoefParking.HasDecimal = false;
+            this.txtCoefParking.Format = "#,##0.##";
+            this.txtCoefParking.HasDecimal = true;
             this.txtCoefParking.Location = new System.Drawing.Point(116, 47);
             this.txtCoefParking.MaxLength = 17;
             this.txtCoefParking.Name = "txtCoefParking";

@@ -276,10 +276,10 @@ namespace GalsaVia
         {
             Utils.OpenConnection();
             List<int> ownerIDs = new List<int>();
-            OleDbDataReader reader = new OleDbCommand("SELECT OwnerID FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString(), Db.DbSoft).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT DISTINCT HomeID FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString() + " ORDER BY HomeID", Db.DbSoft).ExecuteReader();
 
             while (reader.Read())
-                ownerIDs.Add((int)reader["OwnerID"]);
+                ownerIDs.Add((int)reader["HomeID"]);
             reader.Close();
 
             List<ChargeDetail>[] res = new List<ChargeDetail>[ownerIDs.Count];
@@ -287,7 +287,7 @@ namespace GalsaVia
             for (int i = 0; i < ownerIDs.Count; i++)
             {
                 res[i] = new List<ChargeDetail>();
-                reader = new OleDbCommand("SELECT * FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString() + " AND OwnerID = " + ownerIDs[i].ToString(), Db.DbSoft).ExecuteReader();
+                reader = new OleDbCommand("SELECT * FROM ChargeDetails WHERE ChargeID = " + chargeID.ToString() + " AND HomeID = " + ownerIDs[i].ToString(), Db.DbSoft).ExecuteReader();
                 while (reader.Read())
                     res[i].Add(GetFromReader(reader));
 

@@ -178,19 +178,19 @@ CREATE VIEW partFirstDateDebtorCreditorCash AS SELECT p.ID AS PersonID,
 CREATE VIEW partSumDebebtorCreditorCash AS SELECT * FROM partFirstDateDebtorCreditorCash;
 -- The month's costs, incomes and penalties/rewards that a charge is computed from (the union CostIncome.GetList builds), over these tables.
 CREATE VIEW v_CostIncome AS
-  SELECT cc.ID, 'هزینه' AS ChargeType, 'هزینه' AS TableName, ct.[Name] AS [Type], 0 AS HomeID, 0 AS PersonID, cc.CostType AS TypeID, cc.[Date] AS [Date], cc.Price AS Price, ifnull(ct.[For], '') AS [For], ifnull(ct.Included, '') AS Included, ifnull(ct.DividedBY, '') AS DividedBy FROM CostCharge cc LEFT JOIN CostType ct ON ct.ID = cc.CostType WHERE cc.Deleted = 0 AND cc.ConsiderInCharge = 1
-  UNION ALL SELECT ic.ID, 'درآمد', 'درآمد', it.[Name], 0, 0, ic.IncomeTypeID, ic.Dt, ic.Doller, ifnull(it.[For], ''), ifnull(it.Included, ''), ifnull(it.DividedBY, '') FROM tblIncomeCharge ic LEFT JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
-  UNION ALL SELECT pr.ID, pr.[Type], pr.[Type], pr.[Name], pr.HomeID, pr.PersonID, pr.ID, pr.[Date], pr.Price, '', '', '' FROM PenaltyReward pr WHERE pr.Deleted = 0;
+  SELECT cc.ID, ct.[Name] AS ChargeType, 'هزینه' AS TableName, 'هزینه' AS [Type], 0 AS HomeID, 0 AS PersonID, cc.CostType AS TypeID, cc.[Date] AS [Date], cc.Price AS Price, ifnull(ct.[For], '') AS [For], ifnull(ct.Included, '') AS Included, ifnull(ct.DividedBY, '') AS DividedBy FROM CostCharge cc LEFT JOIN CostType ct ON ct.ID = cc.CostType WHERE cc.Deleted = 0 AND cc.ConsiderInCharge = 1
+  UNION ALL SELECT ic.ID, it.[Name], 'درآمد', 'درآمد', 0, 0, ic.IncomeTypeID, ic.Dt, ic.Doller, ifnull(it.[For], ''), ifnull(it.Included, ''), ifnull(it.DividedBY, '') FROM tblIncomeCharge ic LEFT JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
+  UNION ALL SELECT pr.ID, pr.[Name], pr.[Type], pr.[Type], pr.HomeID, pr.PersonID, pr.ID, pr.[Date], pr.Price, '', '', '' FROM PenaltyReward pr WHERE pr.Deleted = 0;
 
 -- The month's charge types that a charge is computed from (ChargeType.GetList): one row per cost, income, penalty or reward
 -- of table v_CostIncome, ID = its type's ID (a penalty's or reward's own ID), InsertDate = its date. Type is how it is shared:
--- 'ثابت' each unit's fixed charge, else 'هزینه'/'درآمد' by the formula A + B*persons + C*area + D*parkings of its type,
+-- 'هزینه'/'درآمد' by the formula A + B*persons + C*area + D*parkings of its type,
 -- SumPrice being the formula summed over the units it includes; a penalty's or reward's Included is its unit's ID.
 CREATE VIEW tblChargeType AS
-  SELECT ct.ID, (CASE WHEN ct.DividedBY = 'ثابت' THEN 'ثابت' ELSE 'هزینه' END) AS [Type], ct.[For], ct.Included, ct.CoefConst AS A, ct.CoefPeople AS B, ct.CoefArea AS C, ct.CoefParking AS D, '' AS Formula1, '' AS Formula2, '' AS Formula3, '' AS Formula4,
+  SELECT ct.ID, 'هزینه' AS [Type], ct.[For], ct.Included, ct.CoefConst AS A, ct.CoefPeople AS B, ct.CoefArea AS C, ct.CoefParking AS D, '' AS Formula1, '' AS Formula2, '' AS Formula3, '' AS Formula4,
     (SELECT total(ct.CoefConst + ct.CoefPeople * h.PersonCount + ct.CoefArea * h.Area + ct.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (ct.Included = 'تمام واحدها' OR ifnull(h.State, '') = ct.Included OR h.ID IN (SELECT 房屋ID FROM tbSpecHome WHERE 类型名称 = 'SpecHome' AND 类型编号 = ct.ID AND ct.Included = 'واحدهای خاص'))) AS SumPrice, cc.[Date] AS InsertDate
   FROM CostCharge cc JOIN CostType ct ON ct.ID = cc.CostType WHERE cc.Deleted = 0 AND cc.ConsiderInCharge = 1
-  UNION ALL SELECT it.ID, (CASE WHEN it.DividedBY = 'ثابت' THEN 'ثابت' ELSE 'درآمد' END), it.[For], it.Included, it.CoefConst, it.CoefPeople, it.CoefArea, it.CoefParking, '', '', '', '',
+  UNION ALL SELECT it.ID, 'درآمد', it.[For], it.Included, it.CoefConst, it.CoefPeople, it.CoefArea, it.CoefParking, '', '', '', '',
     (SELECT total(it.CoefConst + it.CoefPeople * h.PersonCount + it.CoefArea * h.Area + it.CoefParking * h.ParkingsID) FROM houses h WHERE h.DeletedMark = 1 AND h.Deleted = 0 AND (it.Included = 'تمام واحدها' OR ifnull(h.State, '') = it.Included OR h.ID IN (SELECT 房屋ID FROM tbSpecHome WHERE 类型名称 = 'IncomeType' AND 类型编号 = it.ID AND it.Included = 'واحدهای خاص'))), ic.Dt
   FROM tblIncomeCharge ic JOIN IncomeTypeCharge it ON it.ID = ic.IncomeTypeID WHERE ic.Dlt = 0 AND ic.ConsiderInCharge = 1
   UNION ALL SELECT pr.ID, pr.[Type], '', CAST(pr.HomeID AS TEXT), 0.0, 0.0, 0.0, 0.0, '', '', '', '', pr.Price, pr.[Date] FROM PenaltyReward pr WHERE pr.Deleted = 0;
@@ -216,6 +216,7 @@ CREATE VIEW FinancialOfTransfer AS SELECT t.ID, CAST(t.ID AS TEXT) AS [Number], 
 INSERT INTO Users (ID, UserName, Password, FirstName, LastName, [Default]) VALUES (1, 'admin', '', 'مدیر', 'سیستم', 1);
 INSERT INTO PersonGroup (ID, PGName) VALUES (1, 'تست');
 INSERT INTO Bank (ID, [Name], FirstAmount, [Default], [Status]) VALUES (0, 'نقدی', 0, 1, 1);
+INSERT INTO CostType (ID, [Name], [For], Included, DividedBY, [Desc], CoefConst) VALUES (1, 'شارژ ثابت', 'آپارتمان', 'تمام واحدها', 'ثابت', '', 1);
 INSERT INTO Settings (ID, Variable, [Value], simple_numbering_pattern) VALUES (1, 'SoftwareFont', '0', ''), (2, 'Background', '', '');
 INSERT INTO SMS (P1, P2, P3, P4, P5) VALUES ('', '', 'False', '', '');
 INSERT INTO DBLocal (ID, Path, Server) VALUES (1, '', 0);

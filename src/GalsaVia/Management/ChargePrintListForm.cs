@@ -230,7 +230,7 @@ namespace GalsaVia.Management
                 _HtmlBrowser.Print();
                 if (_Indexs.Length == _PrintIndex + 1) { Enabled = true; return; }
                 _PrintIndex++;
-                DoPrint(_PrintIndex);
+                PrintPage(_PrintIndex);
             }
             else _HtmlBrowser.ShowPrintPreviewDialog();
         }
@@ -645,34 +645,34 @@ namespace GalsaVia.Management
             //
             // CharDesc
             //
-            this.CharDesc.AspectName = "Desc1";
+            this.CharDesc.AspectName = "HomeInfo.Name";
             this.CharDesc.Text = "楼栋/姓名";
             this.CharDesc.Width = 120;
             //
             // CharName
             //
-            this.CharName.AspectName = "Desc2";
+            this.CharName.AspectName = "PriceText";
             this.CharName.Text = "打印信息";
             //
             // WuYeFee
             //
-            this.WuYeFee.AspectName = "WuYeFee";
+            this.WuYeFee.AspectName = "Price";
             this.WuYeFee.Text = "物业费";
             //
             // RepFee
             //
-            this.RepFee.AspectName = "RepFee";
+            this.RepFee.AspectName = "PersonInfo.Type";
             this.RepFee.Text = "维修基金";
             //
             // LateFee
             //
-            this.LateFee.AspectName = "LateFee";
+            this.LateFee.AspectName = "PersonInfo.Mobile";
             this.LateFee.Text = "滞纳金";
             this.LateFee.Width = 80;
             //
             // HuHao
             //
-            this.HuHao.AspectName = "HuHao";
+            this.HuHao.AspectName = "HomeInfo.No";
             this.HuHao.Text = "户号";
             this.HuHao.Width = 150;
             //
@@ -684,7 +684,7 @@ namespace GalsaVia.Management
             //
             // CarpOwnerNameTsc
             //
-            this.CarpOwnerNameTsc.AspectName = "Desc1";
+            this.CarpOwnerNameTsc.AspectName = "PersonInfo.Name";
             this.CarpOwnerNameTsc.Text = "车位/姓名";
             this.CarpOwnerNameTsc.Width = 150;
             //

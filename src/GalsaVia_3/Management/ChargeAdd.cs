@@ -133,7 +133,7 @@ namespace GalsaVia.Management
                             ownerSum += chargeDetails[index][i].Price;//فقط برای نمایش در لیست
                         }
                     }
-                    string[] item = new string[] { chargeDetails[index][0].HomeInfo.Name, (tenantSum > 0 ? (Utils.ToNumberStringList(tenantSum, true) + " " + Resource.Expense) : (tenantSum < 0 ? Utils.ToNumberStringList(tenantSum * -1, true) + " " + Resource.Income : Utils.ToNumberStringList(tenantSum, true))), (ownerSum > 0 ? (Utils.ToNumberStringList(ownerSum, true) + " " + Resource.Expense) : (ownerSum < 0 ? Utils.ToNumberStringList(ownerSum * -1, true) + " " + Resource.Income : Utils.ToNumberStringList(ownerSum, true))), chargeDetails[index][0].TenantInfo.Name, chargeDetails[index][0].OwnerInfo.Name };
+                    string[] item = new string[] { chargeDetails[index][0].HomeInfo.Name, (tenantSum > 0 ? (Utils.ToNumberStringList(tenantSum, true) + " " + Resource.Expense) : (tenantSum < 0 ? Utils.ToNumberStringList(tenantSum * -1, true) + " " + Resource.Income : Utils.ToNumberStringList(tenantSum, true))), (ownerSum > 0 ? (Utils.ToNumberStringList(ownerSum, true) + " " + Resource.Expense) : (ownerSum < 0 ? Utils.ToNumberStringList(ownerSum * -1, true) + " " + Resource.Income : Utils.ToNumberStringList(ownerSum, true))), chargeDetails[index].Max(d => d.TenantInfo.Name), chargeDetails[index].Max(d => d.OwnerInfo.Name) };
                     ListViewItem lvi = new ListViewItem(item);
                     lvi.Tag = index;
 
@@ -366,6 +366,7 @@ namespace GalsaVia.Management
                         "مالک");
                     break;
             }
+            cd.For = ci.For;
 
             if (ci.For == "مستاجر")
             {

@@ -26,7 +26,7 @@ namespace ValdaLor.Controls
 
     // Checks a form's required controls when it saves. Validate() offers each required control to
     // ValidatePro, where the form checks it; unless the handler sets PerformDefault false, an empty
-    // control fails too. Each failing control is marked with its error, the first is focused, and
+    // control (a checked list with nothing ticked) fails too. Each failing control is marked with its error, the first is focused, and
     // Validate() returns false, so the form does not save. A disabled control, or one taken off the form, is not checked.
     public class ValidatorExtender : Component
     {
@@ -60,7 +60,7 @@ namespace ValdaLor.Controls
                     continue;
                 var e = new ValidateProEventArgs(control);
                 ValidatePro?.Invoke(this, e);
-                if (e.PerformDefault && e.ValidateOK && control.Text.Trim() == "")
+                if (e.PerformDefault && e.ValidateOK && (control is CheckedListBox list ? list.CheckedIndices.Count == 0 : control.Text.Trim() == ""))
                 {
                     e.ValidateOK = false;
                     e.ErrorString = "پر کردن این قسمت اجباری است";
