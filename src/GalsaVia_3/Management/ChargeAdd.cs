@@ -334,7 +334,7 @@ namespace GalsaVia.Management
             switch (ci.Type)
             {
                 case "هزینه":
-                    if (ci.DividedBy.StartsWith("ثابت"))
+                    if (ci.ID == -1 && ci.DividedBy.StartsWith("ثابت"))
                     {
                         a.FixedChargeSum += p;
                         cd.AllPrice = p;
