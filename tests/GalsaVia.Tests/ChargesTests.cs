@@ -125,6 +125,57 @@ namespace GalsaVia.Tests
             Assert.Equal(new object[] { 400000d, 90000d }, new object[] { c.AllCost, c.AllIncome });
         }
 
+        // A 'ثابت' cost shared equally and counted in the month's costs, a resident's income type saved through its form (coefficient 0.1) charged to the
+        // tenant, a tenant's penalty: each line named after its type, the user's unconsidered bill kept, the fixed charge's
+        // cost filed under 'شارژ ثابت', and the charge reopened as it was computed.
+        [Fact]
+        public void ChargeLinesGoToWhomTheirTypesSayAndTheChargeReopensAsComputed()
+        {
+            int cleaning = CostTypeCharge.Insert(new CostTypeCharge(0, "نظافت") { For = "مالک", Included = Resource.Don, DividedBY = "ثابت", Desc = "", CoefConst = 1 });
+            CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(cleaning, ""), Date = DateTime.Today, Price = 100000, Desc = "", ConsiderInCharge = true });
+            CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(cleaning, ""), Date = DateTime.Today, Price = 55555, Desc = "", ConsiderInCharge = false });
+            using (var form = new Framework.IncomeTypeChargeGoldAddForm(0))
+            {
+                form.Show();
+                Pump();
+                Field<TextBox>(form, "txtName").Text = "اجاره پشت بام";
+                Field<ComboBox>(form, "cmbDividedBY").SelectedIndex = 4;
+                Field<NumericTextBox>(form, "txtCoefConst").Text = "0.1";
+                Field<Button>(form, "btnOK").PerformClick();
+            }
+            IncomeTypeCharge income = IncomeTypeCharge.GetList().Single();
+            IncomeCharge.Insert(new IncomeCharge(0, "") { IncomeTypeInfo = income, Date = DateTime.Today, Price = 40000, Desc = "", ConsiderInCharge = true });
+            PenaltyReward.Insert(new PenaltyReward(0, "سد معبر") { HomeInfo = full, PersonInfo = tenantA, Type = PenaltyReward.PenaltyT, Date = DateTime.Today, Price = 15000, Desc = "" });
+
+            Func<ListView, string[]> rows = l => Enumerable.Range(0, l.Items.Count).Select(i => string.Join("|", Enumerable.Range(0, 5).Select(j => l.Items[i].SubItems[j].Text))).ToArray();
+            string[] computed;
+            using (var form = new ChargeAddForm(0))
+            {
+                form.Show();
+                Pump();
+                Field<CheckBox>(form, "chkCost").Checked = true;
+                FixedCharge(form, Resource.FixedPayment, "مالک", Resource.Don, "0");
+                Field<Button>(form, "btnCompute").PerformClick();
+                computed = rows(Field<ListView>(form, "listHomes"));
+                Field<TextBox>(form, "txtName").Text = "آذر";
+                Field<Button>(form, "btnSave").PerformClick();
+            }
+            Assert.Equal("واحد ۱|" + Utils.ToNumberStringList(5000, true) + " " + Resource.Expense, string.Join("|", computed[0].Split('|').Take(2)));
+            Charge c = Charge.GetList().Single();
+            Assert.Equal(new[] { "-50000 مالک شارژ ثابت", "-50000 مالک نظافت", "20000 مستاجر اجاره پشت بام", "-15000 مستاجر سد معبر",
+                    "-20000 مالک شارژ ثابت", "-50000 مالک نظافت", "20000 مستاجر اجاره پشت بام" },
+                ChargeDetail.GetList(c.ID, null, null, null).OrderBy(d => d.HomeInfo.ID).ThenBy(d => d.ID)
+                    .Select(d => d.Price + " " + (d.TenantInfo.ID != 0 ? "مستاجر" : "مالک") + " " + d.CostInfo.Name + d.IncomeInfo.Name + d.PenaltyRewardInfo.Name));
+            Assert.Equal(new object[] { 0.1, 100000d, "نظافت 55555", "شارژ ثابت 0" }, new object[] { income.CoefConst, c.AllCost }
+                .Concat(CostCharge.GetList().Where(x => !x.ConsiderInCharge).Select(x => x.CostTypeInfo.Name + " " + x.Price)));
+            using (var form = new ChargeAddForm(c.ID))
+            {
+                form.Show();
+                Pump();
+                Assert.Equal(computed, rows(Field<ListView>(form, "listHomes")));
+            }
+        }
+
         // A unit saved occupied through its form is charged by an "occupied units" rule and found by the list's state
         // filter; a cost type saved through its form for all units is shared over every unit.
         [Fact]
@@ -185,6 +236,14 @@ namespace GalsaVia.Tests
                 Field<Button>(form, "btnOK").PerformClick();
             }
             int type = CostTypeCharge.GetList().Single(t => t.Name == "نما").ID;
+            // opened again to be edited, its ticked units pass as they are
+            using (var form = new Framework.CostTypeChargeGoldAddForm(type))
+            {
+                form.Show();
+                Pump();
+                Field<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
             CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 500000, Desc = "", ConsiderInCharge = true });
 
             Charge c = RegisterCharge("واحدهای خاص");
@@ -246,12 +305,18 @@ namespace GalsaVia.Tests
                 Pump();
                 EasyListView view = Field<EasyListView>(list, "listView1");
                 var bills = Enumerable.Range(0, view.Items.Count).Select(i => (ChargePrint)view.Items[i].Tag).ToList();
+                // each row shows its unit, person and amount
+                Assert.All(Enumerable.Range(0, view.Items.Count), i => Assert.Superset(new[] { bills[i].HomeInfo.Name, bills[i].PersonInfo.Name, bills[i].PriceText }.ToHashSet(),
+                    Enumerable.Range(0, view.Items[i].SubItems.Count).Select(j => view.Items[i].SubItems[j].Text).ToHashSet()));
                 Assert.Equal(new[] { 50000d, 20000, 15000 }, bills.Select(b => b.Price).OrderByDescending(p => p));
                 Assert.Equal(new[] { ownerA.ID, ownerB.ID, tenantA.ID }, bills.Select(b => b.PersonInfo.ID).OrderBy(id => id == tenantA.ID).ThenBy(id => id));
 
                 Field<ToolStripButton>(list, "SaleTst").PerformClick();
                 for (int i = 0; i < 100 && !list.Enabled; i++) { Pump(); System.Threading.Thread.Sleep(50); }
                 Assert.True(list.Enabled);
+                // the last bill is laid out as the first: its amount in words
+                Control browser = Field<Control>(list, "_HtmlBrowser");
+                Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(((ChargePrint)view.SelectedObjects[bills.Count - 1]).Price), (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
             }
             // the cups-pdf queue writes a file a page
             for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0) < printed + 3; i++)
