@@ -26,8 +26,8 @@ namespace ValdaLor.Controls
 
     // Checks a form's required controls when it saves. Validate() offers each required control to
     // ValidatePro, where the form checks it; unless the handler sets PerformDefault false, an empty
-    // control (a checked list with nothing ticked) fails too. Each failing control is marked with its error, the first is focused, and
-    // Validate() returns false, so the form does not save. A disabled control, or one taken off the form, is not checked.
+    // control (a checked list with nothing ticked) fails too. Each failing control is marked with its
+    // error, the first is focused, and Validate() returns false, so the form does not save. A disabled control, or one taken off the form, is not checked.
     public class ValidatorExtender : Component
     {
         private readonly List<Control> required = new List<Control>();
