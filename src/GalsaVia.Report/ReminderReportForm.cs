@@ -84,13 +84,13 @@ namespace GalsaVia.Report
                 var pos = new[]
                           {
                               i.ToString(), 
-                              PersianFormatter.LocalizeDateTime(item.RegTime), 
                               item.ID.ToString(),
                               PersianFormatter.ToPersianDate(item.Date), 
-                              PersianFormatter.LocalizeDateTime(item.EditTime), 
                               item.Desc,
-                              item.Number + "روز", 
-                              item.Status ? "فعال" : "تکمیل شده",
+                              item.Type,
+                              item.PersonInfo.Name,
+                              PersianFormatter.LocalizeDateTime(item.RegTime), 
+                              PersianFormatter.LocalizeDateTime(item.EditTime), 
                           };
 
                 int j = 0;

@@ -259,7 +259,7 @@ namespace GalsaVia
             return new Pay((int)reader["ID"], "")
             {
                 PersonGroupInfo = new PersonGroup((int)reader["PersonGroup"], reader["PGName"].ToString()),
-                PersonInfo = new Person((int)reader["Person"], reader["PersonName"].ToString(), reader["PersonFirstName"].ToString(), reader["PersonLastName"].ToString(), reader["Sex"].ToString(), reader["Father"].ToString())
+                PersonInfo = new Person((int)reader["Person"], reader["Code"].ToString(), reader["PersonFirstName"].ToString(), reader["PersonLastName"].ToString(), reader["Sex"].ToString(), reader["Father"].ToString())
                 {
                     Sex = reader["Sex"].ToString(),
                     Father = reader["Father"].ToString(),

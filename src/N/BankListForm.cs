@@ -52,7 +52,7 @@ namespace GalsaVia.Framework
             listView1.SetObjects(DataSource);
             statusCount.Text = PersianFormatter.ToPersianDigits(DataSource.Count.ToString());
             var sum = DataSource.Sum(x => x.Amount);
-            statusSum.Text += string.Format(@" "+Utils.ToNumberString(sum, true) + @" " + CurrencyLabel.Currency);
+            statusSum.Text = string.Format(@" "+Utils.ToNumberString(sum, true) + @" " + CurrencyLabel.Currency);
             DeselectAll();
         }
 

@@ -695,5 +695,40 @@ namespace GalsaVia.Tests
                 Assert.Contains("پیش فرض قابل حذف نیست", refused);
             }
         }
+
+        [Fact]
+        public void BankListTotalIsTheBanksSumAfterEachRefresh()
+        {
+            Bank.Insert(new Bank(-1, "ملت جمع فهرست") { FirstAmount = 1000000, No = "", Cart = "", Shaba = "", Desc = "" });
+            using (var list = new BankListForm())
+            {
+                list.Show();
+                Pump();
+                Click(list, "btnReload");
+                Click(list, "btnReload");
+                double sum = Bank.GetListWithAmount().Sum(b => b.Amount);
+                Assert.Equal(" " + Utils.ToNumberString(sum, true) + " " + CurrencyLabel.Currency, Field<ToolStripStatusLabel>(list, "statusSum").Text);
+            }
+        }
+
+        [Fact]
+        public void HelpAndLicencePdfsShipBesideTheProgramAndOpen()
+        {
+            string folder = Spec.CurrentDirectory;
+            Spec.CurrentDirectory = System.IO.Path.GetDirectoryName(new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath);   // the program's folder
+            try
+            {
+                foreach (string file in new[] { @"0001_GetBank\Hepl.Pdf", @"0002_DataBase_Vadashard\Hepl.Pdf" })
+                    using (var pdf = new GalsaVia.About.PdfForm(file, "راهنمای برنامه"))
+                    {
+                        Assert.True(Field<Button>(pdf, "btnOpen").Enabled);
+                        Assert.StartsWith("%PDF", System.IO.File.ReadAllText(pdf.FilePath));
+                    }
+            }
+            finally
+            {
+                Spec.CurrentDirectory = folder;
+            }
+        }
     }
 }

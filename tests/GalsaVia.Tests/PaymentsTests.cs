@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using OfficeOpenXml;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 using Xunit;
@@ -137,6 +138,84 @@ namespace GalsaVia.Tests
             Assert.Equal(new[] { 1, 2 }, saved.Select(x => x.Type));
             Assert.Equal("ملت اکسل", saved[1].BankInfo.Name);
             Assert.Equal(new DateTime(2023, 4, 4), saved[0].Date);
+        }
+
+        private static string Slip(int id, PrintTypes mode, FinanceTypes type)
+        {
+            using (var slip = new GalsaVia.Financial.FinancialPrintForm(id, mode, type))
+            {
+                slip.Show();
+                Pump();
+                Control browser = Field<Control>(slip, "webBrowser1");
+                return (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+            }
+        }
+
+        [Fact]
+        public void PaymentsListShowsThePersonsCode()
+        {
+            Person p = NewPerson("کد فهرست پرداخت", code: "8301");
+            Pay.Insert(new Pay(0, "") { PersonInfo = p, Date = DateTime.Today, Price = 1000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            using (var list = new GalsaVia.Financial.PayListForm())
+            {
+                list.Show();
+                Field<ToolStripButton>(list, "btnReload").PerformClick();   // the list fills when activated; Xvfb has no window manager to activate it
+                ValdaLor.Controls.EasyListView view = Field<ValdaLor.Controls.EasyListView>(list, "listView1");
+                Pay shown = Enumerable.Range(0, view.Items.Count).Select(i => (Pay)view.Items[i].Tag).Single(x => x.PersonInfo.ID == p.ID);
+                Assert.Equal("8301", shown.PersonInfo.Code);
+            }
+        }
+
+        [Fact]
+        public void PaymentSlipIsLaidOutOnThePaperChosen()
+        {
+            Person p = NewPerson("برگه پرداخت");
+            Pay.Insert(new Pay(0, "") { PersonInfo = p, Date = DateTime.Today, Price = 1000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            int paper = Utils.DisplayData.PaperSize;
+            Utils.DisplayData.PaperSize = 1;   // A5
+            try
+            {
+                using (var list = new GalsaVia.Financial.PayListForm())
+                {
+                    list.Show();
+                    Field<ToolStripButton>(list, "btnReload").PerformClick();
+                    ValdaLor.Controls.EasyListView view = Field<ValdaLor.Controls.EasyListView>(list, "listView1");
+                    for (int i = 0; i < view.Items.Count; i++)
+                        view.Items[i].Selected = ((Pay)view.Items[i].Tag).PersonInfo.ID == p.ID;
+                    Pump();
+                    int chosen = -1;
+                    WithDialog(Field<ToolStripButton>(list, "btnPrint").PerformClick, slip =>
+                    {
+                        chosen = Field<ToolStripComboBox>(slip, "CboPrintIndex").SelectedIndex;
+                        slip.Close();
+                    });
+                    Assert.Equal(1, chosen);   // "کاغذ A5"
+                }
+            }
+            finally
+            {
+                Utils.DisplayData.PaperSize = paper;
+            }
+        }
+
+        [Fact]
+        public void CostSlipShowsTheAmountAsThePaymentSlipDoes()
+        {
+            int type = CostTypeCharge.Insert(new CostTypeCharge(0, "هزینه برگه") { For = "مالک", Included = "همه واحدها", DividedBY = "ثابت", Desc = "" });
+            int id = CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 350000, Desc = "", ConsiderInCharge = false });
+            string html = Slip(id, PrintTypes.A4, FinanceTypes.Cost);
+            Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(350000, true)), html);
+            Assert.DoesNotContain(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits("350000"), html);
+        }
+
+        [Fact]
+        public void ThermalSlipOpensWithThePagesStyle()
+        {
+            Person p = NewPerson("برگه حرارتی");
+            int id = Pay.Insert(new Pay(0, "") { PersonInfo = p, Date = DateTime.Today, Price = 1000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            string html = Slip(id, PrintTypes.Thermal, FinanceTypes.Pay);
+            Assert.StartsWith("<html", html);
+            Assert.Contains("<style type=\"text/css\">body {margin: 0;}td, th {border: " + Utils.DisplayData.Line + ";}", html);
         }
     }
 }

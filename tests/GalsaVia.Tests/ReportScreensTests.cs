@@ -67,9 +67,7 @@ namespace GalsaVia.Tests
                 string html = Report(form, "GetFilterString");
 
                 Assert.StartsWith("<html dir=\"rtl\">", html);
-                Assert.Contains("<td>تمدید بیمه</td>", html);
-                Assert.Contains("<td>" + Fa(soon) + "</td>", html);
-                Assert.Contains("<td>۲روز</td>", html);
+                Assert.Contains("<td>تمدید بیمه</td><td>Rent</td><td>" + p.Name + "</td>", html);   // title, type and person under their headers
                 Assert.DoesNotContain("بازدید سالانه", html);
                 Assert.Contains(Fa(DateTime.Today.AddDays(7)), html);
             }

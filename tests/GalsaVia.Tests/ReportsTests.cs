@@ -503,6 +503,41 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void DebtorCreditorReportGivesThePersonTheLedgersBalanceAndStatus()
+        {
+            Person tenant = NewPerson("بدهکار دفتر گزارش", PersonTypes.Resident, preDebt: 100000);
+            Receive.Insert(new Receive(0, "") { PersonInfo = tenant, Date = DateTime.Today, Price = 30000, Type = 1, BankInfo = new Bank(0, ""), Desc = "" });
+            var opening = new Moeen(0, "");
+            double owed = -Moeen.GetList(tenant.ID, null, ref opening, null, null).Last().Remain;
+
+            using (var form = Open(new DebtorCreditorReportForm()))
+            {
+                Pick(form, "PersonFormComboBox", "Persons", tenant.ID);
+                Run(form);
+                string[] row = Rows(form).Single();
+                Assert.Equal(70000, owed);
+                Assert.Equal(new[] { "مانده حساب", Fa(owed) }, row.Skip(row.Length - 2));   // status and final balance
+            }
+        }
+
+        [Fact]
+        public void ReportsPdfButtonPrintsTheReportToAPdfFile()
+        {
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            Form asked = null;
+            using (var form = Open(new ReminderReportForm()))
+            {
+                Run(form);
+                WithDialog(Field<ToolStripButton>(form, "btnPdf").PerformClick, dialog => { asked = dialog; dialog.Close(); });
+            }
+            Assert.Null(asked);   // not the window that asks for a PDF printer to be installed
+            var folder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
+            for (int i = 0; i < 60 && !(folder.Exists && folder.GetFiles("*.pdf").Any(f => f.LastWriteTime >= start)); i++)
+                System.Threading.Thread.Sleep(500);
+            Assert.Contains(folder.GetFiles("*.pdf"), f => f.LastWriteTime >= start);
+        }
+
+        [Fact]
         public void BankReportListsEachBanksBalanceAndDrawsThemAsAPie()
         {
             int a = NewBank("بانک گزارش یک", 1000), b = NewBank("بانک گزارش دو");

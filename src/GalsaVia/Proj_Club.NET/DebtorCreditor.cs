@@ -128,7 +128,7 @@ namespace GalsaVia
                 "P.Email, P.Fax, P.Address, P.Description AS [Desc], " +
                 "T1.PaySum AS SumPay, T1.ReceiveSum AS SumReceive, T1.DebtorSum AS SumDebtor, T1.CreditorSum AS SumCreditor, " +
                 "T1.ChargeSum AS SumCharge, T1.ClassSum AS SumClass, T1.ServiceSum AS SumService, T1.FactorSum AS SumFactor, " +
-                "T1.PreDebt AS PreDebt, 0 AS [State], 0.0 AS SumAll " +
+                "T1.PreDebt AS PreDebt, IIF(ABS(" + Balance + ") < 1, 'تسویه شده', IIF(" + Balance + " < 0, 'بستانکار', 'مانده حساب')) AS [State], " + Balance + " AS SumAll " +
                 "FROM " + filter +
                 " AS P INNER JOIN ( " + sumQuery +
                 ") AS T1 ON T1.PersonID = P.ID" + personFilter + " ";
@@ -206,6 +206,9 @@ namespace GalsaVia
                     new SortItem("[State]", "وضعیت", true),
                     new SortItem("SumAll", "جمع نهایی " + ValdaLor.Controls.CurrencyLabel.Currency, true),
         };
+
+        // What the person owes at the end, as the person ledger (Moeen) runs it: the debt before and the debits less the credits.
+        static string Balance = "(T1.PreDebt + T1.DebtorSum + T1.PaySum + T1.ChargeSum + T1.FactorSum - T1.CreditorSum - T1.ReceiveSum)";
 
         static string Club_Filter = "[partSearchDebtorCreditor]";
         static string Club_FirstDate = "[partFirstDateDebtorCreditor]";

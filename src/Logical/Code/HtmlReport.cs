@@ -483,20 +483,20 @@ namespace ValdaLor.Code
             string logoSize = display.LogoSizeFish;
             string titleBlock = GetTitleBlock(fonts, logoSize);
             StringBuilder html = new StringBuilder();
-            html.Append("");
-            html.Append("");
-            html.Append("" + display.Line + "");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("");
-            html.Append("" + titleBlock + "");
-            html.Append("");
+            html.Append("<html dir=\"rtl\"><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"><style type=\"text/css\">");
+            html.Append("body {margin: 0;}");
+            html.Append("td, th {border: " + display.Line + ";}");
+            html.Append("table {border-collapse: collapse;}");
+            html.Append(".center {text-align: center;}");
+            html.Append(".left {text-align: left;}");
+            html.Append(".right {text-align: right;}");
+            html.Append("@media print {");
+            html.Append("body {margin: 0;}}");
+            html.Append("</style></head><body>");
+            html.Append("<table width=\"100%\"><thead>");
+            html.Append("<tr>");
+            html.Append("<td align=\"center\">" + titleBlock + "</td>");
+            html.Append("</tr></thead><tbody>");
             return html.ToString();
         }
 

@@ -6,11 +6,11 @@ namespace ValdaLor.Code
         A4,
         A5,
         Letter,
-        Normal,
-        Small,
         Thermal,
-        Direct,
-        Indirect,
-        Fonts
+        Fonts,
+        Normal = A5,
+        Small = A4,
+        Direct = A5,
+        Indirect = A4
     }
 }
