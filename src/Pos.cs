@@ -345,6 +345,7 @@ namespace ValdaLor.Classes
             }
 
             PcPosObject.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.fa, 3, SSP1126.PcPos.Infrastructure.AsyncType.Background);
+            PcPosObject.TerminalId = Terminal;
 
             ThreadStart r = new ThreadStart(delegate
             {
@@ -380,6 +381,7 @@ namespace ValdaLor.Classes
             else
                 PCPosDevice = new PosInterface.PCPos(17000);
             PCPosDevice.ListenPos(this);
+            PCPosDevice.TerminalId = Terminal;
 
             if (ConType == 1)
             {
@@ -442,6 +444,7 @@ namespace ValdaLor.Classes
                     string request = "{";
                     request += "\"requestType\":\"Debits\",";
                     request += "\"amout\":" + a.ToString() + ",";
+                    request += "\"terminalId\":\"" + Terminal + "\",";
                     request += "\"paymentIdentifier\":\"\",";
                     request += "\"merchantData\":\"\",";
                     request += "\"merchantExtraData\":\"\",";
@@ -501,6 +504,7 @@ namespace ValdaLor.Classes
                     conn.PC_PORT_Name = Com;
                     conn.PC_PORT_BaudRate = 9600;
                 }
+                conn.TerminalId = Terminal;
                 try
                 {
                     POS_PC_v3.Result res = new POS_PC_v3.Transaction(conn).Debits_Goods_And_Service("1", "", "0", a.ToString(), "", "", "");
@@ -644,6 +648,7 @@ namespace ValdaLor.Classes
                 Ingenico7Device.SetComPort(Com);
             }
             Ingenico7Device.Amount = a.ToString();
+            Ingenico7Device.TerminalId = Terminal;
             ThreadStart r = new ThreadStart(delegate
             {
                 #region آزمایش اتصال
@@ -701,6 +706,7 @@ namespace ValdaLor.Classes
                         ComPortName = Com
                     };
                 }
+                PcPosRequest.TerminalId = Terminal;
                 try
                 {
                     Sadad.PcPos.Core.PosResult posResult = PcPosRequest.SyncSaleTransaction();
@@ -733,6 +739,7 @@ namespace ValdaLor.Classes
                 {
                     pos = new PcPosClassLibrary.PCPOS(Com);
                 }
+                pos.TerminalId = Terminal;
                 try
                 {
                     PcPosClassLibrary.RecievedData res = pos.SyncSale((long)a);
@@ -783,6 +790,7 @@ namespace ValdaLor.Classes
                 device.SetComPort(Com);
             }
             device.Amount = a.ToString();
+            device.TerminalId = Terminal;
             device.OnResult += BankPos_OnResult;
             ThreadStart r = new ThreadStart(delegate
             {

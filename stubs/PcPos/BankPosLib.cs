@@ -18,6 +18,7 @@ namespace BankPosLib
         int port = 1362;
 
         public string Amount { get; set; }
+        public string TerminalId { get; set; }
 
         public void SetInitETHCommunication(ConnectionMode mode) { this.mode = mode; }
         public void SetLanIP(string ip) { this.ip = ip; }
@@ -29,7 +30,7 @@ namespace BankPosLib
             string text;
             try
             {
-                string request = TerminalLink.SaleRequest(Amount, "");
+                string request = TerminalLink.SaleRequest(Amount, TerminalId);
                 text = (mode == ConnectionMode.Ethernet ? TerminalLink.Lan(ip, port, request) : TerminalLink.Serial(com, 115200, request)).Text();
             }
             catch (Exception ex)

@@ -21,6 +21,7 @@ namespace Ingenico
         readonly TransObject trans = new TransObject();
 
         public string Amount { get; set; }
+        public string TerminalId { get; set; }
 
         public void SetInitETHCommunication(ConnectionMode mode) { this.mode = mode; }
         public void SetLanIP(string ip) { this.ip = ip; }
@@ -33,7 +34,7 @@ namespace Ingenico
         {
             try
             {
-                string request = TerminalLink.SaleRequest(Amount, "");
+                string request = TerminalLink.SaleRequest(Amount, TerminalId);
                 trans.Answer = mode == ConnectionMode.Ethernet ? TerminalLink.Lan(ip, port, request) : TerminalLink.Serial(com, 115200, request);
                 return true;
             }

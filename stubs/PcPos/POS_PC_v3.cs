@@ -19,6 +19,7 @@ namespace POS_PC_v3
             public int POS_PORTtcp { get; set; }
             public string PC_PORT_Name { get; set; }
             public int PC_PORT_BaudRate { get; set; }
+            public string TerminalId { get; set; }
         }
 
         readonly Connection conn;
@@ -28,7 +29,7 @@ namespace POS_PC_v3
         public Result Debits_Goods_And_Service(string count, string payerId, string type, string amount,
             string billId, string extra, string print)
         {
-            string request = TerminalLink.SaleRequest(amount, "");
+            string request = TerminalLink.SaleRequest(amount, conn.TerminalId);
             var answer = conn.CommunicationType == "TCP/IP"
                 ? TerminalLink.Lan(conn.POS_IP, conn.POS_PORTtcp, request, conn.POSPC_TCPCOMMU_SocketRecTimeout)
                 : TerminalLink.Serial(conn.PC_PORT_Name, conn.PC_PORT_BaudRate, request, conn.POSPC_TCPCOMMU_SocketRecTimeout);

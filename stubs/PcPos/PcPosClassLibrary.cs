@@ -19,9 +19,11 @@ namespace PcPosClassLibrary
 
         public PCPOS(string com) { this.com = com; }
 
+        public string TerminalId { get; set; }
+
         public RecievedData SyncSale(long amount)
         {
-            string request = TerminalLink.SaleRequest(amount.ToString(), "");
+            string request = TerminalLink.SaleRequest(amount.ToString(), TerminalId);
             var answer = ip != null ? TerminalLink.Lan(ip, port, request) : TerminalLink.Serial(com, 115200, request);
             return new RecievedData { HasError = !answer.Ok(), ErrorMessage = answer.Text() };
         }

@@ -37,6 +37,8 @@ namespace PosInterface
 
         public PCPos(int port) { this.port = port; }
 
+        public string TerminalId { get; set; }
+
         public void ListenPos(ITransactionDoneHandler handler) { listener = handler; }
 
         public void InitLAN(string ip) { this.ip = ip; com = null; }
@@ -50,7 +52,7 @@ namespace PosInterface
             {
                 try
                 {
-                    string request = TerminalLink.SaleRequest(amount, "");
+                    string request = TerminalLink.SaleRequest(amount, TerminalId);
                     var answer = ip != null ? TerminalLink.Lan(ip, port, request) : TerminalLink.Serial(com, baud, request);
                     handler.OnTransactionDone(new TransactionResult { Text = answer.Text() });
                 }

@@ -29,6 +29,8 @@ namespace SSP1126.PcPos.BaseClasses
 
         public event PosResultReceivedHandler PosResultReceived;
 
+        public string TerminalId { get; set; }
+
         public void SetLan(string ip) { lan = ip; com = null; }
 
         public void SetCom(string port) { com = port; lan = null; }
@@ -48,7 +50,7 @@ namespace SSP1126.PcPos.BaseClasses
             string text;
             try
             {
-                string request = TerminalLink.SaleRequest(amount, "");
+                string request = TerminalLink.SaleRequest(amount, TerminalId);
                 var answer = lan != null ? TerminalLink.Lan(lan, 8888, request) : TerminalLink.Serial(com, 115200, request);
                 text = answer.Text();
             }

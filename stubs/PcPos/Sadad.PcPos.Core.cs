@@ -18,10 +18,11 @@ namespace Sadad.PcPos.Core
         public string Ip { get; set; }
         public int Port { get; set; }
         public string ComPortName { get; set; }
+        public string TerminalId { get; set; }
 
         public PosResult SyncSaleTransaction()
         {
-            string request = TerminalLink.SaleRequest(Amount, "");
+            string request = TerminalLink.SaleRequest(Amount, TerminalId);
             var answer = ConnectionType == PcPosConnectionType.Ethernet
                 ? TerminalLink.Lan(Ip, Port, request)
                 : TerminalLink.Serial(ComPortName, 115200, request);

@@ -1,8 +1,8 @@
 // Stand-in for the bank card readers (PC-POS terminals) that the vendor SDKs below talk to.
 // The SDK stand-ins send a sale to a terminal at the address the POS device's settings give
 // (PosIP "host:port", or a COM port) as one JSON line, and read the terminal's one-line JSON
-// answer: {"responseCode":"100" on success, "responseDescription", "rrn", "stan", "pan"}.
-// Tests point a device at a simulated terminal listening on 127.0.0.1.
+// answer: {"responseCode":"100" on success, "responseDescription", "rrn", "stan", "pan"}. The sale carries
+// the terminal id the device holds (PosTer). GalsaVia.Servers (stubs/Servers) answers as the terminal on 127.0.0.1:8888.
 using System;
 using System.Collections.Generic;
 using System.IO;

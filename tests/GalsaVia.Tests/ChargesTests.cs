@@ -320,35 +320,9 @@ namespace GalsaVia.Tests
         public void ChargeSMSGoesToEachBillsPersonThroughTheSMSPanel()
         {
             RegisterCharge("پیامک", f => FixedCharge(f, Resource.FixedPayment, "مالک", Resource.Don, "0"));
-            // the SMS panel: a local listener that answers as a panel does
-            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            port.Start();
-            string prefix = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port + "/";
-            port.Stop();
-            var panel = new System.Net.HttpListener();
-            panel.Prefixes.Add(prefix);
-            panel.Start();
-            var sent = new System.Collections.Concurrent.ConcurrentBag<string>();
-            var serve = new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        var ctx = panel.GetContext();
-                        sent.Add(ctx.Request.QueryString["to"] + ":" + ctx.Request.QueryString["text"]);
-                        byte[] ok = System.Text.Encoding.UTF8.GetBytes("1");
-                        ctx.Response.OutputStream.Write(ok, 0, ok.Length);
-                        ctx.Response.Close();
-                    }
-                }
-                catch (System.Net.HttpListenerException) { }
-            }) { IsBackground = true };
-            serve.Start();
+            var servers = new StandInServers();
             SMSSection section = Array.Find(Spec.SMSSectionList, x => x.ID == 35);
-            SMS.Panels.Add(new SMSPanel { ID = 99, SendPattern = prefix + "send?from={0}&to={1}&text={2}",
-                ResultFunction = "public class Function { public static string SMSResult(string x) { return \"1#Rارسال شد\"; } }" });
-            SMS.PanelID = 99;
+            SMS.PanelID = 1;
             SMS.Enable = true;
             section.Text = "{姓名} {收费金额}";
             try
@@ -377,15 +351,15 @@ namespace GalsaVia.Tests
                     timer.Stop();
                 }
                 Assert.Equal(new[] { "09120000002:" + ownerA.Name + " " + Utils.ToNumberStringList(50000, true) + " تومان بدهکار",
-                    "09120000004:" + ownerB.Name + " " + Utils.ToNumberStringList(20000, true) + " تومان بدهکار" }, sent.OrderBy(x => x));
+                    "09120000004:" + ownerB.Name + " " + Utils.ToNumberStringList(20000, true) + " تومان بدهکار" },
+                    servers.Received("sms").Select(f => File.ReadAllLines(f)).Select(l => l[1].Substring(4) + ":" + l[2].Substring(6)).OrderBy(x => x));
             }
             finally
             {
                 section.Text = "";
                 SMS.Enable = false;
                 SMS.PanelID = -1;
-                SMS.Panels.RemoveAll(x => x.ID == 99);
-                panel.Stop();
+                servers.Dispose();
             }
         }
     }

@@ -455,39 +455,14 @@ namespace GalsaVia.Tests
             int group = PersonGroup.Insert(new PersonGroup(0, "گروه پیامک"));
             NewPerson("پیامک یک", PersonTypes.Resident, group: group, mobile: "09120000001");
             NewPerson("پیامک دو", PersonTypes.Owner, group: group, mobile: "09120000002");
+            NewPerson("پیامک سه", PersonTypes.Owner, group: group, mobile: "09120000003");
             NewPerson("بی موبایل", PersonTypes.Owner, group: group);
 
-            // The SMS panel: a listener on 127.0.0.1 that the panel setting points at.
-            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            port.Start();
-            int number = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
-            port.Stop();
-            var panel = new System.Net.HttpListener();
-            panel.Prefixes.Add("http://127.0.0.1:" + number + "/sms/");
-            panel.Start();
-            var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
-            var serve = new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        var context = panel.GetContext();
-                        received.Enqueue(context.Request.QueryString["to"] + " " + context.Request.QueryString["text"]);
-                        byte[] answer = System.Text.Encoding.UTF8.GetBytes("ok");
-                        context.Response.OutputStream.Write(answer, 0, answer.Length);
-                        context.Response.Close();
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true };
-            serve.Start();
+            var servers = new StandInServers();
             bool enable = SMS.Enable;
             int panelID = SMS.PanelID;
             SMS.Enable = true;
-            SMS.PanelID = 990;
-            SMS.Panels.Add(new SMSPanel { ID = 990, Provider = "local", SendPattern = "http://127.0.0.1:" + number + "/sms/?from={0}&to={1}&text={2}",
-                ResultFunction = "public class Function { public static string SMSResult(string x) { return \"1#R\" + x; } }" });
+            SMS.PanelID = 1;
             try
             {
                 string[] results = null;
@@ -497,7 +472,7 @@ namespace GalsaVia.Tests
                     Pump();
                     var groups = Field<ComboBox>(form, "cmbGroup");
                     groups.SelectedIndex = groups.Items.IndexOf("گروه پیامک");
-                    Assert.Equal(2, Field<CheckedListBox>(form, "lstPersons").Items.Count);
+                    Assert.Equal(3, Field<CheckedListBox>(form, "lstPersons").Items.Count);
                     AllControls(form).OfType<CheckBox>().Single().Checked = true;
                     Field<TextBox>(form, "txtText").Text = "جلسه ساکنان جمعه";
                     Dialog(() => AllControls(form).OfType<Button>().Single(b => b.Text == "ارسال").PerformClick(), sending =>
@@ -507,15 +482,15 @@ namespace GalsaVia.Tests
                         results = Enumerable.Range(0, view.Items.Count).Select(i => view.Items[i].SubItems[3].Text).ToArray();
                     });
                 }
-                Assert.Equal(new[] { "ok", "ok" }, results);
-                Assert.Equal(new[] { "09120000001 جلسه ساکنان جمعه", "09120000002 جلسه ساکنان جمعه" }, received.OrderBy(x => x).ToArray());
+                Assert.Equal(3, results.Count(r => r.EndsWith("ارسال شد")));
+                Assert.Equal(new[] { "09120000001", "09120000002", "09120000003" }.Select(m => "to: " + m + " text: جلسه ساکنان جمعه"),
+                    servers.Received("sms").Select(f => string.Join(" ", System.IO.File.ReadAllLines(f).Skip(1))).OrderBy(x => x));
             }
             finally
             {
-                SMS.Panels.RemoveAll(x => x.ID == 990);
                 SMS.Enable = enable;
                 SMS.PanelID = panelID;
-                panel.Stop();
+                servers.Dispose();
             }
         }
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using GalsaVia.Financial;
 using GalsaVia.Framework;
@@ -104,27 +102,13 @@ namespace GalsaVia.Tests
         public void ReceiptIsEnteredListedCountedAndTextedToTheResident()
         {
             Person p = NewPerson("دریافت فرم", PersonTypes.Resident, mobile: "09121112233");
-            var requests = new List<string>();
-            var panel = new HttpListener();
-            int port = FreePort();
-            panel.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            panel.Start();
-            panel.BeginGetContext(r =>
-            {
-                var ctx = panel.EndGetContext(r);
-                lock (requests) requests.Add(WebUtility.UrlDecode(ctx.Request.Url.Query));
-                byte[] ok = Encoding.UTF8.GetBytes("ok");
-                ctx.Response.OutputStream.Write(ok, 0, ok.Length);
-                ctx.Response.Close();
-            }, null);
             SMSSection section = Array.Find(Spec.SMSSectionList, s => s.ID == 2);
             string pattern = section.Text;
             section.AutoSend = true;
             section.Text = "دریافت شما ثبت شد";
             SMS.Enable = true;
-            SMS.Panels.Add(new SMSPanel { ID = 900, SendPattern = "http://127.0.0.1:" + port + "/send?from={0}&to={1}&text={2}",
-                ResultFunction = "public static string SMSResult(string x) { return x; }" });
-            SMS.PanelID = 900;
+            SMS.PanelID = 1;
+            var servers = new StandInServers();
             try
             {
                 using (var list = new ReceiveListForm())
@@ -142,15 +126,15 @@ namespace GalsaVia.Tests
                     Assert.Equal(new object[] { 480000d, DateTime.Today }, new object[] { added.Price, added.Date });
                 }
                 Assert.Equal(480000d, Balance(p).SumReceive);
-                PumpUntil(() => { lock (requests) return requests.Count > 0; });
-                Assert.Contains("to=09121112233", Assert.Single(requests));
+                PumpUntil(() => servers.Received("sms").Length > 0);
+                Assert.Contains("to: 09121112233", File.ReadAllText(Assert.Single(servers.Received("sms"))));
             }
             finally
             {
                 section.AutoSend = SMS.Enable = false;
                 section.Text = pattern;
                 SMS.PanelID = -1;
-                panel.Stop();
+                servers.Dispose();
             }
         }
 
@@ -199,19 +183,7 @@ namespace GalsaVia.Tests
         public void CardReceiptIsSentToTheTerminalAndItsAnswerShownBeforeSaving()
         {
             Person p = NewPerson("کارت فرم", PersonTypes.Resident);
-            var terminal = new TcpListener(IPAddress.Loopback, 0);
-            terminal.Start();
-            string request = null;
-            new System.Threading.Thread(() =>
-            {
-                using (TcpClient client = terminal.AcceptTcpClient())
-                {
-                    var stream = client.GetStream();
-                    request = new StreamReader(stream).ReadLine();
-                    byte[] answer = Encoding.UTF8.GetBytes("{\"responseCode\":\"100\",\"responseDescription\":\"تراکنش موفق\",\"rrn\":\"731205468812\"}\n");
-                    stream.Write(answer, 0, answer.Length);
-                }
-            }) { IsBackground = true }.Start();
+            var servers = new StandInServers();
             try
             {
                 using (var devices = new PosListForm())
@@ -222,7 +194,8 @@ namespace GalsaVia.Tests
                     {
                         Field<TextBox>(dialog, "txtName").Text = "کارتخوان صندوق";
                         Field<ComboBox>(dialog, "cmbDevice").SelectedIndex = Array.FindIndex(Pos.PosDeviceList, d => d.ID == 5);
-                        Field<TextBox>(dialog, "txtIP").Text = "127.0.0.1:" + ((IPEndPoint)terminal.LocalEndpoint).Port;
+                        Field<TextBox>(dialog, "txtIP").Text = "127.0.0.1:8888";
+                        Field<TextBox>(dialog, "txtTerminal").Text = "12345678";
                         Field<Button>(dialog, "btnOK").PerformClick();
                     });
                     Pump();
@@ -242,12 +215,11 @@ namespace GalsaVia.Tests
                     Field<Button>(form, "btnAccept").PerformClick();
                 }
                 Assert.Single(Receive.GetList(new SearchFilter { PersonID = p.ID }), x => x.Price == 120000d);
-                Assert.Contains("\"amount\":\"120000\"", request);
-                Assert.Equal("تراکنش موفق rrn:731205468812", shown);
+                Assert.StartsWith("تراکنش موفق مبلغ 120000 پایانه 12345678 rrn:", shown);
             }
             finally
             {
-                terminal.Stop();
+                servers.Dispose();
             }
         }
 
@@ -281,14 +253,38 @@ namespace GalsaVia.Tests
             }
             Assert.Equal(new object[] { 0d, 0d }, new object[] { Balance(p).SumPay, Balance(p).SumReceive });
         }
+    }
 
-        private static int FreePort()
+    // The stand-in servers and terminal (GalsaVia.Servers.exe, built beside the program) started as README starts them,
+    // keeping what they are sent in a folder of their own; stopped when disposed.
+    public sealed class StandInServers : IDisposable
+    {
+        private readonly Process process;
+        public readonly string Root = Path.Combine(Spec.CurrentDirectory, "Received" + Guid.NewGuid().ToString("N"));
+
+        public StandInServers()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "GalsaVia.csproj")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            string exe = Path.Combine(dir, "bin", "Debug", "net48", "GalsaVia.Servers.exe");
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Root + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string line;
+            while ((line = process.StandardOutput.ReadLine()) != null && !line.StartsWith("Serving"))
+            {
+            }
+        }
+
+        // The files of what the server of that kind (ftp, mail, sms) was sent.
+        public string[] Received(string kind)
+        {
+            return Directory.GetFiles(Path.Combine(Root, kind)).OrderBy(f => f).ToArray();
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
         }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalsaVia.Backup;
-using GalsaVia.Stubs;
 using Ionic.Zip;
 using ValdaLor.Code;
 using ValdaLor.Forms;
@@ -222,20 +221,20 @@ namespace GalsaVia.Tests
         {
             KeepingDatabase(() =>
             {
-                string root = NewFolder("ftp");
-                using (var ftp = new LocalFtpServer(root, "galsa", "secret"))
+                string[] sent;
+                using (var servers = new StandInServers())
                 using (var form = new WebBackupForm())
                 {
                     Field<RadioButton>(form, "rdoFtp").Checked = true;
-                    Field<TextBox>(form, "txtFtpServer").Text = "127.0.0.1:" + ftp.Port;
-                    Field<TextBox>(form, "txtFtpUser").Text = "galsa";
-                    Field<TextBox>(form, "txtFtpPass").Text = "secret";
+                    Field<TextBox>(form, "txtFtpServer").Text = "127.0.0.1:2121";
+                    Field<TextBox>(form, "txtFtpUser").Text = "galsavia";
+                    Field<TextBox>(form, "txtFtpPass").Text = "backup";
                     form.Show();
                     string[] said = Answering(Field<Button>(form, "btnSend").PerformClick, d => { if (!(d is WebBackupLoadingForm)) PressOk(d); });
                     Assert.Contains(said, t => t.Contains("موفقیت"));
+                    sent = servers.Received("ftp");
                 }
-                string sent = Assert.Single(Directory.GetFiles(root));
-                using (var file = ZipFile.Read(sent))
+                using (var file = ZipFile.Read(Assert.Single(sent)))
                     Assert.Contains(file.Entries, e => e.FileName == Spec.DBName + ".mdb");
             });
         }
@@ -245,13 +244,13 @@ namespace GalsaVia.Tests
         {
             KeepingDatabase(() =>
             {
-                string root = NewFolder("mail");
-                using (var smtp = new LocalSmtpServer(root))
+                string mail;
+                using (var servers = new StandInServers())
                 using (var form = new WebBackupForm())
                 {
                     Field<RadioButton>(form, "rdoMail").Checked = true;
                     Field<TextBox>(form, "txtMailServer").Text = "127.0.0.1";
-                    Field<NumericUpDown>(form, "numPort").Value = smtp.Port;
+                    Field<NumericUpDown>(form, "numPort").Value = 2525;
                     Field<CheckBox>(form, "chkSsl").Checked = false;
                     Field<TextBox>(form, "txtMailUser").Text = "galsa";
                     Field<TextBox>(form, "txtMailPass").Text = "secret";
@@ -260,8 +259,8 @@ namespace GalsaVia.Tests
                     form.Show();
                     string[] said = Answering(Field<Button>(form, "btnSend").PerformClick, d => { if (!(d is WebBackupLoadingForm)) PressOk(d); });
                     Assert.Contains(said, t => t.Contains("موفقیت"));
+                    mail = File.ReadAllText(Assert.Single(servers.Received("mail")));
                 }
-                string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(root)));
                 Assert.Contains("manager@galsavia.test", mail);
                 Assert.Contains("." + Spec.BackupExtension, mail);
             });

@@ -217,7 +217,7 @@ INSERT INTO Users (ID, UserName, Password, FirstName, LastName, [Default]) VALUE
 INSERT INTO PersonGroup (ID, PGName) VALUES (1, 'تست');
 INSERT INTO Bank (ID, [Name], FirstAmount, [Default], [Status]) VALUES (0, 'نقدی', 0, 1, 1);
 INSERT INTO Settings (ID, Variable, [Value], simple_numbering_pattern) VALUES (1, 'SoftwareFont', '0', ''), (2, 'Background', '', '');
-INSERT INTO SMS (P1, P2, P3, P4, P5) VALUES ('', '', 'False', '', '');
+INSERT INTO SMS (P1, P2, P3, P4, P5) VALUES ('1%$&پنل پیامک محلی%$&http://127.0.0.1:8090/%$&%$&,%$&1%$&http://127.0.0.1:8090/send?from={0}&to={1}&text={2}&user={3}&pass={4}%$&public class Function { public static string SMSResult(string x) { string[] a = x.Split(new char[] { '';'' }, 3); return a.Length < 3 ? x : (a[0] == "OK" ? a[1] : "0") + "#R" + a[2]; } }', '', 'False', '', '');
 INSERT INTO DBLocal (ID, Path, Server) VALUES (1, '', 0);
 INSERT INTO Vars (ID) VALUES (1);
 INSERT INTO ProgramVer (Counter, Ver) VALUES (1, '3.1.0.0');

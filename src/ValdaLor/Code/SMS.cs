@@ -254,7 +254,10 @@ namespace ValdaLor.Code
             try
             {
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
-                x = new StreamReader(res.GetResponseStream()).ReadToEnd();
+                StreamReader sr = new StreamReader(res.GetResponseStream());
+                x = sr.ReadToEnd();
+                sr.Close();
+                res.Close();
             }
             catch (Exception e)
             {

@@ -1,6 +1,6 @@
 // Stand-in for the FTP server that the web backup (WebBackupLoadingForm) uploads its zip to: a small FTP server
 // on 127.0.0.1 that takes one user and keeps the files uploaded to it in a folder. The setting BackupWebFtpServer
-// ("127.0.0.1:port", WebBackupForm) points the program at it; no real host is ever called.
+// ("127.0.0.1:2121", WebBackupForm) points the program at it; no real host is ever called. Part of GalsaVia.Servers.
 using System;
 using System.IO;
 using System.Net;
@@ -12,7 +12,7 @@ namespace GalsaVia.Stubs
 {
     public sealed class LocalFtpServer : IDisposable
     {
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener listener;
         private readonly string user;
         private readonly string pass;
 
@@ -20,8 +20,9 @@ namespace GalsaVia.Stubs
         public string Root { get; private set; }
         public int Port { get; private set; }
 
-        public LocalFtpServer(string root, string user, string pass)
+        public LocalFtpServer(int port, string root, string user, string pass)
         {
+            listener = new TcpListener(IPAddress.Loopback, port);
             Root = root;
             this.user = user;
             this.pass = pass;

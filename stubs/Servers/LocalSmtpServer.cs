@@ -1,6 +1,7 @@
 // Stand-in for the mail server that the web backup (WebBackupLoadingForm) mails its zip through: a small SMTP server
 // on 127.0.0.1 (no TLS) that takes any login and keeps each message it is given as a .eml file in a folder.
-// The settings BackupWebMailServer / BackupWebPort (WebBackupForm) point the program at it; no real host is ever called.
+// The settings BackupWebMailServer / BackupWebPort (127.0.0.1, 2525, WebBackupForm) point the program at it; no real
+// host is ever called. Part of GalsaVia.Servers.
 using System;
 using System.IO;
 using System.Net;
@@ -12,15 +13,16 @@ namespace GalsaVia.Stubs
 {
     public sealed class LocalSmtpServer : IDisposable
     {
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener listener;
         private int count;
 
         // The folder the messages are written to, and the port the server listens on.
         public string Root { get; private set; }
         public int Port { get; private set; }
 
-        public LocalSmtpServer(string root)
+        public LocalSmtpServer(int port, string root)
         {
+            listener = new TcpListener(IPAddress.Loopback, port);
             Root = root;
             Directory.CreateDirectory(root);
             listener.Start();
