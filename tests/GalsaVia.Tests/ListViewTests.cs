@@ -143,6 +143,24 @@ namespace GalsaVia.Tests
             }
         }
 
+        [Fact]
+        public void FittedColumnsShowTheirHeadersAndCellsInFull()
+        {
+            NewPerson("ستون‌دار", preDebt: 500000);
+            using (var form = new PeopleList())
+            {
+                form.Show();
+                Pump();
+                for (int c = 1; c < form.List.Columns.Count; c++)
+                {
+                    ColumnHeader col = form.List.Columns[c];
+                    var texts = Enumerable.Range(0, form.List.Items.Count).Select(i => form.List.Items[i].SubItems[c].Text);
+                    foreach (string text in texts.Concat(new[] { col.Text }))
+                        Assert.True(col.Width > TextRenderer.MeasureText(text, form.List.Font).Width, col.Text + ": " + text);
+                }
+            }
+        }
+
         private static void AssertSortedAndHidden(PeopleList form)
         {
             Assert.DoesNotContain(form.List.Columns.Cast<ColumnHeader>(), c => c.Text == "موبایل");

@@ -142,6 +142,32 @@ namespace ValdaLor.Controls
             SelectedIndices.Clear();
         }
 
+        // Fits each column to its header and to the text (and image) of its cells over all the rows shown,
+        // measured as the list draws them: Mono's own fitting leaves a column of empty cells a few pixels
+        // wide and cuts long cells.
+        public new void AutoResizeColumns(ColumnHeaderAutoResizeStyle headerAutoResize)
+        {
+            if (headerAutoResize == ColumnHeaderAutoResizeStyle.None) return;
+            const TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix;
+            BeginUpdate();
+            foreach (ColumnHeader header in Columns)
+            {
+                var col = header as OLVColumn;
+                int width = TextRenderer.MeasureText(header.Text, Font, Size.Empty, flags).Width + 12;
+                if (headerAutoResize == ColumnHeaderAutoResizeStyle.ColumnContent && col != null)
+                    foreach (object model in view)
+                    {
+                        int cell = TextRenderer.MeasureText(col.GetStringValue(model), Font, Size.Empty, flags).Width + 12;
+                        int image = col.GetImageIndex(model);
+                        if (image >= 0 && SmallImageList != null && image < SmallImageList.Images.Count)
+                            cell += SmallImageList.ImageSize.Width + 4;
+                        width = Math.Max(width, cell);
+                    }
+                header.Width = width;
+            }
+            EndUpdate();
+        }
+
         // Headers name the program's currency in place of "ریال".
         public void UpdateCurrency()
         {
