@@ -118,5 +118,26 @@ namespace GalsaVia.Tests
             }
             Assert.NotNull(User.Get(clerk));
         }
+
+        [Fact]
+        public void ProgramOutlivesAUserFormClosedUndisposedAfterItsMessage()
+        {
+            ShowMessageAndCancel();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        // As UserListForm opens it: shown as a dialog and never disposed.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void ShowMessageAndCancel()
+        {
+            var form = new UserAddForm(0);
+            WithDialog(() => form.ShowDialog(), dialog =>
+            {
+                WithDialog(Field<Button>(dialog, "btnOK").PerformClick, box => box.Close());
+                Field<Button>(dialog, "btnCancel").PerformClick();
+            });
+            Assert.Empty(form.OwnedForms);
+        }
     }
 }

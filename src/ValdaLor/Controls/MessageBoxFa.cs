@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ValdaLor.Controls
@@ -37,6 +38,7 @@ namespace ValdaLor.Controls
                 : buttons == MessageBoxFaButtons.YesNoCancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.OK;
             DialogResult r = MessageBox.Show(text, caption, mbButtons, mbIcon,
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            DisposeClosedBoxes();
             switch (r)
             {
                 case DialogResult.OK: return MBFDialogResult.OK;
@@ -45,6 +47,18 @@ namespace ValdaLor.Controls
                 case DialogResult.No: return MBFDialogResult.No;
             }
             return MBFDialogResult.None;
+        }
+
+        // Mono's box stays, closed and undisposed, among the windows owned by the window it was shown over;
+        // finalized later on the finalizer's thread, it would take itself out of that window there and
+        // lay the window out off the UI thread (a closed dialog's fonts are gone by then, and GDI+ throws).
+        // It is disposed here, on the UI thread, as soon as it is closed.
+        private static void DisposeClosedBoxes()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                foreach (Form owned in form.OwnedForms)
+                    if (owned.GetType().DeclaringType == typeof(MessageBox) && !owned.Visible)
+                        owned.Dispose();
         }
     }
 }
