@@ -291,6 +291,18 @@ namespace GalsaVia
             return false;
         }
 
+        // The main menu's items open here (the kiosk's and the current user's refused ones are disabled), each by
+        // the tag ApplyUserPermissions gives it (the tag a user's UserAccess rows name) and its menu's and its own text.
+        public List<KeyValuePair<string, string>> GetAccessItems()
+        {
+            var items = new List<KeyValuePair<string, string>>();
+            foreach (ToolStripMenuItem menu in menuStrip1.Items.OfType<ToolStripMenuItem>())
+                foreach (ToolStripMenuItem item in menu.DropDownItems.OfType<ToolStripMenuItem>())
+                    if (item.Tag is string && item.Enabled)
+                        items.Add(new KeyValuePair<string, string>((string)item.Tag, menu.Text + " > " + item.Text));
+            return items;
+        }
+
         /// <summary>
         /// منوهای کاربر جاری
         /// </summary>

@@ -139,5 +139,51 @@ namespace GalsaVia.Tests
             });
             Assert.Empty(form.OwnedForms);
         }
+
+        [Fact]
+        public void AUserGivenTwoMenusLogsInAndSeesOnlyThose()
+        {
+            string[] given = { "اطلاعات پایه > افراد", "امور مالی > پرداخت ها" };
+            SystemHash.RunningTask = true;
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Pump();
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem47").PerformClick();
+                Pump();
+                UserListForm list = main.MdiChildren.OfType<UserListForm>().Single();
+                WithDialog(Field<ToolStripButton>(list, "btnAdd").PerformClick, dialog =>
+                {
+                    Field<TextBox>(dialog, "txtName").Text = "حسابدار";
+                    var access = Field<CheckedListBox>(dialog, "chkAccess");
+                    for (int i = 0; i < access.Items.Count; i++)
+                        access.SetItemChecked(i, given.Contains(access.Items[i].ToString()));
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                list.Close();
+            }
+            try
+            {
+                var login = new LoginForm();
+                login.Show();
+                Pump();
+                var users = Field<ComboBox>(login, "cmbUser");
+                users.SelectedIndex = users.Items.IndexOf("حسابدار");
+                Field<Button>(login, "btnOK").PerformClick();
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Pump();
+                    var menus = Field<MenuStrip>(main, "menuStrip1").Items.OfType<ToolStripMenuItem>().Where(m => m.Available);
+                    Assert.Equal(given, menus.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()
+                        .Where(i => i.Available && i.Tag != null).Select(i => m.Text + " > " + i.Text)));
+                    Assert.Equal(new[] { "اطلاعات پایه", "امور مالی" }, menus.Where(m => m.DropDownItems.Count > 0).Select(m => m.Text));
+                }
+            }
+            finally
+            {
+                User.CurrentUser = User.Get(1);
+            }
+        }
     }
 }

@@ -27,6 +27,8 @@ namespace GalsaVia
             this.txtConfirm = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.lblAccess = new System.Windows.Forms.Label();
+            this.chkAccess = new System.Windows.Forms.CheckedListBox();
             this.SuspendLayout();
             // 
             // lblName
@@ -106,22 +108,38 @@ namespace GalsaVia
             this.txtConfirm.TabIndex = 9;
             this.txtConfirm.UseSystemPasswordChar = true;
             // 
+            // lblAccess
+            // 
+            this.lblAccess.AutoSize = true;
+            this.lblAccess.Location = new System.Drawing.Point(12, 168);
+            this.lblAccess.Name = "lblAccess";
+            this.lblAccess.TabIndex = 10;
+            this.lblAccess.Text = "منوهایی که کاربر باز می کند:";
+            // 
+            // chkAccess
+            // 
+            this.chkAccess.CheckOnClick = true;
+            this.chkAccess.Location = new System.Drawing.Point(12, 188);
+            this.chkAccess.Name = "chkAccess";
+            this.chkAccess.Size = new System.Drawing.Size(316, 244);
+            this.chkAccess.TabIndex = 11;
+            // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(172, 175);
+            this.btnOK.Location = new System.Drawing.Point(172, 445);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 25);
-            this.btnOK.TabIndex = 10;
+            this.btnOK.TabIndex = 12;
             this.btnOK.Text = "تایید";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(253, 175);
+            this.btnCancel.Location = new System.Drawing.Point(253, 445);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
-            this.btnCancel.TabIndex = 11;
+            this.btnCancel.TabIndex = 13;
             this.btnCancel.Text = "انصراف";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -133,9 +151,11 @@ namespace GalsaVia
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(340, 212);
+            this.ClientSize = new System.Drawing.Size(340, 482);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.chkAccess);
+            this.Controls.Add(this.lblAccess);
             this.Controls.Add(this.txtConfirm);
             this.Controls.Add(this.lblConfirm);
             this.Controls.Add(this.txtPassword);
@@ -171,5 +191,7 @@ namespace GalsaVia
         private System.Windows.Forms.TextBox txtConfirm;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Label lblAccess;
+        private System.Windows.Forms.CheckedListBox chkAccess;
     }
 }
