@@ -164,12 +164,14 @@ namespace GalsaVia.Tests
             }
             try
             {
-                var login = new LoginForm();
-                login.Show();
-                Pump();
-                var users = Field<ComboBox>(login, "cmbUser");
-                users.SelectedIndex = users.Items.IndexOf("حسابدار");
-                Field<Button>(login, "btnOK").PerformClick();
+                using (var login = new LoginForm())
+                {
+                    login.Show();
+                    Pump();
+                    var users = Field<ComboBox>(login, "cmbUser");
+                    users.SelectedIndex = users.Items.IndexOf("حسابدار");
+                    Field<Button>(login, "btnOK").PerformClick();
+                }
                 using (var main = new MainForm())
                 {
                     main.Show();
@@ -182,6 +184,7 @@ namespace GalsaVia.Tests
             }
             finally
             {
+                User.SetDefault(1);
                 User.CurrentUser = User.Get(1);
             }
         }
