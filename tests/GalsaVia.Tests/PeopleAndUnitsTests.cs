@@ -128,5 +128,40 @@ namespace GalsaVia.Tests
             Assert.Equal(owner.ID, saved.OwnerInfo.ID);
             Assert.Equal(new DateTime(2023, 4, 4), saved.RentDate);
         }
+
+        [Fact]
+        public void TheUnitLimitCountsAllUnitsWhenAUnitIsAddedOrCopiedFromAFilteredList()
+        {
+            Home.Insert(new Home(0, "واحد بی بلوک") { OwnerInfo = new Person(0, ""), TenantInfo = new Person(0, ""), Desc = "" });
+            int id = Home.Insert(new Home(0, "واحد سقف") { OwnerInfo = new Person(0, ""), TenantInfo = new Person(0, ""), Block = "سقف", Desc = "" });
+            int max = Home.MaxHomes;
+            Home.MaxHomes = Home.GetList().Count;
+            try
+            {
+                using (var list = new GalsaVia.Framework.HomeListForm())
+                {
+                    list.Show();
+                    Pump();
+                    var block = Field<ValdaLor.Controls.EasyCompletionToolStripComboBox>(list, "cmbBlock");
+                    block.SelectedIndex = block.Items.IndexOf("سقف");
+                    Field<ToolStripButton>(list, "btnReload").PerformClick();
+                    var view = Field<ValdaLor.Controls.EasyListView>(list, "listView1");
+                    Assert.Equal(1, view.Items.Count);
+                    view.SelectedIndex = 0;
+                    Pump();
+                    foreach (string button in new[] { "btnAdd", "btnCopy" })
+                    {
+                        Form shown = null;
+                        WithDialog(Field<ToolStripButton>(list, button).PerformClick, dialog => { shown = dialog; dialog.Close(); });
+                        Assert.Equal("توجه", shown.Text);
+                    }
+                }
+                Assert.Equal(Home.MaxHomes, Home.GetList().Count);
+            }
+            finally
+            {
+                Home.MaxHomes = max;
+            }
+        }
     }
 }

@@ -124,7 +124,7 @@ namespace GalsaVia.Framework
 
     protected override void btnAdd_Click(object sender, EventArgs e)
     {
-      if (Home.MaxHomes > 0 && listView1.Items.Count >= Home.MaxHomes)
+      if (Home.MaxHomes > 0 && Home.GetList().Count >= Home.MaxHomes)
       {
         MessageBoxFa.Show("تعداد " + Home.MaxHomes.ToString() + " مورد تعریف واحد مجاز است. در صورت افزودن واحدهای جدید می توانید مورد تعریفی را حذف کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
         return;
@@ -213,6 +213,12 @@ namespace GalsaVia.Framework
     {
       if (!(this.btnCopy.Enabled))
         return;
+
+      if (Home.MaxHomes > 0 && Home.GetList().Count >= Home.MaxHomes)
+      {
+        MessageBoxFa.Show("تعداد " + Home.MaxHomes.ToString() + " مورد تعریف واحد مجاز است. در صورت افزودن واحدهای جدید می توانید مورد تعریفی را حذف کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+        return;
+      }
 
       var _h = (Home)listView1.SelectedObjects[0];
       var f = new HomeAddForm(_h);
