@@ -36,7 +36,9 @@ namespace GalsaVia.Framework
 
             List<Person> persons = Person.GetList(_type);
             List<Person> coded = _chkAll.Checked ? persons : persons.Where(p => p.Code.Trim() == "").ToList();
-            var taken = new HashSet<string>(persons.Except(coded).Select(p => p.Code.Trim()));
+            // codes are unique over all persons, of whatever type
+            var codedIDs = new HashSet<int>(coded.Select(p => p.ID));
+            var taken = new HashSet<string>(Person.GetList().Where(p => !codedIDs.Contains(p.ID)).Select(p => p.Code.Trim()));
             long code = (long)_txtStart.GetValue();
             foreach (Person p in coded)
             {

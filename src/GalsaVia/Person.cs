@@ -314,15 +314,13 @@ namespace GalsaVia
         }
 
         /// <summary>
-        /// کد پیشنهادی برای شخص جدید: بزرگترین کد عددی + ۱
+        /// کد پیشنهادی برای شخص جدید: بزرگترین کد عددی همه اشخاص + ۱ (کد در میان همه اشخاص یکتاست، هر نوعی که باشند)
         /// </summary>
         public static string GetCodePattern(string personType)
         {
             int max = 0;
-            string typeFilter = GetTypeFilter(personType, "");
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(
-                "SELECT Code FROM [Person]" + (typeFilter == "" ? "" : " WHERE " + typeFilter), Db.DbSoft).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT Code FROM [Person]", Db.DbSoft).ExecuteReader();
             while (dr.Read())
             {
                 int n;

@@ -163,5 +163,31 @@ namespace GalsaVia.Tests
                 Home.MaxHomes = max;
             }
         }
+
+        [Fact]
+        public void ACopiedPersonIsProposedACodeNoPersonOfAnyTypeHas()
+        {
+            int top = Person.GetList().Select(p => { int n; return int.TryParse(p.Code, out n) ? n : 0; }).DefaultIfEmpty(0).Max();
+            Person owner = NewPerson("کدی مالک", PersonTypes.Owner, code: (top + 1).ToString());
+            NewPerson("کدی ساکن", PersonTypes.Resident, code: (top + 2).ToString());
+            using (var list = new GalsaVia.Framework.PersonListForm())
+            {
+                list.Show();
+                Pump();
+                Field<ToolStripButton>(list, "btnReload").PerformClick();
+                var view = Field<ValdaLor.Controls.EasyListView>(list, "listView1");
+                view.SelectedIndex = Enumerable.Range(0, view.Items.Count).Single(i => ((Person)view.Items[i].Tag).ID == owner.ID);
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnCopy").PerformClick, dialog =>
+                {
+                    Field<TextBox>(dialog, "txtFirstName").Text = "حسن";
+                    Field<TextBox>(dialog, "txtMobile").Text = "09350009911";
+                    Field<ValdaLor.EasyDateTime>(dialog, "dtpBirthDate").Value = new DateTime(1990, 3, 21);
+                    Field<Button>(dialog, "btnSave").PerformClick();
+                    if (dialog.Visible) dialog.Close();
+                });
+            }
+            Assert.Equal((top + 3).ToString(), Person.GetList().Single(p => p.FirstName == "حسن" && p.LastName == "کدی مالک").Code);
+        }
     }
 }
