@@ -334,5 +334,31 @@ namespace GalsaVia.Tests
                 }
             });
         }
+
+        [Fact]
+        public void DisplayPageKeepsTheTaxCaptionAndSearchCountTyped()
+        {
+            KeepingDatabase(() =>
+            {
+                string folder = Spec.CurrentDirectory;
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Program).TypeHandle);
+                Spec.CurrentDirectory = folder;
+                using (var form = new MainSettingsForm(0))
+                {
+                    form.Show();
+                    Pump();
+                    var tabs = Field<TabControl>(form, "tabControl1");
+                    tabs.SelectedTab = tabs.TabPages["tpDisplay"];
+                    Pump();
+                    var display = Field<ValdaLor.SettingsUC.DisplaySettings>(form, "displayUC");
+                    Field<TextBox>(display, "txtTax").Text = "عوارض";
+                    Field<ComboBox>(display, "cmbSearch").SelectedIndex = 2;
+                    Answering(Field<Button>(display, "btnOk").PerformClick, PressOk);
+                }
+                Assert.Equal(new object[] { "عوارض", 1000 }, new object[] { Utils.DisplayData.TaxText, Utils.DisplayData.SearchCount });
+                Utils.ReadDisplayInfo();
+                Assert.Equal(new object[] { "عوارض", 1000 }, new object[] { Utils.DisplayData.TaxText, Utils.DisplayData.SearchCount });
+            });
+        }
     }
 }
