@@ -128,5 +128,66 @@ namespace GalsaVia.Tests
             Assert.Equal(owner.ID, saved.OwnerInfo.ID);
             Assert.Equal(new DateTime(2023, 4, 4), saved.RentDate);
         }
+
+        [Fact]
+        public void TheUnitLimitCountsAllUnitsWhenAUnitIsAddedOrCopiedFromAFilteredList()
+        {
+            Home.Insert(new Home(0, "واحد بی بلوک") { OwnerInfo = new Person(0, ""), TenantInfo = new Person(0, ""), Desc = "" });
+            int id = Home.Insert(new Home(0, "واحد سقف") { OwnerInfo = new Person(0, ""), TenantInfo = new Person(0, ""), Block = "سقف", Desc = "" });
+            int max = Home.MaxHomes;
+            Home.MaxHomes = Home.GetList().Count;
+            try
+            {
+                using (var list = new GalsaVia.Framework.HomeListForm())
+                {
+                    list.Show();
+                    Pump();
+                    var block = Field<ValdaLor.Controls.EasyCompletionToolStripComboBox>(list, "cmbBlock");
+                    block.SelectedIndex = block.Items.IndexOf("سقف");
+                    Field<ToolStripButton>(list, "btnReload").PerformClick();
+                    var view = Field<ValdaLor.Controls.EasyListView>(list, "listView1");
+                    Assert.Equal(1, view.Items.Count);
+                    view.SelectedIndex = 0;
+                    Pump();
+                    foreach (string button in new[] { "btnAdd", "btnCopy" })
+                    {
+                        Form shown = null;
+                        WithDialog(Field<ToolStripButton>(list, button).PerformClick, dialog => { shown = dialog; dialog.Close(); });
+                        Assert.Equal("توجه", shown.Text);
+                    }
+                }
+                Assert.Equal(Home.MaxHomes, Home.GetList().Count);
+            }
+            finally
+            {
+                Home.MaxHomes = max;
+            }
+        }
+
+        [Fact]
+        public void ACopiedPersonIsProposedACodeNoPersonOfAnyTypeHas()
+        {
+            int top = Person.GetList().Select(p => { int n; return int.TryParse(p.Code, out n) ? n : 0; }).DefaultIfEmpty(0).Max();
+            Person owner = NewPerson("کدی مالک", PersonTypes.Owner, code: (top + 1).ToString());
+            NewPerson("کدی ساکن", PersonTypes.Resident, code: (top + 2).ToString());
+            using (var list = new GalsaVia.Framework.PersonListForm())
+            {
+                list.Show();
+                Pump();
+                Field<ToolStripButton>(list, "btnReload").PerformClick();
+                var view = Field<ValdaLor.Controls.EasyListView>(list, "listView1");
+                view.SelectedIndex = Enumerable.Range(0, view.Items.Count).Single(i => ((Person)view.Items[i].Tag).ID == owner.ID);
+                Pump();
+                WithDialog(Field<ToolStripButton>(list, "btnCopy").PerformClick, dialog =>
+                {
+                    Field<TextBox>(dialog, "txtFirstName").Text = "حسن";
+                    Field<TextBox>(dialog, "txtMobile").Text = "09350009911";
+                    Field<ValdaLor.EasyDateTime>(dialog, "dtpBirthDate").Value = new DateTime(1990, 3, 21);
+                    Field<Button>(dialog, "btnSave").PerformClick();
+                    if (dialog.Visible) dialog.Close();
+                });
+            }
+            Assert.Equal((top + 3).ToString(), Person.GetList().Single(p => p.FirstName == "حسن" && p.LastName == "کدی مالک").Code);
+        }
     }
 }
