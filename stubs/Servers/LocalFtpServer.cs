@@ -10,47 +10,24 @@ using System.Threading;
 
 namespace GalsaVia.Stubs
 {
-    public sealed class LocalFtpServer : IDisposable
+    public sealed class LocalFtpServer : LocalTcpServer
     {
-        private readonly TcpListener listener;
         private readonly string user;
         private readonly string pass;
 
-        // The folder the uploaded files are written to, and the port the server listens on.
+        // The folder the uploaded files are written to.
         public string Root { get; private set; }
-        public int Port { get; private set; }
 
         public LocalFtpServer(int port, string root, string user, string pass)
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
             Root = root;
             this.user = user;
             this.pass = pass;
             Directory.CreateDirectory(root);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(Accept) { IsBackground = true }.Start();
+            Listen(port);
         }
 
-        private void Accept()
-        {
-            try
-            {
-                while (true)
-                {
-                    TcpClient client = listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
-                }
-            }
-            catch (SocketException)
-            {
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-        }
-
-        private void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             using (var reader = new StreamReader(client.GetStream(), Encoding.UTF8))
@@ -115,11 +92,6 @@ namespace GalsaVia.Stubs
                     }
                 }
             }
-        }
-
-        public void Dispose()
-        {
-            listener.Stop();
         }
     }
 }

@@ -14,31 +14,16 @@ using Newtonsoft.Json;
 
 namespace GalsaVia.Stubs
 {
-    public sealed class LocalPosTerminal
+    public sealed class LocalPosTerminal : LocalTcpServer
     {
-        private readonly TcpListener listener;
         private int stan;
-
-        public int Port { get; private set; }
 
         public LocalPosTerminal(int port)
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(Accept) { IsBackground = true }.Start();
+            Listen(port);
         }
 
-        private void Accept()
-        {
-            while (true)
-            {
-                TcpClient client = listener.AcceptTcpClient();
-                new Thread(() => Serve(client)) { IsBackground = true }.Start();
-            }
-        }
-
-        private void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             {

@@ -11,44 +11,21 @@ using System.Threading;
 
 namespace GalsaVia.Stubs
 {
-    public sealed class LocalSmtpServer : IDisposable
+    public sealed class LocalSmtpServer : LocalTcpServer
     {
-        private readonly TcpListener listener;
         private int count;
 
-        // The folder the messages are written to, and the port the server listens on.
+        // The folder the messages are written to.
         public string Root { get; private set; }
-        public int Port { get; private set; }
 
         public LocalSmtpServer(int port, string root)
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
             Root = root;
             Directory.CreateDirectory(root);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(Accept) { IsBackground = true }.Start();
+            Listen(port);
         }
 
-        private void Accept()
-        {
-            try
-            {
-                while (true)
-                {
-                    TcpClient client = listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
-                }
-            }
-            catch (SocketException)
-            {
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-        }
-
-        private void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
@@ -107,11 +84,6 @@ namespace GalsaVia.Stubs
                     }
                 }
             }
-        }
-
-        public void Dispose()
-        {
-            listener.Stop();
         }
     }
 }
