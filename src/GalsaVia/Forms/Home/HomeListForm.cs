@@ -122,13 +122,21 @@ namespace GalsaVia.Framework
 
     #region اضافه
 
-    protected override void btnAdd_Click(object sender, EventArgs e)
+    // The edition's limit, over all units: told to the user when it is reached.
+    private bool HomesLimitReached()
     {
       if (Home.MaxHomes > 0 && Home.GetList().Count >= Home.MaxHomes)
       {
         MessageBoxFa.Show("تعداد " + Home.MaxHomes.ToString() + " مورد تعریف واحد مجاز است. در صورت افزودن واحدهای جدید می توانید مورد تعریفی را حذف کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-        return;
+        return true;
       }
+      return false;
+    }
+
+    protected override void btnAdd_Click(object sender, EventArgs e)
+    {
+      if (HomesLimitReached())
+        return;
       
       if (btnAdd.Enabled)
       {
@@ -214,11 +222,8 @@ namespace GalsaVia.Framework
       if (!(this.btnCopy.Enabled))
         return;
 
-      if (Home.MaxHomes > 0 && Home.GetList().Count >= Home.MaxHomes)
-      {
-        MessageBoxFa.Show("تعداد " + Home.MaxHomes.ToString() + " مورد تعریف واحد مجاز است. در صورت افزودن واحدهای جدید می توانید مورد تعریفی را حذف کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+      if (HomesLimitReached())
         return;
-      }
 
       var _h = (Home)listView1.SelectedObjects[0];
       var f = new HomeAddForm(_h);
