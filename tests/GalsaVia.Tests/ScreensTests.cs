@@ -54,6 +54,8 @@ namespace GalsaVia.Tests
                 PenaltyReward added = Assert.Single(shown);
                 Assert.Equal(new object[] { "پارک در ورودی", PenaltyReward.PenaltyT, tenant.Name, 75000d, DateTime.Today },
                     new object[] { added.Name, added.Type, added.PersonInfo.Name, added.Price, added.Date });
+                ListViewItem row = view.Items[Enumerable.Range(0, view.Items.Count).Single(i => view.Items[i].Tag == added)];
+                Assert.Contains("محاسبه نشده", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));   // the status column: no charge holds it yet
             }
         }
 

@@ -20,6 +20,7 @@ namespace GalsaVia
         public DateTime Date { get; set; }
         public double Price { get; set; }
         public string Desc { get; set; }
+        public string Status { get; set; }
 
         public DateTime RegTime { get; set; }
         public DateTime EditTime { get; set; }
@@ -98,6 +99,7 @@ namespace GalsaVia
                 Date = (DateTime)dr["Date"],
                 Price = (double)dr["Price"],
                 Desc = dr["Desc"].ToString(),
+                Status = dr["Status"].ToString(),
                 Deleted = (bool)dr["Deleted"],
                 RegTime = (DateTime)dr["RegTime"],
                 EditTime = (DateTime)dr["EditTime"],
@@ -202,8 +204,10 @@ namespace GalsaVia
         public const string PenaltyT = "جریمه";
         public const string SocietyT = "تشویقی";
 
-        // the penalty with its unit and person, under the names Load reads (PersonType: the person's type, which the person-type filter names)
-        const string SELECT_SQL = "SELECT PenaltyReward.*, HomeInfo.ID AS [HomeInfo.ID], HomeInfo.Name AS [HomeInfo.Name]," +
+        // the penalty with its unit and person, under the names Load reads (PersonType: the person's type, which the person-type filter names;
+        // Status: whether a saved charge already holds it)
+        const string SELECT_SQL = "SELECT PenaltyReward.*, IIF((SELECT COUNT(*) FROM ChargeDetails WHERE ChargeDetails.PenRewardID=PenaltyReward.ID) > 0," +
+            " 'محاسبه شده', 'محاسبه نشده') AS Status, HomeInfo.ID AS [HomeInfo.ID], HomeInfo.Name AS [HomeInfo.Name]," +
             " HomeInfo.Block AS [HomeInfo.Block], HomeInfo.Floor AS [HomeInfo.Floor], HomeInfo.No AS [HomeInfo.No]," +
             " PersonInfo.ID AS [PersonInfo.ID], PersonInfo.Name AS [PersonInfo.Name], PersonInfo.Type AS [PersonInfo.Type], PersonInfo.Type AS PersonType," +
             " PersonInfo.Name AS PersonName, PenaltyReward.UserID AS [UserInfo.ID] FROM (PenaltyReward" +
