@@ -90,15 +90,19 @@ namespace GalsaVia.Tests
             Add("Pay", "Person, QDate, CPrice, BankID", a.ID + ", #2023/06/02#, 200000, 0");
             Add("Debtors", "PersonID, [Date], Price", a.ID + ", #2023/06/03#, 70000");
             Add("Pay", "Person, QDate, CPrice, BankID", b.ID + ", #2023/06/02#, 100000, 0");
+            Person settled = NewPerson("تسویه", PersonTypes.Resident, group: group);
+            Add("Receive", "PersonID, [Date], Price, BankID", settled.ID + ", #2023/06/01#, 30000, 0");
+            Add("Debtors", "PersonID, [Date], Price", settled.ID + ", #2023/06/03#, 30000");
 
             var list = DebtorCreditor.GetList(new SearchFilter { PersonGroupID = group });
 
-            Assert.Equal(new[] { a.ID, b.ID }, list.Select(d => d.ID));
+            Assert.Equal(new[] { a.ID, b.ID, settled.ID }, list.Select(d => d.ID));
             DebtorCreditor da = list[0];
             Assert.Equal(new[] { 500000d, 200000, 70000, 0, 40000 }, new[] { da.SumReceive, da.SumPay, da.SumDebtor, da.SumCreditor, da.PreDebt });
             Assert.Equal("حساب‌ها", da.GroupName);
             Assert.Equal(a.ID, DebtorCreditor.GetList(new SearchFilter { PersonGroupID = group, DebtorCreditorState = 2 }).Single().ID);
             Assert.Equal(b.ID, DebtorCreditor.GetList(new SearchFilter { PersonGroupID = group, DebtorCreditorState = 1 }).Single().ID);
+            Assert.Equal(settled.ID, DebtorCreditor.GetList(new SearchFilter { PersonGroupID = group, DebtorCreditorState = 3 }).Single().ID);
             Assert.Equal(500000, DebtorCreditor.GetList(new SearchFilter { PersonID = a.ID, DateFrom = new DateTime(2023, 1, 1) }).Single().SumReceive);
         }
 

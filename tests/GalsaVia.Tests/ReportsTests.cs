@@ -513,10 +513,18 @@ namespace GalsaVia.Tests
             using (var form = Open(new DebtorCreditorReportForm()))
             {
                 Pick(form, "PersonFormComboBox", "Persons", tenant.ID);
-                Run(form);
+                Assert.Contains("وضعیت: بدهکار و بستانکار", Run(form));   // the title names the chosen state
                 string[] row = Rows(form).Single();
                 Assert.Equal(70000, owed);
                 Assert.Equal(new[] { "مانده حساب", Fa(owed) }, row.Skip(row.Length - 2));   // status and final balance
+                // he received more than he was paid, yet owes: «بدهکار» picks him, «بستانکار» does not
+                var state = Field<object>(form, "cmbState");
+                state.GetType().GetProperty("SelectedIndex").SetValue(state, 1);
+                Run(form);
+                Assert.Single(Rows(form));
+                state.GetType().GetProperty("SelectedIndex").SetValue(state, 2);
+                Assert.DoesNotContain("وضعیت: بدهکار", Run(form));
+                Assert.Empty(Rows(form));
             }
         }
 

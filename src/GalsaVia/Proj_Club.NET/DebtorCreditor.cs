@@ -116,7 +116,7 @@ namespace GalsaVia
                 personFilter += Person.GetPersonTypeQueryFilter(sf.PersonType);
             }
 
-            string[] debCredFilters = { "", "SumPay >= SumReceive", "SumPay < SumReceive", "SumPay = SumReceive" };
+            string[] debCredFilters = { "", "SumAll >= 1", "SumAll <= -1", "ABS(SumAll) < 1" };
             string debtorCreditorFilter = (sf.DebtorCreditorState == 0) ? "" : " WHERE " + debCredFilters[sf.DebtorCreditorState];
 
             if (!sf.DateFrom.HasValue)

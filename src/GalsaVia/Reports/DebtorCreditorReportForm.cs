@@ -148,7 +148,7 @@ namespace GalsaVia.Report
             string person = PersonLabel.Enabled && PersonFormComboBox.SelectedIndex > -1 ? "نام شخص: " + Persons[PersonFormComboBox.SelectedIndex].Name : "";
             string IsActive = cmbPersonType.SelectedIndex > 0 ? "نوع شخص: " + cmbPersonType.SelectedItem?.ToString() : "";
             string MaskTozihat = "";
-            string[] titles = new string[] { "وضعیت: بدهکار", "وضعیت: بستانکار", "وضعیت: مانده حساب", "وضعیت: بدهکار و بستانکار" };
+            string[] titles = new string[] { "وضعیت: بدهکار و بستانکار", "وضعیت: بدهکار", "وضعیت: بستانکار", "وضعیت: مانده حساب" };
             string Title = titles[cmbState.SelectedIndex] + personGroup + person + IsActive + MaskTozihat;
             if (faDateFrom.Value.HasValue)
             {
