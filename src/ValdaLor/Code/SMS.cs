@@ -248,7 +248,7 @@ namespace ValdaLor.Code
                 msgResult = "به سامانه پیامکی متصل نشدیم";
                 return false;
             }
-            string url = string.Format(panel.SendPattern, TelNumber, to, msg, UserName, Password, ApiKey);
+            string url = string.Format(panel.SendPattern, WebUtility.UrlEncode(TelNumber), WebUtility.UrlEncode(to), WebUtility.UrlEncode(msg), WebUtility.UrlEncode(UserName), WebUtility.UrlEncode(Password), ApiKey);
             HttpWebRequest req = (HttpWebRequest) WebRequest.Create(url);
             string x;
             try
