@@ -309,6 +309,14 @@ namespace GalsaVia.Tests
         }
 
         [Fact]
+        public void DeletedRowsIdIsNotGivenToTheNextRow()
+        {
+            int deleted = PersonGroup.Insert(new PersonGroup(0, "گروه حذفی"));
+            PersonGroup.Delete(deleted);
+            Assert.True(PersonGroup.Insert(new PersonGroup(0, "گروه بعدی")) > deleted);
+        }
+
+        [Fact]
         public void CostTypeWithAFormulaIsAddedAndNotDeletedOnceACostUsesIt()
         {
             using (var list = new CostTypeChargeListForm())
