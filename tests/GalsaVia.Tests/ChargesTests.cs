@@ -273,6 +273,7 @@ namespace GalsaVia.Tests
                 Charge c = Assert.Single(Enumerable.Range(0, view.Items.Count).Select(i => (Charge)view.Items[i].Tag));
                 Assert.Equal(new[] { -15000d, 0 }, Shares(c, full, d => true));
                 Assert.Equal(new[] { 0, 5000d }, Shares(c, empty, d => true));
+                Assert.All(PenaltyReward.GetList(), p => Assert.Equal("محاسبه شده", p.Status));
 
                 view.Items[0].Selected = true;
                 Pump();
@@ -288,6 +289,7 @@ namespace GalsaVia.Tests
                 Pump();
                 Assert.Empty(Charge.GetList());
                 Assert.Empty(ChargeDetail.GetList(c.ID, null, null, null));
+                Assert.All(PenaltyReward.GetList(), p => Assert.Equal("محاسبه نشده", p.Status));
             }
         }
 
@@ -309,6 +311,7 @@ namespace GalsaVia.Tests
                 Assert.All(Enumerable.Range(0, view.Items.Count), i => Assert.Superset(new[] { bills[i].HomeInfo.Name, bills[i].PersonInfo.Name, bills[i].PriceText }.ToHashSet(),
                     Enumerable.Range(0, view.Items[i].SubItems.Count).Select(j => view.Items[i].SubItems[j].Text).ToHashSet()));
                 Assert.Equal(new[] { 50000d, 20000, 15000 }, bills.Select(b => b.Price).OrderByDescending(p => p));
+                Assert.All(new[] { "RepFee", "LateFee" }, c => Assert.Equal("", Field<OLVColumn>(list, c).GetStringValue(bills[0])));   // no bill value of theirs
                 Assert.Equal(new[] { ownerA.ID, ownerB.ID, tenantA.ID }, bills.Select(b => b.PersonInfo.ID).OrderBy(id => id == tenantA.ID).ThenBy(id => id));
 
                 Field<ToolStripButton>(list, "SaleTst").PerformClick();
@@ -389,7 +392,7 @@ namespace GalsaVia.Tests
             SMSSection section = Array.Find(Spec.SMSSectionList, x => x.ID == 35);
             SMS.PanelID = 1;
             SMS.Enable = true;
-            section.Text = "{姓名} {收费金额}";
+            section.Text = "{姓名} {收费金额} & #2 100%";   // URL characters arrive as typed
             try
             {
                 using (var list = new ChargePrintListForm())
@@ -415,8 +418,8 @@ namespace GalsaVia.Tests
                     Field<ToolStripButton>(list, "btnSMS").PerformClick();
                     timer.Stop();
                 }
-                Assert.Equal(new[] { "09120000002:" + ownerA.Name + " " + Utils.ToNumberStringList(50000, true) + " تومان بدهکار",
-                    "09120000004:" + ownerB.Name + " " + Utils.ToNumberStringList(20000, true) + " تومان بدهکار" },
+                Assert.Equal(new[] { "09120000002:" + ownerA.Name + " " + Utils.ToNumberStringList(50000, true) + " تومان بدهکار & #2 100%",
+                    "09120000004:" + ownerB.Name + " " + Utils.ToNumberStringList(20000, true) + " تومان بدهکار & #2 100%" },
                     servers.Received("sms").Select(f => File.ReadAllLines(f)).Select(l => l[1].Substring(4) + ":" + l[2].Substring(6)).OrderBy(x => x));
             }
             finally

@@ -661,12 +661,10 @@ namespace GalsaVia.Management
             //
             // RepFee
             //
-            this.RepFee.AspectName = "PersonInfo.Type";
             this.RepFee.Text = "维修基金";
             //
             // LateFee
             //
-            this.LateFee.AspectName = "PersonInfo.Mobile";
             this.LateFee.Text = "滞纳金";
             this.LateFee.Width = 80;
             //
