@@ -160,7 +160,8 @@ namespace System.Data.OleDb
         }
 
         // The program takes a new row's id as "SELECT MAX(ID) FROM t" + 1. Access's AutoNumber never gives an id
-        // twice, so the largest key of a table the schema keys AUTOINCREMENT is the largest it ever held.
+        // twice, so the largest key of a table the schema keys AUTOINCREMENT is the largest it ever held: SQLite keeps
+        // that in sqlite_sequence, never below the key's MAX; any other MAX is answered as it is.
         static readonly Regex MaxKey = new Regex(@"^\s*SELECT\s+MAX\(\s*(?:\[?\w+\]?\.)?\[?(\w+)\]?\s*\)\s+FROM\s+\[?(\w+)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
 
         internal static string Translate(string sql, out int count)
@@ -168,8 +169,8 @@ namespace System.Data.OleDb
             count = 0;
             Match max = MaxKey.Match(sql);
             if (max.Success)
-                return string.Format("SELECT coalesce(max(ifnull(MAX([{0}]), 0), (SELECT seq FROM sqlite_sequence WHERE name = '{1}' COLLATE NOCASE" +
-                    " AND EXISTS (SELECT 1 FROM pragma_table_info('{1}') WHERE name = '{0}' COLLATE NOCASE AND pk = 1))), MAX([{0}])) FROM [{1}]",
+                return string.Format("SELECT coalesce((SELECT seq FROM sqlite_sequence WHERE name = '{1}' COLLATE NOCASE" +
+                    " AND EXISTS (SELECT 1 FROM pragma_table_info('{1}') WHERE name = '{0}' COLLATE NOCASE AND pk = 1)), MAX([{0}])) FROM [{1}]",
                     max.Groups[1].Value, max.Groups[2].Value);
             List<string> t = Tokenize(sql, ref count);
             var limits = new Dictionary<int, string>();
