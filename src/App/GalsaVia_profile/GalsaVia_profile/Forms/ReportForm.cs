@@ -112,11 +112,22 @@ namespace ValdaLor.Forms
             }
         }
 
+        private SortItem GetSortItem(int comboIndex)
+        {
+            if (comboIndex < 0 || sortItems == null) return null;
+            foreach (SortItem item in sortItems)
+            {
+                if (string.IsNullOrEmpty(item.DBName)) continue;
+                if (comboIndex-- == 0) return item;
+            }
+            return null;
+        }
+
         protected SortItem SelectedSort1
         {
             get
             {
-                return (cmbSort1.SelectedIndex >= 0) ? sortItems[cmbSort1.SelectedIndex] : null;
+                return GetSortItem(cmbSort1.SelectedIndex);
             }
         }
 
@@ -124,7 +135,7 @@ namespace ValdaLor.Forms
         {
             get
             {
-                return (cmbSort2.SelectedIndex >= 0) ? sortItems[cmbSort2.SelectedIndex] : null;
+                return GetSortItem(cmbSort2.SelectedIndex);
             }
         }
 
