@@ -332,7 +332,7 @@ using GalsaVia.Data;
                 new DBQueryField("Cart", a.Cart, DBDataType.StringTrim),
                 new DBQueryField("Shaba", a.Shaba, DBDataType.StringTrim),
                 new DBQueryField("[Desc]", a.Desc, DBDataType.String),
-                new DBQueryField("RegTime", DateTime.Now, DBDataType.Now),
+                new DBQueryField(upd ? "EditTime" : "RegTime", DateTime.Now, DBDataType.Now),
                 new DBQueryField("editor", User.CurrentUser.ID, DBDataType.Integer)};
             if (!upd)
                 l.Add(new DBQueryField("[note]", 1, DBDataType.Integer));
