@@ -202,6 +202,7 @@ namespace GalsaVia.Report
                 Sort2 = SelectedSort2.DBName,
                 SortAsc2 = Asc2,
                 PersonID = cboPersons.SelectedIndex >= 0 ? (int?)personList[cboPersons.SelectedIndex].ID : null,
+                PersonGroupID = cboPersonGroups.SelectedIndex >= 0 ? (int?)personGroupList[cboPersonGroups.SelectedIndex].ID : null,
                 DateFrom = faDateFrom.Value,
                 DateTo = faDateTo.Value,
             };
