@@ -45,7 +45,7 @@ namespace GalsaVia.Report
         private void LoadList()
         {
             if (!BeginReport()) return;
-            List<Brief> list = null;
+            List<Brief> list = new List<Brief>();
             switch (Spec.Software)
             {
                 case Constants.Softwares.Charge:
