@@ -198,7 +198,7 @@ public class HomeReportForm : ReportForm
         int j = 0;
         if (base.chkListItems.GetItemChecked(base.chkListItems.Items.Count - 4))
         {
-            footersvalue[1] = ParkingsCount.ToString();
+            footersvalue[1] = Tenants.ToString();
             j++;
         }
         if (base.chkListItems.GetItemChecked(base.chkListItems.Items.Count - 3))
@@ -208,7 +208,7 @@ public class HomeReportForm : ReportForm
         }
         if (base.chkListItems.GetItemChecked(base.chkListItems.Items.Count - 2))
         {
-            footersvalue[3] = Tenants.ToString();
+            footersvalue[3] = ParkingsCount.ToString();
             j++;
         }
         if (base.chkListItems.GetItemChecked(base.chkListItems.Items.Count - 1))
