@@ -56,7 +56,7 @@ public class ProfitReportForm : ReportForm
         {
             string[] footersvalue = new string[2] { "جمع", "" };
             double SumPrice = 0.0;
-            List<Profit> items = null;
+            List<Profit> items = new List<Profit>();
             switch (Spec.Software)
             {
                 case Constants.Softwares.Charge:
