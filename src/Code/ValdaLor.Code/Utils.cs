@@ -333,6 +333,14 @@ namespace ValdaLor.Code
             string field2, DateTime? date3, DateTime? date4)
         {
             string filter = "";
+            if (date2 != null)
+            {
+                date2 = date2.Value.AddDays(1);
+            }
+            if (date4 != null)
+            {
+                date4 = date4.Value.AddDays(1);
+            }
             if (date1 != null && date2 != null)
             {
                 filter = "AND {0} >= ? AND {0} < ?";
