@@ -175,7 +175,7 @@ namespace GalsaVia.Report
 			double num6 = num3 - num2;
 			array[1] = Utils.ToNumberString(num2, true);
 			array[2] = Utils.ToNumberString(num3, true);
-			array[3] = ((list2.Count > 0) ? list2[list2.Count - 1].State : ((num6 > 0.0) ? "بدهکار" : ((num6 < 0.0) ? "بستانکار" : "بدهکار")));
+			array[3] = ((list2.Count > 0) ? list2[list2.Count - 1].State : ((num6 > 0.0) ? "بستانکار" : ((num6 < 0.0) ? "بدهکار" : "بدهکار")));
 			array[4] = ((list2.Count > 0) ? Utils.ToNumberString(Math.Abs(list2[list2.Count - 1].Remain), true) : Utils.ToNumberString(Math.Abs(num6), true));
 			num++;
 			list.Add(new List<HtmlReport.TextCell>());
