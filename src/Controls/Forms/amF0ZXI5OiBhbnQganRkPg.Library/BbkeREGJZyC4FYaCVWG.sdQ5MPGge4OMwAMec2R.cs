@@ -195,7 +195,10 @@ namespace GalsaVia.Helpers
                     File.Copy(b, c, true);
                     a.BackgroundImage = Image.FromFile(c);
                 }
-                catch { }
+                catch
+                {
+                    a.BackgroundImage = null;
+                }
             }
             else
             {
