@@ -24,7 +24,7 @@ namespace GalsaVia.Report
             else
                 FillCheckedList("ثبت گزارشات", CostTypeCharge.SortItems, 1, true, 2, true);
 
-            LoadList();
+            btnReport_Click(sender, e);
         }
         protected override void btnReport_Click(object sender, EventArgs e)
         {
@@ -98,7 +98,7 @@ namespace GalsaVia.Report
                 {
                     str_spechomes += spec.Name + "، ";
                 }
-                if (str_spechomes != "") str_spechomes = str_spechomes.Substring(0, str_spechomes.Length - 3);
+                if (str_spechomes != "") str_spechomes = str_spechomes.Substring(0, str_spechomes.Length - 2);
 
                 string[] data = new string[] 
                 { 
