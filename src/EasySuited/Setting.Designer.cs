@@ -81,11 +81,11 @@ namespace GalsaVia.Printing
                 string Tel_Address = "";
                 if (EasyInfo.Tel == 3)
                 {
-                    Tel_Address += FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(EasyInfo.TelText)) + @"</td>";
+                    Tel_Address += @"<td " + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(EasyInfo.TelText)) + @"</td>";
                 }
                 if (EasyInfo.Address == 3)
                 {
-                    Tel_Address += FormatText(fonts[2], EasyInfo.AddressText) + @"</td>";
+                    Tel_Address += @"<td " + FormatText(fonts[2], EasyInfo.AddressText) + @"</td>";
                 }
                 str.Append("<table class='table0' ><tbody><tr>");
                 str.Append(@"<tr>" + Tel_Address + @"</tbody></table>");
