@@ -70,7 +70,7 @@ namespace GalsaVia.Financial
             if (InfoList == null || InfoList.Count == 0)
             {
                 ValdaLor.Controls.MessageBoxFa.Show(Language.SalaryTypeConfigNotFound, Language.Info, ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
-                Close();
+                Load += (s, e) => Close();
                 return;
             }
 
