@@ -37,7 +37,8 @@ namespace GalsaVia.Financial
             InitializeComponent();
             _ID = 0;
             InitialForm();
-            ViewInfo(info);
+            if (_listPerson != null && _listPerson.Count > 0)
+                ViewInfo(info);
         }
 
         #endregion
@@ -56,7 +57,6 @@ namespace GalsaVia.Financial
             if (_listPerson == null || _listPerson.Count == 0)
             {
                 MessageBoxFa.Show("هیچ شخصی در سامانه ثبت نشده است", "هشدار", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                this.Close();
                 return;
             }
             FormHelper.FillPersonComboBox(ref _cmbPerson, _listPerson);
@@ -70,6 +70,11 @@ namespace GalsaVia.Financial
 
         private void PayAddForm_Load(object sender, EventArgs e)
         {
+            if (_listPerson == null || _listPerson.Count == 0)
+            {
+                this.Close();
+                return;
+            }
             if (_ID != 0)
             {
                 Pay info = Pay.Get(_ID);
