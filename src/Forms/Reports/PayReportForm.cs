@@ -214,6 +214,9 @@ namespace GalsaVia.Report
                 PersonID = mccbxPerson.SelectedIndex < 0 ? (int?)null : Persons[mccbxPerson.SelectedIndex].ID,
 		    };
                         
+            if (ccbxPersonGroup.SelectedIndex >= 0)
+                sf.PersonGroupID = PersonGroups[ccbxPersonGroup.SelectedIndex].ID;
+
 			List<Person> persons = Person.GetPaySumList(sf);
             
             int i = 0;
