@@ -27,7 +27,8 @@ namespace GalsaVia.Framework
             InitializeComponent();
             _id = 0;
             InitData();
-            SetInfo(info);
+            if (Tenants != null && Owners != null)
+                SetInfo(info);
         }
 
         private void InitData()
@@ -48,7 +49,7 @@ namespace GalsaVia.Framework
             if (Tenants == null || Tenants.Count == 0)
             {
                 MessageBoxFa.Show("هیچ مستاجری در سیستم تعریف نشده است", "واحد مسکونی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);            
-                this.Close();
+                this.Load += (s, e) => this.Close();
                 return;
             }
             //bind datasource
@@ -59,7 +60,7 @@ namespace GalsaVia.Framework
             if (Owners == null || Owners.Count == 0)
             {
                 MessageBoxFa.Show("هیچ مالکی در سیستم تعریف نشده است", "واحد مسکونی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);            
-                this.Close();
+                this.Load += (s, e) => this.Close();
                 return;
             }
             //bind datasource
@@ -69,7 +70,7 @@ namespace GalsaVia.Framework
         //بار گزاری اطلاعات در حالت ویرایش
         private void HomeAddForm_Load(object sender, System.EventArgs e)
         {
-            if (_id != 0)
+            if (_id != 0 && Owners != null)
             {
                 Home info = Home.Get(_id);
                 SetInfo(info);
