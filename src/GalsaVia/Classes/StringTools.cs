@@ -83,7 +83,7 @@ namespace ValdaLor.Classes
 
         public static string GetExcellNumber(string str)
         {
-            StringBuilder retString = new StringBuilder(str.Length, 20);
+            StringBuilder retString = new StringBuilder(str.Length);
 
             retString.Append(System.Text.RegularExpressions.Regex.Replace(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToEnglishDigits(str.Trim()), @"[^0\-/+1-9]", ""));
             if (retString.Length > 0 && retString[retString.Length - 1] == '-')
