@@ -114,7 +114,7 @@ namespace ValdaLor.Code
                 value += pat.ResetCode + sep;
                 value += pat.Start + sep;
                 value += pat.MaxNumber + sep;
-                value += pat.MaxDate.ToString(("dd mmmm yyyy"));
+                value += pat.MaxDate.ToString(("dd MMMM yyyy"));
             }
             OleDbCommand cmd = new OleDbCommand(("update Settings set simple_numbering_pattern = @res"),
                                                Db.DbSoft);
@@ -129,10 +129,10 @@ namespace ValdaLor.Code
         {
             var marker = new[]{("[yyyy]"), ("[yy]"), ("[mm]"), ("[dd]"), ("[jyyyy]"), ("[jyy]"), ("[jm]"), ("[jd]"), ("[num]"), ("[num4]"), ("[num5]"), ("[num6]"), ("[num7]"), ("[num8]"), ("[num9]"), ("[num10]")};
             var convert = new System.Globalization.PersianCalendar();
-            var replacements = new[]{(dt.Year%100).ToString(("00")), 
-                dt.Year.ToString(("0000")), dt.Month.ToString(("00")), dt.Day.ToString(("00")), 
-                        (convert.GetYear(dt)%100).ToString(("00")),
-                convert.GetYear(dt).ToString(("0000")),
+            var replacements = new[]{dt.Year.ToString(("0000")), 
+                (dt.Year%100).ToString(("00")), dt.Month.ToString(("00")), dt.Day.ToString(("00")), 
+                        convert.GetYear(dt).ToString(("0000")),
+                (convert.GetYear(dt)%100).ToString(("00")),
                 convert.GetMonth(dt).ToString(("00")),
                         convert.GetDayOfMonth(dt).ToString(("00")), 
                         number.ToString(("00")),
