@@ -113,6 +113,10 @@ namespace GalsaVia.Framework
           string _s = Utils.ToNumberString(sum, true) + " " + CurrencyLabel.Currency;
           statusSum.Text = "هزینه ثابت : " + _s;
         }
+        else
+        {
+          statusSum.Text = "";
+        }
       }
       
       DeselectAll();
