@@ -559,7 +559,13 @@ namespace GalsaVia.Framework
 					break;
 				case "txtLastName":
 					e.PerformDefault = false;
-					if (this.txtNational.Text.Trim() == "" && Person.CheckDuplicateMobile(_PersonID,txtFirstName.Text, txtLastName.Text, txtMobile.Text.Trim()))
+					if (this.txtLastName.Text.Trim() == "")
+					{
+						this.tabAddUp.SelectedIndex = 0;
+						e.ErrorString = "وارد كردن نام خانوادگي الزامي است";
+						e.ValidateOK = false;
+					}
+					else if (this.txtNational.Text.Trim() == "" && Person.CheckDuplicateMobile(_PersonID,txtFirstName.Text, txtLastName.Text, txtMobile.Text.Trim()))
 					{
 						this.tabAddUp.SelectedIndex = 0;
 						e.ErrorString = "شماره تلفن همراه نمیتواند تکراری باشد";
