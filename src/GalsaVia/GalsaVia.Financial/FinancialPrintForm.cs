@@ -292,7 +292,7 @@ namespace GalsaVia.Financial
             string coinPart = "";
             if (Spec.Software == Constants.Softwares.Coin)
             {
-                coinPart = "coinprice";
+                coinPart = "";
             }
             switch (this._type)
             {
@@ -317,15 +317,15 @@ namespace GalsaVia.Financial
                     break;
 
                 case FinanceTypes.Dealing:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfDealingTransfer " + receiptPart + " INNER JOIN Accounts " + accountPart + " Where FinancialOfDealingTransfer.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfDealingTransfer INNER JOIN Accounts ON FinancialOfDealingTransfer.AccountID = Accounts.ID Where FinancialOfDealingTransfer.ID = " + this._id;
                     break;
 
                 case FinanceTypes.BuyCheck:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfCheckBuy " + receiptPart + " INNER JOIN Banks ON FinancialOfCheckBuy.BankID = Banks.ID INNER JOIN  FinancialOfCheckBuyDescription ON FinancialOfCheckBuy.ID = FinancialOfCheckBuyDescription.CheckBuyID Where FinancialOfCheckBuy.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfCheckBuy INNER JOIN Banks ON FinancialOfCheckBuy.BankID = Banks.ID INNER JOIN  FinancialOfCheckBuyDescription ON FinancialOfCheckBuy.ID = FinancialOfCheckBuyDescription.CheckBuyID Where FinancialOfCheckBuy.ID = " + this._id;
                     break;
 
                 case FinanceTypes.SellCheck:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfCheckSell " + receiptPart + " INNER JOIN FinancialOfCheckSellDescription ON FinancialOfCheckSell.ID = FinancialOfCheckSellDescription.CheckSellID Where FinancialOfCheckSell.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfCheckSell INNER JOIN FinancialOfCheckSellDescription ON FinancialOfCheckSell.ID = FinancialOfCheckSellDescription.CheckSellID Where FinancialOfCheckSell.ID = " + this._id;
                     break;
 
                 case FinanceTypes.PayLoan:
@@ -337,15 +337,15 @@ namespace GalsaVia.Financial
                     break;
 
                 case FinanceTypes.Harvest:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfHarvest " + receiptPart + " INNER JOIN FinancialOfHarvestDescription ON FinancialOfHarvest.ID = FinancialOfHarvestDescription.HarvestID Where FinancialOfHarvest.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfHarvest INNER JOIN FinancialOfHarvestDescription ON FinancialOfHarvest.ID = FinancialOfHarvestDescription.HarvestID Where FinancialOfHarvest.ID = " + this._id;
                     break;
 
                 case FinanceTypes.Fund:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfFund " + receiptPart + " INNER JOIN FinancialOfFundDescription ON FinancialOfFund.ID = FinancialOfFundDescription.FundID Where FinancialOfFund.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfFund INNER JOIN FinancialOfFundDescription ON FinancialOfFund.ID = FinancialOfFundDescription.FundID Where FinancialOfFund.ID = " + this._id;
                     break;
 
                 case FinanceTypes.Wage:
-                    query = "/* جريان نقدينگي */ Select * from FinancialOfWage " + receiptPart + " INNER JOIN Accounts ON FinancialOfWage.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfWageDescription ON FinancialOfWage.ID = FinancialOfWageDescription.WageID Where FinancialOfWage.ID = " + this._id;
+                    query = "/* جريان نقدينگي */ Select * from FinancialOfWage INNER JOIN Accounts ON FinancialOfWage.AccountID = Accounts.ID " + coinPart + " INNER JOIN  FinancialOfWageDescription ON FinancialOfWage.ID = FinancialOfWageDescription.WageID Where FinancialOfWage.ID = " + this._id;
                     break;
             }
             OleDbDataReader reader = new OleDbCommand(query, Db.DbSoft).ExecuteReader();
@@ -448,7 +448,7 @@ namespace GalsaVia.Financial
                 this._headItems.Add(@"عنوان*" + this._totalRow);
                 this._items.Add(reader[this._detailTable + "OwnerName"].ToString());
                 this._headItems.Add(this._field2);
-                this._items.Add(this.ChkShowAmount.Checked ? wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + "CheckDoPrDate"].ToString())) : "");
+                this._items.Add(this.ChkShowAmount.Checked ? wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + this._field2].ToString())) : "");
                 this._headItems.Add(@"خط اعتماد*");
                 this._items.Add(this.ChkShowBank.Checked ? reader["CreditLine"].ToString() : "");
             }
