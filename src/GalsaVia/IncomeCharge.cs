@@ -106,7 +106,7 @@ namespace GalsaVia
         {
             var list = new List<IncomeCharge>();
             Utils.OpenConnection();
-            var reader = Utils.GetDateCmd("SELECT tblIncomeCharge.*, CfgIncomeTypeCharge.[Name], b.[Name] AS Bank FROM (tblIncomeCharge LEFT JOIN IncomeTypeCharge CfgIncomeTypeCharge ON CfgIncomeTypeCharge.ID=tblIncomeCharge.IncomeTypeID) LEFT JOIN Bank b ON b.ID=tblIncomeCharge.BankID WHERE " +
+            var reader = Utils.GetDateCmd("SELECT tblIncomeCharge.*, CfgIncomeTypeCharge.[Name] AS IncomeTypeName, b.[Name] AS Bank FROM (tblIncomeCharge LEFT JOIN IncomeTypeCharge CfgIncomeTypeCharge ON CfgIncomeTypeCharge.ID=tblIncomeCharge.IncomeTypeID) LEFT JOIN Bank b ON b.ID=tblIncomeCharge.BankID WHERE " +
                                     (!sf.IsReceived.HasValue ? "" : string.Format("((IsReceived)={0}) AND ", sf.IsReceived)) +
                                     (!sf.IncomeTypeID.HasValue ? "" : string.Format("((IncomeTypeID)={0}) AND ", sf.IncomeTypeID)) +
                                     (!sf.BankID.HasValue ? "" : string.Format("((BankID)={0}) AND ", sf.BankID)) +
@@ -125,7 +125,7 @@ namespace GalsaVia
         {
             IncomeCharge info = null;
             Utils.OpenConnection();
-            var reader = new OleDbCommand(string.Format("SELECT {0} WHERE {1}={2}", "tblIncomeCharge.*, CfgIncomeTypeCharge.[Name], b.[Name] AS Bank FROM (tblIncomeCharge LEFT JOIN IncomeTypeCharge CfgIncomeTypeCharge ON CfgIncomeTypeCharge.ID=tblIncomeCharge.IncomeTypeID) LEFT JOIN Bank b ON b.ID=tblIncomeCharge.BankID", "tblIncomeCharge.ID", id), Db.DbSoft).ExecuteReader();
+            var reader = new OleDbCommand(string.Format("SELECT {0} WHERE {1}={2}", "tblIncomeCharge.*, CfgIncomeTypeCharge.[Name] AS IncomeTypeName, b.[Name] AS Bank FROM (tblIncomeCharge LEFT JOIN IncomeTypeCharge CfgIncomeTypeCharge ON CfgIncomeTypeCharge.ID=tblIncomeCharge.IncomeTypeID) LEFT JOIN Bank b ON b.ID=tblIncomeCharge.BankID", "tblIncomeCharge.ID", id), Db.DbSoft).ExecuteReader();
             if (reader.Read()) info = GetInfoFromReader(reader);
             reader.Close();
             Db.DbSoft.Close();
@@ -197,7 +197,7 @@ namespace GalsaVia
         {
             var item = new IncomeCharge((int)reader["ID"], "")
             {
-                IncomeTypeInfo = new IncomeTypeCharge((int)reader["IncomeTypeID"], reader["CfgIncomeTypeCharge.[Name]"].ToString()),
+                IncomeTypeInfo = new IncomeTypeCharge((int)reader["IncomeTypeID"], reader["IncomeTypeName"].ToString()),
                 ConsiderInCharge = (bool)reader["ConsiderInCharge"],
                 Date = (DateTime)reader["Dt"],
                 Price = (double)reader["Doller"],
