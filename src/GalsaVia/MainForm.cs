@@ -324,7 +324,7 @@ this.Text=("قبض الکترونیک / شرکت نمونه")+Spec.SoftwareNameF
 
                 BackgroundImage = null;
                 if (Utils.DisplayData.BackgroundIndex > 0)
-                    BackgroundImage = Image.FromFile(Spec.CurrentDirectory + ("\\backs\\") + (".jpg"));
+                    BackgroundImage = Image.FromFile(Spec.CurrentDirectory + ("\\backs\\") + Utils.DisplayData.BackgroundIndex + (".jpg"));
             }
             catch
             {
