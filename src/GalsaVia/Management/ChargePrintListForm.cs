@@ -230,6 +230,10 @@ namespace GalsaVia.Management
                 _HtmlBrowser.Print();
                 if (_Indexs.Length == _PrintIndex + 1) { Enabled = true; return; }
                 _PrintIndex++;
+                _HtmlBrowser = new WebBrowser();
+                _HtmlBrowser.DocumentCompleted += _HtmlBrowser_DocumentCompleted;
+                this.Controls.Add(_HtmlBrowser);
+                _HtmlBrowser.Dock = DockStyle.Fill;
                 PrintPage(_PrintIndex);
             }
             else _HtmlBrowser.ShowPrintPreviewDialog();
