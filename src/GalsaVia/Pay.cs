@@ -373,15 +373,15 @@ namespace GalsaVia
                 cod = "کدعضویت";
             ExcelData ed = new ExcelData(new string[,]
             {
-                { cod, "کد فرد", "مقدار", "نوع", "بانک", "توضیحات" },
-                { "شماره", "PersonCode", "تاریخ (PD)", "-", "-", "-" },
+                { cod, "تاریخ", "مقدار", "نوع", "بانک", "توضیحات" },
+                { "شماره", "تاریخ (PD)", "-", "-", "-", "-" },
                 { "عدد", "-", "-", "انواع: نقد، چک", "لیست بانک ها", "-" },
             }, new Func<List<ExcelRow>, bool, bool>(ProcessImportRows))
             {
                 Fields =
             {
                 new ExcelField (cod, false, "", null, ExcelDataType.String, ""),
-                new ExcelField ("کد فرد", false, "PersonCode", null, ExcelDataType.Date, DateTime.Today),
+                new ExcelField ("تاریخ", false, "", null, ExcelDataType.Date, DateTime.Today),
                 new ExcelField ("مقدار", false, "", null, ExcelDataType.Double, ""),
                 new ExcelField ("نوع", true, "-", null, ExcelDataType.String, ""),
                 new ExcelField ("بانک", true, "-", null, ExcelDataType.String, ""),
