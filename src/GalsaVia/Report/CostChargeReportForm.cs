@@ -367,12 +367,20 @@ namespace GalsaVia.Report
                 return;
             }
 
-            HeadersExcel = new List<string>
+            var allHeaders = new List<string>
             {
                 "ردیف",
                 "بانک",
                 "مجموع هزینه (" + CurrencyLabel.Currency + ")"
             };
+            HeadersExcel = new List<string>();
+            for (int i = 0; i < chkListItems.Items.Count && i < allHeaders.Count; i++)
+            {
+                if (chkListItems.GetItemChecked(i))
+                {
+                    HeadersExcel.Add(allHeaders[i]);
+                }
+            }
 
             var rowTotal = new string[] { "جمع", "" };
             var sum = 0.0;
