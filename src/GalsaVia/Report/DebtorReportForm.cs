@@ -196,7 +196,8 @@ namespace GalsaVia.Report
                 SortAsc2 = Asc2,
                 DateFrom = faDateFrom.Value,
                 DateTo = faDateTo.Value,
-                PersonID = cmbPerson.SelectedIndex >= 0 ? PersonList[cmbPerson.SelectedIndex].ID : (int?)null
+                PersonID = cmbPerson.SelectedIndex >= 0 ? PersonList[cmbPerson.SelectedIndex].ID : (int?)null,
+                PersonGroupID = cmbPersonGroup.SelectedIndex >= 0 ? PersonGroupList[cmbPersonGroup.SelectedIndex].ID : (int?)null
             };
             var list = Person.GetDebtorSumList(filter);
             int RowNumber = 0;
