@@ -35,6 +35,13 @@ namespace ValdaLor.SettingsUC
 
         private void Save()
         {
+            int start;
+            for (int i = 0; i < Spec.FactorPatternsList.Length; i++)
+                if (!int.TryParse(Convert.ToString(grid.Rows[i].Cells["Start"].Value), out start))
+                {
+                    MessageBox.Show("شماره شروع نامعتبر است");
+                    return;
+                }
             for (int i = 0; i < Spec.FactorPatternsList.Length; i++)
             {
                 DataGridViewRow row = grid.Rows[i];
