@@ -56,11 +56,21 @@ namespace ValdaLor.SettingsUC
                 GalsaVia.Program.MainWindow.BackgroundImage = null;
             }
         }
+        /// <summary>Disposes the preview image when it is not one of the shared backgrounds</summary>
+        private void ReleaseViewImage()
+        {
+            Image img = pnlView.BackgroundImage;
+            if (img == null || Array.IndexOf(DisplayInfo.Backgrounds, img) >= 0)
+                return;
+            pnlView.BackgroundImage = null;
+            img.Dispose();
+        }
         /// <summary>حساب الصورة الخلفية بحسب الاختيار</summary>
         private void SetBackgroundImage()
         {
             if (cboBackground.SelectedIndex == -1)
                 return;
+            ReleaseViewImage();
             btnOpenImage.Enabled = false;
             cboLayoutType.Enabled = true;
             if (cboBackground.SelectedIndex == 0)//None
@@ -71,7 +81,8 @@ namespace ValdaLor.SettingsUC
             if (cboBackground.SelectedIndex == 1)//My Picture
             {
                 btnOpenImage.Enabled = true;
-                pnlView.BackgroundImage = Image.FromFile(Spec.CurrentDirectory + @"UserBackground.jpg");
+                if (File.Exists(Spec.CurrentDirectory + @"UserBackground.jpg"))
+                    pnlView.BackgroundImage = Image.FromFile(Spec.CurrentDirectory + @"UserBackground.jpg");
                 pnlView.BackgroundImageLayout = (ImageLayout)cboLayoutType.SelectedIndex;
                 return;
             }
