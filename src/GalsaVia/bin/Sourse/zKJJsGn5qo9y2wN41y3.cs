@@ -588,6 +588,7 @@ namespace DatabaseUpdates
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -687,6 +688,7 @@ namespace DatabaseUpdates
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
