@@ -188,7 +188,7 @@ namespace GalsaVia
                 Fields = {
                         new ExcelField("نام", false) ,
                         new ExcelField("نوع", false,"Type",new Func<string,object> (s=> {
-                                                    if (s.Trim()=="ندارد") return "ندارد"; else return "Gift"; })) ,
+                                                    if (s.Trim()==PenaltyT) return PenaltyT; else return SocietyT; })) ,
                         new ExcelField("پلاک", false) ,
                         new ExcelField("گیرنده", false,"Person ID",new Func<string,object> (s=> {
                                                         if (s.Trim()=="Owner") return "Owner"; else return "Person"; })) ,
