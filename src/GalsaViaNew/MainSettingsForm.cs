@@ -247,12 +247,12 @@ namespace ValdaLor.Forms
                             string s = summary[i];
                             if (i == 1)
                             {
-                                double d = double.Parse(summary[i]);
+                                double d = double.Parse(summary[i], System.Globalization.CultureInfo.InvariantCulture);
                                 s = DigitChanger(Utils.ToNumberString(d, false, Info));
                             }
                             else if (i == 2)
                             {
-                                double d = double.Parse(summary[i]);
+                                double d = double.Parse(summary[i], System.Globalization.CultureInfo.InvariantCulture);
                                 s = DigitChanger(Utils.ToNumberString(d, true, Info));
                             }
                             builder.Append("<td align=center style=\"border-top:solid " + lineWidth + "px black\">" + HtmlReport.FormatText(fonts[3], TextChanger(s)) + "</td>");
@@ -455,12 +455,12 @@ namespace ValdaLor.Forms
                             string s = summary[i];
                             if (i == 1)
                             {
-                                double d = double.Parse(summary[i]);
+                                double d = double.Parse(summary[i], System.Globalization.CultureInfo.InvariantCulture);
                                 s = DigitChanger(Utils.ToNumberString(d, false, Info));
                             }
                             else if (i == 2)
                             {
-                                double d = double.Parse(summary[i]);
+                                double d = double.Parse(summary[i], System.Globalization.CultureInfo.InvariantCulture);
                                 s = DigitChanger(Utils.ToNumberString(d, true, Info));
                             }
                             builder.Append("<td align=center style=\"border-top:solid " + lineWidth + "px black\">" + HtmlReport.FormatText(fonts[3], TextChanger(s)) + "</td>");
