@@ -16,7 +16,7 @@ namespace ValdaLor.Code
         public static string FormatText(Font font, string text, string color)
         {
             string html = "<span style=\"font-family:" + font.FontFamily.Name;
-            html = html + "; font-size:" + font.Size.ToString() + "pt";
+            html = html + "; font-size:" + font.Size.ToString(CultureInfo.InvariantCulture) + "pt";
             html = html + "; color:" + color + "\">";
             if (font.Bold)
             {
@@ -42,7 +42,7 @@ namespace ValdaLor.Code
         public static string FormatText(Font font, string text)
         {
             string html = "<span style=\"font-family:" + font.FontFamily.Name;
-            html = html + "; font-size:" + font.Size.ToString() + "pt\">";
+            html = html + "; font-size:" + font.Size.ToString(CultureInfo.InvariantCulture) + "pt\">";
             if (font.Bold)
             {
                 html += "<b>";
@@ -72,7 +72,7 @@ namespace ValdaLor.Code
 
         public static string GetFontStyle(Font font)
         {
-            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt;";
+            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString(CultureInfo.InvariantCulture) + "pt;";
             if (font.Bold)
             {
                 style += "font-weight:bold;";
@@ -87,7 +87,7 @@ namespace ValdaLor.Code
 
         public static string GetFontStyle(Font font, int width, int height, int margin)
         {
-            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt;";
+            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString(CultureInfo.InvariantCulture) + "pt;";
             if (font.Bold)
             {
                 style += "font-weight:bold;";
@@ -120,7 +120,7 @@ namespace ValdaLor.Code
 
         public static string GetFontStyle(Font font, int lineHeight)
         {
-            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt; line-height:" + lineHeight.ToString() + "px; height:" + lineHeight.ToString() + "px;";
+            string style = "font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString(CultureInfo.InvariantCulture) + "pt; line-height:" + lineHeight.ToString() + "px; height:" + lineHeight.ToString() + "px;";
             if (font.Bold)
             {
                 style += "font-weight:bold;";
