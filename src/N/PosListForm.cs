@@ -73,6 +73,7 @@ namespace GalsaVia.Framework
             if (!btnStatus.Enabled) return;
             var pos = (Pos)listView1.SelectedObjects[0];
             Pos.SetStatus(pos.ID, !pos.Status);
+            Pos.CurrentPos = null;
             FillMethod();
         }
 
