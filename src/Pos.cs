@@ -272,6 +272,8 @@ namespace ValdaLor.Classes
             Terminal += (string.IsNullOrEmpty(Terminal) ? "0" : "");
             IP += (string.IsNullOrEmpty(IP) ? "0" : "");
             Com += (string.IsNullOrEmpty(Com) ? "0" : "");
+            if (watcher != null)
+                watcher.Dispose();
             watcher = new FileSystemWatcher
             {
                 Path = Path.GetDirectoryName(Application.ExecutablePath),
@@ -455,9 +457,17 @@ namespace ValdaLor.Classes
                     byte[] sendBytes = Encoding.ASCII.GetBytes(request);
                     tStream.Write(sendBytes, 0, sendBytes.Length);
                     tStream.ReadTimeout = 180000;
-                    tStream.Read(readBytes, 0, readBytes.Length);
-
-                    var response = JsonConvert.DeserializeObject<Dictionary<string, string>>(Encoding.UTF8.GetString(readBytes));
+                    int total = 0, n;
+                    Dictionary<string, string> response = null;
+                    while (response == null && total < readBytes.Length && (n = tStream.Read(readBytes, total, readBytes.Length - total)) > 0)
+                    {
+                        total += n;
+                        try
+                        {
+                            response = JsonConvert.DeserializeObject<Dictionary<string, string>>(Encoding.UTF8.GetString(readBytes, 0, total));
+                        }
+                        catch (JsonException) { }
+                    }
                     var ResponseCode = "";
                     foreach (var p in response)
                         if (p.Key == "responseCode")
