@@ -373,7 +373,7 @@ namespace GalsaVia
                 try
                 {
                     string phone = r.Values[0].ToString().Trim();
-                    int index1 = people.FindIndex(p => p.Code == phone);
+                    int index1 = people.FindIndex(p => p.Tel == phone);
 
                     if (index1 == -1)
                     {
