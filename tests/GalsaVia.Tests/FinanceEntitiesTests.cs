@@ -256,10 +256,10 @@ namespace GalsaVia.Tests
         [Fact]
         public void FormulaNamesEachCoefficientOfTheTypeInTurn()
         {
-            Assert.Equal("nsb", ChargeType.GetFormula(1, 1, 1, 0));
+            Assert.Equal("n + s + b", ChargeType.GetFormula(1, 1, 1, 0));
             Assert.Equal("", ChargeType.GetFormula(0, 0, 0, 0));
-            Assert.Equal("s" + Utils.ToNumberStringList(500, false), ChargeType.GetFormula(new IncomeTypeCharge { CoefArea = 1, CoefConst = 500 }));
-            Assert.Equal(Utils.ToNumberStringList(3, false) + "nb", ChargeType.GetFormula(new CostTypeCharge { CoefPeople = 3, CoefParking = 1 }));
+            Assert.Equal("s + " + Utils.ToNumberStringList(500, false), ChargeType.GetFormula(new IncomeTypeCharge { CoefArea = 1, CoefConst = 500 }));
+            Assert.Equal(Utils.ToNumberStringList(3, false) + "n + b", ChargeType.GetFormula(new CostTypeCharge { CoefPeople = 3, CoefParking = 1 }));
         }
     }
 }

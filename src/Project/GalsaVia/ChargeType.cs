@@ -44,13 +44,13 @@ namespace GalsaVia
         public static string GetFormula(double people, double area, double parking, double constant)
         {
             var text = "";
-            text += people == 0 ? "" : people == 1 ? "n" : Utils.ToNumberStringList(people, false) + "n";
-            text += area == 0 ? "" : area == 1 ? "s" : Utils.ToNumberStringList(area, false) + "s";
-            text += parking == 0 ? "" : parking == 1 ? "b" : Utils.ToNumberStringList(parking, false) + "b";
-            if (constant != 0) text += Utils.ToNumberStringList(constant, false);
+            text += people == 0 ? "" : (people == 1 ? "n" : Utils.ToNumberStringList(people, false) + "n") + " + ";
+            text += area == 0 ? "" : (area == 1 ? "s" : Utils.ToNumberStringList(area, false) + "s") + " + ";
+            text += parking == 0 ? "" : (parking == 1 ? "b" : Utils.ToNumberStringList(parking, false) + "b") + " + ";
+            if (constant != 0) text += Utils.ToNumberStringList(constant, false) + " + ";
 
             if (text.EndsWith(" + "))
-                text = text.Substring(0, text.Length - 5);
+                text = text.Substring(0, text.Length - 3);
 
             return text;
         }
