@@ -185,6 +185,7 @@ namespace GalsaVia.Report
                     DateTo = base.faDateTo.Value
                 };
                 filter.PersonID = (this.cPerson.SelectedIndex >= 0) ? new int?(this._Persons[this.cPerson.SelectedIndex].ID) : null;
+                filter.PersonGroupID = (this.cPersonGroup.SelectedIndex >= 0) ? new int?(this._Groups[this.cPersonGroup.SelectedIndex].ID) : null;
                 List<Person> list = Person.GetCreditorSumList(filter);
                 int num2 = 0;
                 foreach (Person person in list)
