@@ -340,7 +340,7 @@ namespace GalsaVia
                 new DBQueryField( "DischargeDate", item.DischargeDate, DBDataType.Date ),
                 new DBQueryField( "ParkingNo", item.ParkingNo, DBDataType.String ),
                 new DBQueryField( "StoreroomNo", item.StoreroomNo, DBDataType.String ),
-                new DBQueryField( "DeletedMark", true, DBDataType.Boolean ),
+                new DBQueryField( "DeletedMark", true, isEdit ? DBDataType.Ignore : DBDataType.Boolean ),
                 new DBQueryField( "EditTime", DateTime.Now, DBDataType.Now ),
                 new DBQueryField( "UserID", User.CurrentUser.ID, DBDataType.Integer )
             };
