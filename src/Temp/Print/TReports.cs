@@ -168,7 +168,7 @@ namespace GalsaVia.Print
                 }
                 if (col - cccc > 0)
                 {
-                    html.Append("<tr align=\"left\"><td> " + (col - cccc).ToString() + " &nbsp;&nbsp; " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(totalCalc[0])) + "</td>");
+                    html.Append("<tr align=\"left\"><td colspan=\"" + (col - cccc).ToString() + "\"> " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(totalCalc[0])) + "</td>");
                     for (int i = 1; i < totalCalc.Length; i++)
                     {
                         if (totalCalc[i] != "")
@@ -211,6 +211,7 @@ namespace GalsaVia.Print
 				+ "<tr><td>&nbsp;</td></tr>"
 				+ "<tr><th align=\"center\">" + title[1] + "</th>"
 				+ "<th align=\"center\">" + title[2] + "</th></tr>";
+			if (chart.Count > 0)
 			if (chartType == 1)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
@@ -258,10 +259,10 @@ namespace GalsaVia.Print
 				chartType3D = "is3D: true, ";
 				chartMode = ValdaLor.Classes.Chart.ChartModel.Pie;
 			}
-			chartFont = "{fontSize: " + ValdaLor.Code.Utils.DisplayData.Fonts[4].Size.ToString() + ", fontName: '" + ValdaLor.Code.Utils.DisplayData.Fonts[4].Name + "'}";
+			chartFont = "{fontSize: " + ValdaLor.Code.Utils.DisplayData.Fonts[4].Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", fontName: '" + ValdaLor.Code.Utils.DisplayData.Fonts[4].Name + "'}";
 			if (portrait == false)
 			{
-				chartFont = "{fontSize: " + ValdaLor.Code.Utils.DisplayData.Fonts[9].Size.ToString() + ", fontName: '" + ValdaLor.Code.Utils.DisplayData.Fonts[9].Name + "'}";
+				chartFont = "{fontSize: " + ValdaLor.Code.Utils.DisplayData.Fonts[9].Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", fontName: '" + ValdaLor.Code.Utils.DisplayData.Fonts[9].Name + "'}";
 			}
 			chartOption = "<td><script type=\"text/javascript\">var chartOptions = {" + chartType3D + "legend: {textStyle: " + chartFont + "}, hAxis: {textStyle: " + chartFont + "}, vAxis: {textStyle: " + chartFont + "}, tooltip: {textStyle: " + chartFont + "}};</script></td>";
 			return "<tr><td>" + googleBanner + "<br /><table width=\"100%\"><tr>" + chartOption + "<td><table width=\"100%\">" + data + "</table></td></tr></table><script type=\"text/javascript\">var chartMode = '" + chartMode.ToString() + "';</script></td></tr>";
