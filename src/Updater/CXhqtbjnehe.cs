@@ -233,7 +233,7 @@ namespace GalsaVia.Data
 			{
 				if (QueryField.DataType != DBDataType.Ignore)
 				{
-					if (QueryField.Value != DBNull.Value && QueryField.DataType == DBDataType.DateTime)
+					if (QueryField.Value != DBNull.Value && QueryField.Value != null && QueryField.DataType == DBDataType.DateTime)
 					{
 						FieldName = FieldName + ", " + QueryField.Name;
 						FieldValue = FieldValue + ", #" + ((DateTime)QueryField.Value).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
@@ -273,7 +273,7 @@ namespace GalsaVia.Data
 			{
 				if (Collection[i].DataType != DBDataType.Ignore)
 				{
-					if (Collection[i].Value != DBNull.Value && Collection[i].DataType == DBDataType.DateTime)
+					if (Collection[i].Value != DBNull.Value && Collection[i].Value != null && Collection[i].DataType == DBDataType.DateTime)
 					{
 						string TempValue = ((DateTime)Collection[i].Value).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 						UpdateString = string.Concat(new string[]
@@ -770,7 +770,7 @@ namespace GalsaVia.Data
 				ReadLocalSettings();
 				if (ServerMode)
 				{
-					Connection = new OleDbConnection("Data Source=" + ServerPath + Spec.DBNameServer + ";Jet OLEDB:Database Password=" + Spec.DBPassServer);
+					Connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ServerPath + Spec.DBNameServer + ".mdb;Jet OLEDB:Database Password=" + Spec.DBPassServer);
 					Spec.CurrentDirectory = ServerPath;
 					string FreeDBPath = ServerPath + Spec.DBNameServer + ".mdb";
 					if (!File.Exists(FreeDBPath))
