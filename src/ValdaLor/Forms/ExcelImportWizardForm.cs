@@ -136,9 +136,9 @@ namespace ValdaLor.Forms
             switch (type)
             {
                 case ExcelDataType.Integer:
-                    return (int)double.Parse(text, CultureInfo.InvariantCulture);
+                    return (int)(cell is double ? (double)cell : double.Parse(text, CultureInfo.InvariantCulture));
                 case ExcelDataType.Double:
-                    return double.Parse(text, CultureInfo.InvariantCulture);
+                    return cell is double ? (double)cell : double.Parse(text, CultureInfo.InvariantCulture);
                 case ExcelDataType.Date:
                     if (cell is DateTime)
                         return cell;
