@@ -247,7 +247,7 @@ namespace GalsaVia
                 new DBQueryField("房屋ID",item.HomeID,DBDataType.Integer),
                 new DBQueryField("类型名称",item.Type,DBDataType.String),
                 new DBQueryField("类型编号",item.TypeID,DBDataType.Integer),
-                new DBQueryField("登记时间",DateTime.Now,DBDataType.DateTime),
+                new DBQueryField(isEdit ? "维护时间" : "登记时间",DateTime.Now,DBDataType.DateTime),
                 new DBQueryField("登记用户",User.CurrentUser.ID,DBDataType.Integer)
             };
         }
