@@ -671,7 +671,8 @@ namespace wKdtDsCq8ZTpLPrlrjV
 
         public static string MoneyToWords(double money)
         {
-            money = (long)System.Math.Round(money);
+            if (ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0)
+                money = (long)System.Math.Round(money);
             
             long ararVar;
             string foo = "";
