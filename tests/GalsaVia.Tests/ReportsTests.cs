@@ -73,18 +73,19 @@ namespace GalsaVia.Tests
             Action<Person, DateTime, double, string> receive = (p, d, price, desc) => Receive.Insert(new Receive(0, "") { PersonInfo = p, Date = d, Price = price, Type = 1, BankInfo = new Bank(0, ""), Desc = desc });
             Action<Person, DateTime, double, string> debtor = (p, d, price, desc) => Debtor.Insert(new Debtor(0, "") { PersonInfo = p, Date = d, Price = price, Desc = desc });
             Action<Person, DateTime, double, string> creditor = (p, d, price, desc) => Creditor.Insert(new Creditor(0, "") { PersonInfo = p, Date = d, Price = price, Desc = desc });
-            yield return new object[] { "pay", new Func<ReportForm>(() => new PayReportForm()), "mccbxPerson", "Persons", pay };
-            yield return new object[] { "receive", new Func<ReportForm>(() => new ReceiveReportForm()), "cboPersons", "personList", receive };
-            yield return new object[] { "debtor", new Func<ReportForm>(() => new DebtorReportForm()), "cmbPerson", "PersonList", debtor };
-            yield return new object[] { "creditor", new Func<ReportForm>(() => new CreditorReportForm()), "cPerson", "_Persons", creditor };
+            yield return new object[] { "pay", new Func<ReportForm>(() => new PayReportForm()), "mccbxPerson", "Persons", pay, "cbxReportKind", "ccbxPersonGroup", "PersonGroups" };
+            yield return new object[] { "receive", new Func<ReportForm>(() => new ReceiveReportForm()), "cboPersons", "personList", receive, "cbSortType", "cboPersonGroups", "personGroupList" };
+            yield return new object[] { "debtor", new Func<ReportForm>(() => new DebtorReportForm()), "cmbPerson", "PersonList", debtor, "cmbReportType", "cmbPersonGroup", "PersonGroupList" };
+            yield return new object[] { "creditor", new Func<ReportForm>(() => new CreditorReportForm()), "cPerson", "_Persons", creditor, "cmbReportType", "cPersonGroup", "_Groups" };
         }
 
         [Theory]
         [MemberData(nameof(PersonMoneyReports))]
         public void PersonMoneyReportListsThePersonsEntriesOfTheRangeWithTheirTotal(string name, Func<ReportForm> make, string combo, string list,
-            Action<Person, DateTime, double, string> add)
+            Action<Person, DateTime, double, string> add, string kind, string groupCombo, string groupList)
         {
-            Person p = NewPerson("گزارش " + name), other = NewPerson("دیگر " + name);
+            int group = PersonGroup.Insert(new PersonGroup(0, "گروه " + name));
+            Person p = NewPerson("گزارش " + name, group: group), other = NewPerson("دیگر " + name);
             DateTime from = new DateTime(2034, 5, 1), to = new DateTime(2034, 5, 31);
             add(p, from.AddDays(2), 120000, "اول " + name);
             add(p, to, 30000, "دوم " + name);
@@ -103,6 +104,14 @@ namespace GalsaVia.Tests
                 Assert.DoesNotContain("بعدی " + name, html);
                 Assert.DoesNotContain("دیگری " + name, html);
                 Assert.Contains(Fa(150000), html);
+
+                // the sum per person of the chosen group alone
+                Field<ToolStripComboBox>(form, kind).SelectedIndex = 1;
+                Pick(form, groupCombo, groupList, group);
+                Pick(form, combo, list, -1);
+                html = Run(form, from, to);
+                Assert.Contains("علی گزارش " + name, html);
+                Assert.DoesNotContain("دیگر " + name, html);
             }
         }
 
