@@ -172,6 +172,9 @@ namespace GalsaVia.Tests
                     Select<Home>(list, h => h.ID == added.ID);
                     Click(list, "btnDeactivate");
                     Pump();
+                    Select<Home>(list, h => h.ID == added.ID);
+                    Dialog(() => Click(list, "btnEdit"), dialog => Field<Button>(dialog, "btnOk").PerformClick());   // an edit keeps it inactive
+                    Pump();
 
                     Home edited = Shown<Home>(list).Single(h => h.ID == added.ID);
                     Home copy = Shown<Home>(list).Single(h => h.Name == "واحد ۳۰۲");
@@ -603,6 +606,9 @@ namespace GalsaVia.Tests
                     Field<TextBox>(dialog, "txtNational").Text = "";
                     Field<Button>(dialog, "btnSave").PerformClick();
                     Assert.Equal("شماره تلفن همراه نمیتواند تکراری باشد", Error(dialog, "Validator1", Field<TextBox>(dialog, "txtLastName")));
+                    Field<TextBox>(dialog, "txtLastName").Text = "";
+                    Field<Button>(dialog, "btnSave").PerformClick();
+                    Assert.Equal("وارد كردن نام خانوادگي الزامي است", Error(dialog, "Validator1", Field<TextBox>(dialog, "txtLastName")));
                 });
 
                 // The same name is asked about; answered no, nothing is saved.
