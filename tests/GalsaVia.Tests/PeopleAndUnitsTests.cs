@@ -104,6 +104,14 @@ namespace GalsaVia.Tests
             Assert.Equal(tenant.Name, listed.PersonInfo.Name);
             Assert.Equal(50000, listed.Price);
             Assert.Empty(PenaltyReward.GetList(new SearchFilter { HomeID = home.ID, PenaltyRewardType = PenaltyReward.SocietyT }));
+
+            // a sheet's penalty and reward keep their type
+            ExcelSheet.Import("penalties", new[] {
+                new object[] { "نام", "نوع", "پلاک", "گیرنده", "تاریخ", "مبلغ", "توضیحات" },
+                new object[] { "تاخیر", PenaltyReward.PenaltyT, "واحد ۱۲", "Person", "1402/01/15", "20000", "" },
+                new object[] { "همکاری", PenaltyReward.SocietyT, "واحد ۱۲", "Person", "1402/01/15", "10000", "" } }, PenaltyReward.ImportExcel);
+            Assert.Equal(new[] { "سروصدا", "تاخیر" }, PenaltyReward.GetList(new SearchFilter { HomeID = home.ID, PenaltyRewardType = PenaltyReward.PenaltyT }).Select(x => x.Name).OrderByDescending(x => x == "سروصدا"));
+            Assert.Equal("همکاری", PenaltyReward.GetList(new SearchFilter { HomeID = home.ID, PenaltyRewardType = PenaltyReward.SocietyT }).Single().Name);
         }
 
         [Fact]
