@@ -102,6 +102,13 @@ namespace GalsaVia.Tests
             Assert.Equal(new DateTime(2033, 1, 5), credit.Date);
             Assert.Equal("پیش پرداخت", credit.Desc);
             Assert.Equal(25000, Person.GetCreditorSumList(new SearchFilter { PersonID = p.ID }).Single().SumPrice);
+
+            // a sheet's credits go to the person whose landline its first column holds
+            p.Tel = "02155556666";
+            Person.Update(p);
+            ExcelSheet.Import("creditors", new[] { new object[] { "تلفن", "تاریخ", "مبلغ", "توضیحات" },
+                new object[] { "02155556666", "1411/10/15", "5000", "از اکسل" } }, Creditor.ImportExcel);
+            Assert.Equal(30000, Person.GetCreditorSumList(new SearchFilter { PersonID = p.ID }).Single().SumPrice);
         }
 
         [Fact]
