@@ -275,10 +275,12 @@ namespace GalsaVia.Tests
                 Field<ToolStripComboBox>(form, "cmbYearMonthTo").SelectedIndex = months.FindIndex(m => m.ID == khordad);
                 Pick(form, "cmbHome", "homes", home.ID);
                 Field<ToolStripComboBox>(form, "cmbPersonType").SelectedIndex = 2;   // tenants
+                Field<ComboBox>(form, "cmbSort1").SelectedIndex = 0;   // by month, the latest first
                 string html = Run(form);
 
                 // from the last day of the first month to the last day of the last
                 Assert.Equal(3, Rows(form).Count);
+                Assert.Contains("1410/03", Rows(form)[0]);
                 Assert.StartsWith(Fa(200000), Rows(form).Single(r => r.Contains("1410/01")).Last());   // under the amount column
                 Assert.Contains("۱۴۱۰/۰۱", html);
                 Assert.Contains("۱۴۱۰/۰۳", html);
