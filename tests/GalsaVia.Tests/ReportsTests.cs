@@ -232,9 +232,9 @@ namespace GalsaVia.Tests
         {
             Person tenant = NewPerson("مستاجر واحد گزارش", PersonTypes.Resident);
             Home a = NewHome("واحد ۱ گزارش", "بلوک گزارش", Home.StateName.Busy, tenant);
-            a.FixedCharge = 400000; Home.Update(a);
+            a.FixedCharge = 400000; a.PersonCount = 3; a.Parkings = 1; Home.Update(a);
             Home b = NewHome("واحد ۲ گزارش", "بلوک گزارش", Home.StateName.Busy, null);
-            b.FixedCharge = 100000; Home.Update(b);
+            b.FixedCharge = 100000; b.PersonCount = 4; b.Parkings = 1; Home.Update(b);
             NewHome("واحد خالی گزارش", "بلوک گزارش", Home.StateName.Free, null);
             NewHome("واحد بلوک دیگر", "بلوک دیگر", Home.StateName.Busy, null);
 
@@ -246,7 +246,8 @@ namespace GalsaVia.Tests
                 Field<ToolStripEasyDateTime>(form, "faDateFrom").Value = null;
                 Field<ToolStripEasyDateTime>(form, "faDateTo").Value = null;
                 var columns = Field<CheckedListBox>(form, "chkListItems");
-                columns.SetItemChecked(columns.Items.Count - 1, true);
+                for (int i = 1; i <= 4; i++)
+                    columns.SetItemChecked(columns.Items.Count - i, true);
                 string html = Run(form);
 
                 Assert.Equal(2, Rows(form).Count);
@@ -255,6 +256,10 @@ namespace GalsaVia.Tests
                 Assert.DoesNotContain("واحد خالی گزارش", html);
                 Assert.DoesNotContain("واحد بلوک دیگر", html);
                 Assert.Contains(Fa(500000), html);
+                // the totals row: persons, area, parkings, fixed charges, each under its column
+                string[] totals = System.Text.RegularExpressions.Regex.Split(html.Substring(html.LastIndexOf("trHead")), "<[^>]*>")
+                    .Select(s => s.Trim()).Where(s => s != "" && !s.Contains("\"")).ToArray();
+                Assert.Equal(new[] { "7", "0", "2" }.Select(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits), totals.Skip(1).Take(3));
             }
         }
 
