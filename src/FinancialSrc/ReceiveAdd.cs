@@ -61,7 +61,7 @@ namespace GalsaVia.Financial
 			{
 				Message.Show(@"ابتدا کاربر را تعریف کنید.", @"پایان عملیات",
                    MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-				Close();
+				Load += (s, e) => Close();
 				return;
 			}
 
