@@ -3,7 +3,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using System.Collections.Generic;
 using System;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

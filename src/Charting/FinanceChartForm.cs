@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Charting
 {

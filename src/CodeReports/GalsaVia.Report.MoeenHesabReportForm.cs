@@ -7,7 +7,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using GalsaVia;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using GalsaVia.Helpers;
 
 namespace GalsaVia.Report

@@ -19,11 +19,11 @@ namespace GalsaVia.Printing
             str.Append(GetReportHeader(IsMax, out fonts, out B));
             int TCount = ServiceNames.Count;
             str.Append(@"<tr> <td colspan=""4"" class=""center""" + GetFontStyle(fonts[4]) + @">بيان المعاينه</th></tr>");
-            str.Append(@"<tr><td>" + TCount + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Name)) + @"</td><td>نوع فاتوره</td><td>المطلوب</td></tr>");
+            str.Append(@"<tr><td>" + TCount + @"</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(Name)) + @"</td><td>نوع فاتوره</td><td>المطلوب</td></tr>");
             str.Append(@"<tr><td class=""center"" colspan=""4"">بيان البرنامج</td></tr>");
             foreach (string item in ServiceNames)
             {
-                str.Append(@"<tr><td>خدمة رئيسية</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item)) + @"</td><td>خدمة رئيسية</td><td>خدمه رئيسه</td></tr>");
+                str.Append(@"<tr><td>خدمة رئيسية</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(item)) + @"</td><td>خدمة رئيسية</td><td>خدمه رئيسه</td></tr>");
             }
             str.Append(@"<tr><td class=""center"" colspan=""4"">خدمات الاحتياطي</td></tr>");
             if (TextValue != null)
@@ -31,10 +31,10 @@ namespace GalsaVia.Printing
                 int cnTotal = TextValue.Length - 1;
                 if (TCount > cnTotal)
                 {
-                    str.Append(@"<tr><td>احتياطي</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextValue[0])) + @"</td><td>ملاحظة</td></tr>");
+                    str.Append(@"<tr><td>احتياطي</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(TextValue[0])) + @"</td><td>ملاحظة</td></tr>");
                     for (int I = 1; I < TextValue.Length; I++)
                     {
-                        str.Append(@"<tr><td>احتياطي</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextValue[I])) + @">وجد احتياط</td><td>نوع الاحتياطي</td><td>ملاحظة</td></tr>");
+                        str.Append(@"<tr><td>احتياطي</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(TextValue[I])) + @">وجد احتياط</td><td>نوع الاحتياطي</td><td>ملاحظة</td></tr>");
                     }
                     str.Append(@"<tr><td>احتياطي</td><td>وجد احتياط</td><td>نوع الاحتياطي</td><td>ملاحظة</td></tr>");
                 }
@@ -44,7 +44,7 @@ namespace GalsaVia.Printing
                 str.Append(@"<tr><td>خدمة فرعية</td>");
                 for (int i = 0; i < Services[0].Length; i++)
                 {
-                    str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[i]) + @"</td>");
+                    str.Append(@"<td>" + PersianFormatting.PersianFormatter.LocalizeDigits(item[i]) + @"</td>");
                 }
                 str.Append(@"</tr>");
             }
@@ -53,10 +53,10 @@ namespace GalsaVia.Printing
                 int cnTotal = TextService.Length - 1;
                 if (TCount - cnTotal > 0)
                 {
-                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextService[0])) + @"</td><td>ملاحظة</td></tr>");
+                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal).ToString() + @"</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(TextService[0])) + @"</td><td>ملاحظة</td></tr>");
                     for (int I = 1; I < TextService.Length; I++)
                     {
-                        str.Append(@"<tr><td>خدمه اضافيه</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextService[I])) + @"</td><td>اسم الخدمة</td><td>ملاحظة</td></tr>");
+                        str.Append(@"<tr><td>خدمه اضافيه</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(TextService[I])) + @"</td><td>اسم الخدمة</td><td>ملاحظة</td></tr>");
                     }
                     str.Append(@"</tr>");
                 }
@@ -66,10 +66,10 @@ namespace GalsaVia.Printing
                 int cnTotal = hasValues.Length - 1;
                 if (TCount-cnTotal>0)
                 {
-                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal - 1).ToString() + @"</td><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(hasValues[0])) + @">وجد خدمات اضافيه</td><td>ملاحظة</td></tr>");
+                    str.Append(@"<tr><td>خدمه اضافيه</td><td>" + (TCount - cnTotal - 1).ToString() + @"</td><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(hasValues[0])) + @">وجد خدمات اضافيه</td><td>ملاحظة</td></tr>");
                     for (int I = 1; I < hasValues.Length; I++)
                     {
-                        str.Append(@"<tr><td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(hasValues[I])) + @">خدمه اضافيه</td><td></td><td>استرجاع أموال</td><td>ملاحظة</td></tr>");
+                        str.Append(@"<tr><td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(hasValues[I])) + @">خدمه اضافيه</td><td></td><td>استرجاع أموال</td><td>ملاحظة</td></tr>");
                     }
                     str.Append(@"</tr>");
                 }
@@ -81,7 +81,7 @@ namespace GalsaVia.Printing
                 string Tel_Address = "";
                 if (EasyInfo.Tel == 3)
                 {
-                    Tel_Address += @"<td " + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(EasyInfo.TelText)) + @"</td>";
+                    Tel_Address += @"<td " + FormatText(fonts[1], PersianFormatting.PersianFormatter.LocalizeDigits(EasyInfo.TelText)) + @"</td>";
                 }
                 if (EasyInfo.Address == 3)
                 {
@@ -118,17 +118,17 @@ namespace GalsaVia.Printing
             }
             int Count = TextHeader.Length;
             str.Append(@"<tr> <td class=""center""" + GetFontStyle(fonts[4]) + @">بيان الفاتورة</td></tr>");
-            str.Append(@"<tr><td colspan=""" + Count + @""" class=""center""" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Name)) + @"</td></tr>");
+            str.Append(@"<tr><td colspan=""" + Count + @""" class=""center""" + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(Name)) + @"</td></tr>");
             str.Append(@"<tr>");
             foreach (string item in TextHeader)
             {
-                str.Append(@"<td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item)) + @"</td>");
+                str.Append(@"<td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(item)) + @"</td>");
             }
             str.Append(@"</tr>");
             str.Append(@"<tr>");
             foreach (string item in TextValue)
             {
-                str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item) + @"</td>");
+                str.Append(@"<td>" + PersianFormatting.PersianFormatter.LocalizeDigits(item) + @"</td>");
             }
             str.Append(@"</tr>");
             if (Services != null)
@@ -138,22 +138,22 @@ namespace GalsaVia.Printing
                 if (Services.Count > 0)
                 {
                     str.Append(@"<tr>");
-                    str.Append(@"<td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(haVaLu[0])) + @"</td>");
-                    str.Append(@"<td colspan='" + (Count - 2) + @"'" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(haVaLu[1])) + @"</td>");
-                    str.Append(@"<td " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(haVaLu[2])) + @"</td>");
+                    str.Append(@"<td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(haVaLu[0])) + @"</td>");
+                    str.Append(@"<td colspan='" + (Count - 2) + @"'" + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(haVaLu[1])) + @"</td>");
+                    str.Append(@"<td " + FormatText(fonts[3], PersianFormatting.PersianFormatter.LocalizeDigits(haVaLu[2])) + @"</td>");
                     str.Append(@"</tr>");
                     foreach (string[] item in Services)
                     {
                         str.Append(@"<tr>");
-                        str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[0]) + @"</td>");
-                        str.Append(@"<td colspan='" + (Count - 2) + @"'>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[1]) + @"</td>");
-                        str.Append(@"<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(item[2]) + @"</td>");
+                        str.Append(@"<td>" + PersianFormatting.PersianFormatter.LocalizeDigits(item[0]) + @"</td>");
+                        str.Append(@"<td colspan='" + (Count - 2) + @"'>" + PersianFormatting.PersianFormatter.LocalizeDigits(item[1]) + @"</td>");
+                        str.Append(@"<td>" + PersianFormatting.PersianFormatter.LocalizeDigits(item[2]) + @"</td>");
                         str.Append(@"</tr>");
                     }
                 }
                 else
                 {
-                    str.Append(@"<tr><td colspan='" + Count + @"'>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits("لم يتم توجيد خدمات فرعيه") + @"</td></tr>");
+                    str.Append(@"<tr><td colspan='" + Count + @"'>" + PersianFormatting.PersianFormatter.LocalizeDigits("لم يتم توجيد خدمات فرعيه") + @"</td></tr>");
                 }
             }
             str.Append(@"<tr><td>الخدمة الرئيسية</td>");
@@ -161,7 +161,7 @@ namespace GalsaVia.Printing
             str.Append(@"<tr><td " + FormatText(fonts[3], @"قيمه الخدمة") + @"</td>");
             str.Append(@"</tr>");
             str.Append(@"<tr><td></td>");
-            str.Append(@"<td colspan='" + (Count - 1) + @"'>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(TextService.Replace(" ", "")) + @"</td></tr>");
+            str.Append(@"<td colspan='" + (Count - 1) + @"'>" + PersianFormatting.PersianFormatter.LocalizeDigits(TextService.Replace(" ", "")) + @"</td></tr>");
             str.Append(@"<tr></tr>");
             str.Append(@"</tr>");
             str.Append(@"</tbody>");
@@ -179,8 +179,8 @@ namespace GalsaVia.Printing
             System.Drawing.Font[] EasyFrom;
             Templight.Append(GetReportHeader(false, out EasyFrom, out GetTel));
             Templight.Append(@"<tr> <td colspan=""2"" class=""center""" + GetFontStyle(EasyFrom[4]) + @">بيان الفاتورة</th></tr>");
-            Templight.Append(@"<tr><td class='center'" + FormatText(fonts[0], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Servchaser)) + @"</td>");
-            Templight.Append(@"<td class='center'" + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(str.Replace(" ", ""))) + @"</td></tr>");
+            Templight.Append(@"<tr><td class='center'" + FormatText(fonts[0], PersianFormatting.PersianFormatter.LocalizeDigits(Servchaser)) + @"</td>");
+            Templight.Append(@"<td class='center'" + FormatText(fonts[1], PersianFormatting.PersianFormatter.LocalizeDigits(str.Replace(" ", ""))) + @"</td></tr>");
             Templight.Append(@"<tr><td colspan='2'>يمكنك التحصيل عن طريق الدليل أعلى الفاتورة</td>");
             Templight.Append(@"</tr>");
             Templight.Append(@"</tbody>");

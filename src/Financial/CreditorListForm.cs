@@ -2,7 +2,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -11,7 +11,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code.Utility;
 using ValdaLor.Forms.ViewerForms;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Financial
 {

@@ -232,7 +232,7 @@ namespace GalsaVia.Framework
             personList = Person.GetList(groupID, tsbType.Text);
             listView1.SetObjects(personList);
 
-            statusCount.Text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(personList.Count.ToString());
+            statusCount.Text = PersianFormatting.PersianFormatter.ToPersianDigits(personList.Count.ToString());
 
             if (Spec.Software != Softwares.Queue && Spec.Software != Softwares.Club && Spec.Software != Softwares.Fitness)
             {

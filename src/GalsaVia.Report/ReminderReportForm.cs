@@ -6,7 +6,7 @@ using ValdaLor.Code;
 using ValdaLor.Forms;
 using ValdaLor.Helpers;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

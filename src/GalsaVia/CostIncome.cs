@@ -92,7 +92,7 @@ namespace GalsaVia
 		public static List<CostIncome> GetList(int year, int month)
 		{
 			DateTime? from, to;
-			wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange(year, month, out from, out to);
+			PersianFormatting.PersianFormatter.GetPersianMonthRange(year, month, out from, out to);
 
 			var list = new List<CostIncome>();
 			ValdaLor.Code.Utils.OpenConnection();

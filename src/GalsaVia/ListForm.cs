@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using CustomShow = ValdaLor.Classes.CustomShow;
 using CustomSort = ValdaLor.Classes.CustomSort;
 

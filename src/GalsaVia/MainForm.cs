@@ -213,7 +213,7 @@ this.Text=("قبض الکترونیک / شرکت نمونه")+Spec.SoftwareNameF
         }
         public void ChangeDate()
         {
-            lblDate.Text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianAbbrevName((DateTime.Today)) + ("|") + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetGregorianAbbrevName(DateTime.Today);
+            lblDate.Text = PersianFormatting.PersianFormatter.GetPersianAbbrevName((DateTime.Today)) + ("|") + PersianFormatting.PersianFormatter.GetGregorianAbbrevName(DateTime.Today);
         }
         private void SetSoftwareLogo()
         {

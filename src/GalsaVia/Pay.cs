@@ -8,7 +8,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
 using GalsaVia;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 using GalsaVia.Data;
 namespace GalsaVia

@@ -67,7 +67,7 @@ namespace GalsaVia
 			this.Name = year.ToString() + "-" + month.ToString("00");
 			Year = year;
 			Month = month;
-			this.Name = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetMonthName(Month.ToString()) + " " + Year.ToString();
+			this.Name = PersianFormatting.PersianFormatter.GetMonthName(Month.ToString()) + " " + Year.ToString();
 			var pc = new System.Globalization.PersianCalendar();
 			Date = month >= 12 ? new DateTime(year + 1, 1, 1, pc) : new DateTime(year, month + 1, 1, pc);
 			Date = Date.AddDays(-1);

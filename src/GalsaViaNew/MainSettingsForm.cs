@@ -99,22 +99,22 @@ namespace ValdaLor.Forms
         {
             if (Info.NumberLanguage == 1)
             {
-                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(a).Replace('/', '.');
+                return PersianFormatting.PersianFormatter.ToPersianDigits(a).Replace('/', '.');
             }
             else
             {
-                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToEnglishDigits(a).Replace('.', '/');
+                return PersianFormatting.PersianFormatter.ToEnglishDigits(a).Replace('.', '/');
             }
         }
         private string TextChanger(string a)
         {
             if (Info.NumberLanguage == 1)
             {
-                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(a);
+                return PersianFormatting.PersianFormatter.ToPersianDigits(a);
             }
             else
             {
-                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToEnglishDigits(a);
+                return PersianFormatting.PersianFormatter.ToEnglishDigits(a);
             }
         }
         private string DateChanger(DateTime a)
@@ -125,7 +125,7 @@ namespace ValdaLor.Forms
             }
             else
             {
-                return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(a);
+                return PersianFormatting.PersianFormatter.ToPersianDate(a);
             }
         }
 

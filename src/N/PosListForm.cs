@@ -6,7 +6,7 @@ using GalsaVia.Helpers;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Framework
 {

@@ -11,7 +11,7 @@ using GalsaVia.Backup;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Data
 {

@@ -53,11 +53,11 @@ namespace GalsaVia
                 switch (dateType)
                 {
                     case 0:
-                        result[i].text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(result[i].date); break;
+                        result[i].text = PersianFormatting.PersianFormatter.ToPersianDate(result[i].date); break;
                     case 1:
-                        result[i].text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(result[i].month); break;
+                        result[i].text = PersianFormatting.PersianFormatter.MonthPeriodName(result[i].month); break;
                     case 2:
-                        result[i].text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.SeasonPeriodName(result[i].season); break;
+                        result[i].text = PersianFormatting.PersianFormatter.SeasonPeriodName(result[i].season); break;
                     case 3:
                         result[i].text = result[i].year.ToString(); break;
                 }
@@ -73,9 +73,9 @@ namespace GalsaVia
             {
                 date = (DateTime)rd["FinDate"],
                 amount = (double)rd["amount"],
-                month = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearMonth((DateTime)rd["FinDate"]),
-                season = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearSeason((DateTime)rd["FinDate"]),
-                year = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYear((DateTime)rd["FinDate"])
+                month = PersianFormatting.PersianFormatter.GetPersianYearMonth((DateTime)rd["FinDate"]),
+                season = PersianFormatting.PersianFormatter.GetPersianYearSeason((DateTime)rd["FinDate"]),
+                year = PersianFormatting.PersianFormatter.GetPersianYear((DateTime)rd["FinDate"])
             };
         }
     }

@@ -59,7 +59,7 @@ namespace GalsaVia.Tests
 
         private static string Amount(double price)
         {
-            return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(ValdaLor.Code.Utils.ToNumberString(price, true));
+            return PersianFormatting.PersianFormatter.LocalizeDigits(ValdaLor.Code.Utils.ToNumberString(price, true));
         }
 
         // Answers Yes to the question the window asks.

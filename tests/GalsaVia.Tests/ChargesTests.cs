@@ -319,7 +319,7 @@ namespace GalsaVia.Tests
                 Assert.True(list.Enabled);
                 // the last bill is laid out as the first: its amount in words
                 Control browser = Field<Control>(list, "_HtmlBrowser");
-                Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(((ChargePrint)view.SelectedObjects[bills.Count - 1]).Price), (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
+                Assert.Contains(PersianFormatting.PersianFormatter.MoneyToWords(((ChargePrint)view.SelectedObjects[bills.Count - 1]).Price), (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
             }
             // the cups-pdf queue writes a file a page
             for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0) < printed + 3; i++)
@@ -379,8 +379,8 @@ namespace GalsaVia.Tests
                     Pump();
                     Control browser = Field<Control>(slip, "webBrowser1");
                     string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
-                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(125000, true)), html);
-                    Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(125000), html);
+                    Assert.Contains(PersianFormatting.PersianFormatter.LocalizeDigits(Utils.ToNumberString(125000, true)), html);
+                    Assert.Contains(PersianFormatting.PersianFormatter.MoneyToWords(125000), html);
                 }
         }
 

@@ -211,8 +211,8 @@ namespace GalsaVia.Tests
             int type = CostTypeCharge.Insert(new CostTypeCharge(0, "هزینه برگه") { For = "مالک", Included = "همه واحدها", DividedBY = "ثابت", Desc = "" });
             int id = CostCharge.Insert(new CostCharge(0, "") { CostTypeInfo = new CostTypeCharge(type, ""), Date = DateTime.Today, Price = 350000, Desc = "", ConsiderInCharge = false });
             string html = Slip(id, PrintTypes.A4, FinanceTypes.Cost);
-            Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(Utils.ToNumberString(350000, true)), html);
-            Assert.DoesNotContain(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits("350000"), html);
+            Assert.Contains(PersianFormatting.PersianFormatter.LocalizeDigits(Utils.ToNumberString(350000, true)), html);
+            Assert.DoesNotContain(PersianFormatting.PersianFormatter.LocalizeDigits("350000"), html);
         }
 
         [Fact]

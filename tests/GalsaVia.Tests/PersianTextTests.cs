@@ -1,6 +1,6 @@
 using System;
 using GalsaVia.Tools;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using Xunit;
 
 namespace GalsaVia.Tests

@@ -48,7 +48,7 @@ namespace GalsaVia.Tests
 
         private static string Fa(DateTime date)
         {
-            return wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(date));
+            return PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.ToPersianDate(date));
         }
 
         [Fact]

@@ -194,7 +194,7 @@ namespace GalsaVia.Tests
 
                 Assert.Equal(2, Rows(form).Count);
                 Assert.Contains("علی ساکن گزارش", html);
-                Assert.Contains(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits("09121112233"), html);
+                Assert.Contains(PersianFormatting.PersianFormatter.ToPersianDigits("09121112233"), html);
                 Assert.DoesNotContain("مالک گزارش", html);
                 Assert.DoesNotContain("ساکن بیرون گزارش", html);
                 Assert.Contains(Fa(25000), html);
@@ -213,7 +213,7 @@ namespace GalsaVia.Tests
         // A charge of a Persian month, dated the month's last day, billing the unit's tenant the price.
         private static int Charge(int year, int month, Home home, Person tenant, double price)
         {
-            DateTime end = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthEnd(year, month);
+            DateTime end = PersianFormatting.PersianFormatter.GetPersianMonthEnd(year, month);
             string d = "#" + end.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
             int charge = Add("Charge", "[Name], [Year], [Month], [Date], DeclareDate, PaymentDeadline", "'شارژ', " + year + ", " + month + ", " + d + ", " + d + ", " + d);
             Add("ChargeDetails", "ChargeID, HomeID, TenantID, OwnerID, Price", charge + ", " + home.ID + ", " + tenant.ID + ", 0, " + (-price));
@@ -259,7 +259,7 @@ namespace GalsaVia.Tests
                 // the totals row: persons, area, parkings, fixed charges, each under its column
                 string[] totals = System.Text.RegularExpressions.Regex.Split(html.Substring(html.LastIndexOf("trHead")), "<[^>]*>")
                     .Select(s => s.Trim()).Where(s => s != "" && !s.Contains("\"")).ToArray();
-                Assert.Equal(new[] { "7", "0", "2" }.Select(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits), totals.Skip(1).Take(3));
+                Assert.Equal(new[] { "7", "0", "2" }.Select(PersianFormatting.PersianFormatter.LocalizeDigits), totals.Skip(1).Take(3));
             }
         }
 
@@ -435,7 +435,7 @@ namespace GalsaVia.Tests
             {
                 string html = Run(form, DateTime.Today, DateTime.Today);
                 Assert.Contains("<td>" + ValdaLor.Classes.User.CurrentUser.UserName + "</td>", html);
-                Assert.Contains("<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(all.ToString()) + "</td>", html);
+                Assert.Contains("<td>" + PersianFormatting.PersianFormatter.ToPersianDigits(all.ToString()) + "</td>", html);
             }
             using (var form = new BackupReportForm())
             {
@@ -506,7 +506,7 @@ namespace GalsaVia.Tests
                 string chart = Run(form, new DateTime(2042, 4, 1), new DateTime(2042, 7, 31));
 
                 Assert.Contains("var chartMode = 'Column'", chart);
-                Assert.Contains("<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianYearMonth(new DateTime(2042, 4, 25)))) + "</td><td>100000</td>", chart);
+                Assert.Contains("<td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.MonthPeriodName(PersianFormatting.PersianFormatter.GetPersianYearMonth(new DateTime(2042, 4, 25)))) + "</td><td>100000</td>", chart);
                 Assert.Contains("<td>50000</td>", chart);
                 Assert.Contains("<td>70000</td>", chart);
                 Assert.DoesNotContain("<td>9</td>", chart);

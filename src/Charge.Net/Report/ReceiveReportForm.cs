@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

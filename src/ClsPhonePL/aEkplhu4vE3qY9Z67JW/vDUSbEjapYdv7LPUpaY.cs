@@ -11,7 +11,7 @@ using System.Threading;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using ValdaLor.Controls;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using System.Collections.Generic;
 using otsthTp1p1UUnKxfFk9;
 using zRbi5XQQ4iBi7JjMjua;

@@ -25,7 +25,7 @@ using Microsoft.Win32;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using GalsaVia.About;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace ValdaLor.Code
 {

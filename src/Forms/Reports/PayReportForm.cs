@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using ValdaLor.Forms;
 using ValdaLor.Controls;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using ValdaLor.Code;
 using GalsaVia.Helpers;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GalsaVia.Data;
 using ValdaLor.Code;
 using ValdaLor.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Backup
 {

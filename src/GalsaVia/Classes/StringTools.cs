@@ -85,7 +85,7 @@ namespace ValdaLor.Classes
         {
             StringBuilder retString = new StringBuilder(str.Length);
 
-            retString.Append(System.Text.RegularExpressions.Regex.Replace(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToEnglishDigits(str.Trim()), @"[^0\-/+1-9]", ""));
+            retString.Append(System.Text.RegularExpressions.Regex.Replace(PersianFormatting.PersianFormatter.ToEnglishDigits(str.Trim()), @"[^0\-/+1-9]", ""));
             if (retString.Length > 0 && retString[retString.Length - 1] == '-')
             {
                 retString.Remove(retString.Length - 1, 1);

@@ -13,7 +13,7 @@ namespace GalsaVia.Evidence
     using ValdaLor.Controls;
     using ValdaLor.Forms;
     using UJubfhP6RQOiO5EMvol8;
-    using wKdtDsCq8ZTpLPrlrjV;
+    using PersianFormatting;
 
     public class TransferListForm : ListForm
     {

@@ -67,7 +67,7 @@ namespace GalsaVia.Financial
             };
             PayList = Pay.GetList(filter);
             listView1.SetObjects(PayList);
-            statusCount.Text = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(PayList.Count.ToString());
+            statusCount.Text = PersianFormatting.PersianFormatter.ToPersianDigits(PayList.Count.ToString());
             Double s = PayList.Sum(x => x.Price);
             statusSum.Text = s == 0 ? "" : Localization.Language["SumPriceString"] + Utils.ToNumberString(s, true) +
                              CurrencyLabel.Currency;

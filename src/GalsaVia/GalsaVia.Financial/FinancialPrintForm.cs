@@ -360,7 +360,7 @@ namespace GalsaVia.Financial
                 case FinanceTypes.Fund:
                 case FinanceTypes.Harvest:
                 case FinanceTypes.Wage:
-                    conversionText = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.Conversion(reader["Bank"].ToString(), reader["Amount"].ToString(), reader["Weight"].ToString(), reader["Karat"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
+                    conversionText = PersianFormatting.PersianFormatter.Conversion(reader["Bank"].ToString(), reader["Amount"].ToString(), reader["Weight"].ToString(), reader["Karat"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
                     break;
 
                 case FinanceTypes.Cost:
@@ -373,7 +373,7 @@ namespace GalsaVia.Financial
 
                 case FinanceTypes.PayLoan:
                 case FinanceTypes.ReceivedLoan:
-                    conversionText = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.Conversion(reader["Money"].ToString(), reader["Karat"].ToString(), reader["Weight"].ToString(), reader["Tag"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
+                    conversionText = PersianFormatting.PersianFormatter.Conversion(reader["Money"].ToString(), reader["Karat"].ToString(), reader["Weight"].ToString(), reader["Tag"].ToString(), this._mode == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.Fonts);
                     break;
             }
             string stateText = "";
@@ -396,9 +396,9 @@ namespace GalsaVia.Financial
             {
                 stateText = "خط اعتماد";
             }
-            string amountWords = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(double.Parse(reader[this._mainTable + "NumberConversion"].ToString()));
+            string amountWords = PersianFormatting.PersianFormatter.MoneyToWords(double.Parse(reader[this._mainTable + "NumberConversion"].ToString()));
             this._items.Add(this.ChkShowKarat.Checked ? reader[this._detailTable + "Number"].ToString() : "");
-            this._items.Add(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + "Date"].ToString())));
+            this._items.Add(PersianFormatting.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + "Date"].ToString())));
             this._items.Add(conversionText);
             if (this._type == FinanceTypes.Transfer)
             {
@@ -448,7 +448,7 @@ namespace GalsaVia.Financial
                 this._headItems.Add(@"عنوان*" + this._totalRow);
                 this._items.Add(reader[this._detailTable + "OwnerName"].ToString());
                 this._headItems.Add(this._field2);
-                this._items.Add(this.ChkShowAmount.Checked ? wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + this._field2].ToString())) : "");
+                this._items.Add(this.ChkShowAmount.Checked ? PersianFormatting.PersianFormatter.LocalizeDate(DateTime.Parse(reader[this._mainTable + this._field2].ToString())) : "");
                 this._headItems.Add(@"خط اعتماد*");
                 this._items.Add(this.ChkShowBank.Checked ? reader["CreditLine"].ToString() : "");
             }

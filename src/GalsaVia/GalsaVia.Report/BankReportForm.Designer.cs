@@ -10,7 +10,7 @@ namespace GalsaVia.Report {
     using ValdaLor.Code;
     using ValdaLor.Controls.Design;
     using ValdaLor.Forms;
-    using wKdtDsCq8ZTpLPrlrjV;
+    using PersianFormatting;
     public class BankReportForm : ValdaLor.Forms.ReportForm {
         ToolStripSeparator toolStripSeparator1;
         ValdaLor.Controls.ToolStripCheckBox tschkChart;

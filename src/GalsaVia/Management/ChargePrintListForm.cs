@@ -121,7 +121,7 @@ namespace GalsaVia.Management
             if (YmNameCbx.SelectedIndex < 0) return;
             _Charge = Charge.Get(_YearMonths[YmNameCbx.SelectedIndex].ID);
             if (_Charge == null) { PrintTst.Enabled = SaleTst.Enabled = false; return; }
-            _BillTitle = "【" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(_Charge.Month.ToString()) + "月" + _Charge.Year.ToString();
+            _BillTitle = "【" + PersianFormatting.PersianFormatter.LocalizeDigits(_Charge.Month.ToString()) + "月" + _Charge.Year.ToString();
             int ymid = _YearMonths[YmNameCbx.SelectedIndex].ID;
             string[] bitymid = new string[] { "", "拆", "拆以外" };
             string wztype = WZTypeCbx.SelectedIndex < 0 ? "" : bitymid[WZTypeCbx.SelectedIndex];
@@ -248,7 +248,7 @@ namespace GalsaVia.Management
             List<List<EntryItem>> lt = new List<List<EntryItem>>() { new List<EntryItem>() };
             var cp = listView1.SelectedObjects[i] as ChargePrint;
             PrintTypes pt = Utils.DisplayData.PaperSize == 1 ? PrintTypes.Normal : PrintTypes.Thermal;
-            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(_Charge.PaymentDeadline), cp.PriceText };
+            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, PersianFormatting.PersianFormatter.LocalizeDate(_Charge.PaymentDeadline), cp.PriceText };
             bool isOwner = cp.PersonInfo.Type == "مالک";
             int j = 0;
             lt.Add(new List<EntryItem>());
@@ -319,15 +319,15 @@ namespace GalsaVia.Management
             if (sc.FactorAmountLetter == 2)
             {
                 lt.Add(new List<EntryItem>());
-                lt[j++].Add(new EntryItem((pt == PrintTypes.Thermal ? "" : "[") + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(Math.Abs(cp.Price)) + "]" + CurrencyLabel.Currency, EntryStyle.Title, 6));
+                lt[j++].Add(new EntryItem((pt == PrintTypes.Thermal ? "" : "[") + PersianFormatting.PersianFormatter.MoneyToWords(Math.Abs(cp.Price)) + "]" + CurrencyLabel.Currency, EntryStyle.Title, 6));
             }
             //打印余额
             if (sc.FactorDebtor == 2)
             {
                 var cr = DebtorCreditor.GetList(cp.PersonInfo.ID, 0)[0];
                 string v, rmb;
-                if (cr.SumAll < 0) { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true); rmb = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency; }
-                else { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true) + (pt == PrintTypes.Thermal ? "" : "］"); rmb = wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MoneyToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency + "］"; }
+                if (cr.SumAll < 0) { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true); rmb = PersianFormatting.PersianFormatter.MoneyToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency; }
+                else { v = Utils.ToNumberString(Math.Abs(cr.SumAll), true) + (pt == PrintTypes.Thermal ? "" : "］"); rmb = PersianFormatting.PersianFormatter.MoneyToWords(Math.Abs(cr.SumAll)) + "元" + CurrencyLabel.Currency + "］"; }
                 if (sc.FactorDebtor == 2)
                 {
                     lt.Add(new List<EntryItem>());
@@ -364,7 +364,7 @@ namespace GalsaVia.Management
         private void DoPrint(int i)
         {
             var cp = listView1.SelectedObjects[i] as ChargePrint;
-            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(_Charge.PaymentDeadline), cp.PriceText };
+            string[] data = new string[] { cp.HomeInfo.Block, cp.HomeInfo.Floor, cp.HomeInfo.No, cp.PersonInfo.Name, PersianFormatting.PersianFormatter.LocalizeDate(_Charge.PaymentDeadline), cp.PriceText };
             bool isOwner = cp.PersonInfo.Type == "مالک";
             if (TsgbFenShu.Checked)
             {

@@ -10,7 +10,7 @@ using ValdaLor.Forms;
 using ValdaLor.Helpers;
 using ValdaLor.Reporting;
 using ValdaLor.TableModels;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using GalsaVia.Helpers;
 
 namespace GalsaVia.Report

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ValdaLor.Code.Controls;
 using ValdaLor.Databases;
 using ValdaLor.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

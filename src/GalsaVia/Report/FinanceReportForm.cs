@@ -13,7 +13,7 @@ using static ValdaLor.Classes.Constants;
 using static ValdaLor.Classes.Constants;
 using System.Collections.Generic;
 using System.Linq;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using GalsaVia.Helpers;
 
 namespace GalsaVia.Report

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.DateTimeCode;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

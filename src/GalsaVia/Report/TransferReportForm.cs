@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

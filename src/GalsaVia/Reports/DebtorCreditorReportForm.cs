@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using GalsaVia.Helpers;
 
 namespace GalsaVia.Report

@@ -26,7 +26,7 @@ namespace ValdaLor.SettingsUC
         {
             parentForm = parent;
             dInfo = parentForm.Info;
-            lblSample.Text = "المطور : سالم الراشد     -     " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(DateTime.Today) + " - " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetLongQamariDate(DateTime.Today);
+            lblSample.Text = "المطور : سالم الراشد     -     " + PersianFormatting.PersianFormatter.ToPersianDate(DateTime.Today) + " - " + PersianFormatting.PersianFormatter.GetLongQamariDate(DateTime.Today);
             cboFont.SelectedIndex = ValdaLor.Code.Utils.DisplayData.SoftwareFontIndex;
             ReleaseBackroundImage();
             try

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ValdaLor.AnalogClock;
 using ValdaLor.Classes;
 using ValdaLor.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Tools
 {

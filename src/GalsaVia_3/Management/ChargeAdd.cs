@@ -149,7 +149,7 @@ namespace GalsaVia.Management
             if (id == 0)
                 txtName.Text = cbMonth.Text + " ماه " + cbYear.Text;
             DateTime? dtCurDate, dtEndDate;
-            wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange(int.Parse(cbYear.Text), cbMonth.SelectedIndex + 1, out dtCurDate, out dtEndDate);
+            PersianFormatting.PersianFormatter.GetPersianMonthRange(int.Parse(cbYear.Text), cbMonth.SelectedIndex + 1, out dtCurDate, out dtEndDate);
             this.dateStart.Value = dtEndDate;
         }
         private void btnClose_Click(object sender, EventArgs e)
@@ -193,7 +193,7 @@ namespace GalsaVia.Management
                 pf.ProgressMax = chargeDetails.Length;
                 int chargeID = Charge.Insert(c);
                 DateTime? d1, d2;
-                wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
+                PersianFormatting.PersianFormatter.GetPersianMonthRange((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
                 CostCharge.DeleteFixedCharge(d1.Value, d2.Value);
                 int costID = 0;
                 if (chkCost.Checked)
@@ -397,7 +397,7 @@ namespace GalsaVia.Management
             if (this.chkCost.Checked)
             {
                 DateTime? d1, d2;
-                wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
+                PersianFormatting.PersianFormatter.GetPersianMonthRange((int)cbYear.SelectedItem, this.cbMonth.SelectedIndex + 1, out d1, out d2);
                 costIncomes.Add(new CostIncome(-1, GalsaVia.Resource.OtherFees)
                 {
                     Type = "هزینه",

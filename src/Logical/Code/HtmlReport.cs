@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace ValdaLor.Code
 {

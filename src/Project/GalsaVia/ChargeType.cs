@@ -58,7 +58,7 @@ namespace GalsaVia
         public static List<ChargeType> GetList(int year, int month)
         {
             DateTime? startDate, endDate;
-            wKdtDsCq8ZTpLPrlrjV.PersianFormatter.GetPersianMonthRange(year, month, out startDate, out endDate);
+            PersianFormatting.PersianFormatter.GetPersianMonthRange(year, month, out startDate, out endDate);
 
             var list = new List<ChargeType>();
             Utils.OpenConnection();

@@ -12,7 +12,7 @@ using ValdaLor;
 using ValdaLor.Forms;
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Backup {
     public class WebBackupLoadingForm : LocalForm {

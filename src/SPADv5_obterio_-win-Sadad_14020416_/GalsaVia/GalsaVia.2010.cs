@@ -70,7 +70,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                 html.Append(ncWP2P1Ak3f(-1210544423 ^ -1210516583) + titleStyle + ncWP2P1Ak3f(~-1834898174 ^ 1834887079) + pageStyle + ncWP2P1Ak3f(1338190274 << 6 ^ -255195532) + dateColor + ncWP2P1Ak3f(~-2131818064 ^ 2131788111));
                 if (display.PrintDate == 2)
                 {
-                    html.Append(ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2013793080) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(System.DateTime.Today)) + ncWP2P1Ak3f(421882246 ^ 421863082) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(System.DateTime.Now.ToString(ncWP2P1Ak3f(1041906418 ^ 1041911246))));
+                    html.Append(ncWP2P1Ak3f(unchecked(-744926958 + -1536218338) ^ 2013793080) + PersianFormatting.PersianFormatter.LocalizeDigits(PersianFormatting.PersianFormatter.LocalizeDate(System.DateTime.Today)) + ncWP2P1Ak3f(421882246 ^ 421863082) + PersianFormatting.PersianFormatter.LocalizeDigits(System.DateTime.Now.ToString(ncWP2P1Ak3f(1041906418 ^ 1041911246))));
                 }
                 html.Append(ncWP2P1Ak3f(403159576 ^ 403164414));
             }
@@ -98,7 +98,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                     string contactInfo = "";
                     if (display.Tel == 3)
                     {
-                        contactInfo = contactInfo + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(display.TelText)) + ncWP2P1Ak3f(-1707417805 ^ -1707431905);
+                        contactInfo = contactInfo + FormatText(fonts[1], PersianFormatting.PersianFormatter.LocalizeDigits(display.TelText)) + ncWP2P1Ak3f(-1707417805 ^ -1707431905);
                     }
                     if (display.Address == 3)
                     {
@@ -117,7 +117,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                     }
                     html.Append(ncWP2P1Ak3f(-(-2135197620) ^ 2135226494) + dateColor + ncWP2P1Ak3f(-1355624293 + 1888212877 ^ 532555900) + pageStyle + ncWP2P1Ak3f(201090158 ^ 201122846));
                     html.Append(ncWP2P1Ak3f(1655537906 ^ 1655505012));
-                    html.Append(ncWP2P1Ak3f(-1293007837 << 4 ^ 786744110) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(System.DateTime.Now.ToString(ncWP2P1Ak3f(-(1919101810) ^ -1919114318))) + ncWP2P1Ak3f(unchecked(-2124971962 - 1142108187) ^ 1027920143) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(System.DateTime.Today)));
+                    html.Append(ncWP2P1Ak3f(-1293007837 << 4 ^ 786744110) + PersianFormatting.PersianFormatter.LocalizeDigits(System.DateTime.Now.ToString(ncWP2P1Ak3f(-(1919101810) ^ -1919114318))) + ncWP2P1Ak3f(unchecked(-2124971962 - 1142108187) ^ 1027920143) + PersianFormatting.PersianFormatter.LocalizeDigits(PersianFormatting.PersianFormatter.LocalizeDate(System.DateTime.Today)));
                     html.Append(ncWP2P1Ak3f(1748277752 >> 2 ^ 437091642));
                 }
                 html.Append(ncWP2P1Ak3f(-(470301112) ^ -470333686) + pageStyle + ncWP2P1Ak3f(394231522 ^ 394263776));
@@ -133,7 +133,7 @@ namespace p8GhrBDDn8T2dgSpmkE
                     string contactInfo = "";
                     if (display.Tel == 3)
                     {
-                        contactInfo = contactInfo + FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(display.TelText)) + ncWP2P1Ak3f(-1396983271 ^ -1396978379);
+                        contactInfo = contactInfo + FormatText(fonts[1], PersianFormatting.PersianFormatter.LocalizeDigits(display.TelText)) + ncWP2P1Ak3f(-1396983271 ^ -1396978379);
                     }
                     if (display.Address == 3)
                     {
@@ -283,11 +283,11 @@ namespace p8GhrBDDn8T2dgSpmkE
                         if (cell.srcDthBRgo() != "")
                         {
                             html.Append(ncWP2P1Ak3f(1338190274 << 6 ^ -255165058) + cell.srcDthBRgo() + ncWP2P1Ak3f((-1355624293 + 1888212877) ^ 532602862));
-                            html.Append(FormatText(fonts[cell.S0jD0ckTPP()], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(cell.Text)));
+                            html.Append(FormatText(fonts[cell.S0jD0ckTPP()], PersianFormatting.PersianFormatter.LocalizeDigits(cell.Text)));
                         }
                         else
                         {
-                            html.Append(ncWP2P1Ak3f(1802371010 ^ 1802340356) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(cell.Text));
+                            html.Append(ncWP2P1Ak3f(1802371010 ^ 1802340356) + PersianFormatting.PersianFormatter.LocalizeDigits(cell.Text));
                         }
                         html.Append(ncWP2P1Ak3f((199907608 - 1441315522) ^ -1241388880));
                     }

@@ -76,8 +76,8 @@ namespace GalsaVia.Print
 			html.Append("<td nowrap=\"nowrap\" align=\"" + fontAlign + "\" class=\"" + orient + "\" style=\"" + fontDate + "\">");
 			if (dip.PrintDate == 2)
 			{
-				html.Append("&nbsp;" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(DateTime.Today)) 
-					+ " " + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(DateTime.Now.ToString("HH:mm")));
+				html.Append("&nbsp;" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.LocalizeDate(DateTime.Today)) 
+					+ " " + PersianFormatting.PersianFormatter.ToPersianDigits(DateTime.Now.ToString("HH:mm")));
 			}
 			html.Append("</td></tr></table></td></tr>");
 			html.Append("</thead><tbody>");
@@ -95,7 +95,7 @@ namespace GalsaVia.Print
 			html.Append("<tr><td>");
 			html.Append(GetFontCss(fonts[4]));
 			html.Append("</td></tr>");
-			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
+			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], PersianFormatting.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr><td>&nbsp;</td></tr>");
 			//Rows
 			html.Append(ChartRows(titleColumn, chart, chartMode, chartType, portrait));
@@ -105,7 +105,7 @@ namespace GalsaVia.Print
 				string footer = "";
 				if (dip.Tel == 3)
 				{
-					footer += FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
+					footer += FormatText(fonts[1], PersianFormatting.PersianFormatter.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
 				}
 				if (dip.Address == 3)
 				{
@@ -130,11 +130,11 @@ namespace GalsaVia.Print
 			int col = titleColumn.Count;
 			html.Append("<tr><td>" + GetFontCss(fonts[4]) + "</td></tr>");
 			html.Append("<tr><td><table width=\"100%\">");
-			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
+			html.Append("<tr bgcolor=\"" + col.ToString() + "\"><td align=\"center\">" + FormatText(fonts[3], PersianFormatting.PersianFormatter.ToPersianDigits(title)) + "</td></tr>");
 			html.Append("<tr>");
 			foreach (string title_title in titleColumn)
 			{
-				html.Append("<th align=\"center\">" + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(title_title)) + "</th>");
+				html.Append("<th align=\"center\">" + FormatText(fonts[3], PersianFormatting.PersianFormatter.ToPersianDigits(title_title)) + "</th>");
 			}
 			html.Append("</tr>");
             html.Append("<tr><td>&nbsp;</td></tr>");
@@ -150,7 +150,7 @@ namespace GalsaVia.Print
                     }
                     else
                     {
-                    	html.Append("<td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(row[i]) + "</td>");
+                    	html.Append("<td>" + PersianFormatting.PersianFormatter.ToPersianDigits(row[i]) + "</td>");
                     }
                 }
                 html.Append("</tr>");
@@ -168,12 +168,12 @@ namespace GalsaVia.Print
                 }
                 if (col - cccc > 0)
                 {
-                    html.Append("<tr align=\"left\"><td colspan=\"" + (col - cccc).ToString() + "\"> " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(totalCalc[0])) + "</td>");
+                    html.Append("<tr align=\"left\"><td colspan=\"" + (col - cccc).ToString() + "\"> " + FormatText(fonts[3], PersianFormatting.PersianFormatter.ToPersianDigits(totalCalc[0])) + "</td>");
                     for (int i = 1; i < totalCalc.Length; i++)
                     {
                         if (totalCalc[i] != "")
                         {
-                            html.Append("<td> " + FormatText(fonts[3], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(totalCalc[i])) + "</td>");
+                            html.Append("<td> " + FormatText(fonts[3], PersianFormatting.PersianFormatter.ToPersianDigits(totalCalc[i])) + "</td>");
                         }
                     }
                     html.Append("</tr>");
@@ -190,7 +190,7 @@ namespace GalsaVia.Print
 				string footer = "";
 				if (dip.Tel == 3)
 				{
-					footer += FormatText(fonts[1], wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
+					footer += FormatText(fonts[1], PersianFormatting.PersianFormatter.ToPersianDigits(dip.TelText)) + "&nbsp;&nbsp;&nbsp;&nbsp;";
 				}
 				if (dip.Address == 3)
 				{
@@ -216,41 +216,41 @@ namespace GalsaVia.Print
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(chart[i].date)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.LocalizeDate(chart[i].date)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDate(chart[chart.Count - 1].date)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.LocalizeDate(chart[chart.Count - 1].date)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 2)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(chart[i].month)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.MonthPeriodName(chart[i].month)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.MonthPeriodName(chart[chart.Count - 1].month)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.MonthPeriodName(chart[chart.Count - 1].month)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 3)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.SeasonPeriodName(chart[i].season)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.SeasonPeriodName(chart[i].season)) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.SeasonPeriodName(chart[chart.Count - 1].season)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(PersianFormatting.PersianFormatter.SeasonPeriodName(chart[chart.Count - 1].season)) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 4)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[i].year.ToString()) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(chart[i].year.ToString()) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[chart.Count - 1].year.ToString()) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(chart[chart.Count - 1].year.ToString()) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			else if (chartType == 5)
 			{
 				for (int i = 0; i < chart.Count - 1; i++)
 				{
-					data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[i].text) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
+					data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(chart[i].text) + "</td><td>" + chart[i].amount.ToString() + "</td></tr>";
 				}
-				data += "<tr><td>" + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDigits(chart[chart.Count - 1].text) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
+				data += "<tr><td>" + PersianFormatting.PersianFormatter.ToPersianDigits(chart[chart.Count - 1].text) + "</td><td>" + chart[chart.Count - 1].amount.ToString() + "</td></tr>";
 			}
 			string googleBanner = "<tr><td>&nbsp;</td></tr>";
 			string chartType3D = "", chartFont, chartOption;

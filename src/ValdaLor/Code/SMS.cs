@@ -9,7 +9,7 @@ using System.Reflection;
 using ValdaLor.Controls;
 using Microsoft.CSharp;
 using ValdaLor.Classes;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace ValdaLor.Code
 {

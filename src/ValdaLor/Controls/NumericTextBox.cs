@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace ValdaLor.Controls
 {

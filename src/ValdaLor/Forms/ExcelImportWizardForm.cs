@@ -9,7 +9,7 @@ using OfficeOpenXml;
 using ValdaLor.Code;
 using ExcelRow = ValdaLor.Code.ExcelRow;
 using ValdaLor.Controls;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace ValdaLor.Forms
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ValdaLor;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using GalsaVia.Helpers;
 
 namespace GalsaVia.Report

@@ -10,7 +10,7 @@ using ValdaLor.Controls;
 using System.ComponentModel;
 using System.Drawing;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report;
 

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using GalsaVia;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report;
 

@@ -21,7 +21,7 @@ namespace GalsaVia.Helpers
         public static string FormatDateTime(DateTime a)
         {
             if (Utils.DisplayData.DateLanguage != 1)
-            return a.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-72159774 ^ -72181026)) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(162543098 ^ 162543620) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(a);
+            return a.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-72159774 ^ -72181026)) + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(162543098 ^ 162543620) + PersianFormatting.PersianFormatter.ToPersianDate(a);
             return a.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(201090158 ^ 201170254));
         }
 

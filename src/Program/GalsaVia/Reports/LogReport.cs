@@ -8,7 +8,7 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using ValdaLor.Code;
 using GalsaVia.Helpers;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 namespace GalsaVia.Report
 {

@@ -10,7 +10,7 @@ using System.Linq;
 using ValdaLor.Classes;
 using static ValdaLor.Classes.Constants;
 using System.Threading;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 
 using GalsaVia.Data;
 namespace GalsaVia

@@ -5,7 +5,7 @@ namespace T00d3U8xlJsOYCubJEZ
     using System.Drawing;
     using System.Text;
     using ValdaLor.Code;
-    using HtmlText = wKdtDsCq8ZTpLPrlrjV.PersianFormatter;
+    using HtmlText = PersianFormatting.PersianFormatter;
     using StringTable = UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx;
 
     internal class ReportHtmlBuilder : HtmlReport

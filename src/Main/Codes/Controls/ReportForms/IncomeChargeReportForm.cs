@@ -8,7 +8,7 @@ using ValdaLor.Controls;
 using ValdaLor.Extentions;
 using ValdaLor.Forms;
 using AlvafenLibrary.Enums;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 using GalsaVia.Helpers;
 
 namespace GalsaVia.Report

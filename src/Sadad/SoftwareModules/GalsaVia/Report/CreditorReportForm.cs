@@ -8,7 +8,7 @@ namespace GalsaVia.Report
     using ValdaLor.Code;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
-    using wKdtDsCq8ZTpLPrlrjV;
+    using PersianFormatting;
     using GalsaVia.Helpers;
 
     public class CreditorReportForm : ReportForm

@@ -120,11 +120,11 @@ namespace GalsaVia.Report
             string title = Protection.StringDecoder.Decode(985509143 ^ 984964241);
             if (fromDatePicker.Value.HasValue)
             {
-                title += Protection.StringDecoder.Decode(unchecked(-(-1307812228)) ^ 1308315706) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(fromDatePicker.Value.Value));
+                title += Protection.StringDecoder.Decode(unchecked(-(-1307812228)) ^ 1308315706) + PersianFormatting.PersianFormatter.LocalizeDigits(PersianFormatting.PersianFormatter.ToPersianDate(fromDatePicker.Value.Value));
             }
             if (toDatePicker.Value.HasValue)
             {
-                title += Protection.StringDecoder.Decode(1486995159 ^ 1487490831) + wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDigits(wKdtDsCq8ZTpLPrlrjV.PersianFormatter.ToPersianDate(toDatePicker.Value.Value));
+                title += Protection.StringDecoder.Decode(1486995159 ^ 1487490831) + PersianFormatting.PersianFormatter.LocalizeDigits(PersianFormatting.PersianFormatter.ToPersianDate(toDatePicker.Value.Value));
                 toDate = toDate.Value.AddDays(1);
             }
             int? userId;
@@ -137,7 +137,7 @@ namespace GalsaVia.Report
             foreach (ValdaLor.Classes.Log log in logs)
             {
                 rowNumber++;
-                string[] values = { rowNumber.ToString(), wKdtDsCq8ZTpLPrlrjV.PersianFormatter.LocalizeDateTime(log.DateAndTime), log.Name, log.UserName, log.Desc };
+                string[] values = { rowNumber.ToString(), PersianFormatting.PersianFormatter.LocalizeDateTime(log.DateAndTime), log.Name, log.UserName, log.Desc };
                 int column = 0;
                 string[] row = new string[columnHeaders.Count];
                 for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)

@@ -6,7 +6,7 @@ using System.Data.OleDb;
 using ValdaLor.Code;
 
 using GalsaVia.Data;
-using wKdtDsCq8ZTpLPrlrjV;
+using PersianFormatting;
 namespace GalsaVia
 {
   /// <summary>

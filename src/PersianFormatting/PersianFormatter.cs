@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace wKdtDsCq8ZTpLPrlrjV
+namespace PersianFormatting
 {
     internal class PersianFormatter
     {
