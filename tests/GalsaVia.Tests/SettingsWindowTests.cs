@@ -44,6 +44,10 @@ namespace GalsaVia.Tests
                     open("tpThemes");
                     var theme = Field<ThemeSettings>(form, "themeUC");
                     Field<ComboBox>(theme, "cboFont").SelectedIndex = 2;
+                    var backs = Field<ComboBox>(theme, "cboBackground");
+                    backs.SelectedIndex = 1;   // the own picture, before one is chosen
+                    backs.SelectedIndex = backs.Items.Count - 1;
+                    backs.SelectedIndex = 0;
                     Answering(Field<Button>(theme, "btnLogo").PerformClick, PressOk);
 
                     open("tpA4");
