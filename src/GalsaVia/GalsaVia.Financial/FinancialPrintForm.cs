@@ -283,17 +283,7 @@ namespace GalsaVia.Financial
             this._headItems.Add(@"@@footer*");
             Utils.OpenConnection();
             string query = "";
-            string receiptPart = @"برگه شماره ";
-            if (((((Spec.Software == Constants.Softwares.Club) || (Spec.Software == Constants.Softwares.GameClub)) || ((Spec.Software == Constants.Softwares.Charge) || (Spec.Software == Constants.Softwares.Queue))) || ((Spec.Software == Constants.Softwares.Apartment) || (Spec.Software == Constants.Softwares.Building))) || (Spec.Software == Constants.Softwares.Academy))
-            {
-                receiptPart = @"فاکتور شماره";
-            }
-            string accountPart = @"حساب مبدا";
             string coinPart = "";
-            if (Spec.Software == Constants.Softwares.Coin)
-            {
-                coinPart = "";
-            }
             switch (this._type)
             {
                 case FinanceTypes.Pay:
