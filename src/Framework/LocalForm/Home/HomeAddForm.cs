@@ -27,7 +27,7 @@ namespace GalsaVia.Framework
             InitializeComponent();
             _id = 0;
             InitData();
-            if (Tenants != null && Owners != null)
+            if (Owners != null)
                 SetInfo(info);
         }
 
