@@ -140,6 +140,7 @@ namespace GalsaVia.Tests
                 Pump();
                 IncomeCharge added = Assert.Single(Rows<IncomeCharge>(list), c => c.IncomeTypeInfo.ID == type.ID);
                 Assert.Equal(new object[] { 900000d, DateTime.Today, false }, new object[] { added.Price, added.Date, added.IsReceived });
+                Assert.Equal("", Field<OLVColumn>(list, "olvColumn3").GetStringValue(added));   // not considered in the charge
 
                 Select<IncomeCharge>(list, c => c.ID == added.ID);
                 WithDialog(Field<ToolStripButton>(list, "btnReceived").PerformClick, dialog =>

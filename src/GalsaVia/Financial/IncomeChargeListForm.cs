@@ -62,7 +62,7 @@ namespace GalsaVia.Financial
             {
                 if (p == null)
                     return string.Empty;
-                if (p.ConsiderInCharge)
+                if (!p.ConsiderInCharge)
                     return string.Empty;
                 return "✔";
             };
