@@ -106,9 +106,9 @@ namespace GalsaVia.Backup
 				connectionString = "Provider=" + ValdaLor.Code.Spec.sProvider + ";Password=;User ID=Admin;Data Source=" + AcFile + ";Mode=Share Deny None;Extended Properties=\"\";Jet OLEDB:System database=\"\";Jet OLEDB:Registry Path=\"\";Jet OLEDB:Database Password=" + ValdaLor.Code.Spec.DBPassClient;
 			}
 			OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
-			oleDbConnection.Open();
 			try
 			{
+				oleDbConnection.Open();
 				OleDbCommand oleDbCommand = new OleDbCommand("Select Value From Info Where Title=\"Version\"", oleDbConnection);
 				Version version = new Version((string)oleDbCommand.ExecuteScalar());
 				Version version2 = Assembly.GetExecutingAssembly().GetName().Version;

@@ -187,6 +187,17 @@ namespace GalsaVia.Tests
             }
             Assert.Equal(new[] { "رمز فایل پشتیبان", "خطا" }, said.Select(t => t.Substring(0, t.IndexOf(':'))));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Person WHERE ID = " + added.ID));
+
+            // a server's backup that is no database: refused with a message
+            File.WriteAllText(Path.Combine(folder, Spec.DBNameServer + ".mdb"), "no database");
+            using (var form = new RestoreForm())
+            {
+                Field<TextBox>(form, "txtPath").Text = folder;
+                Field<CheckBox>(form, "chkServer").Checked = true;
+                form.Show();
+                said = Answering(Field<Button>(form, "btnRestore").PerformClick, PressOk);
+            }
+            Assert.Equal(new[] { "ادامه" }, said.Select(t => t.Substring(0, t.IndexOf(':'))));
         }
 
         [Fact]
@@ -272,13 +283,24 @@ namespace GalsaVia.Tests
             KeepingDatabase(() =>
             {
                 NewPerson("بازنشانی");
-                using (var guard = new RestartGuard())
-                using (var form = new DatabaseResetForm())
+                Execute("INSERT INTO CostCharge (CostType, Price) VALUES (1, 5000)");
+                Action<string> reset = button =>
                 {
-                    form.Show();
-                    Answering(Field<Button>(form, "btnReset_LastInvoicNo").PerformClick, PressYes);
-                    Assert.True(guard.RestartAsked);
-                }
+                    using (var guard = new RestartGuard())
+                    using (var form = new DatabaseResetForm())
+                    {
+                        form.Show();
+                        Answering(Field<Button>(form, button).PerformClick, PressYes);
+                        Assert.True(guard.RestartAsked);
+                    }
+                };
+                // the last number's reset and the bills' reset keep the people; the bills' reset deletes the costs
+                reset("btnReset_LastInvoicNo");
+                Assert.NotEqual(0, Scalar("SELECT COUNT(*) FROM CostCharge"));
+                reset("btnReset_SaveFactor");
+                Assert.Equal(0, Scalar("SELECT COUNT(*) FROM CostCharge"));
+                Assert.NotEqual(0, Scalar("SELECT COUNT(*) FROM Person"));
+                reset("btnReset_Users");
                 Assert.Equal(new object[] { 0, 1, 1 }, new object[] { Scalar("SELECT COUNT(*) FROM Person"),
                     Scalar("SELECT COUNT(*) FROM PersonGroup"), Scalar("SELECT COUNT(*) FROM Bank") });
             });

@@ -34,8 +34,8 @@ namespace GalsaVia.Backup {
 
         private void btnReset_SaveFactor_Click(object sender, EventArgs e) {
             if (MessageBoxFa.Show("آیا از این کار مطمئنید ؟", "خطر...!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes) {
-                DBUtils.Operation = DBUtils.OperationType._005_Reset_Others;
-                ClearOthers();
+                DBUtils.Operation = DBUtils.OperationType._006_Reset_SaveFactor;
+                SaveFactor_Reset();
                 MessageBoxFa.Show("پایگاه داده با موفقیت بازنشانی شد.", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 try {
                     DBUtils.RunBackup();
@@ -48,8 +48,8 @@ namespace GalsaVia.Backup {
 
         private void btnReset_LastInvoicNo_Click(object sender, EventArgs e) {
             if (MessageBoxFa.Show("آیا از این کار مطمئنید ؟", "خطر...!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes) {
-                DBUtils.Operation = DBUtils.OperationType._007_Reset_Users;
-                Users_Reset();
+                DBUtils.Operation = DBUtils.OperationType._005_Reset_Others;
+                ClearOthers();
                 MessageBoxFa.Show("پایگاه داده با موفقیت بازنشانی شد.", "");
                 try {
                     DBUtils.RunBackup();
@@ -62,8 +62,8 @@ namespace GalsaVia.Backup {
 
         private void btnReset_Users_Click(object sender, EventArgs e) {
             if (MessageBoxFa.Show("آیا از این کار مطمئنید ؟", "خطر...!!!", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes) {
-                DBUtils.Operation = DBUtils.OperationType._006_Reset_SaveFactor;
-                SaveFactor_Reset();
+                DBUtils.Operation = DBUtils.OperationType._007_Reset_Users;
+                Users_Reset();
                 MessageBoxFa.Show("پایگاه داده با موفقیت بازنشانی شد.", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 try {
                     DBUtils.RunBackup();
