@@ -132,6 +132,9 @@ namespace GalsaVia.Tests
                 }
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
                 Assert.True(items.Count > 60);
+                // every window closed: the tab strip hides and the work area has its menu again
+                Assert.False(Field<ValdaLor.MdiTabStrip.MdiTabStrip>(main, "mdiTabStrip1").Visible);
+                Assert.Same(Field<ContextMenuStrip>(main, "contextMenuStrip_MdiTab"), main.Controls.OfType<MdiClient>().First().ContextMenuStrip);
             }
         }
 

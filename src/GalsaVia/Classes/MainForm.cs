@@ -163,12 +163,12 @@ namespace GalsaVia
         /// <summary>
         /// باز و بسته کردن فرم های فعال برنامه
         /// </summary>
-        void MdiTabStrip_Tabs_TabRemoved(object sender, MdiTabStripTabEventArgs e)
+        void MdiTabStrip_Tabs_TabAdded(object sender, MdiTabStripTabEventArgs e)
         {
             HEFRimKnGi.ContextMenuStrip = null;
             pOaRIhW17s.Visible = true;
         }
-        void MdiTabStrip_Tabs_TabAdded(object sender, MdiTabStripTabEventArgs e)
+        void MdiTabStrip_Tabs_TabRemoved(object sender, MdiTabStripTabEventArgs e)
         {
             if (pOaRIhW17s.Tabs.Count == 0)
             {
