@@ -320,6 +320,11 @@ namespace GalsaVia.Tests
                 // the last bill is laid out as the first: its amount in words
                 Control browser = Field<Control>(list, "_HtmlBrowser");
                 Assert.Contains(PersianFormatting.PersianFormatter.MoneyToWords(((ChargePrint)view.SelectedObjects[bills.Count - 1]).Price), (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
+                // the receipt layout chosen: the bill shown has its receipt
+                Field<ToolStripComboBox>(list, "YearTypCbx").SelectedIndex = 0;
+                WithDialog(() => { Field<ToolStripButton>(list, "PrintTst").PerformClick(); Pump(); }, d => d.Close());
+                browser = Field<Control>(list, "_HtmlBrowser");
+                Assert.Contains("رسید ", (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
             }
             // the cups-pdf queue writes a file a page
             for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Length : 0) < printed + 3; i++)

@@ -244,6 +244,7 @@ namespace GalsaVia.Management
         /// <param name="i">索引号</param>
         private void PrintPage(int i)
         {
+            if (_IsReceiptBill) { DoPrint(i); return; }
             var sc = Utils.DisplayData;
             List<List<EntryItem>> lt = new List<List<EntryItem>>() { new List<EntryItem>() };
             var cp = listView1.SelectedObjects[i] as ChargePrint;
