@@ -107,14 +107,14 @@ namespace GalsaVia.Framework
 			if (this.cmbMode.Text == CommonSections.ModeSimple)
 			{
 				this.txtFormula.Enabled = false;
-				this.txtValue2.Enabled = (this.txtValue4.Enabled = true);
-				this.txtValue1.Enabled = (this.txtValue3.Enabled = true);
+				this.txtValue2.Enabled = (this.txtValue4.Enabled = false);
+				this.txtValue1.Enabled = (this.txtValue3.Enabled = false);
 			}
 			else
 			{
 				this.txtFormula.Enabled = true;
-				this.txtValue2.Enabled = (this.txtValue4.Enabled = false);
-				this.txtValue1.Enabled = (this.txtValue3.Enabled = false);
+				this.txtValue2.Enabled = (this.txtValue4.Enabled = true);
+				this.txtValue1.Enabled = (this.txtValue3.Enabled = true);
 			}
 			this.ApplyMonthlyValue();
 		}

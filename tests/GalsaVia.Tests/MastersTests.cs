@@ -211,14 +211,22 @@ namespace GalsaVia.Tests
                     Assert.Equal(2, Shown<Home>(list).Count(h => h.Block == "ث" && h.OwnerInfo.ID == owner.ID));
 
                     List<string> boxes = null;
+                    var typed = new List<bool>();
                     Dialog(() => Click(list, "btnFixedCharge"), form =>
                     {
+                        // the formula's values are typed in the calculated mode, not in the simple one
+                        var mode = Field<ComboBox>(form, "cmbMode");
+                        mode.SelectedItem = "محاسبه‌ای";
+                        typed.Add(Field<NumericTextBox>(form, "txtValue1").Enabled);
+                        mode.SelectedItem = "ساده";
+                        typed.Add(Field<NumericTextBox>(form, "txtValue1").Enabled);
                         var blocks = Field<ComboBox>(form, "cmbBlock");
                         blocks.SelectedIndex = blocks.Items.IndexOf("ث");
                         Field<NumericTextBox>(form, "txtMonthly").Text = "250000";
                         boxes = Answering(Field<Button>(form, "btnOk").PerformClick, DialogResult.Yes, DialogResult.OK);
                     });
                     Assert.Contains("2", boxes[1]);
+                    Assert.Equal(new[] { true, false }, typed);
                 }
                 Utils.OpenConnection();
                 var charged = Db.DbSoft.CreateCommand();
