@@ -122,8 +122,8 @@ namespace GalsaVia.Financial
 
                 case FinanceTypes.Transfer:
                     this._totalRow = "Money";
-                    this._mainTable = "FinancialOfTransfer.";
-                    this._detailTable = "FinancialOfTransfer.";
+                    this._mainTable = "";
+                    this._detailTable = "";
                     this._itemsTable = "";
                     this._field1 = "Money";
                     this.ChkShowKarat.Text = "ش&ماره برگه";
