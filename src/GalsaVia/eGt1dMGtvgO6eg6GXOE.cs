@@ -279,7 +279,9 @@ namespace ValdaLor.Pos
             if (str != string.Empty)
             {
                 this.receivedData = this.receivedData + str;
-                NovinPosResponse response = this.ParseResponse(str);
+                NovinPosResponse response = this.ParseResponse(this.receivedData);
+                if (!response.Valid || this.pollTimer.Enabled)
+                    return;
                 this.OnResponseReceived(response.ResponseText);
             }
             this.serialPort.Close();
@@ -343,35 +345,44 @@ namespace ValdaLor.Pos
                 this.socket.Blocking = true;
                 this.socket.SendTimeout = 0x1388;
                 this.socket.ReceiveTimeout = 0x4e20;
-                string str2 = this.BuildRequest(2);
-                byte[] bytes = Encoding.ASCII.GetBytes(str2);
-                this.socket.Send(bytes);
-                str2 = this.BuildRequest(1);
-                bytes = Encoding.ASCII.GetBytes(str2);
-                byte[] buffer3 = new byte[0x400];
-                int count = this.socket.Receive(buffer3);
-                char[] chArray2 = new char[count];
-                Decoder decoder = Encoding.UTF8.GetDecoder();
-                decoder.GetChars(buffer3, 0, count, chArray2, 0);
-                string str3 = new string(chArray2);
-                NovinPosResponse response2 = this.ParseResponse(str3);
-                if (!response2.Valid || (response2.ResponseCode == 0x63))
+                try
                 {
-                    MessageBox.Show(str3);
-                    if (this.socket.Connected)
+                    string str2 = this.BuildRequest(2);
+                    byte[] bytes = Encoding.ASCII.GetBytes(str2);
+                    this.socket.Send(bytes);
+                    str2 = this.BuildRequest(1);
+                    bytes = Encoding.ASCII.GetBytes(str2);
+                    byte[] buffer3 = new byte[0x400];
+                    int count = this.socket.Receive(buffer3);
+                    char[] chArray2 = new char[count];
+                    Decoder decoder = Encoding.UTF8.GetDecoder();
+                    decoder.GetChars(buffer3, 0, count, chArray2, 0);
+                    string str3 = new string(chArray2);
+                    NovinPosResponse response2 = this.ParseResponse(str3);
+                    if (!response2.Valid || (response2.ResponseCode == 0x63))
                     {
-                        this.socket.Disconnect(false);
-                        this.socket.Close();
+                        MessageBox.Show(str3);
+                        if (this.socket.Connected)
+                        {
+                            this.socket.Disconnect(false);
+                            this.socket.Close();
+                        }
+                        return;
                     }
+                    this.socket.Send(bytes);
+                    count = this.socket.Receive(buffer3);
+                    chArray2 = new char[count];
+                    decoder.GetChars(buffer3, 0, count, chArray2, 0);
+                    this.receivedData = new string(chArray2);
+                    response2 = this.ParseResponse(this.receivedData);
+                    this.OnResponseReceived(response2.ResponseText);
+                }
+                catch (SocketException exception3)
+                {
+                    MessageBox.Show(exception3.Message);
+                    this.socket.Close();
                     return;
                 }
-                this.socket.Send(bytes);
-                count = this.socket.Receive(buffer3);
-                chArray2 = new char[count];
-                decoder.GetChars(buffer3, 0, count, chArray2, 0);
-                this.receivedData = new string(chArray2);
-                response2 = this.ParseResponse(this.receivedData);
-                this.OnResponseReceived(response2.ResponseText);
             }
             if (this.socket.Connected)
             {
@@ -390,7 +401,7 @@ namespace ValdaLor.Pos
                 }
                 return (UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-619278057 + 1261563758) ^ 642643529) + this.TerminalId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(470301112)) ^ -470364098)) + this.TerminalId + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-2009665276 + -1998149757) ^ 287084233) + this.ResponseTimeout.ToString());
             }
-            return (UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(-1763026074)) ^ 1762710434) + this.RequestType.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(1349518857)) ^ -1349521247)) + this.MerchantId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~2053644120 ^ -2053703983)) + this.MerchantId + this.Amount.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1723319605 >> 6 ^ -26986851)) + this.Amount + this.InvoiceNumber.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-2042562541 ^ -2042261667)) + this.InvoiceNumber + this.CustomerId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(1230319261 ^ 1230256363)) + this.CustomerId + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~197485911 ^ -197423946) + this.InstallmentCount.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1355624293 + 1888212877) ^ 532659806)) + this.PayerId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(2147043308 ^ 2146980250)) + this.PayerId + this.BillId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~269930051 ^ -269998134)) + this.BillId + this.TerminalId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1355624293 + 1888212877) ^ 532659806)) + this.TerminalId + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1735406949 ^ -1735467819) + this.ResponseTimeout.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(-1763026074)) ^ 1763028428)));
+            return (UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(-1763026074)) ^ 1762710434) + type.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(1349518857)) ^ -1349521247)) + this.MerchantId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~2053644120 ^ -2053703983)) + this.MerchantId + this.Amount.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1723319605 >> 6 ^ -26986851)) + this.Amount + this.InvoiceNumber.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-2042562541 ^ -2042261667)) + this.InvoiceNumber + this.CustomerId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(1230319261 ^ 1230256363)) + this.CustomerId + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~197485911 ^ -197423946) + this.InstallmentCount.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1355624293 + 1888212877) ^ 532659806)) + this.PayerId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(2147043308 ^ 2146980250)) + this.PayerId + this.BillId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(~269930051 ^ -269998134)) + this.BillId + this.TerminalId.Length.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-1355624293 + 1888212877) ^ 532659806)) + this.TerminalId + UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(-1735406949 ^ -1735467819) + this.ResponseTimeout.ToString(UJubfhP6RQOiO5EMvol8.h76lliP6LHx96uN3WGdx.ncWP2P1Ak3f(unchecked(-(-1763026074)) ^ 1763028428)));
         }
 
         private NovinPosResponse ParseResponse(string text)
@@ -474,7 +485,7 @@ namespace ValdaLor.Pos
                 }
                 else
                 {
-                    string s = this.BuildRequest(this.RequestType);
+                    string s = this.BuildRequest(1);
                     byte[] bytes = Encoding.ASCII.GetBytes(s);
                     this.serialPort.Write(bytes, 0, bytes.Length);
                 }
