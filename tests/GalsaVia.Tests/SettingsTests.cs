@@ -294,7 +294,7 @@ namespace GalsaVia.Tests
                         Assert.True(guard.RestartAsked);
                     }
                 };
-                // the last number's reset and the bills' reset keep the people; the bills' reset deletes the costs
+                // the last number's reset keeps the costs; the bills' reset deletes them and keeps the people
                 reset("btnReset_LastInvoicNo");
                 Assert.NotEqual(0, Scalar("SELECT COUNT(*) FROM CostCharge"));
                 reset("btnReset_SaveFactor");
